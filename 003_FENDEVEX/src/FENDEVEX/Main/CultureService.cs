@@ -1,0 +1,16 @@
+using FENDEVEX.Common.Lib.Helper;
+using System.Runtime.CompilerServices;
+
+namespace FENDEVEX.Main
+{
+    /// <summary>
+    /// Sets the display language for the application.
+    /// </summary>
+    internal class CultureService
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void SetCultureInfo()
+        {
+        }
+    }
+}

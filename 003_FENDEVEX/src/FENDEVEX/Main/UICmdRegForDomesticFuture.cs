@@ -1,0 +1,33 @@
+using FENDEVEX.Common.Lib.DataExport;
+using FENDEVEX.Common.Lib.Helper;
+using FENDEVEX.Hosting;
+using FENDEVEX.UI.DataSetup;
+using FENDEVEX.UI.DataSetup.SkinSelect;
+using FENDEVEX.UI.SidePanel;
+using ML.Common;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace FENDEVEX.Main
+{
+    /// <summary>
+    /// Registers menu commands for the information display command type.
+    /// </summary>
+    class UICmdRegForDomesticFuture : UICmdRegister
+    {
+        public override EnumUICommandType CmdType
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return EnumUICommandType.InformationDisplay;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void RegisterCmd(List<UICmdLink> linkList)
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using FENDEVEX.Common.Lib.Helper;
+using FENDEVEX.Hosting;
+using ML.Common;
+using FENDEVEX.Menu.Commands;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace FENDEVEX.Main
+{
+    /// <summary>
+    /// Registers menu commands for the foreign futures command type.
+    /// </summary>
+    class UICmdRegForForeignFuture : UICmdRegister
+    {
+
+        public override EnumUICommandType CmdType
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return EnumUICommandType.ForeignFuture;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void RegisterCmd(List<UICmdLink> linkList)
+        {
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using UICommands;
+using FENDEVEX.Hosting;
+using FENDEVEX.Lib;
+using FENDEVEX.Lib.KPeriodCustom;
+using FENDEVEX.Lib.KPeriodVolume;
+using FENDEVEX.UI;
+using FENDEVEX.Lib.Trade;
+using FENDEVEX.Lib.CustomPages;
+using FENDEVEX.Main;
+namespace UICommands
+{
+    /// <summary>
+    /// A group of menu commands under one command type. Subclasses list which screen or dialog each
+    /// command opens.
+    /// </summary>
+    internal abstract class CommandBase
+    {
+        public abstract EnumUICommandType CmdType { get; }
+        /// <summary>
+        /// Returns a fresh list on each call, so callers may change it without affecting the group.
+        /// </summary>
+        public List<UICmdLink> GetLinks()
+        {
+            var links = new List<UICmdLink>();
+            this.FillLinks(links);
+            return links;
+        }
+        protected abstract void FillLinks(List<UICmdLink> linkList);
+    }
+}
+namespace FuturesCommands
+{
+    internal class FuturesGridCommand : CommandBase
+    {
+        /// <summary>
+        /// Only the grid and the two optional-list commands are available in this group.
+        /// </summary>
+        public override EnumUICommandType CmdType { get { return EnumUICommandType.Market;} }
+        protected override void FillLinks(List<UICmdLink> linkList)
+        {
+            // Grid is also listed in MainMenuCommand, so the same command opens
+            // FuturesQuotationGridSheet from both groups.
+            linkList.Add(new UICmdLinkByUC<FuturesQuotationGridSheet>(EnumUICommand.Grid, true));
+            linkList.Add(new UICmdLinkByNone(EnumUICommand.RemoveOptional));
+            linkList.Add(new UICmdLinkByNone(EnumUICommand.ResetOptional));
+        }
+    }
+}
+namespace MainMenuCommands
+{
+    internal class MainMenuCommand : CommandBase
+    {
+        public override EnumUICommandType CmdType { get { return EnumUICommandType.Sheet; } }
+        protected override void FillLinks(List<UICmdLink> linkList)
+        {
+            // Commands from here to the optional-list entries open user controls.
+            linkList.Add(new UICmdLinkByUC<FuturesQuotationGridSheetStock>(EnumUICommand.StockGrid, true));
+            linkList.Add(new UICmdLinkByUC<FuturesQuotationGridSheet>(EnumUICommand.Grid, true));
+            linkList.Add(new UICmdLinkByUC<FuturesCandleChartSheet>(EnumUICommand.KChart, true));
+            linkList.Add(new UICmdLinkByUC<FuturesQuotationFill>(EnumUICommand.Fill, true));
+            linkList.Add(new UICmdLinkByUC<TradeFrame>(EnumUICommand.TradeSheet, true));
+            linkList.Add(new UICmdLinkByUC<FuturesQuotationOptionalGridSheet>(EnumUICommand.QuotationOptionalGridSheet, true));
+            linkList.Add(new UICmdLinkByUC<CustomPageSheet>(EnumUICommand.CustomPageSheet, true));
+            linkList.Add(new UICmdLinkByUC<FQTimeChartSheet>(EnumUICommand.TimeSharing, true));
+            // RemoveOptional and ResetOptional are linked to no window.
+            linkList.Add(new UICmdLinkByNone(EnumUICommand.RemoveOptional));
+            linkList.Add(new UICmdLinkByNone(EnumUICommand.ResetOptional));
+            
+            // TradeOnly and CustomKPeriodForm are linked as modeless windows. SystemConfig,
+            // NoticeForm and CustomKVolumePeriodForm are linked as modal dialogs.
+            linkList.Add(new UICmdLinkByModeless<TradeOnly>(EnumUICommand.Trade, true));
+            linkList.Add(new UICmdLinkByModel<SystemConfig>(EnumUICommand.Setting, false));
+            linkList.Add(new UICmdLinkByModel<NoticeForm>(EnumUICommand.Notice, false));
+            linkList.Add(new UICmdLinkByModeless<CustomKPeriodForm>(EnumUICommand.CustomK, false));
+            linkList.Add(new UICmdLinkByModel<CustomKVolumePeriodForm>(EnumUICommand.CustomKVolumeK, false));
+            
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace FENDEVEX.Model.TradeModule
+{
+    /// <summary>
+    /// Add is 0 and edit is 1, by declaration order.
+    /// </summary>
+    public enum FrmOpenMode
+    {
+        新增,
+
+        修改,
+    }
+}

@@ -1,0 +1,9 @@
+namespace IXROREL.IFutureTrade
+{
+    /// <summary>
+    /// 服务相关参数
+    /// </summary>
+    public class ServerParams
+    {
+    }
+}

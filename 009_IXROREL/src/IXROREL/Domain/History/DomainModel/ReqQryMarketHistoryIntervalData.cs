@@ -1,0 +1,134 @@
+namespace IXROREL.Domain.History.DomainModel 
+{
+    using System;
+    using global::ProtoBuf;
+    using System.ComponentModel;
+
+
+    /// <summary>
+    /// 请求指定时间段的历史分时K线数据
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContractAttribute(Name = "ReqQryMarketHistoryIntervalData")]
+    public class ReqQryMarketHistoryIntervalData : MLTcpContext<ReqQryMarketHistoryIntervalData, RspMarketHistoryIntervalListData>, IMLTcpRequest, global::ProtoBuf.IExtensible
+    {
+        /// <summary>
+        /// 交易所名称
+        /// </summary>
+        private string _ExchangeID;
+        /// <summary>
+        /// 产品ID(市场代码/合约名称)
+        /// </summary>
+        private string _InstrumentID;
+        /// <summary>
+        /// 开始交易小时分
+        /// </summary>
+        private string _BeginTime;
+        /// <summary>
+        /// 结束交易小时分
+        /// </summary>
+        private string _EndTime;
+        /// <summary>
+        /// 是否初始化历史数据
+        /// </summary>
+        private bool _IsHistory;
+        /// <summary>
+        /// 时间单位
+        /// </summary>
+        private EnumTimeUnit _EnumTimeUnit;
+        /// <summary>
+        /// 请求ID
+        /// </summary>
+        private string _RequestID;
+        /// <summary>
+        /// 是否主连历史数据
+        /// </summary>
+        private bool _IsPrimarySerial;
+        /// <summary>
+        /// 商品代码
+        /// </summary>
+        private string _CommodityNo;
+        /// <summary>
+        /// Keeps undeclared wire fields across a decode and re-encode. It is created only when
+        /// GetExtensionObject(true) is called. The tag order here differs from
+        /// ReqQryMarketHistoryMinuteTickData: RequestID is 7, IsPrimarySerial is 8 and CommodityNo
+        /// is 9. Copying members between the two classes must keep each class's own numbers. A
+        /// value equal to its DefaultValue is not written, and that includes
+        /// EnumTimeUnit.FiveSecond. In that case the receiver sees the field as absent.
+        /// </summary>
+        private global::ProtoBuf.IExtension extensionObject;
+
+        /// <summary>
+        /// Reached only through IMLTcpRequest, this is separate storage from the public RequestID
+        /// (tag 7). Only the public one is serialized.
+        /// </summary>
+        string IMLTcpRequest.RequestID { get; set; }
+        /// <summary>
+        /// Explicit, so Uri is visible only through IMLTcpRequest. It is keyed on this concrete
+        /// type.
+        /// </summary>
+        string IMLTcpRequest.Uri { get { return GetUri<ReqQryMarketHistoryIntervalData>(); } }
+
+        /// <summary>
+        /// 交易所名称
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"ExchangeID", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValue("")]
+        public string ExchangeID { get => _ExchangeID; set => _ExchangeID = value; }
+
+        /// <summary>
+        /// 产品ID(市场代码/合约名称)
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"InstrumentID", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValue("")]
+        public string InstrumentID { get => _InstrumentID; set => _InstrumentID = value; }
+
+        /// <summary>
+        /// 开始交易时间
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"BeginTime", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValue("")]
+        public string BeginTime { get => _BeginTime; set => _BeginTime = value; }
+
+        /// <summary>
+        /// 结束交易时间
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"EndTime", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValue("")]
+        public string EndTime { get => _EndTime; set => _EndTime = value; }
+
+        /// <summary>
+        /// 是否初始化历史数据
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"IsHistory", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValue(default(bool))]
+        public bool IsHistory { get => _IsHistory; set => _IsHistory = value; }
+
+        /// <summary>
+        /// 时间单位
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"EnumTimeUnit", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), DefaultValue(EnumTimeUnit.FiveSecond)]
+        public EnumTimeUnit EnumTimeUnit { get => _EnumTimeUnit; set => _EnumTimeUnit = value; }
+
+        /// <summary>
+        /// 请求ID
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"RequestID", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValue("")]
+        public string RequestID { get => _RequestID; set => _RequestID = value; }
+
+        /// <summary>
+        /// 是否主连历史数据
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"IsPrimarySerial", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValue(default(bool))]
+        public bool IsPrimarySerial { get => _IsPrimarySerial; set => _IsPrimarySerial = value; }
+
+        /// <summary>
+        /// 商品代码
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"CommodityNo", DataFormat = global::ProtoBuf.DataFormat.Default), DefaultValue("")]
+        public string CommodityNo { get => _CommodityNo; set => _CommodityNo = value; }
+
+        /// <summary>
+        /// 
+        /// </summary>
+        /// <param name="createIfMissing"></param>
+        /// <returns></returns>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return  global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

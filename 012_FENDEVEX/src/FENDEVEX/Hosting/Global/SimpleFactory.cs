@@ -1,0 +1,5 @@
+using FENDEVEX.Hosting.Utils;
+
+namespace FENDEVEX.Hosting.Global
+{
+}

@@ -1,0 +1,111 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace FENDEVEX.Hosting
+{
+   /// <summary>
+   /// UI命令连接
+   /// </summary>
+   public abstract class UICmdLink
+   {
+      /// <summary>
+      /// The temporary instance is typed as a Control and kept apart from m_ContentInstance.
+      /// Setting one does not assign the other.
+      /// </summary>
+      private Control m_TempContentInstance;
+      /// <summary>
+      /// Content instance held by this link. ContentInstance exposes it, and CreateContentInstance
+      /// is the private path that produces it.
+      /// </summary>
+      private object m_ContentInstance;
+
+      /// <summary>
+      /// 打开Content
+      /// </summary>
+      /// <param name="owner"></param>
+      /// <param name="content"></param>
+      public abstract void OpenContent( IContentOwner owner, object content );
+
+      /// <summary>
+      /// UI命令连接
+      /// </summary>
+      /// <param name="cmd"></param>
+      /// <param name="isSingleton"></param>
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      public UICmdLink( EnumUICommand cmd, bool isSingleton = true ) {
+      }
+
+      /// <summary>
+      /// UI命令
+      /// </summary>
+      public EnumUICommand UICmd { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] private set; }
+      /// <summary>
+      /// 内容类类型
+      /// </summary>
+      public Type ContentType { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
+      /// <summary>
+      /// 单子
+      /// </summary>
+      public bool IsSingleton { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] private set; }
+
+
+      /// <summary>
+      /// 重置状态
+      /// </summary>
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      public void ResetStatus() {
+      }
+
+      /// <summary>
+      /// 设置临时实例
+      /// </summary>
+      /// <param name="tempContentInstance"></param>
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      public void SetTempContentInstance( Control tempContentInstance ) {
+      }
+
+      /// <summary>
+      /// 内容实例
+      /// </summary>
+      public object ContentInstance {
+         // ContentInstance is read-only from outside. Instances come only through this class, not
+         // from callers.
+         [MethodImpl(MethodImplOptions.NoInlining)]
+         get {
+            return default;
+         }
+      }
+
+      /// <summary>
+      /// CreateContentInstance
+      /// </summary>
+      /// <returns></returns>
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      private object CreateContentInstance() {
+         return default;
+      }
+
+      /// <summary>
+      /// LogError
+      /// </summary>
+      /// <param name="ex"></param>
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      private static void LogError( Exception ex ) {
+      }
+
+      /// <summary>
+      /// 指示是否连接至UserControl
+      /// （对于非None命令，均是指向UserControl）
+      /// （目的是为了返回Navigate导致switch不处理UI操作）
+      /// </summary>
+      public virtual bool IsLinkToUserControl {
+         // The base class always returns true. Of the links shown, only UICmdLinkByNone overrides
+         // this.
+         [MethodImpl(MethodImplOptions.NoInlining)]
+         get {
+            return true;
+         }
+      }
+   }
+}

@@ -1,0 +1,22 @@
+using System.Runtime.CompilerServices;
+
+namespace FENDEVEX.Hosting
+{
+   /// <summary>
+   /// UI命令通过Custom连接
+   /// </summary>
+   /// <typeparam name="T"></typeparam>
+   public class UICmdLinkByCustom<T> : UICmdLink where T : ICustomUICmd, new()
+   {
+      /// <summary>
+      /// Passes only cmd to the base class, so isSingleton keeps its default of true for every
+      /// custom link. The new() constraint means T needs a public parameterless constructor.
+      /// </summary>
+      public UICmdLinkByCustom( EnumUICommand cmd ) : base( cmd ) {
+      }
+
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      public override void OpenContent(IContentOwner owner, object content) {
+      }
+   }
+}

@@ -1,0 +1,24 @@
+using DevExpress.XtraEditors;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace FENDEVEX.Hosting
+{
+   /// <summary>
+   /// UI命令通过无模式对话框连接
+   /// </summary>
+   /// <typeparam name="T"></typeparam>
+   public class UICmdLinkByModeless<T> : UICmdLink where T : XtraForm
+   {
+      /// <summary>
+      /// isSingleton is left at its default of true. T must derive from XtraForm, so only
+      /// DevExpress forms can be linked this way.
+      /// </summary>
+      public UICmdLinkByModeless( EnumUICommand cmd ) : base( cmd ) {
+      }
+
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      public override void OpenContent(IContentOwner owner, object content) {
+      }
+   }
+}

@@ -1,0 +1,7 @@
+namespace FENDEVEX.Hosting.Utils
+{
+    public class CommonLock : BaseLock
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace FENDEVEX.Lib
+{
+	internal class CJAssisit
+	{
+		public int LR;
+
+		public int UD;
+	}
+}

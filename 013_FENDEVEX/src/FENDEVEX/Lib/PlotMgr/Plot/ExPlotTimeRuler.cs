@@ -1,0 +1,14 @@
+using LobsterNet;
+using System.Drawing;
+
+namespace FENDEVEX.Lib.PlotMgr.Plot
+{
+	internal class ExPlotTimeRuler : ExPlotBase
+	{
+		public override PlotType PlotType => PlotType.None;
+
+		public override string PlotText => "分时界限";
+
+		public override Image PlotImage => null;
+	}
+}

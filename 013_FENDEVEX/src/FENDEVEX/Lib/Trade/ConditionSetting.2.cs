@@ -1,0 +1,1143 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using App.MetadataTokens;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+using ML.Common;
+using FENDEVEX.Biz.Services;
+using StringLookup = StringResources.StringLookup;
+
+namespace FENDEVEX.Lib.Trade
+{
+    /// <summary>
+    /// 通用条件设置
+    /// </summary>
+    public partial class ConditionSetting : FrmBase, IDataSourceChangedObserver
+    {
+        /// <summary>
+        /// Builds every control and wires its handlers; each Properties block stays between
+        /// BeginInit and EndInit so resource values apply together before layout resumes.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(Type.GetTypeFromHandle(MetadataResolver.GetRuntimeTypeHandle(33554729)));
+            EditorButtonImageOptions editorButtonImageOptions1 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions2 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions3 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions4 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions5 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions6 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions7 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions8 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions9 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions10 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions11 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions12 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions13 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions14 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions15 = new EditorButtonImageOptions();
+            EditorButtonImageOptions editorButtonImageOptions16 = new EditorButtonImageOptions();
+            MainPanel = new PanelControl();
+            ButtonGroup = new GroupControl();
+            SubmitModeGroup = new RadioGroup();
+            CloseFormButton = new SimpleButton();
+            ConfirmButton = new SimpleButton();
+            ActionButton = new SimpleButton();
+            ButtonGroupLabel = new LabelControl();
+            StopGroup = new GroupControl();
+            StopGroupLabel1 = new LabelControl();
+            StopGroupLabel2 = new LabelControl();
+            StopTimeConditionBox = new ComboBoxEdit();
+            StopVolumeSpin = new SpinEdit();
+            StopGroupLabel3 = new LabelControl();
+            TriggerControlBox = new ComboBoxEdit();
+            StopGroupLabel4 = new LabelControl();
+            StopSurplusPriceSpin = new SpinEdit();
+            StopGroupLabel5 = new LabelControl();
+            StopLossPriceSpin = new SpinEdit();
+            StopOrderTypeBox = new ComboBoxEdit();
+            StopSurplusOverPointsSpin = new SpinEdit();
+            StopLossOverPointsSpin = new SpinEdit();
+            StopGroupLabel6 = new LabelControl();
+            TriggerPriceTypeBox = new ComboBoxEdit();
+            StopGroupLabel7 = new LabelControl();
+            StopGroupLabel8 = new LabelControl();
+            StopGroupLabel9 = new LabelControl();
+            OrderGroup = new GroupControl();
+            VolumeSpin = new SpinEdit();
+            OrderGroupLabel1 = new LabelControl();
+            TimeConditionBox = new ComboBoxEdit();
+            OrderGroupLabel2 = new LabelControl();
+            OrderGroupLabel3 = new LabelControl();
+            DirectionBox = new ComboBoxEdit();
+            OrderGroupLabel4 = new LabelControl();
+            OrderTypeBox = new ComboBoxEdit();
+            OrderGroupLabel5 = new LabelControl();
+            LimitPriceSpin = new SpinEdit();
+            TriggerGroup = new GroupControl();
+            TriggerInfoTextBox1 = new TextEdit();
+            TriggerInfoTextBox2 = new TextEdit();
+            TriggerGroupLabel1 = new LabelControl();
+            RemarkTextBox = new TextEdit();
+            TriggerGroupLabel2 = new LabelControl();
+            TriggerInfoTextBox3 = new TextEdit();
+            TriggerGroupLabel3 = new LabelControl();
+            TriggerGroupLabel4 = new LabelControl();
+            TriggerGroupLabel5 = new LabelControl();
+            TriggerInfoTextBox4 = new TextEdit();
+            TriggerGroupLabel6 = new LabelControl();
+            TriggerConditionBox = new ComboBoxEdit();
+            TriggerGroupLabel7 = new LabelControl();
+            TriggerInfoTextBox5 = new TextEdit();
+            BasePriceTextBox = new TextEdit();
+            TriggerGroupLabel8 = new LabelControl();
+            StopPriceSpin = new SpinEdit();
+            TriggerOperatorBox = new ComboBoxEdit();
+            TriggerInfoTextBox6 = new TextEdit();
+            LayoutTable = new TableLayoutPanel();
+            FooterPanel = new PanelControl();
+            FooterLabel = new LabelControl();
+            ((ISupportInitialize)MainPanel).BeginInit();
+            MainPanel.SuspendLayout();
+            ((ISupportInitialize)ButtonGroup).BeginInit();
+            ButtonGroup.SuspendLayout();
+            ((ISupportInitialize)SubmitModeGroup.Properties).BeginInit();
+            ((ISupportInitialize)StopGroup).BeginInit();
+            StopGroup.SuspendLayout();
+            ((ISupportInitialize)StopTimeConditionBox.Properties).BeginInit();
+            ((ISupportInitialize)StopVolumeSpin.Properties).BeginInit();
+            ((ISupportInitialize)TriggerControlBox.Properties).BeginInit();
+            ((ISupportInitialize)StopSurplusPriceSpin.Properties).BeginInit();
+            ((ISupportInitialize)StopLossPriceSpin.Properties).BeginInit();
+            ((ISupportInitialize)StopOrderTypeBox.Properties).BeginInit();
+            ((ISupportInitialize)StopSurplusOverPointsSpin.Properties).BeginInit();
+            ((ISupportInitialize)StopLossOverPointsSpin.Properties).BeginInit();
+            ((ISupportInitialize)TriggerPriceTypeBox.Properties).BeginInit();
+            ((ISupportInitialize)OrderGroup).BeginInit();
+            OrderGroup.SuspendLayout();
+            ((ISupportInitialize)VolumeSpin.Properties).BeginInit();
+            ((ISupportInitialize)TimeConditionBox.Properties).BeginInit();
+            ((ISupportInitialize)DirectionBox.Properties).BeginInit();
+            ((ISupportInitialize)OrderTypeBox.Properties).BeginInit();
+            ((ISupportInitialize)LimitPriceSpin.Properties).BeginInit();
+            ((ISupportInitialize)TriggerGroup).BeginInit();
+            TriggerGroup.SuspendLayout();
+            ((ISupportInitialize)TriggerInfoTextBox1.Properties).BeginInit();
+            ((ISupportInitialize)TriggerInfoTextBox2.Properties).BeginInit();
+            ((ISupportInitialize)RemarkTextBox.Properties).BeginInit();
+            ((ISupportInitialize)TriggerInfoTextBox3.Properties).BeginInit();
+            ((ISupportInitialize)TriggerInfoTextBox4.Properties).BeginInit();
+            ((ISupportInitialize)TriggerConditionBox.Properties).BeginInit();
+            ((ISupportInitialize)TriggerInfoTextBox5.Properties).BeginInit();
+            ((ISupportInitialize)BasePriceTextBox.Properties).BeginInit();
+            ((ISupportInitialize)StopPriceSpin.Properties).BeginInit();
+            ((ISupportInitialize)TriggerOperatorBox.Properties).BeginInit();
+            ((ISupportInitialize)TriggerInfoTextBox6.Properties).BeginInit();
+            LayoutTable.SuspendLayout();
+            ((ISupportInitialize)FooterPanel).BeginInit();
+            FooterPanel.SuspendLayout();
+            SuspendLayout();
+            // MainPanel
+            resources.ApplyResources(MainPanel, StringLookup.GetString(105260));
+            MainPanel.BorderStyle = BorderStyles.NoBorder;
+            MainPanel.Controls.Add(ButtonGroup);
+            MainPanel.Controls.Add(StopGroup);
+            MainPanel.Controls.Add(OrderGroup);
+            MainPanel.Controls.Add(TriggerGroup);
+            MainPanel.Name = StringLookup.GetString(105260);
+            // ButtonGroup
+            resources.ApplyResources(ButtonGroup, StringLookup.GetString(105302));
+            ButtonGroup.Controls.Add(SubmitModeGroup);
+            ButtonGroup.Controls.Add(CloseFormButton);
+            ButtonGroup.Controls.Add(ConfirmButton);
+            ButtonGroup.Controls.Add(ActionButton);
+            ButtonGroup.Controls.Add(ButtonGroupLabel);
+            ButtonGroup.Name = StringLookup.GetString(105302);
+            ButtonGroup.ShowCaption = false;
+            // SubmitModeGroup
+            resources.ApplyResources(SubmitModeGroup, StringLookup.GetString(105332));
+            SubmitModeGroup.Name = StringLookup.GetString(105332);
+            SubmitModeGroup.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(105368));
+            SubmitModeGroup.Properties.AccessibleName = resources.GetString(StringLookup.GetString(105470));
+            SubmitModeGroup.Properties.Appearance.BackColor = (Color)resources.GetObject(StringLookup.GetString(105558));
+            SubmitModeGroup.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(105658));
+            SubmitModeGroup.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(105766));
+            SubmitModeGroup.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(105876));
+            SubmitModeGroup.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(105982));
+            SubmitModeGroup.Properties.Appearance.Options.UseBackColor = true;
+            SubmitModeGroup.Properties.BorderStyle = BorderStyles.NoBorder;
+            SubmitModeGroup.Properties.Items.AddRange(new RadioGroupItem[] {
+                new RadioGroupItem(resources.GetObject(StringLookup.GetString(106074)), resources.GetString(StringLookup.GetString(106144))),
+                new RadioGroupItem(resources.GetObject(StringLookup.GetString(106216)), resources.GetString(StringLookup.GetString(106288)))});
+            SubmitModeGroup.SelectedIndexChanged += new EventHandler(OnSubmitModeChanged);
+            // CloseFormButton
+            resources.ApplyResources(CloseFormButton, StringLookup.GetString(19290));
+            CloseFormButton.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(106360));
+            CloseFormButton.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(106412));
+            CloseFormButton.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(106482));
+            CloseFormButton.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(106554));
+            CloseFormButton.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(106622));
+            CloseFormButton.Appearance.Options.UseFont = true;
+            CloseFormButton.Name = StringLookup.GetString(19290);
+            CloseFormButton.Click += new EventHandler(OnCloseFormClick);
+            // ConfirmButton
+            resources.ApplyResources(ConfirmButton, StringLookup.GetString(19310));
+            ConfirmButton.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(106676));
+            ConfirmButton.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(106722));
+            ConfirmButton.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(106786));
+            ConfirmButton.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(106852));
+            ConfirmButton.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(106914));
+            ConfirmButton.Appearance.Options.UseFont = true;
+            ConfirmButton.Name = StringLookup.GetString(19310);
+            ConfirmButton.Click += new EventHandler(OnConfirmClick);
+            // ActionButton
+            resources.ApplyResources(ActionButton, StringLookup.GetString(106962));
+            ActionButton.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(106982));
+            ActionButton.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(107034));
+            ActionButton.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(107104));
+            ActionButton.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(107176));
+            ActionButton.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(107244));
+            ActionButton.Appearance.Options.UseFont = true;
+            ActionButton.Name = StringLookup.GetString(106962);
+            ActionButton.Click += new EventHandler(OnActionClick);
+            // ButtonGroupLabel
+            resources.ApplyResources(ButtonGroupLabel, StringLookup.GetString(15134));
+            ButtonGroupLabel.Name = StringLookup.GetString(15134);
+            // StopGroup
+            resources.ApplyResources(StopGroup, StringLookup.GetString(107298));
+            StopGroup.AppearanceCaption.Font = (Font)resources.GetObject(StringLookup.GetString(107328));
+            StopGroup.AppearanceCaption.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(107404));
+            StopGroup.AppearanceCaption.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(107498));
+            StopGroup.AppearanceCaption.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(107594));
+            StopGroup.AppearanceCaption.Image = (Image)resources.GetObject(StringLookup.GetString(107686));
+            StopGroup.AppearanceCaption.Options.UseFont = true;
+            StopGroup.Controls.Add(StopGroupLabel1);
+            StopGroup.Controls.Add(StopGroupLabel2);
+            StopGroup.Controls.Add(StopTimeConditionBox);
+            StopGroup.Controls.Add(StopVolumeSpin);
+            StopGroup.Controls.Add(StopGroupLabel3);
+            StopGroup.Controls.Add(TriggerControlBox);
+            StopGroup.Controls.Add(StopGroupLabel4);
+            StopGroup.Controls.Add(StopSurplusPriceSpin);
+            StopGroup.Controls.Add(StopGroupLabel5);
+            StopGroup.Controls.Add(StopLossPriceSpin);
+            StopGroup.Controls.Add(StopOrderTypeBox);
+            StopGroup.Controls.Add(StopSurplusOverPointsSpin);
+            StopGroup.Controls.Add(StopLossOverPointsSpin);
+            StopGroup.Controls.Add(StopGroupLabel6);
+            StopGroup.Controls.Add(TriggerPriceTypeBox);
+            StopGroup.Controls.Add(StopGroupLabel7);
+            StopGroup.Controls.Add(StopGroupLabel8);
+            StopGroup.Controls.Add(StopGroupLabel9);
+            StopGroup.Name = StringLookup.GetString(107298);
+            // StopGroupLabel1
+            resources.ApplyResources(StopGroupLabel1, StringLookup.GetString(44914));
+            StopGroupLabel1.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(44944));
+            StopGroupLabel1.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(45006));
+            StopGroupLabel1.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(45086));
+            StopGroupLabel1.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(45240));
+            StopGroupLabel1.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(45318));
+            StopGroupLabel1.Appearance.Options.UseFont = true;
+            StopGroupLabel1.Name = StringLookup.GetString(44914);
+            // StopGroupLabel2
+            resources.ApplyResources(StopGroupLabel2, StringLookup.GetString(107764));
+            StopGroupLabel2.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(107796));
+            StopGroupLabel2.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(107860));
+            StopGroupLabel2.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(107942));
+            StopGroupLabel2.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(108026));
+            StopGroupLabel2.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(108106));
+            StopGroupLabel2.Appearance.Options.UseFont = true;
+            StopGroupLabel2.Name = StringLookup.GetString(107764);
+            // StopTimeConditionBox
+            resources.ApplyResources(StopTimeConditionBox, StringLookup.GetString(108172));
+            StopTimeConditionBox.Name = StringLookup.GetString(108172);
+            StopTimeConditionBox.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(108210));
+            StopTimeConditionBox.Properties.AccessibleName = resources.GetString(StringLookup.GetString(108314));
+            StopTimeConditionBox.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(108404));
+            StopTimeConditionBox.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(108496));
+            StopTimeConditionBox.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(108606));
+            StopTimeConditionBox.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(108718));
+            StopTimeConditionBox.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(108826));
+            StopTimeConditionBox.Properties.Appearance.Options.UseFont = true;
+            StopTimeConditionBox.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(108920));
+            StopTimeConditionBox.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(109002)))});
+            StopTimeConditionBox.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(109078));
+            StopTimeConditionBox.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(109170));
+            StopTimeConditionBox.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            // StopVolumeSpin
+            resources.ApplyResources(StopVolumeSpin, StringLookup.GetString(109296));
+            StopVolumeSpin.Name = StringLookup.GetString(109296);
+            StopVolumeSpin.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(109352));
+            StopVolumeSpin.Properties.AccessibleName = resources.GetString(StringLookup.GetString(109474));
+            StopVolumeSpin.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(109582));
+            StopVolumeSpin.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(109692));
+            StopVolumeSpin.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(109820));
+            StopVolumeSpin.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(109950));
+            StopVolumeSpin.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(110076));
+            StopVolumeSpin.Properties.Appearance.Options.UseFont = true;
+            StopVolumeSpin.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(110188));
+            StopVolumeSpin.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(110288)), resources.GetString(StringLookup.GetString(110382)), (int)resources.GetObject(StringLookup.GetString(110478)), (bool)resources.GetObject(StringLookup.GetString(110574)), (bool)resources.GetObject(StringLookup.GetString(110670)), (bool)resources.GetObject(StringLookup.GetString(110766)), editorButtonImageOptions1),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(110862))),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(110958)), resources.GetString(StringLookup.GetString(111054)), (int)resources.GetObject(StringLookup.GetString(111150)), (bool)resources.GetObject(StringLookup.GetString(111246)), (bool)resources.GetObject(StringLookup.GetString(111344)), (bool)resources.GetObject(StringLookup.GetString(111442)), editorButtonImageOptions2)});
+            StopVolumeSpin.Properties.EditValueChangedFiringMode = EditValueChangedFiringMode.Default;
+            StopVolumeSpin.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(111540));
+            StopVolumeSpin.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(111654));
+            StopVolumeSpin.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(111766));
+            StopVolumeSpin.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(111872));
+            StopVolumeSpin.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(111992));
+            StopVolumeSpin.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(112098));
+            StopVolumeSpin.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(112210));
+            StopVolumeSpin.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(112322));
+            StopVolumeSpin.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(112444));
+            StopVolumeSpin.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(112578));
+            StopVolumeSpin.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(112688));
+            StopVolumeSpin.Properties.ButtonClick += new ButtonPressedEventHandler(OnStopVolumeButtonClick);
+            StopVolumeSpin.EditValueChanging += new ChangingEventHandler(OnStopVolumeChanging);
+            // StopGroupLabel3
+            resources.ApplyResources(StopGroupLabel3, StringLookup.GetString(112832));
+            StopGroupLabel3.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(112862));
+            StopGroupLabel3.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(112924));
+            StopGroupLabel3.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(113004));
+            StopGroupLabel3.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(113086));
+            StopGroupLabel3.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(113164));
+            StopGroupLabel3.Appearance.Options.UseFont = true;
+            StopGroupLabel3.Name = StringLookup.GetString(112832);
+            // TriggerControlBox
+            resources.ApplyResources(TriggerControlBox, StringLookup.GetString(113228));
+            TriggerControlBox.Name = StringLookup.GetString(113228);
+            TriggerControlBox.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(113266));
+            TriggerControlBox.Properties.AccessibleName = resources.GetString(StringLookup.GetString(113370));
+            TriggerControlBox.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(113460));
+            TriggerControlBox.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(113552));
+            TriggerControlBox.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(113662));
+            TriggerControlBox.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(113774));
+            TriggerControlBox.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(113882));
+            TriggerControlBox.Properties.Appearance.Options.UseFont = true;
+            TriggerControlBox.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(113976));
+            TriggerControlBox.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(114058)))});
+            TriggerControlBox.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(114134));
+            TriggerControlBox.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(114226));
+            TriggerControlBox.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            // StopGroupLabel4
+            resources.ApplyResources(StopGroupLabel4, StringLookup.GetString(114352));
+            StopGroupLabel4.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(114382));
+            StopGroupLabel4.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(114444));
+            StopGroupLabel4.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(114524));
+            StopGroupLabel4.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(114606));
+            StopGroupLabel4.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(114684));
+            StopGroupLabel4.Appearance.Options.UseFont = true;
+            StopGroupLabel4.Name = StringLookup.GetString(114352);
+            // StopSurplusPriceSpin
+            resources.ApplyResources(StopSurplusPriceSpin, StringLookup.GetString(114748));
+            StopSurplusPriceSpin.Name = StringLookup.GetString(114748);
+            StopSurplusPriceSpin.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(114802));
+            StopSurplusPriceSpin.Properties.AccessibleName = resources.GetString(StringLookup.GetString(114922));
+            StopSurplusPriceSpin.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(115028));
+            StopSurplusPriceSpin.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(115136));
+            StopSurplusPriceSpin.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(115262));
+            StopSurplusPriceSpin.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(115390));
+            StopSurplusPriceSpin.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(115514));
+            StopSurplusPriceSpin.Properties.Appearance.Options.UseFont = true;
+            StopSurplusPriceSpin.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(115624));
+            StopSurplusPriceSpin.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(115722)), resources.GetString(StringLookup.GetString(115814)), (int)resources.GetObject(StringLookup.GetString(115908)), (bool)resources.GetObject(StringLookup.GetString(116002)), (bool)resources.GetObject(StringLookup.GetString(116096)), (bool)resources.GetObject(StringLookup.GetString(116190)), editorButtonImageOptions3),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(116284))),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(116378)), resources.GetString(StringLookup.GetString(116472)), (int)resources.GetObject(StringLookup.GetString(116566)), (bool)resources.GetObject(StringLookup.GetString(116660)), (bool)resources.GetObject(StringLookup.GetString(116756)), (bool)resources.GetObject(StringLookup.GetString(116852)), editorButtonImageOptions4)});
+            StopSurplusPriceSpin.Properties.EditValueChangedFiringMode = EditValueChangedFiringMode.Default;
+            StopSurplusPriceSpin.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(116948));
+            StopSurplusPriceSpin.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(117060));
+            StopSurplusPriceSpin.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(117170));
+            StopSurplusPriceSpin.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(117274));
+            StopSurplusPriceSpin.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(117392));
+            StopSurplusPriceSpin.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(117496));
+            StopSurplusPriceSpin.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(117606));
+            StopSurplusPriceSpin.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(117716));
+            StopSurplusPriceSpin.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(117836));
+            StopSurplusPriceSpin.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(117968));
+            StopSurplusPriceSpin.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(118076));
+            StopSurplusPriceSpin.Properties.ButtonClick += new ButtonPressedEventHandler(OnStopSurplusPriceButtonClick);
+            StopSurplusPriceSpin.EditValueChanging += new ChangingEventHandler(OnStopSurplusPriceChanging);
+            // StopGroupLabel5
+            resources.ApplyResources(StopGroupLabel5, StringLookup.GetString(72194));
+            StopGroupLabel5.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(72226));
+            StopGroupLabel5.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(72290));
+            StopGroupLabel5.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(72372));
+            StopGroupLabel5.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(72456));
+            StopGroupLabel5.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(72536));
+            StopGroupLabel5.Appearance.Options.UseFont = true;
+            StopGroupLabel5.Name = StringLookup.GetString(72194);
+            // StopLossPriceSpin
+            resources.ApplyResources(StopLossPriceSpin, StringLookup.GetString(118218));
+            StopLossPriceSpin.Name = StringLookup.GetString(118218);
+            StopLossPriceSpin.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(118270));
+            StopLossPriceSpin.Properties.AccessibleName = resources.GetString(StringLookup.GetString(118388));
+            StopLossPriceSpin.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(118492));
+            StopLossPriceSpin.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(118598));
+            StopLossPriceSpin.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(118722));
+            StopLossPriceSpin.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(118848));
+            StopLossPriceSpin.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(118970));
+            StopLossPriceSpin.Properties.Appearance.Options.UseFont = true;
+            StopLossPriceSpin.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(119078));
+            StopLossPriceSpin.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(119174)), resources.GetString(StringLookup.GetString(119264)), (int)resources.GetObject(StringLookup.GetString(119356)), (bool)resources.GetObject(StringLookup.GetString(119448)), (bool)resources.GetObject(StringLookup.GetString(119540)), (bool)resources.GetObject(StringLookup.GetString(119632)), editorButtonImageOptions5),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(119724))),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(119816)), resources.GetString(StringLookup.GetString(119908)), (int)resources.GetObject(StringLookup.GetString(120000)), (bool)resources.GetObject(StringLookup.GetString(120092)), (bool)resources.GetObject(StringLookup.GetString(120186)), (bool)resources.GetObject(StringLookup.GetString(120280)), editorButtonImageOptions6)});
+            StopLossPriceSpin.Properties.EditValueChangedFiringMode = EditValueChangedFiringMode.Default;
+            StopLossPriceSpin.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(120374));
+            StopLossPriceSpin.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(120484));
+            StopLossPriceSpin.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(120592));
+            StopLossPriceSpin.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(120694));
+            StopLossPriceSpin.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(120810));
+            StopLossPriceSpin.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(120912));
+            StopLossPriceSpin.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(121020));
+            StopLossPriceSpin.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(121128));
+            StopLossPriceSpin.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(121246));
+            StopLossPriceSpin.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(121376));
+            StopLossPriceSpin.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(121482));
+            StopLossPriceSpin.Properties.ButtonClick += new ButtonPressedEventHandler(OnStopLossPriceButtonClick);
+            StopLossPriceSpin.EditValueChanging += new ChangingEventHandler(OnStopLossPriceChanging);
+            // StopOrderTypeBox
+            resources.ApplyResources(StopOrderTypeBox, StringLookup.GetString(121622));
+            StopOrderTypeBox.Name = StringLookup.GetString(121622);
+            StopOrderTypeBox.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(121660));
+            StopOrderTypeBox.Properties.AccessibleName = resources.GetString(StringLookup.GetString(121764));
+            StopOrderTypeBox.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(121854));
+            StopOrderTypeBox.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(121946));
+            StopOrderTypeBox.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(122056));
+            StopOrderTypeBox.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(122168));
+            StopOrderTypeBox.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(122276));
+            StopOrderTypeBox.Properties.Appearance.Options.UseFont = true;
+            StopOrderTypeBox.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(122370));
+            StopOrderTypeBox.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(122452)))});
+            StopOrderTypeBox.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(122528));
+            StopOrderTypeBox.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(122620));
+            StopOrderTypeBox.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            StopOrderTypeBox.SelectedIndexChanged += new EventHandler(OnStopOrderTypeChanged);
+            // StopSurplusOverPointsSpin
+            resources.ApplyResources(StopSurplusOverPointsSpin, StringLookup.GetString(122746));
+            StopSurplusOverPointsSpin.Name = StringLookup.GetString(122746);
+            StopSurplusOverPointsSpin.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(122792));
+            StopSurplusOverPointsSpin.Properties.AccessibleName = resources.GetString(StringLookup.GetString(122904));
+            StopSurplusOverPointsSpin.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(123002));
+            StopSurplusOverPointsSpin.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(123102));
+            StopSurplusOverPointsSpin.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(123220));
+            StopSurplusOverPointsSpin.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(123340));
+            StopSurplusOverPointsSpin.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(123456));
+            StopSurplusOverPointsSpin.Properties.Appearance.Options.UseFont = true;
+            StopSurplusOverPointsSpin.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(123558));
+            StopSurplusOverPointsSpin.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(123648)), resources.GetString(StringLookup.GetString(123732)), (int)resources.GetObject(StringLookup.GetString(123818)), (bool)resources.GetObject(StringLookup.GetString(123904)), (bool)resources.GetObject(StringLookup.GetString(123990)), (bool)resources.GetObject(StringLookup.GetString(124076)), editorButtonImageOptions7),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(124162))),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(124248)), resources.GetString(StringLookup.GetString(124334)), (int)resources.GetObject(StringLookup.GetString(124420)), (bool)resources.GetObject(StringLookup.GetString(124506)), (bool)resources.GetObject(StringLookup.GetString(124594)), (bool)resources.GetObject(StringLookup.GetString(124682)), editorButtonImageOptions8)});
+            StopSurplusOverPointsSpin.Properties.EditValueChangedFiringMode = EditValueChangedFiringMode.Default;
+            StopSurplusOverPointsSpin.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(124770));
+            StopSurplusOverPointsSpin.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(124874));
+            StopSurplusOverPointsSpin.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(124976));
+            StopSurplusOverPointsSpin.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(125072));
+            StopSurplusOverPointsSpin.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(125182));
+            StopSurplusOverPointsSpin.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(125278));
+            StopSurplusOverPointsSpin.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(125380));
+            StopSurplusOverPointsSpin.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(125482));
+            StopSurplusOverPointsSpin.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(125594));
+            StopSurplusOverPointsSpin.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(125718));
+            StopSurplusOverPointsSpin.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(125818));
+            StopSurplusOverPointsSpin.Properties.ButtonClick += new ButtonPressedEventHandler(OnStopSurplusOverPointsButtonClick);
+            // StopLossOverPointsSpin
+            resources.ApplyResources(StopLossOverPointsSpin, StringLookup.GetString(125952));
+            StopLossOverPointsSpin.Name = StringLookup.GetString(125952);
+            StopLossOverPointsSpin.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(125996));
+            StopLossOverPointsSpin.Properties.AccessibleName = resources.GetString(StringLookup.GetString(126106));
+            StopLossOverPointsSpin.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(126202));
+            StopLossOverPointsSpin.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(126300));
+            StopLossOverPointsSpin.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(126416));
+            StopLossOverPointsSpin.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(126534));
+            StopLossOverPointsSpin.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(126648));
+            StopLossOverPointsSpin.Properties.Appearance.Options.UseFont = true;
+            StopLossOverPointsSpin.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(126748));
+            StopLossOverPointsSpin.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(126836)), resources.GetString(StringLookup.GetString(126918)), (int)resources.GetObject(StringLookup.GetString(127002)), (bool)resources.GetObject(StringLookup.GetString(127086)), (bool)resources.GetObject(StringLookup.GetString(127170)), (bool)resources.GetObject(StringLookup.GetString(127254)), editorButtonImageOptions9),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(127338))),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(127422)), resources.GetString(StringLookup.GetString(127506)), (int)resources.GetObject(StringLookup.GetString(127590)), (bool)resources.GetObject(StringLookup.GetString(127674)), (bool)resources.GetObject(StringLookup.GetString(127760)), (bool)resources.GetObject(StringLookup.GetString(127846)), editorButtonImageOptions10)});
+            StopLossOverPointsSpin.Properties.EditValueChangedFiringMode = EditValueChangedFiringMode.Default;
+            StopLossOverPointsSpin.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(127932));
+            StopLossOverPointsSpin.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(128034));
+            StopLossOverPointsSpin.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(128134));
+            StopLossOverPointsSpin.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(128228));
+            StopLossOverPointsSpin.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(128336));
+            StopLossOverPointsSpin.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(128430));
+            StopLossOverPointsSpin.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(128530));
+            StopLossOverPointsSpin.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(128630));
+            StopLossOverPointsSpin.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(128740));
+            StopLossOverPointsSpin.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(128862));
+            StopLossOverPointsSpin.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(128960));
+            StopLossOverPointsSpin.Properties.ButtonClick += new ButtonPressedEventHandler(OnStopLossOverPointsButtonClick);
+            // StopGroupLabel6
+            resources.ApplyResources(StopGroupLabel6, StringLookup.GetString(129092));
+            StopGroupLabel6.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(129124));
+            StopGroupLabel6.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(129188));
+            StopGroupLabel6.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(129270));
+            StopGroupLabel6.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(129354));
+            StopGroupLabel6.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(129434));
+            StopGroupLabel6.Appearance.Options.UseFont = true;
+            StopGroupLabel6.Name = StringLookup.GetString(129092);
+            // TriggerPriceTypeBox
+            resources.ApplyResources(TriggerPriceTypeBox, StringLookup.GetString(129500));
+            TriggerPriceTypeBox.Name = StringLookup.GetString(129500);
+            TriggerPriceTypeBox.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(129532));
+            TriggerPriceTypeBox.Properties.AccessibleName = resources.GetString(StringLookup.GetString(129630));
+            TriggerPriceTypeBox.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(129714));
+            TriggerPriceTypeBox.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(129800));
+            TriggerPriceTypeBox.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(129904));
+            TriggerPriceTypeBox.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(130010));
+            TriggerPriceTypeBox.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(130112));
+            TriggerPriceTypeBox.Properties.Appearance.Options.UseFont = true;
+            TriggerPriceTypeBox.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(130200));
+            TriggerPriceTypeBox.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(130276)))});
+            TriggerPriceTypeBox.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(130346));
+            TriggerPriceTypeBox.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(130432));
+            TriggerPriceTypeBox.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            // StopGroupLabel7
+            resources.ApplyResources(StopGroupLabel7, StringLookup.GetString(130552));
+            StopGroupLabel7.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(130584));
+            StopGroupLabel7.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(130648));
+            StopGroupLabel7.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(130730));
+            StopGroupLabel7.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(130814));
+            StopGroupLabel7.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(130894));
+            StopGroupLabel7.Appearance.Options.UseFont = true;
+            StopGroupLabel7.Name = StringLookup.GetString(130552);
+            // StopGroupLabel8
+            resources.ApplyResources(StopGroupLabel8, StringLookup.GetString(130960));
+            StopGroupLabel8.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(130992));
+            StopGroupLabel8.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(131056));
+            StopGroupLabel8.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(131138));
+            StopGroupLabel8.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(131222));
+            StopGroupLabel8.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(131302));
+            StopGroupLabel8.Appearance.Options.UseFont = true;
+            StopGroupLabel8.Name = StringLookup.GetString(130960);
+            // StopGroupLabel9
+            resources.ApplyResources(StopGroupLabel9, StringLookup.GetString(131368));
+            StopGroupLabel9.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(131400));
+            StopGroupLabel9.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(131464));
+            StopGroupLabel9.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(131546));
+            StopGroupLabel9.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(131630));
+            StopGroupLabel9.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(131710));
+            StopGroupLabel9.Appearance.Options.UseFont = true;
+            StopGroupLabel9.Name = StringLookup.GetString(131368);
+            // OrderGroup
+            resources.ApplyResources(OrderGroup, StringLookup.GetString(131776));
+            OrderGroup.AppearanceCaption.Font = (Font)resources.GetObject(StringLookup.GetString(131806));
+            OrderGroup.AppearanceCaption.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(131882));
+            OrderGroup.AppearanceCaption.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(131976));
+            OrderGroup.AppearanceCaption.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(132072));
+            OrderGroup.AppearanceCaption.Image = (Image)resources.GetObject(StringLookup.GetString(132164));
+            OrderGroup.AppearanceCaption.Options.UseFont = true;
+            OrderGroup.Controls.Add(VolumeSpin);
+            OrderGroup.Controls.Add(OrderGroupLabel1);
+            OrderGroup.Controls.Add(TimeConditionBox);
+            OrderGroup.Controls.Add(OrderGroupLabel2);
+            OrderGroup.Controls.Add(OrderGroupLabel3);
+            OrderGroup.Controls.Add(DirectionBox);
+            OrderGroup.Controls.Add(OrderGroupLabel4);
+            OrderGroup.Controls.Add(OrderTypeBox);
+            OrderGroup.Controls.Add(OrderGroupLabel5);
+            OrderGroup.Controls.Add(LimitPriceSpin);
+            OrderGroup.Name = StringLookup.GetString(131776);
+            // VolumeSpin
+            resources.ApplyResources(VolumeSpin, StringLookup.GetString(104560));
+            VolumeSpin.Name = StringLookup.GetString(104560);
+            VolumeSpin.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(132242));
+            VolumeSpin.Properties.AccessibleName = resources.GetString(StringLookup.GetString(132354));
+            VolumeSpin.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(132452));
+            VolumeSpin.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(132552));
+            VolumeSpin.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(132670));
+            VolumeSpin.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(132790));
+            VolumeSpin.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(132906));
+            VolumeSpin.Properties.Appearance.Options.UseFont = true;
+            VolumeSpin.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(133008));
+            VolumeSpin.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(133098)), resources.GetString(StringLookup.GetString(133182)), (int)resources.GetObject(StringLookup.GetString(133268)), (bool)resources.GetObject(StringLookup.GetString(133354)), (bool)resources.GetObject(StringLookup.GetString(133440)), (bool)resources.GetObject(StringLookup.GetString(133526)), editorButtonImageOptions11),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(133612))),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(133698)), resources.GetString(StringLookup.GetString(133784)), (int)resources.GetObject(StringLookup.GetString(133870)), (bool)resources.GetObject(StringLookup.GetString(133956)), (bool)resources.GetObject(StringLookup.GetString(134044)), (bool)resources.GetObject(StringLookup.GetString(134132)), editorButtonImageOptions12)});
+            VolumeSpin.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(134220));
+            VolumeSpin.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(134324));
+            VolumeSpin.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(134426));
+            VolumeSpin.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(134522));
+            VolumeSpin.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(134632));
+            VolumeSpin.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(134728));
+            VolumeSpin.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(134830));
+            VolumeSpin.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(134932));
+            VolumeSpin.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(135044));
+            VolumeSpin.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(135168));
+            VolumeSpin.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(135268));
+            VolumeSpin.Properties.ButtonClick += new ButtonPressedEventHandler(OnVolumeButtonClick);
+            VolumeSpin.EditValueChanged += new EventHandler(OnVolumeChanged);
+            VolumeSpin.EditValueChanging += new ChangingEventHandler(OnVolumeChanging);
+            // OrderGroupLabel1
+            resources.ApplyResources(OrderGroupLabel1, StringLookup.GetString(135402));
+            OrderGroupLabel1.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(135434));
+            OrderGroupLabel1.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(135498));
+            OrderGroupLabel1.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(135580));
+            OrderGroupLabel1.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(135664));
+            OrderGroupLabel1.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(135744));
+            OrderGroupLabel1.Appearance.Options.UseFont = true;
+            OrderGroupLabel1.Name = StringLookup.GetString(135402);
+            // TimeConditionBox
+            resources.ApplyResources(TimeConditionBox, StringLookup.GetString(135810));
+            TimeConditionBox.Name = StringLookup.GetString(135810);
+            TimeConditionBox.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(135848));
+            TimeConditionBox.Properties.AccessibleName = resources.GetString(StringLookup.GetString(135952));
+            TimeConditionBox.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(136042));
+            TimeConditionBox.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(136134));
+            TimeConditionBox.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(136244));
+            TimeConditionBox.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(136356));
+            TimeConditionBox.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(136464));
+            TimeConditionBox.Properties.Appearance.Options.UseFont = true;
+            TimeConditionBox.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(136558));
+            TimeConditionBox.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(136640)))});
+            TimeConditionBox.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(136716));
+            TimeConditionBox.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(136808));
+            TimeConditionBox.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            // OrderGroupLabel2
+            resources.ApplyResources(OrderGroupLabel2, StringLookup.GetString(32366));
+            OrderGroupLabel2.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(32398));
+            OrderGroupLabel2.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(32462));
+            OrderGroupLabel2.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(32544));
+            OrderGroupLabel2.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(32702));
+            OrderGroupLabel2.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(32782));
+            OrderGroupLabel2.Appearance.Options.UseFont = true;
+            OrderGroupLabel2.Name = StringLookup.GetString(32366);
+            // OrderGroupLabel3
+            resources.ApplyResources(OrderGroupLabel3, StringLookup.GetString(136934));
+            OrderGroupLabel3.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(136966));
+            OrderGroupLabel3.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(137030));
+            OrderGroupLabel3.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(137112));
+            OrderGroupLabel3.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(137196));
+            OrderGroupLabel3.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(137276));
+            OrderGroupLabel3.Appearance.Options.UseFont = true;
+            OrderGroupLabel3.Name = StringLookup.GetString(136934);
+            // DirectionBox
+            resources.ApplyResources(DirectionBox, StringLookup.GetString(137342));
+            DirectionBox.Name = StringLookup.GetString(137342);
+            DirectionBox.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(137370));
+            DirectionBox.Properties.AccessibleName = resources.GetString(StringLookup.GetString(137464));
+            DirectionBox.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(137544));
+            DirectionBox.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(137626));
+            DirectionBox.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(137726));
+            DirectionBox.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(137828));
+            DirectionBox.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(137926));
+            DirectionBox.Properties.Appearance.Options.UseFont = true;
+            DirectionBox.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(138010));
+            DirectionBox.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(138082)))});
+            DirectionBox.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(138148));
+            DirectionBox.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(138230));
+            DirectionBox.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            // OrderGroupLabel4
+            resources.ApplyResources(OrderGroupLabel4, StringLookup.GetString(138346));
+            OrderGroupLabel4.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(138378));
+            OrderGroupLabel4.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(138442));
+            OrderGroupLabel4.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(138524));
+            OrderGroupLabel4.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(138608));
+            OrderGroupLabel4.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(138688));
+            OrderGroupLabel4.Appearance.Options.UseFont = true;
+            OrderGroupLabel4.Name = StringLookup.GetString(138346);
+            // OrderTypeBox
+            resources.ApplyResources(OrderTypeBox, StringLookup.GetString(138754));
+            OrderTypeBox.Name = StringLookup.GetString(138754);
+            OrderTypeBox.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(138794));
+            OrderTypeBox.Properties.AccessibleName = resources.GetString(StringLookup.GetString(138900));
+            OrderTypeBox.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(138992));
+            OrderTypeBox.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(139086));
+            OrderTypeBox.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(139198));
+            OrderTypeBox.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(139312));
+            OrderTypeBox.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(139422));
+            OrderTypeBox.Properties.Appearance.Options.UseFont = true;
+            OrderTypeBox.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(139518));
+            OrderTypeBox.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(139602)))});
+            OrderTypeBox.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(139680));
+            OrderTypeBox.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(139774));
+            OrderTypeBox.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            OrderTypeBox.SelectedIndexChanged += new EventHandler(OnOrderTypeChanged);
+            // OrderGroupLabel5
+            resources.ApplyResources(OrderGroupLabel5, StringLookup.GetString(139902));
+            OrderGroupLabel5.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(139934));
+            OrderGroupLabel5.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(139998));
+            OrderGroupLabel5.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(140080));
+            OrderGroupLabel5.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(140164));
+            OrderGroupLabel5.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(140244));
+            OrderGroupLabel5.Appearance.Options.UseFont = true;
+            OrderGroupLabel5.Name = StringLookup.GetString(139902);
+            // LimitPriceSpin
+            resources.ApplyResources(LimitPriceSpin, StringLookup.GetString(104482));
+            LimitPriceSpin.Name = StringLookup.GetString(104482);
+            LimitPriceSpin.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(140310));
+            LimitPriceSpin.Properties.AccessibleName = resources.GetString(StringLookup.GetString(140420));
+            LimitPriceSpin.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(140516));
+            LimitPriceSpin.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(140614));
+            LimitPriceSpin.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(140730));
+            LimitPriceSpin.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(140848));
+            LimitPriceSpin.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(140962));
+            LimitPriceSpin.Properties.Appearance.Options.UseFont = true;
+            LimitPriceSpin.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(141062));
+            LimitPriceSpin.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(141150)), resources.GetString(StringLookup.GetString(141232)), (int)resources.GetObject(StringLookup.GetString(141316)), (bool)resources.GetObject(StringLookup.GetString(141400)), (bool)resources.GetObject(StringLookup.GetString(141484)), (bool)resources.GetObject(StringLookup.GetString(141568)), editorButtonImageOptions13),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(141652))),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(141736)), resources.GetString(StringLookup.GetString(141820)), (int)resources.GetObject(StringLookup.GetString(141904)), (bool)resources.GetObject(StringLookup.GetString(141988)), (bool)resources.GetObject(StringLookup.GetString(142074)), (bool)resources.GetObject(StringLookup.GetString(142160)), editorButtonImageOptions14)});
+            LimitPriceSpin.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(142246));
+            LimitPriceSpin.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(142348));
+            LimitPriceSpin.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(142448));
+            LimitPriceSpin.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(142542));
+            LimitPriceSpin.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(142650));
+            LimitPriceSpin.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(142744));
+            LimitPriceSpin.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(142844));
+            LimitPriceSpin.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(142944));
+            LimitPriceSpin.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(143054));
+            LimitPriceSpin.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(143176));
+            LimitPriceSpin.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(143274));
+            LimitPriceSpin.Properties.ButtonClick += new ButtonPressedEventHandler(OnLimitPriceButtonClick);
+            LimitPriceSpin.EditValueChanging += new ChangingEventHandler(OnLimitPriceChanging);
+            // TriggerGroup
+            resources.ApplyResources(TriggerGroup, StringLookup.GetString(143406));
+            TriggerGroup.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(143436));
+            TriggerGroup.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(143498));
+            TriggerGroup.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(143578));
+            TriggerGroup.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(143660));
+            TriggerGroup.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(143738));
+            TriggerGroup.Appearance.Options.UseFont = true;
+            TriggerGroup.AppearanceCaption.Font = (Font)resources.GetObject(StringLookup.GetString(143802));
+            TriggerGroup.AppearanceCaption.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(143878));
+            TriggerGroup.AppearanceCaption.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(143972));
+            TriggerGroup.AppearanceCaption.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(144068));
+            TriggerGroup.AppearanceCaption.Image = (Image)resources.GetObject(StringLookup.GetString(144160));
+            TriggerGroup.AppearanceCaption.Options.UseFont = true;
+            TriggerGroup.Controls.Add(TriggerInfoTextBox1);
+            TriggerGroup.Controls.Add(TriggerInfoTextBox2);
+            TriggerGroup.Controls.Add(TriggerGroupLabel1);
+            TriggerGroup.Controls.Add(RemarkTextBox);
+            TriggerGroup.Controls.Add(TriggerGroupLabel2);
+            TriggerGroup.Controls.Add(TriggerInfoTextBox3);
+            TriggerGroup.Controls.Add(TriggerGroupLabel3);
+            TriggerGroup.Controls.Add(TriggerGroupLabel4);
+            TriggerGroup.Controls.Add(TriggerGroupLabel5);
+            TriggerGroup.Controls.Add(TriggerInfoTextBox4);
+            TriggerGroup.Controls.Add(TriggerGroupLabel6);
+            TriggerGroup.Controls.Add(TriggerConditionBox);
+            TriggerGroup.Controls.Add(TriggerGroupLabel7);
+            TriggerGroup.Controls.Add(TriggerInfoTextBox5);
+            TriggerGroup.Controls.Add(BasePriceTextBox);
+            TriggerGroup.Controls.Add(TriggerGroupLabel8);
+            TriggerGroup.Controls.Add(StopPriceSpin);
+            TriggerGroup.Controls.Add(TriggerOperatorBox);
+            TriggerGroup.Controls.Add(TriggerInfoTextBox6);
+            TriggerGroup.Name = StringLookup.GetString(143406);
+            // TriggerInfoTextBox1
+            resources.ApplyResources(TriggerInfoTextBox1, StringLookup.GetString(144238));
+            TriggerInfoTextBox1.Name = StringLookup.GetString(144238);
+            TriggerInfoTextBox1.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(144272));
+            TriggerInfoTextBox1.Properties.AccessibleName = resources.GetString(StringLookup.GetString(144372));
+            TriggerInfoTextBox1.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(144458));
+            TriggerInfoTextBox1.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(144546));
+            TriggerInfoTextBox1.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(144652));
+            TriggerInfoTextBox1.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(144760));
+            TriggerInfoTextBox1.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(144864));
+            TriggerInfoTextBox1.Properties.Appearance.Options.UseFont = true;
+            TriggerInfoTextBox1.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(144954));
+            TriggerInfoTextBox1.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(145032));
+            TriggerInfoTextBox1.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(145124));
+            TriggerInfoTextBox1.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(145214));
+            TriggerInfoTextBox1.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(145298));
+            TriggerInfoTextBox1.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(145396));
+            TriggerInfoTextBox1.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(145480));
+            TriggerInfoTextBox1.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(145570));
+            TriggerInfoTextBox1.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(145660));
+            TriggerInfoTextBox1.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(145760));
+            TriggerInfoTextBox1.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(145872));
+            TriggerInfoTextBox1.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(145960));
+            // TriggerInfoTextBox2
+            resources.ApplyResources(TriggerInfoTextBox2, StringLookup.GetString(146082));
+            TriggerInfoTextBox2.Name = StringLookup.GetString(146082);
+            TriggerInfoTextBox2.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(146110));
+            TriggerInfoTextBox2.Properties.AccessibleName = resources.GetString(StringLookup.GetString(146204));
+            TriggerInfoTextBox2.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(146284));
+            TriggerInfoTextBox2.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(146366));
+            TriggerInfoTextBox2.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(146466));
+            TriggerInfoTextBox2.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(146568));
+            TriggerInfoTextBox2.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(146666));
+            TriggerInfoTextBox2.Properties.Appearance.Options.UseFont = true;
+            TriggerInfoTextBox2.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(146750));
+            TriggerInfoTextBox2.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(146822));
+            TriggerInfoTextBox2.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(146908));
+            TriggerInfoTextBox2.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(146992));
+            TriggerInfoTextBox2.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(147070));
+            TriggerInfoTextBox2.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(147162));
+            TriggerInfoTextBox2.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(147240));
+            TriggerInfoTextBox2.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(147324));
+            TriggerInfoTextBox2.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(147408));
+            TriggerInfoTextBox2.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(147502));
+            TriggerInfoTextBox2.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(147608));
+            TriggerInfoTextBox2.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(147690));
+            // TriggerGroupLabel1
+            resources.ApplyResources(TriggerGroupLabel1, StringLookup.GetString(64544));
+            TriggerGroupLabel1.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(147806));
+            TriggerGroupLabel1.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(147868));
+            TriggerGroupLabel1.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(147948));
+            TriggerGroupLabel1.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(148030));
+            TriggerGroupLabel1.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(148108));
+            TriggerGroupLabel1.Appearance.Options.UseFont = true;
+            TriggerGroupLabel1.Name = StringLookup.GetString(64544);
+            // RemarkTextBox
+            resources.ApplyResources(RemarkTextBox, StringLookup.GetString(148172));
+            RemarkTextBox.Name = StringLookup.GetString(148172);
+            RemarkTextBox.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(148206));
+            RemarkTextBox.Properties.AccessibleName = resources.GetString(StringLookup.GetString(148306));
+            RemarkTextBox.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(148392));
+            RemarkTextBox.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(148480));
+            RemarkTextBox.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(148586));
+            RemarkTextBox.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(148694));
+            RemarkTextBox.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(148798));
+            RemarkTextBox.Properties.Appearance.Options.UseFont = true;
+            RemarkTextBox.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(148888));
+            RemarkTextBox.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(148966));
+            RemarkTextBox.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(149058));
+            RemarkTextBox.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(149148));
+            RemarkTextBox.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(149232));
+            RemarkTextBox.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(149330));
+            RemarkTextBox.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(149414));
+            RemarkTextBox.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(149504));
+            RemarkTextBox.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(149594));
+            RemarkTextBox.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(149694));
+            RemarkTextBox.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(149806));
+            RemarkTextBox.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(149894));
+            // TriggerGroupLabel2
+            resources.ApplyResources(TriggerGroupLabel2, StringLookup.GetString(64514));
+            TriggerGroupLabel2.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(150016));
+            TriggerGroupLabel2.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(150078));
+            TriggerGroupLabel2.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(150158));
+            TriggerGroupLabel2.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(150240));
+            TriggerGroupLabel2.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(150318));
+            TriggerGroupLabel2.Appearance.Options.UseFont = true;
+            TriggerGroupLabel2.Name = StringLookup.GetString(64514);
+            // TriggerInfoTextBox3
+            resources.ApplyResources(TriggerInfoTextBox3, StringLookup.GetString(150382));
+            TriggerInfoTextBox3.Name = StringLookup.GetString(150382);
+            TriggerInfoTextBox3.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(150410));
+            TriggerInfoTextBox3.Properties.AccessibleName = resources.GetString(StringLookup.GetString(150504));
+            TriggerInfoTextBox3.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(150584));
+            TriggerInfoTextBox3.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(150666));
+            TriggerInfoTextBox3.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(150766));
+            TriggerInfoTextBox3.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(150868));
+            TriggerInfoTextBox3.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(150966));
+            TriggerInfoTextBox3.Properties.Appearance.Options.UseFont = true;
+            TriggerInfoTextBox3.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(151050));
+            TriggerInfoTextBox3.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(151122));
+            TriggerInfoTextBox3.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(151208));
+            TriggerInfoTextBox3.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(151292));
+            TriggerInfoTextBox3.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(151370));
+            TriggerInfoTextBox3.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(151462));
+            TriggerInfoTextBox3.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(151540));
+            TriggerInfoTextBox3.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(151624));
+            TriggerInfoTextBox3.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(151708));
+            TriggerInfoTextBox3.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(151802));
+            TriggerInfoTextBox3.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(151908));
+            TriggerInfoTextBox3.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(151990));
+            // TriggerGroupLabel3
+            resources.ApplyResources(TriggerGroupLabel3, StringLookup.GetString(152106));
+            TriggerGroupLabel3.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(152136));
+            TriggerGroupLabel3.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(152198));
+            TriggerGroupLabel3.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(152278));
+            TriggerGroupLabel3.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(152360));
+            TriggerGroupLabel3.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(152438));
+            TriggerGroupLabel3.Appearance.Options.UseFont = true;
+            TriggerGroupLabel3.Name = StringLookup.GetString(152106);
+            // TriggerGroupLabel4
+            resources.ApplyResources(TriggerGroupLabel4, StringLookup.GetString(67592));
+            TriggerGroupLabel4.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(152502));
+            TriggerGroupLabel4.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(152566));
+            TriggerGroupLabel4.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(152648));
+            TriggerGroupLabel4.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(152732));
+            TriggerGroupLabel4.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(152812));
+            TriggerGroupLabel4.Appearance.Options.UseFont = true;
+            TriggerGroupLabel4.Name = StringLookup.GetString(67592);
+            // TriggerGroupLabel5
+            resources.ApplyResources(TriggerGroupLabel5, StringLookup.GetString(70532));
+            TriggerGroupLabel5.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(70564));
+            TriggerGroupLabel5.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(70628));
+            TriggerGroupLabel5.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(70710));
+            TriggerGroupLabel5.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(70794));
+            TriggerGroupLabel5.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(70874));
+            TriggerGroupLabel5.Appearance.Options.UseFont = true;
+            TriggerGroupLabel5.Name = StringLookup.GetString(70532);
+            // TriggerInfoTextBox4
+            resources.ApplyResources(TriggerInfoTextBox4, StringLookup.GetString(152878));
+            TriggerInfoTextBox4.Name = StringLookup.GetString(152878);
+            TriggerInfoTextBox4.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(152912));
+            TriggerInfoTextBox4.Properties.AccessibleName = resources.GetString(StringLookup.GetString(153012));
+            TriggerInfoTextBox4.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(153098));
+            TriggerInfoTextBox4.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(153186));
+            TriggerInfoTextBox4.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(153292));
+            TriggerInfoTextBox4.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(153400));
+            TriggerInfoTextBox4.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(153504));
+            TriggerInfoTextBox4.Properties.Appearance.Options.UseFont = true;
+            TriggerInfoTextBox4.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(153594));
+            TriggerInfoTextBox4.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(153672));
+            TriggerInfoTextBox4.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(153764));
+            TriggerInfoTextBox4.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(153854));
+            TriggerInfoTextBox4.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(153938));
+            TriggerInfoTextBox4.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(154036));
+            TriggerInfoTextBox4.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(154120));
+            TriggerInfoTextBox4.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(154210));
+            TriggerInfoTextBox4.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(154300));
+            TriggerInfoTextBox4.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(154400));
+            TriggerInfoTextBox4.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(154512));
+            TriggerInfoTextBox4.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(154600));
+            // TriggerGroupLabel6
+            resources.ApplyResources(TriggerGroupLabel6, StringLookup.GetString(44446));
+            TriggerGroupLabel6.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(44476));
+            TriggerGroupLabel6.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(44538));
+            TriggerGroupLabel6.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(44618));
+            TriggerGroupLabel6.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(44772));
+            TriggerGroupLabel6.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(44850));
+            TriggerGroupLabel6.Appearance.Options.UseFont = true;
+            TriggerGroupLabel6.Name = StringLookup.GetString(44446);
+            // TriggerConditionBox
+            resources.ApplyResources(TriggerConditionBox, StringLookup.GetString(154722));
+            TriggerConditionBox.Name = StringLookup.GetString(154722);
+            TriggerConditionBox.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(154762));
+            TriggerConditionBox.Properties.AccessibleName = resources.GetString(StringLookup.GetString(154868));
+            TriggerConditionBox.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(154960));
+            TriggerConditionBox.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(155054));
+            TriggerConditionBox.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(155166));
+            TriggerConditionBox.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(155280));
+            TriggerConditionBox.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(155390));
+            TriggerConditionBox.Properties.Appearance.Options.UseFont = true;
+            TriggerConditionBox.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(155486));
+            TriggerConditionBox.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(155570)))});
+            TriggerConditionBox.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(155648));
+            TriggerConditionBox.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(155742));
+            TriggerConditionBox.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            // TriggerGroupLabel7
+            resources.ApplyResources(TriggerGroupLabel7, StringLookup.GetString(155870));
+            TriggerGroupLabel7.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(155900));
+            TriggerGroupLabel7.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(155962));
+            TriggerGroupLabel7.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(156042));
+            TriggerGroupLabel7.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(156124));
+            TriggerGroupLabel7.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(156202));
+            TriggerGroupLabel7.Appearance.Options.UseFont = true;
+            TriggerGroupLabel7.Name = StringLookup.GetString(155870);
+            // TriggerInfoTextBox5
+            resources.ApplyResources(TriggerInfoTextBox5, StringLookup.GetString(156266));
+            TriggerInfoTextBox5.Name = StringLookup.GetString(156266);
+            TriggerInfoTextBox5.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(156292));
+            TriggerInfoTextBox5.Properties.AccessibleName = resources.GetString(StringLookup.GetString(156384));
+            TriggerInfoTextBox5.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(156462));
+            TriggerInfoTextBox5.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(156542));
+            TriggerInfoTextBox5.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(156640));
+            TriggerInfoTextBox5.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(156740));
+            TriggerInfoTextBox5.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(156836));
+            TriggerInfoTextBox5.Properties.Appearance.Options.UseFont = true;
+            TriggerInfoTextBox5.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(156918));
+            TriggerInfoTextBox5.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(156988));
+            TriggerInfoTextBox5.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(157072));
+            TriggerInfoTextBox5.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(157154));
+            TriggerInfoTextBox5.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(157230));
+            TriggerInfoTextBox5.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(157320));
+            TriggerInfoTextBox5.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(157396));
+            TriggerInfoTextBox5.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(157478));
+            TriggerInfoTextBox5.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(157560));
+            TriggerInfoTextBox5.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(157652));
+            TriggerInfoTextBox5.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(157756));
+            TriggerInfoTextBox5.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(157836));
+            // BasePriceTextBox
+            resources.ApplyResources(BasePriceTextBox, StringLookup.GetString(157950));
+            BasePriceTextBox.Name = StringLookup.GetString(157950);
+            BasePriceTextBox.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(157982));
+            BasePriceTextBox.Properties.AccessibleName = resources.GetString(StringLookup.GetString(158080));
+            BasePriceTextBox.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(158164));
+            BasePriceTextBox.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(158250));
+            BasePriceTextBox.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(158354));
+            BasePriceTextBox.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(158460));
+            BasePriceTextBox.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(158562));
+            BasePriceTextBox.Properties.Appearance.Options.UseFont = true;
+            BasePriceTextBox.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(158650));
+            BasePriceTextBox.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(158726));
+            BasePriceTextBox.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(158816));
+            BasePriceTextBox.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(158904));
+            BasePriceTextBox.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(158986));
+            BasePriceTextBox.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(159082));
+            BasePriceTextBox.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(159164));
+            BasePriceTextBox.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(159252));
+            BasePriceTextBox.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(159340));
+            BasePriceTextBox.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(159438));
+            BasePriceTextBox.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(159548));
+            BasePriceTextBox.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(159634));
+            // TriggerGroupLabel8
+            resources.ApplyResources(TriggerGroupLabel8, StringLookup.GetString(43964));
+            TriggerGroupLabel8.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(43996));
+            TriggerGroupLabel8.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(44060));
+            TriggerGroupLabel8.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(44142));
+            TriggerGroupLabel8.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(44300));
+            TriggerGroupLabel8.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(44380));
+            TriggerGroupLabel8.Appearance.Options.UseFont = true;
+            TriggerGroupLabel8.Name = StringLookup.GetString(43964);
+            // StopPriceSpin
+            resources.ApplyResources(StopPriceSpin, StringLookup.GetString(104426));
+            StopPriceSpin.Name = StringLookup.GetString(104426);
+            StopPriceSpin.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(159754));
+            StopPriceSpin.Properties.AccessibleName = resources.GetString(StringLookup.GetString(159858));
+            StopPriceSpin.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(159948));
+            StopPriceSpin.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(160040));
+            StopPriceSpin.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(160150));
+            StopPriceSpin.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(160262));
+            StopPriceSpin.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(160370));
+            StopPriceSpin.Properties.Appearance.Options.UseFont = true;
+            StopPriceSpin.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(160464));
+            StopPriceSpin.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(160546)), resources.GetString(StringLookup.GetString(160622)), (int)resources.GetObject(StringLookup.GetString(160700)), (bool)resources.GetObject(StringLookup.GetString(160778)), (bool)resources.GetObject(StringLookup.GetString(160856)), (bool)resources.GetObject(StringLookup.GetString(160934)), editorButtonImageOptions15),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(161012))),
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(161090)), resources.GetString(StringLookup.GetString(161168)), (int)resources.GetObject(StringLookup.GetString(161246)), (bool)resources.GetObject(StringLookup.GetString(161324)), (bool)resources.GetObject(StringLookup.GetString(161404)), (bool)resources.GetObject(StringLookup.GetString(161484)), editorButtonImageOptions16)});
+            StopPriceSpin.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(161564));
+            StopPriceSpin.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(161660));
+            StopPriceSpin.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(161754));
+            StopPriceSpin.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(161842));
+            StopPriceSpin.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(161944));
+            StopPriceSpin.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(162032));
+            StopPriceSpin.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(162126));
+            StopPriceSpin.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(162220));
+            StopPriceSpin.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(162324));
+            StopPriceSpin.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(162440));
+            StopPriceSpin.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(162532));
+            StopPriceSpin.Properties.ButtonClick += new ButtonPressedEventHandler(OnStopPriceButtonClick);
+            StopPriceSpin.EditValueChanging += new ChangingEventHandler(OnStopPriceChanging);
+            // TriggerOperatorBox
+            resources.ApplyResources(TriggerOperatorBox, StringLookup.GetString(162658));
+            TriggerOperatorBox.Name = StringLookup.GetString(162658);
+            TriggerOperatorBox.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(162692));
+            TriggerOperatorBox.Properties.AccessibleName = resources.GetString(StringLookup.GetString(162792));
+            TriggerOperatorBox.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(162878));
+            TriggerOperatorBox.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(162966));
+            TriggerOperatorBox.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(163072));
+            TriggerOperatorBox.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(163180));
+            TriggerOperatorBox.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(163284));
+            TriggerOperatorBox.Properties.Appearance.Options.UseFont = true;
+            TriggerOperatorBox.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(163374));
+            TriggerOperatorBox.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(StringLookup.GetString(163452)))});
+            TriggerOperatorBox.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(163524));
+            TriggerOperatorBox.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(163612));
+            TriggerOperatorBox.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+            // TriggerInfoTextBox6
+            resources.ApplyResources(TriggerInfoTextBox6, StringLookup.GetString(163734));
+            TriggerInfoTextBox6.Name = StringLookup.GetString(163734);
+            TriggerInfoTextBox6.Properties.AccessibleDescription = resources.GetString(StringLookup.GetString(163760));
+            TriggerInfoTextBox6.Properties.AccessibleName = resources.GetString(StringLookup.GetString(163852));
+            TriggerInfoTextBox6.Properties.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(163930));
+            TriggerInfoTextBox6.Properties.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(164010));
+            TriggerInfoTextBox6.Properties.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(164108));
+            TriggerInfoTextBox6.Properties.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(164208));
+            TriggerInfoTextBox6.Properties.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(164304));
+            TriggerInfoTextBox6.Properties.Appearance.Options.UseFont = true;
+            TriggerInfoTextBox6.Properties.AutoHeight = (bool)resources.GetObject(StringLookup.GetString(164386));
+            TriggerInfoTextBox6.Properties.Mask.AutoComplete = (AutoCompleteType)resources.GetObject(StringLookup.GetString(164456));
+            TriggerInfoTextBox6.Properties.Mask.BeepOnError = (bool)resources.GetObject(StringLookup.GetString(164540));
+            TriggerInfoTextBox6.Properties.Mask.EditMask = resources.GetString(StringLookup.GetString(164622));
+            TriggerInfoTextBox6.Properties.Mask.IgnoreMaskBlank = (bool)resources.GetObject(StringLookup.GetString(164698));
+            TriggerInfoTextBox6.Properties.Mask.MaskType = (MaskType)resources.GetObject(StringLookup.GetString(164788));
+            TriggerInfoTextBox6.Properties.Mask.PlaceHolder = (char)resources.GetObject(StringLookup.GetString(164864));
+            TriggerInfoTextBox6.Properties.Mask.SaveLiteral = (bool)resources.GetObject(StringLookup.GetString(164946));
+            TriggerInfoTextBox6.Properties.Mask.ShowPlaceHolders = (bool)resources.GetObject(StringLookup.GetString(165028));
+            TriggerInfoTextBox6.Properties.Mask.UseMaskAsDisplayFormat = (bool)resources.GetObject(StringLookup.GetString(165120));
+            TriggerInfoTextBox6.Properties.NullValuePrompt = resources.GetString(StringLookup.GetString(165224));
+            TriggerInfoTextBox6.Properties.NullValuePromptShowForEmptyValue = (bool)resources.GetObject(StringLookup.GetString(165304));
+            // LayoutTable
+            resources.ApplyResources(LayoutTable, StringLookup.GetString(165418));
+            LayoutTable.Controls.Add(FooterPanel, 0, 1);
+            LayoutTable.Controls.Add(MainPanel, 0, 0);
+            LayoutTable.Name = StringLookup.GetString(165418);
+            // FooterPanel
+            resources.ApplyResources(FooterPanel, StringLookup.GetString(165456));
+            FooterPanel.BorderStyle = BorderStyles.NoBorder;
+            FooterPanel.Controls.Add(FooterLabel);
+            FooterPanel.Name = StringLookup.GetString(165456);
+            // FooterLabel
+            resources.ApplyResources(FooterLabel, StringLookup.GetString(165498));
+            FooterLabel.Appearance.Font = (Font)resources.GetObject(StringLookup.GetString(165530));
+            FooterLabel.Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(165594));
+            FooterLabel.Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(165676));
+            FooterLabel.Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(165760));
+            FooterLabel.Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(165840));
+            FooterLabel.Appearance.Options.UseFont = true;
+            FooterLabel.LineVisible = true;
+            FooterLabel.Name = StringLookup.GetString(165498);
+            // ConditionSetting
+            resources.ApplyResources(this, StringLookup.GetString(1568));
+            Appearance.FontSizeDelta = (int)resources.GetObject(StringLookup.GetString(165906));
+            Appearance.FontStyleDelta = (FontStyle)resources.GetObject(StringLookup.GetString(165992));
+            Appearance.GradientMode = (LinearGradientMode)resources.GetObject(StringLookup.GetString(166080));
+            Appearance.Image = (Image)resources.GetObject(StringLookup.GetString(166164));
+            Appearance.Options.UseFont = true;
+            AutoScaleMode = AutoScaleMode.Font;
+            Controls.Add(LayoutTable);
+            FormBorderStyle = FormBorderStyle.FixedSingle;
+            Name = StringLookup.GetString(166234);
+            TopMost = true;
+            Load += new EventHandler(OnFormLoad);
+            ((ISupportInitialize)MainPanel).EndInit();
+            MainPanel.ResumeLayout(false);
+            ((ISupportInitialize)ButtonGroup).EndInit();
+            ButtonGroup.ResumeLayout(false);
+            ButtonGroup.PerformLayout();
+            ((ISupportInitialize)SubmitModeGroup.Properties).EndInit();
+            ((ISupportInitialize)StopGroup).EndInit();
+            StopGroup.ResumeLayout(false);
+            StopGroup.PerformLayout();
+            ((ISupportInitialize)StopTimeConditionBox.Properties).EndInit();
+            ((ISupportInitialize)StopVolumeSpin.Properties).EndInit();
+            ((ISupportInitialize)TriggerControlBox.Properties).EndInit();
+            ((ISupportInitialize)StopSurplusPriceSpin.Properties).EndInit();
+            ((ISupportInitialize)StopLossPriceSpin.Properties).EndInit();
+            ((ISupportInitialize)StopOrderTypeBox.Properties).EndInit();
+            ((ISupportInitialize)StopSurplusOverPointsSpin.Properties).EndInit();
+            ((ISupportInitialize)StopLossOverPointsSpin.Properties).EndInit();
+            ((ISupportInitialize)TriggerPriceTypeBox.Properties).EndInit();
+            ((ISupportInitialize)OrderGroup).EndInit();
+            OrderGroup.ResumeLayout(false);
+            OrderGroup.PerformLayout();
+            ((ISupportInitialize)VolumeSpin.Properties).EndInit();
+            ((ISupportInitialize)TimeConditionBox.Properties).EndInit();
+            ((ISupportInitialize)DirectionBox.Properties).EndInit();
+            ((ISupportInitialize)OrderTypeBox.Properties).EndInit();
+            ((ISupportInitialize)LimitPriceSpin.Properties).EndInit();
+            ((ISupportInitialize)TriggerGroup).EndInit();
+            TriggerGroup.ResumeLayout(false);
+            TriggerGroup.PerformLayout();
+            ((ISupportInitialize)TriggerInfoTextBox1.Properties).EndInit();
+            ((ISupportInitialize)TriggerInfoTextBox2.Properties).EndInit();
+            ((ISupportInitialize)RemarkTextBox.Properties).EndInit();
+            ((ISupportInitialize)TriggerInfoTextBox3.Properties).EndInit();
+            ((ISupportInitialize)TriggerInfoTextBox4.Properties).EndInit();
+            ((ISupportInitialize)TriggerConditionBox.Properties).EndInit();
+            ((ISupportInitialize)TriggerInfoTextBox5.Properties).EndInit();
+            ((ISupportInitialize)BasePriceTextBox.Properties).EndInit();
+            ((ISupportInitialize)StopPriceSpin.Properties).EndInit();
+            ((ISupportInitialize)TriggerOperatorBox.Properties).EndInit();
+            ((ISupportInitialize)TriggerInfoTextBox6.Properties).EndInit();
+            LayoutTable.ResumeLayout(false);
+            ((ISupportInitialize)FooterPanel).EndInit();
+            FooterPanel.ResumeLayout(false);
+            FooterPanel.PerformLayout();
+            ResumeLayout(false);
+        }
+    }
+}
