@@ -8,6 +8,8 @@ namespace IXROREL.ProcessHelper {
     /// </summary>
     class Program {
         static void Main(string[] args) {
+            // The caller (SysEnvironmentImp.Restart) passes the five values as one ';'-joined argument.
+            if ( args.Length == 1 ) args = args[0].Split(';');
             string dwProcessId = args[3];
             string processName = args[4];
 

@@ -6,6 +6,10 @@ using System.Net.Sockets;
 
 namespace IXROREL.Net.TcpClient
 {
+    public interface IEventHandler
+    {
+    }
+
     public interface IEventHandler<in T> : IEventHandler
     {
         void Handle(T @event);

@@ -126,7 +126,7 @@ namespace IXROREL.Net.TcpClient
         {
             // An empty host throws before any parsing or DNS lookup.
             if(string.IsNullOrEmpty(host))
-                throw new ArgumentNullException("域名解析失败。","host");
+                throw new ArgumentNullException("host", "域名解析失败。");
             string stripip;
             //1.有ip
             if(HasIp(host ,out stripip ))
@@ -146,7 +146,7 @@ namespace IXROREL.Net.TcpClient
                     Ip = ip;
                 }else
                 {
-                    throw new ArgumentNullException("域名解析失败。", "host");
+                    throw new ArgumentNullException("host", "域名解析失败。");
                 }
 
             }
@@ -187,7 +187,7 @@ namespace IXROREL.Net.TcpClient
             // Same resolution rules as the constructor. Ip and Port change only when resolution
             // succeeds, and an open connection is not touched here.
             if (string.IsNullOrEmpty(host))
-                throw new ArgumentNullException("域名解析失败。", "host");
+                throw new ArgumentNullException("host", "域名解析失败。");
             string stripip;
             //1.有ip
             if (HasIp(host, out stripip))
@@ -205,7 +205,7 @@ namespace IXROREL.Net.TcpClient
                 }
                 else
                 {
-                    throw new ArgumentNullException("域名解析失败。", "host");
+                    throw new ArgumentNullException("host", "域名解析失败。");
                 }
 
             }
@@ -733,6 +733,8 @@ namespace IXROREL.Net.TcpClient
         /// 如果异常统统抛弃这个请求
         /// </summary>
         /// <param name="req"></param>
+        private readonly object m_SendLock = new object();
+
         void Send<T>(MLRequest<T> req)
         {
             // This is the default for write failures. The not-connected branch switches to
@@ -763,8 +765,9 @@ namespace IXROREL.Net.TcpClient
                 Logger?.LogTrace("send data is:" + GetBytescc(cc));
 
                 // A failed write is reported as ConnectFailed and the request is discarded, not
-                // retried.
-                NetStream.Write(cc, 0, cc.Length);
+                // retried. Writes from several threads are serialized so frames never interleave.
+                lock (m_SendLock)
+                    NetStream.Write(cc, 0, cc.Length);
             }
             catch (Exception ex)
             {
@@ -824,34 +827,25 @@ namespace IXROREL.Net.TcpClient
 
         private static object lockObj = new object();
 
+        /// <summary>
+        /// 公网IP查询地址，取自配置 PublicIpUrls（以 ; 分隔），按顺序尝试
+        /// </summary>
+        public static string[] PublicIpUrls { get; set; } = (System.Configuration.ConfigurationManager.AppSettings["PublicIpUrls"] ?? "")
+            .Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+
         private static string GetStrIp()
         {
             // Sources are tried in order. The first reply that is a bare IPv4 string wins, and ""
             // is returned when none is.
-            string serverIp = GetHtml(@"http://203.0.113.10:18808/ip", "utf-8");
-
-
-            if (!IsIP(serverIp))
+            foreach (string url in PublicIpUrls)
             {
-                serverIp = GetHtml(@"https://ip.useragentinfo.com/myip", "utf-8");
+                string serverIp = GetHtml(url, "utf-8");
                 if (IsIP(serverIp))
                 {
                     return serverIp;
                 }
-                serverIp = GetHtml(@"http://ipcheck.example:8008/ip", "utf-8");
-                if (!IsIP(serverIp))
-                {
-                    return "";
-                }
-                else
-                {
-                    return serverIp;
-                }
             }
-            else
-            {
-                return serverIp;
-            }
+            return "";
         }
 
         private static string GetHtml(string url, string encoding)
