@@ -1,10 +1,5 @@
-using IXROREL.Common.Timers;
-using IXROREL.IFutureTrade.Infrastructures;
 using IXROREL.IFutureTrade.Models;
 using IXROREL.IFutureTrade.Models.Trade;
-using IXROREL.IFutureTrade.QuoteInterface;
-using IXROREL.IFutureTrade.TradeInterface;
-using IXROREL.IFutureTrade.UserInterface;
 
 namespace IXROREL.IFutureTrade
 {

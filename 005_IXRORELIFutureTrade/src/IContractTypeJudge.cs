@@ -1,7 +1,3 @@
-using IXROREL.IFutureTrade.Models.Trade;
-using IXROREL.IFutureTrade.Models;
-using IXROREL.IFutureTrade.Models.Trade.Enums;
-using IXROREL.IFutureTrade.Models.Market;
 
 namespace IXROREL.IFutureTrade
 {

@@ -4,7 +4,7 @@ using System.Net.NetworkInformation;
 using IXROREL.IFutureTrade.Models;
 using IXROREL.IFutureTrade.Models.Market;
 using IXROREL.IFutureTrade.Models.Trade;
-using IXROREL.IFutureTrade.Models.Trade.Enums;
+using IXROREL.IFutureTrade.Models.Enums;
 
 namespace IXROREL.IFutureTrade
 {

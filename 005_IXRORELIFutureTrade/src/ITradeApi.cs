@@ -305,6 +305,11 @@ namespace IXROREL.IFutureTrade
         void Init(string accountInfo, string tradeAddr, object data = null);
 
         /// <summary>
+        /// 开始连接交易服务器（Init 已调用；断线后自动重连）
+        /// </summary>
+        void Connect();
+
+        /// <summary>
         /// 获取交易日
         /// </summary>
         /// <returns></returns>
@@ -316,7 +321,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pReqUserLoginField"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqUserLogin(ReqUserLoginField pReqUserLoginField, int nRequestID);
+        int ReqUserLogin(ReqUserLoginField pReqUserLoginField, int nRequestID = 0);
 
         /// <summary>
         /// 请求退出
@@ -324,7 +329,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pUserLogout"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqUserLogout(Models.Trade.ReqUserLogoutField pUserLogout, int nRequestID);
+        int ReqUserLogout(Models.Trade.ReqUserLogoutField pUserLogout, int nRequestID = 0);
 
         /// <summary>
         /// 请求修改密码
@@ -332,7 +337,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pUserPasswordUpdate"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqUserPasswordUpdate(Models.Trade.ReqUserPasswordUpdateField pUserPasswordUpdate, int nRequestID);
+        int ReqUserPasswordUpdate(Models.Trade.ReqUserPasswordUpdateField pUserPasswordUpdate, int nRequestID = 0);
 
         /// <summary>
         /// 添加报单录入请求
@@ -340,7 +345,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pInputOrder"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqOrderInsert(ReqInputOrderField pInputOrder, int nRequestID);
+        int ReqOrderInsert(ReqInputOrderField pInputOrder, int nRequestID = 0);
 
 
         /// <summary>
@@ -357,7 +362,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pInputOrderAction"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqOrderAction(ReqOrderActionField pInputOrderAction, int nRequestID);
+        int ReqOrderAction(ReqOrderActionField pInputOrderAction, int nRequestID = 0);
 
         /// <summary>
         /// 删除预埋单
@@ -373,7 +378,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pQryOrder"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqQryOrder(ReqQryOrderField pQryOrder, int nRequestID);
+        int ReqQryOrder(ReqQryOrderField pQryOrder, int nRequestID = 0);
 
         /// <summary>
         /// 请求查询成交
@@ -381,7 +386,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pQryTrade"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqQryTrade(ReqQryTradeField pQryTrade, int nRequestID);
+        int ReqQryTrade(ReqQryTradeField pQryTrade, int nRequestID = 0);
 
         /// <summary>
         /// 请求查询投资者持仓
@@ -389,7 +394,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pQryInvestorPosition"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqQryInvestorPosition(ReqQryInvestorPositionField pQryInvestorPosition, int nRequestID);
+        int ReqQryInvestorPosition(ReqQryInvestorPositionField pQryInvestorPosition, int nRequestID = 0);
 
         /// <summary>
         /// 请求查询资金账户
@@ -397,7 +402,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pQryTradingAccount"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqQryTradingAccount(ReqQryTradingAccountField pQryTradingAccount, int nRequestID);
+        int ReqQryTradingAccount(ReqQryTradingAccountField pQryTradingAccount, int nRequestID = 0);
 
         /// <summary>
         /// 查询交易所
@@ -405,7 +410,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pQryExchange"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqQryExchange(ReqQryExchangeField pQryExchange, int nRequestID);
+        int ReqQryExchange(ReqQryExchangeField pQryExchange, int nRequestID = 0);
 
         /// <summary>
         /// 查询品种合约
@@ -413,7 +418,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pQryCommodity"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqQryCommodity(ReqQryCommodityField pQryCommodity, int nRequestID);
+        int ReqQryCommodity(ReqQryCommodityField pQryCommodity, int nRequestID = 0);
 
         /// <summary>
         /// 行情登录完全后再发送这个
@@ -421,7 +426,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pQryInstrument"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqQryInstrument(IXROREL.IFutureTrade.Models.Trade.ReqQryInstrumentField pQryInstrument, int nRequestID);
+        int ReqQryInstrument(IXROREL.IFutureTrade.Models.Trade.ReqQryInstrumentField pQryInstrument, int nRequestID = 0);
 
         /// <summary>
         /// 请求查询投资者持仓明细
@@ -429,7 +434,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pQryInvestorPositionDetail"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqQryInvestorPositionDetail(ReqQryInvestorPositionDetailField pQryInvestorPositionDetail, int nRequestID);
+        int ReqQryInvestorPositionDetail(ReqQryInvestorPositionDetailField pQryInvestorPositionDetail, int nRequestID = 0);
 
         /// <summary>
         /// 请求查询信息通知
@@ -437,7 +442,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pQryTransferSerial"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqQryTransferSerial(ReqQryTransferSerialField pQryTransferSerial, int nRequestID);
+        int ReqQryTransferSerial(ReqQryTransferSerialField pQryTransferSerial, int nRequestID = 0);
 
         /// <summary>
         /// 请求查询预埋单
@@ -445,7 +450,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="pQryParkedOrder"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqQryParkedOrder(ReqQryParkedOrderField pQryParkedOrder, int nRequestID);
+        int ReqQryParkedOrder(ReqQryParkedOrderField pQryParkedOrder, int nRequestID = 0);
 
         /// <summary>
         /// 客户端发送查询自动开市请求给Server端，Server端回复是否自动开市
@@ -525,7 +530,7 @@ namespace IXROREL.IFutureTrade
         /// <param name="reqQryNoticeField"></param>
         /// <param name="nRequestID"></param>
         /// <returns></returns>
-        int ReqQryNotice(ReqQryNoticeField reqQryNoticeField, int nRequestID);
+        int ReqQryNotice(ReqQryNoticeField reqQryNoticeField, int nRequestID = 0);
 
         /// <summary>
         /// 修改指定公告状态

@@ -1,10 +1,5 @@
-using IXROREL.IFutureTrade.Extentions;
 using IXROREL.IFutureTrade.YSModels.Enum;
-using IXROREL.IFutureTrade.YSModels.Extentions;
 using IXROREL.IFutureTrade.YSModels.OnRsp;
-using IXROREL.IFutureTrade.YSModels.Trade.Delivery.Enum;
-using IXROREL.IFutureTrade.YSModels.Trade.Funds.Enum;
-using IXROREL.IFutureTrade.YSModels.Trade.Quote.Enum;
 using System;
 
 namespace IXROREL.IFutureTrade.YSModels {
@@ -341,10 +336,10 @@ namespace IXROREL.IFutureTrade.YSModels.OnRsp {
     /// </summary>
     public class MarketOnRspUnSubscribeQuoteModel {
         public RspBase Base;
-        public Quote.Contract Info;
+        public Contract Info;
         public MarketOnRspUnSubscribeQuoteModel() {
             this.Base = new RspBase();
-            this.Info = new Quote.Contract();
+            this.Info = new Contract();
         }
     }
     /// <summary>

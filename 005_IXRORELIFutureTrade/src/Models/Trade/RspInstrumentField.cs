@@ -1,5 +1,6 @@
 using IXROREL.IFutureTrade.Models.Enums;
 using Newtonsoft.Json;
+using System;
 
 namespace IXROREL.IFutureTrade.Models.Trade
 {

@@ -3,7 +3,6 @@ namespace FENDEVEX.Api
     using System;
     using System.Runtime.CompilerServices;
     using IXROREL.Domain.History.DomainModel;
-    using IXROREL.Hosting.Modularity;
     using IXROREL.IFutureTrade;
     using IXROREL.TcpClient;
     using ProtoBuf;

@@ -7,7 +7,13 @@ namespace FENDEVEX.Api
     {
         public static EnumLinkQuality ConvertFrom(EnumNetQuality quality)
         {
-            return default(EnumLinkQuality);
+            switch (quality)
+            {
+                case EnumNetQuality.Low: return EnumLinkQuality.Low;
+                case EnumNetQuality.Middle: return EnumLinkQuality.Middle;
+                case EnumNetQuality.High: return EnumLinkQuality.High;
+                default: return EnumLinkQuality.Break;
+            }
         }
     }
 }

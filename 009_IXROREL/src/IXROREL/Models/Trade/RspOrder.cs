@@ -40,7 +40,7 @@ namespace IXROREL.Models.Trade
     /// 114, which fits one byte, but tag 16 gives 130, which needs a second varint byte.
     /// </summary>
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"BaseInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(null)]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(null)]
     public RspBaseInfo BaseInfo
     {
       // NoInlining makes every get and set a real call the JIT will not inline, so each accessor
@@ -59,7 +59,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private string _LocalOrderNo = "";
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"LocalOrderNo", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string LocalOrderNo
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -75,7 +75,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private string _ServiceOrderNo = "";
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"ServiceOrderNo", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string ServiceOrderNo
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -86,7 +86,7 @@ namespace IXROREL.Models.Trade
 
     private string _UserID = "";
     [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"UserID", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string UserID
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -97,7 +97,7 @@ namespace IXROREL.Models.Trade
 
     private string _UserName = "";
     [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"UserName", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string UserName
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -108,7 +108,7 @@ namespace IXROREL.Models.Trade
 
     private string _UserAccountNo = "";
     [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"UserAccountNo", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string UserAccountNo
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -119,7 +119,7 @@ namespace IXROREL.Models.Trade
 
     private string _CurrencyNo = "";
     [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"CurrencyNo", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string CurrencyNo
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -141,7 +141,7 @@ namespace IXROREL.Models.Trade
     /// field in this class.
     /// </summary>
     [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"OrderState", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(MLOrderStateType.ML_ORDER_STATE_SUBMIT)]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(MLOrderStateType.ML_ORDER_STATE_SUBMIT)]
     public MLOrderStateType OrderState
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -156,7 +156,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private string _InsertDateTime = "";
     [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"InsertDateTime", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string InsertDateTime
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -171,7 +171,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private MLOrderSourceType _OrderSourceType = MLOrderSourceType.ML_ORDER_SOURCE_Client;
     [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"OrderSourceType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(MLOrderSourceType.ML_ORDER_SOURCE_Client)]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(MLOrderSourceType.ML_ORDER_SOURCE_Client)]
     public MLOrderSourceType OrderSourceType
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -182,7 +182,7 @@ namespace IXROREL.Models.Trade
 
     private string _ExchangeNo = "";
     [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"ExchangeNo", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string ExchangeNo
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -193,7 +193,7 @@ namespace IXROREL.Models.Trade
 
     private string _ExchangeName = "";
     [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"ExchangeName", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string ExchangeName
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -208,7 +208,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private MLCommodityType _CommodityType = MLCommodityType.ML_COMMODITY_TYPE_FUTURES;
     [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"CommodityType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(MLCommodityType.ML_COMMODITY_TYPE_FUTURES)]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(MLCommodityType.ML_COMMODITY_TYPE_FUTURES)]
     public MLCommodityType CommodityType
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -219,7 +219,7 @@ namespace IXROREL.Models.Trade
 
     private string _CommodityNo = "";
     [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"CommodityNo", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string CommodityNo
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -230,7 +230,7 @@ namespace IXROREL.Models.Trade
 
     private string _CommodityName = "";
     [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"CommodityName", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string CommodityName
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -241,7 +241,7 @@ namespace IXROREL.Models.Trade
 
     private string _ContractNo = "";
     [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"ContractNo", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string ContractNo
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -252,7 +252,7 @@ namespace IXROREL.Models.Trade
 
     private string _ContractName = "";
     [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"ContractName", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string ContractName
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -267,7 +267,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private MLOrderType _OrderType = MLOrderType.ML_ORDER_TYPE_LIMIT;
     [global::ProtoBuf.ProtoMember(18, IsRequired = false, Name=@"OrderType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(MLOrderType.ML_ORDER_TYPE_LIMIT)]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(MLOrderType.ML_ORDER_TYPE_LIMIT)]
     public MLOrderType OrderType
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -282,7 +282,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private MLTimeInForceType _TimeCondition = MLTimeInForceType.ML_ORDER_TIMEINFORCE_GFD;
     [global::ProtoBuf.ProtoMember(19, IsRequired = false, Name=@"TimeCondition", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(MLTimeInForceType.ML_ORDER_TIMEINFORCE_GFD)]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(MLTimeInForceType.ML_ORDER_TIMEINFORCE_GFD)]
     public MLTimeInForceType TimeCondition
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -298,7 +298,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private int _MinVolume = default(int);
     [global::ProtoBuf.ProtoMember(20, IsRequired = false, Name=@"MinVolume", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(int))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(int))]
     public int MinVolume
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -313,7 +313,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private string _ExpireDateTime = "";
     [global::ProtoBuf.ProtoMember(21, IsRequired = false, Name=@"ExpireDateTime", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string ExpireDateTime
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -328,7 +328,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private MLPositionEffectType _PositionEffect = MLPositionEffectType.ML_PositionEffect_NONE;
     [global::ProtoBuf.ProtoMember(22, IsRequired = false, Name=@"PositionEffect", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(MLPositionEffectType.ML_PositionEffect_NONE)]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(MLPositionEffectType.ML_PositionEffect_NONE)]
     public MLPositionEffectType PositionEffect
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -343,7 +343,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private MLSideType _Direction = MLSideType.ML_SIDE_NONE;
     [global::ProtoBuf.ProtoMember(23, IsRequired = false, Name=@"Direction", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(MLSideType.ML_SIDE_NONE)]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(MLSideType.ML_SIDE_NONE)]
     public MLSideType Direction
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -358,7 +358,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private int _Volume = default(int);
     [global::ProtoBuf.ProtoMember(24, IsRequired = false, Name=@"Volume", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(int))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(int))]
     public int Volume
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -373,7 +373,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private double _LimitPrice = default(double);
     [global::ProtoBuf.ProtoMember(25, IsRequired = false, Name=@"LimitPrice", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(double))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(double))]
     public double LimitPrice
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -384,7 +384,7 @@ namespace IXROREL.Models.Trade
 
     private int _FreezeVolume = default(int);
     [global::ProtoBuf.ProtoMember(26, IsRequired = false, Name=@"FreezeVolume", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(int))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(int))]
     public int FreezeVolume
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -400,7 +400,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private double _PerMargin = default(double);
     [global::ProtoBuf.ProtoMember(27, IsRequired = false, Name=@"PerMargin", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(double))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(double))]
     public double PerMargin
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -411,7 +411,7 @@ namespace IXROREL.Models.Trade
 
     private double _FrozenMargin = default(double);
     [global::ProtoBuf.ProtoMember(28, IsRequired = false, Name=@"FrozenMargin", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(double))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(double))]
     public double FrozenMargin
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -422,7 +422,7 @@ namespace IXROREL.Models.Trade
 
     private double _PerCommission = default(double);
     [global::ProtoBuf.ProtoMember(29, IsRequired = false, Name=@"PerCommission", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(double))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(double))]
     public double PerCommission
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -433,7 +433,7 @@ namespace IXROREL.Models.Trade
 
     private double _FrozenCommission = default(double);
     [global::ProtoBuf.ProtoMember(30, IsRequired = false, Name=@"FrozenCommission", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(double))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(double))]
     public double FrozenCommission
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -444,7 +444,7 @@ namespace IXROREL.Models.Trade
 
     private int _ShowVolume = default(int);
     [global::ProtoBuf.ProtoMember(31, IsRequired = false, Name=@"ShowVolume", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(int))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(int))]
     public int ShowVolume
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -459,7 +459,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private double _StopPrice = default(double);
     [global::ProtoBuf.ProtoMember(32, IsRequired = false, Name=@"StopPrice", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(double))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(double))]
     public double StopPrice
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -474,7 +474,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private MLHedgeFlagType _HedgeFlag = MLHedgeFlagType.ML_HEDGEFLAG_NONE;
     [global::ProtoBuf.ProtoMember(33, IsRequired = false, Name=@"HedgeFlag", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(MLHedgeFlagType.ML_HEDGEFLAG_NONE)]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(MLHedgeFlagType.ML_HEDGEFLAG_NONE)]
     public MLHedgeFlagType HedgeFlag
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -489,7 +489,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private string _CombHedgeFlag = "";
     [global::ProtoBuf.ProtoMember(34, IsRequired = false, Name=@"CombHedgeFlag", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string CombHedgeFlag
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -504,7 +504,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private string _CombOffsetFlag = "";
     [global::ProtoBuf.ProtoMember(35, IsRequired = false, Name=@"CombOffsetFlag", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string CombOffsetFlag
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -518,7 +518,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private int _VolumeTraded = default(int);
     [global::ProtoBuf.ProtoMember(36, IsRequired = false, Name=@"VolumeTraded", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(int))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(int))]
     public int VolumeTraded
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -533,7 +533,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private double _PriceTraded = default(double);
     [global::ProtoBuf.ProtoMember(37, IsRequired = false, Name=@"PriceTraded", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(double))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(double))]
     public double PriceTraded
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -544,7 +544,7 @@ namespace IXROREL.Models.Trade
 
     private double _Commission = default(double);
     [global::ProtoBuf.ProtoMember(38, IsRequired = false, Name=@"Commission", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(double))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(double))]
     public double Commission
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -559,7 +559,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private string _FailReason = "";
     [global::ProtoBuf.ProtoMember(39, IsRequired = false, Name=@"FailReason", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string FailReason
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -570,7 +570,7 @@ namespace IXROREL.Models.Trade
 
     private string _TopAccountNo = "";
     [global::ProtoBuf.ProtoMember(40, IsRequired = false, Name=@"TopAccountNo", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string TopAccountNo
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -581,7 +581,7 @@ namespace IXROREL.Models.Trade
 
     private string _TopAccountName = "";
     [global::ProtoBuf.ProtoMember(41, IsRequired = false, Name=@"TopAccountName", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string TopAccountName
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -592,7 +592,7 @@ namespace IXROREL.Models.Trade
 
     private string _TradeChannel = "";
     [global::ProtoBuf.ProtoMember(42, IsRequired = false, Name=@"TradeChannel", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string TradeChannel
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -603,7 +603,7 @@ namespace IXROREL.Models.Trade
 
     private string _AgentID = "";
     [global::ProtoBuf.ProtoMember(43, IsRequired = false, Name=@"AgentID", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string AgentID
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -614,7 +614,7 @@ namespace IXROREL.Models.Trade
 
     private string _AgentName = "";
     [global::ProtoBuf.ProtoMember(44, IsRequired = false, Name=@"AgentName", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string AgentName
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -629,7 +629,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private bool _HasSetStopSurplusAndLoss = default(bool);
     [global::ProtoBuf.ProtoMember(45, IsRequired = false, Name=@"HasSetStopSurplusAndLoss", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(bool))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(bool))]
     public bool HasSetStopSurplusAndLoss
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -644,7 +644,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private int _StopLossPoints = default(int);
     [global::ProtoBuf.ProtoMember(46, IsRequired = false, Name=@"StopLossPoints", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(int))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(int))]
     public int StopLossPoints
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -659,7 +659,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private int _StopSurplusPoints = default(int);
     [global::ProtoBuf.ProtoMember(47, IsRequired = false, Name=@"StopSurplusPoints", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue(default(int))]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue(default(int))]
     public int StopSurplusPoints
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -670,7 +670,7 @@ namespace IXROREL.Models.Trade
 
     private string _ClientOrderNo = "";
     [global::ProtoBuf.ProtoMember(48, IsRequired = false, Name=@"ClientOrderNo", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string ClientOrderNo
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -681,7 +681,7 @@ namespace IXROREL.Models.Trade
 
     private string _ClientUniqueId = "";
     [global::ProtoBuf.ProtoMember(49, IsRequired = false, Name=@"ClientUniqueId", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string ClientUniqueId
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -692,7 +692,7 @@ namespace IXROREL.Models.Trade
 
     private string _ClientComment = "";
     [global::ProtoBuf.ProtoMember(50, IsRequired = false, Name=@"ClientComment", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string ClientComment
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -707,7 +707,7 @@ namespace IXROREL.Models.Trade
     /// </summary>
     private string _CancelDateTime = "";
     [global::ProtoBuf.ProtoMember(51, IsRequired = false, Name=@"CancelDateTime", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.Diagnostics.DebuggerNonUserCode, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.ComponentModel.DefaultValue("")]
+    [global::System.Diagnostics.DebuggerNonUserCode, global::System.ComponentModel.DefaultValue("")]
     public string CancelDateTime
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -719,13 +719,11 @@ namespace IXROREL.Models.Trade
     /// This holds fields whose tags this class does not declare, so a message from a peer with more
     /// fields keeps them when it is serialized again. It stays null until protobuf-net asks for it
     /// with createIfMissing set to true.
-    /// </summary>
-    private global::ProtoBuf.IExtension extensionObject;
-    /// <summary>
     /// This is hidden from debugger windows because it holds only raw unknown fields, not order
     /// data.
     /// </summary>
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+    private global::ProtoBuf.IExtension extensionObject;
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -1,5 +1,4 @@
 using IXROREL.Models;
-using IXROREL.IFutureTrade.Models;
 using ProtoBuf;
 using System;
 using System.ComponentModel;

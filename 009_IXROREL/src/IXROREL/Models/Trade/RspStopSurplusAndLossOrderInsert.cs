@@ -18,10 +18,10 @@ namespace IXROREL.Models.Trade
     /// A null BaseInfo is left off the wire, and a reply that lacks it reads back as null, so
     /// readers must check for null before use.
     /// </summary>
-    private IXROREL.Models.Trade.RspBaseInfo _BaseInfo = null;
+    private IXROREL.Models.RspBaseInfo _BaseInfo = null;
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"BaseInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public IXROREL.Models.Trade.RspBaseInfo BaseInfo
+    public IXROREL.Models.RspBaseInfo BaseInfo
     {
       get { return _BaseInfo; }
       set { _BaseInfo = value; }
@@ -43,10 +43,10 @@ namespace IXROREL.Models.Trade
     /// initializer supplies it again when read. The initializer and the DefaultValue must always
     /// name the same member, or an omitted field would come back as a different state.
     /// </summary>
-    private IXROREL.Models.Trade.MLConditionStateType _StopSurplusAndLossStatus = IXROREL.Models.Trade.MLConditionStateType.ML_CONDITIONSTATE_NONE;
+    private IXROREL.Models.MLConditionStateType _StopSurplusAndLossStatus = IXROREL.Models.MLConditionStateType.ML_CONDITIONSTATE_NONE;
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"StopSurplusAndLossStatus", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(IXROREL.Models.Trade.MLConditionStateType.ML_CONDITIONSTATE_NONE)]
-    public IXROREL.Models.Trade.MLConditionStateType StopSurplusAndLossStatus
+    [global::System.ComponentModel.DefaultValue(IXROREL.Models.MLConditionStateType.ML_CONDITIONSTATE_NONE)]
+    public IXROREL.Models.MLConditionStateType StopSurplusAndLossStatus
     {
       get { return _StopSurplusAndLossStatus; }
       set { _StopSurplusAndLossStatus = value; }
@@ -71,10 +71,10 @@ namespace IXROREL.Models.Trade
       get { return _RelationID; }
       set { _RelationID = value; }
     }
-    private IXROREL.Models.Trade.MLTriggerPriceType _TriggerPriceType = IXROREL.Models.Trade.MLTriggerPriceType.ML_TRIGGER_PRICE_NONE;
+    private IXROREL.Models.MLTriggerPriceType _TriggerPriceType = IXROREL.Models.MLTriggerPriceType.ML_TRIGGER_PRICE_NONE;
     [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"TriggerPriceType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(IXROREL.Models.Trade.MLTriggerPriceType.ML_TRIGGER_PRICE_NONE)]
-    public IXROREL.Models.Trade.MLTriggerPriceType TriggerPriceType
+    [global::System.ComponentModel.DefaultValue(IXROREL.Models.MLTriggerPriceType.ML_TRIGGER_PRICE_NONE)]
+    public IXROREL.Models.MLTriggerPriceType TriggerPriceType
     {
       get { return _TriggerPriceType; }
       set { _TriggerPriceType = value; }
@@ -107,10 +107,10 @@ namespace IXROREL.Models.Trade
     /// The default here is FUTURES rather than the enum's zero. Peers built from the same schema
     /// must share this default, since a futures value is never actually sent.
     /// </summary>
-    private IXROREL.Models.Trade.MLCommodityType _CommodityType = IXROREL.Models.Trade.MLCommodityType.ML_COMMODITY_TYPE_FUTURES;
+    private IXROREL.Models.MLCommodityType _CommodityType = IXROREL.Models.MLCommodityType.ML_COMMODITY_TYPE_FUTURES;
     [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"CommodityType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(IXROREL.Models.Trade.MLCommodityType.ML_COMMODITY_TYPE_FUTURES)]
-    public IXROREL.Models.Trade.MLCommodityType CommodityType
+    [global::System.ComponentModel.DefaultValue(IXROREL.Models.MLCommodityType.ML_COMMODITY_TYPE_FUTURES)]
+    public IXROREL.Models.MLCommodityType CommodityType
     {
       get { return _CommodityType; }
       set { _CommodityType = value; }
@@ -135,10 +135,10 @@ namespace IXROREL.Models.Trade
     /// LIMIT is the implied value when OrderType is absent from the message. Changing it alters how
     /// every order without that field is read.
     /// </summary>
-    private IXROREL.Models.Trade.MLOrderType _OrderType = IXROREL.Models.Trade.MLOrderType.ML_ORDER_TYPE_LIMIT;
+    private IXROREL.Models.MLOrderType _OrderType = IXROREL.Models.MLOrderType.ML_ORDER_TYPE_LIMIT;
     [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"OrderType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(IXROREL.Models.Trade.MLOrderType.ML_ORDER_TYPE_LIMIT)]
-    public IXROREL.Models.Trade.MLOrderType OrderType
+    [global::System.ComponentModel.DefaultValue(IXROREL.Models.MLOrderType.ML_ORDER_TYPE_LIMIT)]
+    public IXROREL.Models.MLOrderType OrderType
     {
       get { return _OrderType; }
       set { _OrderType = value; }
@@ -190,10 +190,10 @@ namespace IXROREL.Models.Trade
     /// <summary>
     /// GFD is assumed whenever the time condition is missing from the message.
     /// </summary>
-    private IXROREL.Models.Trade.MLTimeInForceType _TimeCondition = IXROREL.Models.Trade.MLTimeInForceType.ML_ORDER_TIMEINFORCE_GFD;
+    private IXROREL.Models.MLTimeInForceType _TimeCondition = IXROREL.Models.MLTimeInForceType.ML_ORDER_TIMEINFORCE_GFD;
     [global::ProtoBuf.ProtoMember(19, IsRequired = false, Name=@"TimeCondition", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(IXROREL.Models.Trade.MLTimeInForceType.ML_ORDER_TIMEINFORCE_GFD)]
-    public IXROREL.Models.Trade.MLTimeInForceType TimeCondition
+    [global::System.ComponentModel.DefaultValue(IXROREL.Models.MLTimeInForceType.ML_ORDER_TIMEINFORCE_GFD)]
+    public IXROREL.Models.MLTimeInForceType TimeCondition
     {
       get { return _TimeCondition; }
       set { _TimeCondition = value; }
@@ -206,10 +206,10 @@ namespace IXROREL.Models.Trade
       get { return _ExpireDateTime; }
       set { _ExpireDateTime = value; }
     }
-    private IXROREL.Models.Trade.MLTriggerControlType _TriggerControl = IXROREL.Models.Trade.MLTriggerControlType.ML_TRIGGERCONTROL_NONE;
+    private IXROREL.Models.MLTriggerControlType _TriggerControl = IXROREL.Models.MLTriggerControlType.ML_TRIGGERCONTROL_NONE;
     [global::ProtoBuf.ProtoMember(21, IsRequired = false, Name=@"TriggerControl", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(IXROREL.Models.Trade.MLTriggerControlType.ML_TRIGGERCONTROL_NONE)]
-    public IXROREL.Models.Trade.MLTriggerControlType TriggerControl
+    [global::System.ComponentModel.DefaultValue(IXROREL.Models.MLTriggerControlType.ML_TRIGGERCONTROL_NONE)]
+    public IXROREL.Models.MLTriggerControlType TriggerControl
     {
       get { return _TriggerControl; }
       set { _TriggerControl = value; }

@@ -1,5 +1,3 @@
-using IXROREL.Enums;
-using MLBase;
 using ProtoBuf;
 using System;
 using System.ComponentModel;

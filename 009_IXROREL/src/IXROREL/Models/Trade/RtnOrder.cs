@@ -14,7 +14,7 @@ namespace IXROREL.Models.Trade
     [Serializable]
     public class RtnOrder : global::ProtoBuf.IExtensible
     {
-        private IXROREL.Models.Trade.RspBaseInfo _BaseInfo;
+        private IXROREL.Models.RspBaseInfo _BaseInfo;
         private string _LocalOrderNo;
         private string _ServiceOrderNo;
         private string _UserID;
@@ -27,22 +27,22 @@ namespace IXROREL.Models.Trade
         /// initializer. If the two drift apart, a receiver reads an omitted OrderState as its own
         /// initializer instead of the value the sender held.
         /// </summary>
-        private IXROREL.Models.Trade.MLOrderStateType _OrderState = IXROREL.Models.Trade.MLOrderStateType.ML_ORDER_STATE_SUBMIT;
+        private IXROREL.Models.MLOrderStateType _OrderState = IXROREL.Models.MLOrderStateType.ML_ORDER_STATE_SUBMIT;
         private string _InsertDateTime;
-        private IXROREL.Models.Trade.MLOrderSourceType _OrderSourceType = IXROREL.Models.Trade.MLOrderSourceType.ML_ORDER_SOURCE_Client;
+        private IXROREL.Models.MLOrderSourceType _OrderSourceType = IXROREL.Models.MLOrderSourceType.ML_ORDER_SOURCE_Client;
         private string _ExchangeNo;
         private string _ExchangeName;
-        private IXROREL.Models.Trade.MLCommodityType _CommodityType = IXROREL.Models.Trade.MLCommodityType.ML_COMMODITY_TYPE_FUTURES;
+        private IXROREL.Models.MLCommodityType _CommodityType = IXROREL.Models.MLCommodityType.ML_COMMODITY_TYPE_FUTURES;
         private string _CommodityNo;
         private string _CommodityName;
         private string _ContractNo;
         private string _ContractName;
-        private IXROREL.Models.Trade.MLOrderType _OrderType = IXROREL.Models.Trade.MLOrderType.ML_ORDER_TYPE_LIMIT;
-        private IXROREL.Models.Trade.MLTimeInForceType _TimeCondition = IXROREL.Models.Trade.MLTimeInForceType.ML_ORDER_TIMEINFORCE_GFD;
+        private IXROREL.Models.MLOrderType _OrderType = IXROREL.Models.MLOrderType.ML_ORDER_TYPE_LIMIT;
+        private IXROREL.Models.MLTimeInForceType _TimeCondition = IXROREL.Models.MLTimeInForceType.ML_ORDER_TIMEINFORCE_GFD;
         private int _MinVolume = default(int);
         private string _ExpireDateTime;
-        private IXROREL.Models.Trade.MLPositionEffectType _PositionEffect = IXROREL.Models.Trade.MLPositionEffectType.ML_PositionEffect_NONE;
-        private IXROREL.Models.Trade.MLSideType _Direction = IXROREL.Models.Trade.MLSideType.ML_SIDE_NONE;
+        private IXROREL.Models.MLPositionEffectType _PositionEffect = IXROREL.Models.MLPositionEffectType.ML_PositionEffect_NONE;
+        private IXROREL.Models.MLSideType _Direction = IXROREL.Models.MLSideType.ML_SIDE_NONE;
         private int _Volume = default(int);
         private double _LimitPrice = default(double);
         private int _FreezeVolume = default(int);
@@ -52,7 +52,7 @@ namespace IXROREL.Models.Trade
         private double _FrozenCommission = default(double);
         private int _ShowVolume = default(int);
         private double _StopPrice = default(double);
-        private IXROREL.Models.Trade.MLHedgeFlagType _HedgeFlag = IXROREL.Models.Trade.MLHedgeFlagType.ML_HEDGEFLAG_NONE;
+        private IXROREL.Models.MLHedgeFlagType _HedgeFlag = IXROREL.Models.MLHedgeFlagType.ML_HEDGEFLAG_NONE;
         private string _CombHedgeFlag;
         private string _CombOffsetFlag;
         private int _VolumeTraded = default(int);
@@ -82,7 +82,7 @@ namespace IXROREL.Models.Trade
         /// </summary>
         [ProtoMember(1, IsRequired = false, Name = @"BaseInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue(null)]
-        public IXROREL.Models.Trade.RspBaseInfo BaseInfo
+        public IXROREL.Models.RspBaseInfo BaseInfo
         {
             get { return _BaseInfo; }
             set { _BaseInfo = value; }
@@ -147,8 +147,8 @@ namespace IXROREL.Models.Trade
         /// peers decode. A state equal to ML_ORDER_STATE_SUBMIT is never on the wire.
         /// </summary>
         [ProtoMember(8, IsRequired = false, Name = @"OrderState", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue(IXROREL.Models.Trade.MLOrderStateType.ML_ORDER_STATE_SUBMIT)]
-        public IXROREL.Models.Trade.MLOrderStateType OrderState
+        [DefaultValue(IXROREL.Models.MLOrderStateType.ML_ORDER_STATE_SUBMIT)]
+        public IXROREL.Models.MLOrderStateType OrderState
         {
             get { return _OrderState; }
             set { _OrderState = value; }
@@ -163,8 +163,8 @@ namespace IXROREL.Models.Trade
         }
 
         [ProtoMember(10, IsRequired = false, Name = @"OrderSourceType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue(IXROREL.Models.Trade.MLOrderSourceType.ML_ORDER_SOURCE_Client)]
-        public IXROREL.Models.Trade.MLOrderSourceType OrderSourceType
+        [DefaultValue(IXROREL.Models.MLOrderSourceType.ML_ORDER_SOURCE_Client)]
+        public IXROREL.Models.MLOrderSourceType OrderSourceType
         {
             get { return _OrderSourceType; }
             set { _OrderSourceType = value; }
@@ -187,8 +187,8 @@ namespace IXROREL.Models.Trade
         }
 
         [ProtoMember(13, IsRequired = false, Name = @"CommodityType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue(IXROREL.Models.Trade.MLCommodityType.ML_COMMODITY_TYPE_FUTURES)]
-        public IXROREL.Models.Trade.MLCommodityType CommodityType
+        [DefaultValue(IXROREL.Models.MLCommodityType.ML_COMMODITY_TYPE_FUTURES)]
+        public IXROREL.Models.MLCommodityType CommodityType
         {
             get { return _CommodityType; }
             set { _CommodityType = value; }
@@ -227,16 +227,16 @@ namespace IXROREL.Models.Trade
         }
 
         [ProtoMember(18, IsRequired = false, Name = @"OrderType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue(IXROREL.Models.Trade.MLOrderType.ML_ORDER_TYPE_LIMIT)]
-        public IXROREL.Models.Trade.MLOrderType OrderType
+        [DefaultValue(IXROREL.Models.MLOrderType.ML_ORDER_TYPE_LIMIT)]
+        public IXROREL.Models.MLOrderType OrderType
         {
             get { return _OrderType; }
             set { _OrderType = value; }
         }
 
         [ProtoMember(19, IsRequired = false, Name = @"TimeCondition", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue(IXROREL.Models.Trade.MLTimeInForceType.ML_ORDER_TIMEINFORCE_GFD)]
-        public IXROREL.Models.Trade.MLTimeInForceType TimeCondition
+        [DefaultValue(IXROREL.Models.MLTimeInForceType.ML_ORDER_TIMEINFORCE_GFD)]
+        public IXROREL.Models.MLTimeInForceType TimeCondition
         {
             get { return _TimeCondition; }
             set { _TimeCondition = value; }
@@ -264,16 +264,16 @@ namespace IXROREL.Models.Trade
         }
 
         [ProtoMember(22, IsRequired = false, Name = @"PositionEffect", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue(IXROREL.Models.Trade.MLPositionEffectType.ML_PositionEffect_NONE)]
-        public IXROREL.Models.Trade.MLPositionEffectType PositionEffect
+        [DefaultValue(IXROREL.Models.MLPositionEffectType.ML_PositionEffect_NONE)]
+        public IXROREL.Models.MLPositionEffectType PositionEffect
         {
             get { return _PositionEffect; }
             set { _PositionEffect = value; }
         }
 
         [ProtoMember(23, IsRequired = false, Name = @"Direction", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue(IXROREL.Models.Trade.MLSideType.ML_SIDE_NONE)]
-        public IXROREL.Models.Trade.MLSideType Direction
+        [DefaultValue(IXROREL.Models.MLSideType.ML_SIDE_NONE)]
+        public IXROREL.Models.MLSideType Direction
         {
             get { return _Direction; }
             set { _Direction = value; }
@@ -356,8 +356,8 @@ namespace IXROREL.Models.Trade
         }
 
         [ProtoMember(33, IsRequired = false, Name = @"HedgeFlag", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue(IXROREL.Models.Trade.MLHedgeFlagType.ML_HEDGEFLAG_NONE)]
-        public IXROREL.Models.Trade.MLHedgeFlagType HedgeFlag
+        [DefaultValue(IXROREL.Models.MLHedgeFlagType.ML_HEDGEFLAG_NONE)]
+        public IXROREL.Models.MLHedgeFlagType HedgeFlag
         {
             get { return _HedgeFlag; }
             set { _HedgeFlag = value; }

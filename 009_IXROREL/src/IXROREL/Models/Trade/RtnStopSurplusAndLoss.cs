@@ -1,4 +1,3 @@
-using IXROREL.Common.Trade;
 using ProtoBuf;
 using System;
 using System.ComponentModel;

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using IXROREL.Models;
 using ProtoBuf;
 
 #region Messages

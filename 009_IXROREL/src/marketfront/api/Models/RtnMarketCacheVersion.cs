@@ -5,18 +5,6 @@ using System.ComponentModel;
 
 namespace marketfront.api.Models
 {
-	/// <summary>
-	/// Members take the implicit values 0 to 3, and those numbers are what travel. Reordering or
-	/// inserting a member changes what existing peers decode.
-	/// </summary>
-	public enum CacheType : long
-	{
-		MarketData,
-		VarietyData,
-		ExchangeData,
-		HolidayData
-	}
-
 	[ProtoContract(Name = "RtnMarketCacheVersion")]
 	[Serializable]
 	public class RtnMarketCacheVersion : IExtensible

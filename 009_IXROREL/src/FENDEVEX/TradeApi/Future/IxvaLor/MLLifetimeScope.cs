@@ -20,17 +20,24 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
 
         public IMLLifetimeScope BeginLifetimeScope(string scopename)
         {
-            return null;
+            var child = new MLLifetimeScope(_scope.BeginLifetimeScope(scopename));
+            child._create = child._scope;
+            return child;
         }
 
+        /// <summary>
+        /// Disposes only a scope this wrapper began itself; the scope handed to the constructor
+        /// belongs to the caller.
+        /// </summary>
         public void Dispose()
         {
-            
+            _create?.Dispose();
+            _create = null;
         }
 
         public object ResolveOptional(Type handler)
         {
-           return null;
+           return _scope.ResolveOptional(handler);
         }
 
         private ILifetimeScope _scope = null;

@@ -1,7 +1,5 @@
-using Autofac;
 using FENDEVEX.Api.Future.IxvaLor;
 using FENDEVEX.Hosting;
-using ML.Auth;
 using IXROREL.IFutureTrade;
 using IXROREL.IFutureTrade.Models;
 using IXROREL.IFutureTrade.Models.Market;
@@ -15,7 +13,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Net.NetworkInformation;
-using qotApi;
 
 namespace FENDEVEX.TradeApi.Future.IxvaLor
 {
@@ -31,7 +28,6 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
           IEventHandler<marketfront.api.Models.RspMarketCommodity>,
           IEventHandler<marketfront.api.Models.RspMarketAuthCode>,
           IEventHandler<marketfront.api.Models.RtnMarketCacheVersion>,
-          IEventHandler<marketfront.api.Models.RspInsInfo>,
           IEventHandler<marketfront.api.Models.RtnTradingDayChanged>,
           IEventHandler<marketfront.api.Models.SendMarketConllectRespose>,
           IEventHandler<marketfront.api.Models.HandicapConllectResponse>
@@ -137,58 +133,38 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         #endregion
         public string GetTradingDay()
         {
-            return this.CacheTree.TradeDateECtp;
+            return m_TradingDay;
         }
+
+        private string m_TradingDay;
+        private string _marketAddr;
 
         #region 登陆与登出
 
         protected override string ChannelName
         {
-            get => this.CtpAPIConfig.ChannelMarket;
+            get => "MLMarketApi";
         }
 
         protected override ServerAddressItem __GetServer()
         {
-            return this.CacheTree.GetServer(ServerType.Market);
+            var address = string.IsNullOrEmpty(_marketAddr) ? AppHost.ServerIPCfg?.MarketApiLoginIP : _marketAddr;
+            if (string.IsNullOrEmpty(address))
+                return null;
+            if (m_CurrentAddress != null && m_CurrentAddress.OriginalString == address)
+                return m_CurrentAddress;
+            return new ServerAddressItem(address, null);
         }
 
         public void Init(string accountInfo, string loginAddr, string marketAddr, object obj)
         {
-#if !net45
-            if (this.AddrInfo == null)
-                this.AddrInfo = new ServerAddressInfo();
-#endif
-            this.AddrInfo.MarketAddress = __GetServer();
+            // marketAddr is the quote server ("host:port"); empty takes MarketApiLoginIP from the
+            // server setting. UDP is not supported by the TCP client: IsUseUdp stays as given.
+            this._marketAddr = string.IsNullOrEmpty(marketAddr) ? loginAddr : marketAddr;
+            if (MarketClient != null)
+                return;
 
-            log.Info($"MLMarketApi.Init BEGIN this.IsUseUdp:{this.IsUseUdp} ");
-            var user = accountInfo.Split('_')[0];
-            var serverIp = this.AddrInfo.MarketAddress.IpPort;
-            string strs = null;
-            strs = $"{marketAddr}";
-            var address = strs.Split(':');
-            if (address.Count() != 2)
-                throw new InvalidCastException($"服务器IP地址异常:【{strs}", new Exception());
-            IXROREL.Net.TcpClient.IpEntry entry = new IXROREL.Net.TcpClient.IpEntry();
-            entry.Domain = address[0];
-            entry.Ipv4 = address[0];
-            entry.Port = int.Parse(address[1]);
-
-            log.Info($"MLClient.Init ip:{entry.Domain}  address:port  {entry.Ipv4}:{entry.Port}");
-
-#if net45
-            log.Info($"MLMarketApi.IsUseUdp={IsUseUdp}");
-            if (!this.IsUseUdp)
-                MarketClient = new IXROREL.Net.TcpClient.MLTcpClient(new List<IpEntry>() { entry });
-            else
-                MarketClient = new IXROREL.Net.TcpClient.MLTcpClient(new List<IpEntry>() { entry }, MLClientTpUpdpType.UDP);
-#else
-            if (!this.IsUseUdp)
-                MarketClient = new IXROREL.Net.TcpClient.MLTcpClient(new List<IpEntry>() { entry });
-            else
-                MarketClient = new IXROREL.Net.TcpClient.MLTcpClient(new List<IpEntry>() { entry }, MLClientType.UDP);
-#endif
-
-            MarketClient.SetOption(new IXROREL.Net.TcpClient.OptConnectOption() { CreateLinkTimeout = 5000, HeartbeatFailTryTimes = 3, HeartbeatSendInterval = 1500, HeartbeatRevWaitTimeout = 3000, IsReconnect = false, ReconnectInterval = 3000 });
+            MarketClient = CreateTcpClient();
 
             MarketClient.OnError += Client_OnError;
 
@@ -199,26 +175,18 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             MarketClient.OnDisconect += Client_OnDisconect;
 
             MarketClient.OnNetQualityChanged += MarketClient_OnNetQualityChanged;
-#if net45
-            IXROREL.Net.TcpClient.Logger.OnError += (msg) => log.Error(msg);
-            IXROREL.Net.TcpClient.Logger.OnInfo += (msg) => log.Info(msg);
-#endif
-            log.Info("MLMarketApi.Init Create TcpClient END");
 
-            OnFrontConnected += initMarketHandler;
-            //设置行情Option
-            options.OnRtnDepthMarketData += (f) =>
-            {
-                if (OnDepthMarketData != null)
-                    OnDepthMarketData(f);
-            };
+            MarketClient.OnOffline += MarketClient_OnOffline;
 
-            log.Info($"MLMarketApi.Init DONE");
+            MarketClient.OnConnect += OnFrontConnectedX;
+
+            initMarketHandler();
+            Connect();
         }
 
         private void MarketClient_OnConnectingFailed(ErrorInfo obj)
         {
-            OnConnectingFailed(obj);
+            Client_OnError(obj);
         }
 
 
@@ -232,6 +200,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
                     lock (this.DicLock)
                     {
                         DicSubContract.Add(item.InstrumentID, 1);
+                        DicSubInstrument[item.InstrumentID] = item;
                     }
                     SubMarketDataMulty(item);
                     subCount += 1;
@@ -247,6 +216,23 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             }
             return subCount;
 
+        }
+
+        /// <summary>
+        /// 已订阅合约（登录后重新订阅用）
+        /// </summary>
+        private readonly Dictionary<string, RspInstrumentField> DicSubInstrument = new Dictionary<string, RspInstrumentField>();
+
+        private void SubMarketDataMulty(RspInstrumentField item)
+        {
+            MarketClient.SendMessage(new ModelAddMarket
+            {
+                Username = marketUserID,
+                ExchangeID = item.ExchangeID,
+                CommodityNo = item.ProductID,
+                InstrumentID = item.InstrumentID,
+                RequestID = CreateRequestID()
+            });
         }
 
         public int UnSubMarketDataTemp(List<RspInstrumentField> list)
@@ -282,9 +268,34 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             return subCount;
         }
 
+        private int UnSubMarketData(string instrumentID)
+        {
+            RspInstrumentField item;
+            lock (this.DicLock)
+            {
+                if (!DicSubContract.Remove(instrumentID))
+                    return 0;
+                DicSubInstrument.TryGetValue(instrumentID, out item);
+                DicSubInstrument.Remove(instrumentID);
+            }
+            MarketClient.SendMessage(new ModelRemoveMarket
+            {
+                Username = marketUserID,
+                ExchangeID = item?.ExchangeID,
+                CommodityNo = item?.ProductID,
+                InstrumentID = instrumentID,
+                RequestID = CreateRequestID()
+            });
+            return 1;
+        }
+
         public void ClearDicContract()
         {
-            DicSubContract.Clear();
+            lock (this.DicLock)
+            {
+                DicSubContract.Clear();
+                DicSubInstrument.Clear();
+            }
         }
         #endregion
 
@@ -295,7 +306,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (this.OnLinkQualityChanged != null)
             {
-                this.OnLinkQualityChanged(new LinkQualityChangedEventArgs(obj, 1));
+                this.OnLinkQualityChanged(new LinkQualityChangedEventArgs(FENDEVEX.Api.NetQualityConverter.ConvertFrom(obj)));
             }
         }
 
@@ -303,31 +314,37 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (OnOffline != null)
             {
-                MyErrorEventArgs myErrorEventArgs = new MyErrorEventArgs((int)obj.ErrCode, obj.ErrInfo, 0);
+                MyErrorEventArgs myErrorEventArgs = new MyErrorEventArgs(obj.ErrMsg, obj.Exception);
                 OnOffline(myErrorEventArgs);
             }
+            TryChangeServerWhenOffline();
         }
         #endregion
         protected override bool LogEnalbed()
         {
-            return true;
+            return false;
         }
 
         private void initMarketHandler()
         {
-            log.Info("---------initMarketHandler---------------");
-            MarketClient.AddEventHandlingClass(this);
-            MarketClient.AddEventHandlingClass(options);
-
-            SmartThreadPool stp = new SmartThreadPool();
-            stp.SmallDelay = 10;
-            stp.Start();
-            stp.SubscribeRtnDepthMarketData(MarketClient, this.IsUseUdp);
+            MarketClient.Subscrption<LoginResponse, MLMarketApi>();
+            MarketClient.Subscrption<AddMarketResponse, MLMarketApi>();
+            MarketClient.Subscrption<RemoveMarketResponse, MLMarketApi>();
+            MarketClient.Subscrption<LogoutResponse, MLMarketApi>();
+            MarketClient.Subscrption<HandicapResponse, MLMarketApi>();
+            MarketClient.Subscrption<SendMarketRespose, MLMarketApi>();
+            MarketClient.Subscrption<RspMarketExchange, MLMarketApi>();
+            MarketClient.Subscrption<RspMarketContract, MLMarketApi>();
+            MarketClient.Subscrption<RspMarketCommodity, MLMarketApi>();
+            MarketClient.Subscrption<RspMarketAuthCode, MLMarketApi>();
+            MarketClient.Subscrption<RtnMarketCacheVersion, MLMarketApi>();
+            MarketClient.Subscrption<RtnTradingDayChanged, MLMarketApi>();
+            MarketClient.Subscrption<SendMarketConllectRespose, MLMarketApi>();
+            MarketClient.Subscrption<HandicapConllectResponse, MLMarketApi>();
         }
 
         private void OnFrontConnectedX()
         {
-            log.Info("MLMarketApi.OnFrontConnected:已连上行情通道");
             if (OnFrontConnected != null)
                 OnFrontConnected();
             if (OnFrontLoginConnected != null)
@@ -338,24 +355,24 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
 
         private void Client_OnDisconect()
         {
-            log.Info("MLMarketApi.OnFrontDisConnected:已中断行情连接");
             if (OnFrontDisconnected != null)
-                OnFrontDisconnected((int)ErrorInfoEnum.MARKET_FirstDisconnect);
+                OnFrontDisconnected(-1);
         }
 
         private void Client_OnHeartBeating()
         {
+            OnHeartBeatWarning?.Invoke(-1);
         }
 
 
         private void Client_OnError(ErrorInfo obj)
         {
-            log.Info("MLMarketApi.分配行情服务器失败:" + obj.ErrInfo);
             if (OnRspError != null)
             {
                 RspErrBase rspErrBase = new RspErrBase();
-                rspErrBase.ErrorCode = (int)ErrorInfoEnum.MARKET_DisconnectFailed;
-                rspErrBase.ErrorMsg = obj.ErrInfo;
+                rspErrBase.ErrInfo.ErrorID = RspErrBase.cst_ErrorID_ConnectFailed;
+                rspErrBase.ErrInfo.ErrorMsg = obj.ErrMsg;
+                rspErrBase.ErrInfo.Exception = obj.Exception;
                 OnRspError(rspErrBase);
             }
         }
@@ -367,95 +384,84 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         private static int stc_LastRequestID;
         static int CreateRequestID()
         {
-            lock (ReqManagerThread.RequestLock)
-            {
-                if (stc_LastRequestID == 1000)
-                {
-                    stc_LastRequestID = 0;
-                }
-                else
-                {
-                    stc_LastRequestID++;
-                }
-                return stc_LastRequestID;
-            }
+            return System.Threading.Interlocked.Increment(ref stc_LastRequestID);
         }
 
 
         public int UserLogin(ReqUserInfo userInfo, int RequestID)
         {
-            if (!ValidateHelper.ValObj(userInfo)) return (int)ErrorInfoEnum.ValidateHelperFailed;
+            if (userInfo == null || string.IsNullOrEmpty(userInfo.UserID)) return -1;
 
             this.marketUserID = userInfo.UserID;
             ModelMarketLogin ml = new ModelMarketLogin();
             ml.Username = userInfo.UserID;
-            ml.Password = GetMDFPassWord(userInfo.Password);
+            ml.Password = userInfo.Password;
             ml.APPID = userInfo.UserProductInfo + "_1.0";
             ml.Signtype = "EONLY_WEB_POC";
+            ml.RequestID = RequestID;
 
-            ErrorInfo errorInfo = new ErrorInfo();
-            errorInfo.ErrCode = (int)ErrorInfoEnum.MARKET_Relogin;
-            errorInfo.ErrInfo = "重复登录";
-            MarketClient.LoginWith(ml, 0, null, errorInfo);
-            return (int)ErrorInfoEnum.SuccessResult;
+            return MarketClient.SendMessage(ml);
         }
         public int UserLogout(ReqUserLogout userInfo, int RequestID)
         {
-            if (!ValidateHelper.ValObj(userInfo)) return (int)ErrorInfoEnum.ValidateHelperFailed;
+            if (userInfo == null) return -1;
 
-            this.marketUserID = userInfo.UserID;
+            this.marketUserID = userInfo.UserID ?? this.marketUserID;
             ModelMarketLogout ml = new ModelMarketLogout();
-            ml.Username = userInfo.UserID;
-            MarketClient.SendMessage(ml);
-            return (int)ErrorInfoEnum.SuccessResult;
+            ml.Username = this.marketUserID;
+            ml.RequestID = RequestID;
+            return MarketClient.SendMessage(ml);
         }
 
-        public void Handle(marketfront.api.Models.LoginResponse @event)
+        public void Handle(LoginResponse @event)
         {
-            log.Info("登录行情解密密钥确认码已收到");
-            this.ErrorRet = @event.errorRet;
-            isLoginSuccess = @event.errorRet.Errcode == 0;
-            isLoginSubmit = true;
-            if (this.ErrorRet.Errcode != (int)EnumErrorCode.NETENTER_RET_SUCCEED)
-            {
-                log.Error($"行情用户{this.marketUserID}登录失败,{this.CacheTree.GetErrorCodeInfo(@event.errorRet.Errcode, EnumMultLanguageID.CN)}{@event.ToJson()}");
-            }
-            else
-            {
-                log.Info($"行情用户{this.marketUserID}登录成功,行情时间:{@event.exFeildInfo.SendTime}");
-            }
             RspUserInfo field = new RspUserInfo();
-            this.SetRspStatus(field, @event);
+            this.SetRspStatus(field, @event.BaseInfo);
+            field.UserID = @event.UserID;
+            field.TradingDay = @event.TradingDay;
+            field.LoginTime = @event.LoginTime;
+            if (field.ErrInfo.ErrorID == 0 && !string.IsNullOrEmpty(@event.TradingDay))
+                m_TradingDay = @event.TradingDay;
             if (this.OnRspUserInfo != null)
             {
                 this.OnRspUserInfo(field);
             }
-            if (field.ErrorCode == 0)
+            if (field.ErrInfo.ErrorID == 0)
             {
+                // Time and sales of the subscribed contracts, and the subscriptions again (after a
+                // reconnect the server session is new).
                 ModelHandicap ml = new ModelHandicap();
                 ml.Username = this.marketUserID;
                 this.MarketClient.SendMessage(ml);
+                List<RspInstrumentField> subscribed;
+                lock (this.DicLock)
+                    subscribed = DicSubInstrument.Values.ToList();
+                foreach (var item in subscribed)
+                    SubMarketDataMulty(item);
             }
         }
 
         public void Handle(AddMarketResponse @event)
         {
-                
+            var field = new RspSubOrUnSubMarketData { InstrumentId = @event.InstrumentID, IsSub = true };
+            this.SetRspStatus(field, @event.BaseInfo);
+            OnRspSubOrUnSub?.Invoke(field);
         }
 
         public void Handle(RemoveMarketResponse @event)
         {
-            
+            var field = new RspSubOrUnSubMarketData { InstrumentId = @event.InstrumentID, IsSub = false };
+            this.SetRspStatus(field, @event.BaseInfo);
+            OnRspSubOrUnSub?.Invoke(field);
         }
 
-        public void Handle(marketfront.api.Models.LogoutResponse @event)
+        public void Handle(LogoutResponse @event)
         {
             RspUserLogOut rspUserLogOut = new RspUserLogOut
             {
                 UserID = this.marketUserID
             };
-            ErrorRet = @event.errorRet;
-            this.SetRspStatus(rspUserLogOut, @event);
+            this.SetRspStatus(rspUserLogOut, @event.BaseInfo);
             if (this.OnRspLogout != null)
             {
                 this.OnRspLogout(rspUserLogOut);
@@ -466,7 +472,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         /// 已订阅行情的推送
         /// </summary>
         /// <param name="event"></param>
-        public void Handle(marketfront.api.Models.SendMarketRespose @event)
+        public void Handle(SendMarketRespose @event)
         {
             if (@event == null)
             {
@@ -479,123 +485,34 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             }
         }
 
-        private IXROREL.IFutureTrade.Models.Market.RspDepthData ConvertModelFrom(marketfront.api.Models.SendMarketRespose @event)
+        private RspDepthData ConvertModelFrom(SendMarketRespose @event)
         {
-            log.Debug($"onRtnDepthmarketdata,合约:{@event.depthMarketData.mktUpdata.InstrumentID}，推送状态:{@event.sendType }，当{this.DicSubContract.ContainsKey(@event.depthMarketData.mktUpdata.InstrumentID)},行情时间:{DateTime.Now.ToString("HH:mm:ss.fff")}&{@event.exFeildInfo.SendTime}&{@event.depthMarketData.mktUpdata.UpdateTime}");
-            return new IXROREL.IFutureTrade.Models.Market.RspDepthData
-            {
-                AskPrice01 = @event.depthMarketData.mktUpdata.AskPrice1.ToString(),
-                AskPrice02 = @event.depthMarketData.mktUpdata.AskPrice2.ToString(),
-                AskPrice03 = @event.depthMarketData.mktUpdata.AskPrice3.ToString(),
-                AskPrice04 = @event.depthMarketData.mktUpdata.AskPrice4.ToString(),
-                AskPrice05 = @event.depthMarketData.mktUpdata.AskPrice5.ToString(),
-                AskVolume01 = @event.depthMarketData.mktUpdata.AskVolume1,
-                AskVolume02 = @event.depthMarketData.mktUpdata.AskVolume2,
-                AskVolume03 = @event.depthMarketData.mktUpdata.AskVolume3,
-                AskVolume04 = @event.depthMarketData.mktUpdata.AskVolume4,
-                AskVolume05 = @event.depthMarketData.mktUpdata.AskVolume5,
-                BidPrice01 = @event.depthMarketData.mktUpdata.BidPrice1.ToString(),
-                BidPrice02 = @event.depthMarketData.mktUpdata.BidPrice2.ToString(),
-                BidPrice03 = @event.depthMarketData.mktUpdata.BidPrice3.ToString(),
-                BidPrice04 = @event.depthMarketData.mktUpdata.BidPrice4.ToString(),
-                BidPrice05 = @event.depthMarketData.mktUpdata.BidPrice5.ToString(),
-                BidVolume01 = @event.depthMarketData.mktUpdata.BidVolume1,
-                BidVolume02 = @event.depthMarketData.mktUpdata.BidVolume2,
-                BidVolume03 = @event.depthMarketData.mktUpdata.BidVolume3,
-                BidVolume04 = @event.depthMarketData.mktUpdata.BidVolume4,
-                BidVolume05 = @event.depthMarketData.mktUpdata.BidVolume5,
-                InstrumentID = @event.depthMarketData.mktUpdata.InstrumentID,
-                LastPrice = @event.depthMarketData.mktUpdata.LastPrice.ToString(),
-                MarketTime = @event.depthMarketData.mktUpdata.UpdateTime.ToString(),
-                OpenInterest = @event.depthMarketData.mktUpdata.OpenInterest,
-                Volume = @event.depthMarketData.mktUpdata.Volume,
-                MarketID = @event.handlerCodeEx,
-                MarketTimeNew = new MarketTime(@event.depthMarketData.updateDT.Year, @event.depthMarketData.updateDT.Month, @event.depthMarketData.updateDT.Day, @event.depthMarketData.updateDT.Hour, @event.depthMarketData.updateDT.Minute, @event.depthMarketData.updateDT.Second, @event.depthMarketData.exFeildInfo.SendTime)
-            };
+            var depth = MLFieldConverter.To<RspDepthData>(@event);
+            DateTime tradingDay;
+            if (DateTime.TryParseExact(@event.TradingDay, new[] { "yyyyMMdd", "yyyy-MM-dd" }, null, System.Globalization.DateTimeStyles.None, out tradingDay))
+                depth.TradingDay = tradingDay;
+            depth.UpdateDate = DateTime.Now.ToString("yyyyMMdd");
+            depth.ReceiveTime = DateTime.Now;
+            return depth;
         }
 
 
         /// <summary>
-        /// 推送全推行情 unsolicited
+        /// 逐笔成交推送
         /// </summary>
         /// <param name="event"></param>
         public void Handle(HandicapResponse @event)
         {
-            #region 行情全推
             if (OnRspShFilledData != null)
             {
-                var rspShFilledData = new RspShFilledData(ConvertModelFrom(@event));
-                if (rspShFilledData.Entities.Count() > 0)
-                    OnRspShFilledData(rspShFilledData);
+                OnRspShFilledData(ConvertModelFrom(@event));
             }
-            if (true)
-            {
-                var ins = new RspShFilledData
-                {
-                    InstrumentID = @event.marketData.department.InstrumentID,
-                    MarketTime = @event.marketData.department.UpdateTime,
-                    ApiType = ApiTypeEnum.Market
-                };
-                for (int i = 0; i < @event.marketVolume.marketbuyid.Count(); i++)
-                {
-                    ins.Entities.Add(new RSPShFilledDataContent
-                    {
-                        ID = @event.marketVolume.marketbuyid[i],
-                        Price = @event.marketVolume.marketbuyprice[i].ToString(),
-                        Volume = @event.marketVolume.marketbuyvolume[i],
-                        Owner = EnumDirectionX.D_Buy
-                    });
-                }
-                for (int i = 0; i < @event.marketVolume.marketsaleid.Count(); i++)
-                {
-                    ins.Entities.Add(new RSPShFilledDataContent
-                    {
-                        ID = @event.marketVolume.marketsaleid[i],
-                        Price = @event.marketVolume.marketsaleprice[i].ToString(),
-                        Volume = @event.marketVolume.marketsalevolume[i],
-                        Owner = EnumDirectionX.D_Sell
-                    });
-                }
-                RspShFilledData.SetNewShFilledData(ins);
-            }
-            #endregion
         }
 
-        private IXROREL.IFutureTrade.Models.Market.RspShFilledData ConvertModelFrom(marketfront.api.Models.HandicapResponse @event)
+        private RspShFilledData ConvertModelFrom(HandicapResponse @event)
         {
-            log.Debug("HandicapResponse.mkevent.InstrumentID:" + @event.marketData.department.InstrumentID + "^"
-                + @event.marketData.department.UpdateTime + "^" + @event.marketData.department.InstrumentID.Length + ":" + @event.marketVolume.marketbuyid.Count() +
-                "~" + @event.marketVolume.marketbuyprice.Count() + "`" + @event.marketVolume.marketbuyvolume.Count() + "=" + @event.marketVolume.marketsaleid.Count() + @event.marketVolume.marketsaleprice.Count()
-                + @event.marketVolume.marketsalevolume.Count() + "≌" + @event.exFeildInfo.SendTime + DateTime.Now.ToString("HH:mm:ss.fff"));
-            var ins = new RspShFilledData
-            {
-                InstrumentID = @event.marketData.department.InstrumentID,
-                MarketTime = @event.marketData.department.UpdateTime,
-                ApiType = ApiTypeEnum.Market
-            };
-            for (int i = 0; i < @event.marketVolume.marketbuyid.Count(); i++)
-            {
-                ins.Entities.Add(new RSPShFilledDataContent
-                {
-                    ID = @event.marketVolume.marketbuyid[i],
-                    Price = @event.marketVolume.marketbuyprice[i].ToString(),
-                    Volume = @event.marketVolume.marketbuyvolume[i],
-                    Owner = EnumDirectionX.D_Buy
-                });
-            }
-            for (int i = 0; i < @event.marketVolume.marketsaleid.Count(); i++)
-            {
-                ins.Entities.Add(new RSPShFilledDataContent
-                {
-                    ID = @event.marketVolume.marketsaleid[i],
-                    Price = @event.marketVolume.marketsaleprice[i].ToString(),
-                    Volume = @event.marketVolume.marketsalevolume[i],
-                    Owner = EnumDirectionX.D_Sell
-                });
-            }
-            log.Debug("全推行情带刷新ID合约:" + @event.marketData.department.InstrumentID + "^" + ins.PrintSelfX());
-
-
+            var ins = MLFieldConverter.To<RspShFilledData>(@event);
+            ins.FilledVolume = @event.TotalVolume;
             return ins;
         }
 
@@ -605,70 +522,42 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         /// <returns></returns>
         public int ReqAuthCodeM()
         {
-            log.Info("send date ReqAuthCodeMarketAPI BEGIN" + DateTime.Now.ToString("HH:mm:ss.fff"));
-            MarketClient.SendMessage(new ModelReqAuthCode());
-            return 0;
+            return MarketClient.SendMessage(new ModelReqAuthCode { RequestID = CreateRequestID(), Username = marketUserID });
         }
         /// <summary>
         /// 授权码响应
         /// </summary>
         /// <param name="event"></param>
-        public void Handle(marketfront.api.Models.RspMarketAuthCode @event)
+        public void Handle(RspMarketAuthCode @event)
         {
-            log.Info("RspMarketAuthCode 响应行情授权码:" + @event.AuthCode);
-            RspAuthCodeInfo rspAuthCodeInfo = new RspAuthCodeInfo
-            {
-                AuthCode = @event.AuthCode
-            };
-            SetRspStatus(rspAuthCodeInfo, @event);
+            RspAuthCodeInfo rspAuthCodeInfo = MLFieldConverter.To<RspAuthCodeInfo>(@event);
+            SetRspStatus(rspAuthCodeInfo, @event.BaseInfo);
             if (this.OnRspInsAuthHandler != null)
             {
                 this.OnRspInsAuthHandler(rspAuthCodeInfo);
             }
         }
-        /// <summary>
-        /// 053包头与返回的错误结果对应
-        /// </summary>
-        /// <param name="modelField"></param>
-        /// <param name="eventInfo"></param>
-        private void SetRspStatus(IXROREL.IFutureTrade.Models.RspErrBase modelField, marketfront.api.Models.RspBaseInfo eventInfo)
-        {
-            modelField.ErrorCode = eventInfo.ErrorRet.Errcode;
-            modelField.ErrorMsg = eventInfo.ErrorRet.Errinfo;
-        }
 
         /// <summary>
-        /// 053包头与返回的错误结果对应
+        /// 应答头与返回的错误结果对应
         /// </summary>
         /// <param name="modelField"></param>
         /// <param name="eventInfo"></param>
         private void SetRspStatus(IXROREL.IFutureTrade.Models.RspErrBase modelField, IXROREL.Models.RspBaseInfo eventInfo)
         {
-            modelField.ErrorCode = eventInfo.ErrorRet.Errcode;
-            modelField.ErrorMsg = eventInfo.ErrorRet.Errinfo;
+            MLFieldConverter.Fill(modelField, eventInfo);
         }
 
         public int ReqQryExchange(ReqQryExchangeField pQryExchange, int nRequestID)
         {
-            MarketClient.SendMessage(new ModelReqQryExchange() { ReqExchange = new IXROREL.Models.ReqQryExchange { ExchangeID = pQryExchange.ExchangeID } });
-            return 0;
+            return MarketClient.SendMessage(new ModelReqQryExchange() { RequestID = nRequestID, ExchangeNo = pQryExchange?.ExchangeID });
         }
 
-        public void Handle(marketfront.api.Models.RspMarketExchange @event)
+        public void Handle(RspMarketExchange @event)
         {
-            RspExchangeField rspExchangeField = new RspExchangeField();
-            foreach (var item in @event.rspExchange)
-            {
-                IXROREL.IFutureTrade.Models.Trade.ExchangeField exchangeField = new IXROREL.IFutureTrade.Models.Trade.ExchangeField
-                {
-                    ExchangeID = item.ExchangeID,
-                    ExchangeName = item.ExchangeName,
-                    ExchangeProperty = item.ExchangeProperty,
-                    ProductGroupType = item.ExchangeGroupID
-                };
-                rspExchangeField.Rows.Add(exchangeField);
-            }
-            this.SetRspStatus(rspExchangeField, @event);
+            RspExchangeField rspExchangeField = MLFieldConverter.To<RspExchangeField>(@event);
+            rspExchangeField.ExchangeID = @event.ExchangeNo;
+            this.SetRspStatus(rspExchangeField, @event.BaseInfo);
             if (this.OnRspQryExchangeHandler != null)
             {
                 this.OnRspQryExchangeHandler(rspExchangeField);
@@ -684,35 +573,13 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         /// <returns></returns>
         public int ReqQryCommodity(ReqQryCommodityField pQryCommodity, int nRequestID)
         {
-            MarketClient.SendMessage(new ModelReqQryCommod() { ReqCommodit = new IXROREL.Models.ReqQryCommodity { CommodityID = pQryCommodity.CommodityID } });
-            return 0;
+            return MarketClient.SendMessage(new ModelReqQryCommod() { RequestID = nRequestID, ExchangeNo = pQryCommodity?.ExchangeID, CommodityNo = pQryCommodity?.ProductID });
         }
 
-        public void Handle(marketfront.api.Models.RspMarketCommodity @event)
+        public void Handle(RspMarketCommodity @event)
         {
-            RspCommodityField rspCommodityField = new RspCommodityField();
-            foreach (var item in @event.rspCommodity)
-            {
-                IXROREL.IFutureTrade.Models.Trade.CommodityField commodityField = new IXROREL.IFutureTrade.Models.Trade.CommodityField
-                {
-                    ExchangeID = item.ExchangeID,
-                    DeliveryDay = item.DeliveryDay,
-                    CommodityID = item.CommodityID,
-                    CommodityName = item.CommodityName,
-                    DeliveryType = item.DeliveryType,
-                    MinOrderVolume = item.MinOrderVolume,
-                    Whether5 = item.Whether5,
-                    MGCQuotation = item.MGCQuotation,
-                    ProductGroupType = item.CommodityGroupID,
-                    MGCStateAudit = item.MGCStateAudit,
-                    MGCMargin = item.MGCMargin,
-                    MinMaintMargin = item.MinMaintMargin,
-                    MGCFirstNoticeDay = item.MGCFirstNoticeDay,
-                    Reversed = item.Reversed
-                };
-                rspCommodityField.Rows.Add(commodityField);
-            }
-            this.SetRspStatus(rspCommodityField, @event);
+            RspCommodityField rspCommodityField = MLFieldConverter.To<RspCommodityField>(@event);
+            this.SetRspStatus(rspCommodityField, @event.BaseInfo);
             if (this.OnRspCommodityHandler != null)
             {
                 this.OnRspCommodityHandler(rspCommodityField);
@@ -727,222 +594,74 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         /// <returns></returns>
         public int ReqQryInstrument(ReqQryInstrumentField pQryInstrument, int nRequestID)
         {
-            MarketClient.SendMessage(new ModelReqQryInstrument() { ReqInstrument = new IXROREL.Models.ReqQryInstrument { InstrumentID = pQryInstrument.InstrumentID } });
-            return 0;
+            return MarketClient.SendMessage(new ModelReqQryInstrument() { RequestID = nRequestID, ExchangeNo = pQryInstrument?.ExchangeID, CommodityNo = pQryInstrument?.ProductID, ContractNo = pQryInstrument?.InstrumentID });
         }
 
-        public void Handle(marketfront.api.Models.RspMarketContract @event)
+        public void Handle(RspMarketContract @event)
         {
-            RspInstrumentField rspInstrumentField = new RspInstrumentField();
-            foreach (var item in @event.rspContract)
-            {
-                IXROREL.IFutureTrade.Models.Trade.InstrumentField instrumentField = new IXROREL.IFutureTrade.Models.Trade.InstrumentField
-                {
-                    TradingDay = item.TradingDay,
-                    InstrumentID = item.InstrumentID,
-                    ExchangeID = item.ExchangeID,
-                    InstrumentName = item.InstrumentName,
-                    ExchangeInstID = item.ExchangeInstID,
-                    ProductClass = item.ProductClass,
-                    DeliveryYear = item.DeliveryYear,
-                    DeliveryMonth = item.DeliveryMonth,
-                    MaxMarketOrderVolume = item.MaxMarketOrderVolume,
-                    MinMarketOrderVolume = item.MinMarketOrderVolume,
-                    MaxLimitOrderVolume = item.MaxLimitOrderVolume,
-                    MinLimitOrderVolume = item.MinLimitOrderVolume,
-                    VolumeMultiple = item.VolumeMultiple,
-                    PriceTick = item.PriceTick,
-                    CreateDate = item.CreateDate,
-                    OpenDate = item.OpenDate,
-                    ExpireDate = item.ExpireDate,
-                    StartDelivDate = item.StartDelivDate,
-                    EndDelivDate = item.EndDelivDate,
-                    InstLifePhase = item.InstLifePhase,
-                    IsTrading = item.IsTrading,
-                    PositionType = item.PositionType,
-                    PositionDateType = item.PositionDateType,
-                    LongMarginRatio = item.LongMarginRatio,
-                    ShortMarginRatio = item.ShortMarginRatio,
-                    MGCCheck = item.MGCCheck,
-                    MGCQuotation = item.MGCQuotation,
-                    MGCSure = item.MGCSure,
-                    MGCTrade = item.MGCTrade,
-                    MGCQuote = item.MGCQuote,
-                    MGCStateAudit = item.MGCStateAudit,
-                    CommodityQuote = item.CommodityQuote,
-                    MGCMargin = item.MGCMargin,
-                    MinMaintMargin = item.MinMaintMargin,
-                    AskInsCode = item.AskInsCode,
-                    BidInsCode = item.BidInsCode,
-                    StartTradingDate = item.StartTradingDate,
-                    EndTradingDate = item.EndTradingDate,
-                    EndDelivMonth = item.EndDelivMonth,
-                    MGCFirstNoticeDay = item.MGCFirstNoticeDay,
-                    EndMGCDate = item.EndMGCDate
-                };
-                rspInstrumentField.Rows.Add(instrumentField);
-            }
-            this.SetRspStatus(rspInstrumentField, @event);
+            RspInstrumentField rspInstrumentField = MLFieldConverter.To<RspInstrumentField>(@event);
+            rspInstrumentField.ExchangeID = @event.ExchangeNo;
+            rspInstrumentField.ProductID = @event.CommodityNo;
+            rspInstrumentField.InstrumentID = @event.ContractNo;
+            rspInstrumentField.OriginalInstrumentID = @event.ContractNo;
+            rspInstrumentField.InstrumentName = @event.ContractName;
+            this.SetRspStatus(rspInstrumentField, @event.BaseInfo);
             if (this.OnRspQryInstrumentHandler != null)
             {
                 this.OnRspQryInstrumentHandler(rspInstrumentField);
             }
         }
 
-        public void Handle(marketfront.api.Models.RtnMarketCacheVersion @event)
+        public void Handle(RtnMarketCacheVersion @event)
         {
-            RspMarketCacheVersion rspMarketCacheVersion = new RspMarketCacheVersion();
-
-            IXROREL.IFutureTrade.Models.CachePluginField configVersion = new IXROREL.IFutureTrade.Models.CachePluginField
-            {
-                VersionID = @event.CacheConfigUpdateTime.VersionID,
-                VersionTime = @event.CacheConfigUpdateTime.VersionTime
-            };
-            rspMarketCacheVersion.ConfigVersion = configVersion;
-            IXROREL.IFutureTrade.Models.CachePluginField entityVersion = new IXROREL.IFutureTrade.Models.CachePluginField
-            {
-                VersionID = @event.CacheEntityUpdateTime.VersionID,
-                VersionTime = @event.CacheEntityUpdateTime.VersionTime
-            };
-            rspMarketCacheVersion.EntityVersion = entityVersion;
-            IXROREL.IFutureTrade.Models.CachePluginField noticeVersion = new IXROREL.IFutureTrade.Models.CachePluginField
-            {
-                VersionID = @event.CacheNoticeUpdateTime.VersionID,
-                VersionTime = @event.CacheNoticeUpdateTime.VersionTime
-            };
-            rspMarketCacheVersion.NoticeVersion = noticeVersion;
-            IXROREL.IFutureTrade.Models.CachePluginField ruleVersion = new IXROREL.IFutureTrade.Models.CachePluginField
-            {
-                VersionID = @event.CacheRuleUpdateTime.VersionID,
-                VersionTime = @event.CacheRuleUpdateTime.VersionTime
-            };
-            rspMarketCacheVersion.RuleVersion = ruleVersion;
-            IXROREL.IFutureTrade.Models.CachePluginField marginVersion = new IXROREL.IFutureTrade.Models.CachePluginField
-            {
-                VersionID = @event.CacheCriticalValueTime.VersionID,
-                VersionTime = @event.CacheCriticalValueTime.VersionTime
-            };
-            rspMarketCacheVersion.MarginVersion = marginVersion;
-            IXROREL.IFutureTrade.Models.CachePluginField feeVersion = new IXROREL.IFutureTrade.Models.CachePluginField
-            {
-                VersionID = @event.CacheExchangeUpdateTime.VersionID,
-                VersionTime = @event.CacheExchangeUpdateTime.VersionTime
-            };
-            rspMarketCacheVersion.FeeVersion = feeVersion;
-            this.SetRspStatus(rspMarketCacheVersion, @event);
+            RspMarketCacheVersion rspMarketCacheVersion = MLFieldConverter.To<RspMarketCacheVersion>(@event);
+            this.SetRspStatus(rspMarketCacheVersion, @event.BaseInfo);
             if (this.OnRtnMarketCacheVersion != null)
             {
                 this.OnRtnMarketCacheVersion(rspMarketCacheVersion);
             }
         }
 
+        /// <summary>
+        /// 行情服务器没有机构查询（机构信息由交易通道 MLTradeApi.ReqQryInsInfo 查询）
+        /// </summary>
         public int ReqQryInsInfo(ReqInsInfoField req, int requestID)
         {
-            MarketClient.SendMessage(new ModelReqInsInfo() { ReqInsInfo = new IXROREL.Models.Market.ReqInsInfo { CacheUpdateTime = new IXROREL.Models.CachePluginTime { VersionID = 1, VersionTime = 1 }, ReqMarketContract = new IXROREL.Models.ReqQryInstrument { InstrumentID = req.InstrumentID } } });
-            return 0;
+            return -1;
         }
 
-        public void Handle(marketfront.api.Models.RspInsInfo @event)
-        {
-            RspQryInsInfo rspQryInsInfo = new RspQryInsInfo();
-            foreach (var item in @event.rspContract.rspContract)
-            {
-                IXROREL.IFutureTrade.Models.Trade.InstrumentField instrumentField = new IXROREL.IFutureTrade.Models.Trade.InstrumentField
-                {
-                    TradingDay = item.TradingDay,
-                    InstrumentID = item.InstrumentID,
-                    ExchangeID = item.ExchangeID,
-                    InstrumentName = item.InstrumentName,
-                    ExchangeInstID = item.ExchangeInstID,
-                    ProductClass = item.ProductClass,
-                    DeliveryYear = item.DeliveryYear,
-                    DeliveryMonth = item.DeliveryMonth,
-                    MaxMarketOrderVolume = item.MaxMarketOrderVolume,
-                    MinMarketOrderVolume = item.MinMarketOrderVolume,
-                    MaxLimitOrderVolume = item.MaxLimitOrderVolume,
-                    MinLimitOrderVolume = item.MinLimitOrderVolume,
-                    VolumeMultiple = item.VolumeMultiple,
-                    PriceTick = item.PriceTick,
-                    CreateDate = item.CreateDate,
-                    OpenDate = item.OpenDate,
-                    ExpireDate = item.ExpireDate,
-                    StartDelivDate = item.StartDelivDate,
-                    EndDelivDate = item.EndDelivDate,
-                    InstLifePhase = item.InstLifePhase,
-                    IsTrading = item.IsTrading,
-                    PositionType = item.PositionType,
-                    PositionDateType = item.PositionDateType,
-                    LongMarginRatio = item.LongMarginRatio,
-                    ShortMarginRatio = item.ShortMarginRatio,
-                    MGCCheck = item.MGCCheck,
-                    MGCQuotation = item.MGCQuotation,
-                    MGCSure = item.MGCSure,
-                    MGCTrade = item.MGCTrade,
-                    MGCQuote = item.MGCQuote,
-                    MGCStateAudit = item.MGCStateAudit,
-                    CommodityQuote = item.CommodityQuote,
-                    MGCMargin = item.MGCMargin,
-                    MinMaintMargin = item.MinMaintMargin,
-                    AskInsCode = item.AskInsCode,
-                    BidInsCode = item.BidInsCode,
-                    StartTradingDate = item.StartTradingDate,
-                    EndTradingDate = item.EndTradingDate,
-                    EndDelivMonth = item.EndDelivMonth,
-                    MGCFirstNoticeDay = item.MGCFirstNoticeDay,
-                    EndMGCDate = item.EndMGCDate,
-                    Reversed = item.Reversed
-                };
-                rspQryInsInfo.InsContracts.Rows.Add(instrumentField);
-            }
-            rspQryInsInfo.ErrorCode = @event.ErrorRet.Errcode;
-            rspQryInsInfo.ErrorMsg = @event.ErrorRet.Errinfo;
-            this.SetRspStatus(rspQryInsInfo, @event);
-            if (this.OnRspQryInsInfoHandler != null)
-                this.OnRspQryInsInfoHandler(rspQryInsInfo);
-        }
-
-        public void Handle(marketfront.api.Models.RtnTradingDayChanged @event)
+        public void Handle(RtnTradingDayChanged @event)
         {
             RtnTradingDayChangedField tradingDayChangedField = new RtnTradingDayChangedField();
             tradingDayChangedField.OldTradingDay = @event.OldTradingDay;
             tradingDayChangedField.NewTradingDay = @event.NewTradingDay;
-            this.SetRspStatus(tradingDayChangedField, @event);
+            this.SetRspStatus(tradingDayChangedField, @event.BaseInfo);
+            m_TradingDay = @event.NewTradingDay;
             if (this.OnRtnTradingDayChangedHandler != null)
             {
                 this.OnRtnTradingDayChangedHandler(tradingDayChangedField);
             }
         }
 
-        private string GetConn(string bz)
-        {
-            if (bz == "0")
-            {
-                return "未链接";
-            }
-            if (bz == "1")
-            {
-                return "已链接";
-            }
-            return "";
-        }
-
         /// <summary>
-        /// 域名解析任务行情服务器信息返回
+        /// 一个合约的行情集合
         /// </summary>
         /// <param name="event"></param>
-        public void Handle(marketfront.api.Models.SendMarketConllectRespose @event)
+        public void Handle(SendMarketConllectRespose @event)
         {
-            log.Info($" row SendMarketConllectRespose @event:{@event.ErrorRet.ToJson()}");
+            foreach (var item in @event.MarketList)
+                Handle(item);
         }
 
-        public void Handle(marketfront.api.Models.HandicapConllectResponse @event)
+        public void Handle(HandicapConllectResponse @event)
         {
-            log.Info($" row HandicapConllectResponse @event:{@event.GetJsonString()}");
+            foreach (var item in @event.HandicapList)
+                Handle(item);
         }
 
         public override void Dispose()
         {
-
+            base.Dispose();
         }
         #endregion
 

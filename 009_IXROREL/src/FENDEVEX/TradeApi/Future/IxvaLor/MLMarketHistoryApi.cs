@@ -6,11 +6,9 @@ using IXROREL.IFutureTrade;
 using IXROREL.IFutureTrade.Models;
 using IXROREL.Net.TcpClient;
 using IXROREL.TcpClient;
-using MLTCPServerProtobuf;
 using System;
 using System.Collections.Concurrent;
-using ML.Common.Funcs;
-using ML.Common.Models;
+using System.Linq;
 using ProtoBuf;
 
 namespace FENDEVEX.TradeApi.Future.IxvaLor
@@ -28,7 +26,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         public event Action<int> OnHeartBeatWarningHandler;
         public event Action<RspErrBase> OnRspErrorHandler;
 
-        protected override MLTcpClient CurrentTcpClient => null;
+        protected override MLTcpClient CurrentTcpClient => MarketClient;
 
         public MLMarketHistoryApi()
         {
@@ -47,15 +45,28 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             {
                 lock (typeof(MLMarketHistoryApi))
                 {
-                    if (MarketClient == null)
+                    // No history address configured: no client, and callers treat null as "no
+                    // reply will come".
+                    if (MarketClient == null && HistoryApi.__GetServer() != null)
                     {
-                        MarketClient = new MLTcpClient("MLMarketHistoryApi", ErrorDispatchQueue, 0);
+                        MarketClient = HistoryApi.CreateTcpClient();
+                        MarketClient.Subscrption<RspMarketHistoryIntervalListData, MLMarketHistoryApi>();
+                        MarketClient.Subscrption<RspMarketHistoryMinuteTickListData, MLMarketHistoryApi>();
+                        MarketClient.Subscrption<RspHistoryAuthCode, MLMarketHistoryApi>();
+                        // The auth code reply arrives under its contract name RspMarketAuthCode.
+                        MarketClient.RegisterServerModelNameToLocalModelName(name =>
+                            string.Equals(name, "RspMarketAuthCode", StringComparison.OrdinalIgnoreCase) ? nameof(RspHistoryAuthCode) : name);
+                        MarketClient.OnConnect += HistoryApi.OnFrontConnected;
+                        MarketClient.OnConnectingFailed += HistoryApi.MarketClient_OnConnectingFailed;
+                        MarketClient.OnNetQualityChanged += HistoryApi.MarketClient_OnNetQualityChanged;
+                        MarketClient.OnOffline += HistoryApi.MarketClient_OnOffline;
                         // These handlers are bound to the HistoryApi singleton, not to the
                         // instance that first called this method, so connection events always
                         // reach the shared instance and the shared ReqDic.
                         MarketClient.OnDisconect += HistoryApi.Client_OnDisconect;
                         MarketClient.OnHeartBeating += HistoryApi.Client_OnHeartBeating;
                         MarketClient.OnError += HistoryApi.Client_OnError;
+                        HistoryApi.Connect();
                     }
                 }
             }
@@ -81,47 +92,56 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             }
         }
         #endregion
+        private ServerAddressItem __server;
+        private string accountInfo;
+        private string LoginAddr;
+        private string MarketAddr;
+
+        /// <summary>
+        /// 历史行情服务器：Init 给的地址，否则取服务器配置 MarketHistoryApiIP
+        /// </summary>
         protected override ServerAddressItem __GetServer()
         {
-            if (__server == null)
-            {
-                __server = MLApiDataHelper.GetCurrentDomainAddress(this);
-            }
-            else
-            {
-                // Each later call asks for the current domain address again and passes it to
-                // SetNext on the existing item instead of replacing __server.
-                __server.SetNext(MLApiDataHelper.GetCurrentDomainAddress(this));
-            }
+            var address = !string.IsNullOrEmpty(MarketAddr) ? MarketAddr : AppHost.ServerIPCfg?.MarketHistoryApiIP;
+            if (string.IsNullOrEmpty(address))
+                return null;
+            if (__server == null || __server.OriginalString != address)
+                __server = new ServerAddressItem(address, null);
             return __server;
         }
 
         public void Init(string accountInfo, string loginAddr, string marketAddr, object obj)
         {
-            this.accountInfo = accountInfo;
-            this.LoginAddr = loginAddr;
-            this.MarketAddr = marketAddr;
+            // The shared client is bound to the HistoryApi singleton: the first instance that is
+            // initialised becomes it, and the addresses are kept there.
+            lock (typeof(MLMarketHistoryApi))
+            {
+                if (stc_HistoryApi == null)
+                    stc_HistoryApi = this;
+            }
+            HistoryApi.accountInfo = accountInfo;
+            HistoryApi.LoginAddr = loginAddr;
+            HistoryApi.MarketAddr = marketAddr;
 
-            // Every call to Init registers this instance and adds its handlers to the one shared
-            // client again. Calling Init twice on the same instance adds each handler twice.
-            MLTcpClient tcpMarketClient = GetMLTcpClient();
-            tcpMarketClient.RegEventHandler(this);
-            tcpMarketClient.OnFrontConnected += OnFrontConnected;
-            tcpMarketClient.OnConnectingFailed += MarketClient_OnConnectingFailed;
-            tcpMarketClient.OnNetQualityChanged += MarketClient_OnNetQualityChanged;
-            tcpMarketClient.OnOffline += MarketClient_OnOffline;
+            // The shared client is created once, bound to the HistoryApi singleton, and connects
+            // on creation; its handlers are added there.
+            GetMLTcpClient();
         }
 
         private void MarketClient_OnConnectingFailed(ErrorInfo obj)
         {
+            OnRspErrorHandler?.Invoke(new RspErrBase { ErrInfo = new IXROREL.IFutureTrade.Models.RspErrInfo { ErrorID = RspErrBase.cst_ErrorID_ConnectFailed, ErrorMsg = obj.ErrMsg, Exception = obj.Exception } });
         }
 
         private void MarketClient_OnNetQualityChanged(EnumNetQuality obj)
         {
+            OnLinkQualityChanged?.Invoke(new LinkQualityChangedEventArgs(NetQualityConverter.ConvertFrom(obj)));
         }
 
         private void MarketClient_OnOffline(ErrorInfo obj)
         {
+            OnOffline?.Invoke(new MyErrorEventArgs(obj.ErrMsg, obj.Exception));
+            TryChangeServerWhenOffline();
         }
 
         protected override bool LogEnalbed()
@@ -131,6 +151,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
 
         private void OnFrontConnected()
         {
+            OnFrontConnectedHandler?.Invoke();
         }
         /// <summary>
         /// Pending requests keyed by request id, shared by every instance because the field is
@@ -145,23 +166,19 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
            
             // Data is logged only when the request id was still pending. Responses whose request
             // was already removed, or never registered, are dropped without a log entry.
-            if (ReqDic.TryRemove(@event.ReqId, out IMLTcpContext ctx))
+            if (ReqDic.TryRemove(@event.RequestID ?? "", out IMLTcpContext ctx))
             {
-                foreach (var item in @event.DataSetList)
-                {
-                    logger_OnMsg(2, $"CurrentTransactionDate{item.CurrentTransactionDate}");
-                }
+                logger_OnMsg(2, $"RspMarketHistoryIntervalListData {@event.RequestID}: {@event.RspMarketHistoryIntervalData.Count}");
+                Completed(ctx, @event);
             }
         }
 
         public void Handle(RspMarketHistoryMinuteTickListData @event)
         {
-            if (ReqDic.TryRemove(@event.ReqId, out IMLTcpContext ctx))
+            if (ReqDic.TryRemove(@event.RequestID ?? "", out IMLTcpContext ctx))
             {
-                foreach (var item in @event.DataSetList)
-                {
-                    logger_OnMsg(2, $"3333:{item.Timestamp}");
-                }
+                logger_OnMsg(2, $"RspMarketHistoryMinuteTickListData {@event.RequestID}: {@event.RspMarketHistoryMinuteTickData.Count}");
+                Completed(ctx, @event);
             }
 
         }
@@ -192,8 +209,8 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             // and it is logged once per pending request otherwise.
             foreach (var tcpContext in ReqDic.Values)
             {
-                ReqFailed(tcpContext, errorTcpClient, "TCP客户端错误,描述:" + obj.ErrString);
-                logger_OnMsg(2, "Market返回客户端错误" + obj.ErrString);
+                ReqFailed(tcpContext, errorTcpClient, "TCP客户端错误,描述:" + obj.ErrMsg);
+                logger_OnMsg(2, "Market返回客户端错误" + obj.ErrMsg);
             }
             return;
         }
@@ -205,7 +222,41 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         /// </summary>
         public void Handle(RspHistoryAuthCode @event)
         {
+            // The request that asked for it, if any, is completed too (matched on BaseInfo.RequestId).
+            if (ReqDic.TryRemove((@event.BaseInfo?.RequestId ?? 0).ToString(), out IMLTcpContext ctx))
+                Completed(ctx, @event);
             OnRspHistoryAuthCode?.Invoke(@event);
+        }
+
+        private const int errorTcpDisconnect = -1;
+        private const int errorTcpClient = -2;
+
+        /// <summary>
+        /// 回调请求的完成事件（IMLResponseInvoker 对 Resp 的实现）
+        /// </summary>
+        private static void Completed(IMLTcpContext ctx, object response)
+        {
+            if (ctx.IsDisposed)
+                return;
+            var invoker = ctx.GetType().GetInterfaces().FirstOrDefault(i => i.IsGenericType
+                && i.GetGenericTypeDefinition() == typeof(IMLResponseInvoker<,>)
+                && i.GetGenericArguments()[1].IsAssignableFrom(response?.GetType() ?? i.GetGenericArguments()[1]));
+            invoker?.GetMethod(nameof(IMLResponseInvoker<object, object>.OnInvokeCompleted))
+                .Invoke(ctx, new[] { response, ctx, ctx.UserState });
+        }
+
+        /// <summary>
+        /// 请求失败：以空应答完成请求，错误交给 OnRspErrorHandler
+        /// </summary>
+        private void ReqFailed(IMLTcpContext ctx, int errorID, string errorMsg)
+        {
+            Completed(ctx, null);
+            OnRspErrorHandler?.Invoke(new RspErrBase { ErrInfo = new IXROREL.IFutureTrade.Models.RspErrInfo { ErrorID = errorID, ErrorMsg = errorMsg } });
+        }
+
+        private void logger_OnMsg(int level, string msg)
+        {
+            CurrentTcpClient?.Logger?.LogInformation(msg);
         }
 
 

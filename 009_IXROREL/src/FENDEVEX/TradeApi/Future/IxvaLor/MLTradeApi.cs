@@ -2,10 +2,9 @@
 
 namespace FENDEVEX.TradeApi.Future.IxvaLor
 {
-    using Models;
     using IXROREL.Models;
     using IXROREL.Net.TcpClient;
-    using FENDEVEX.Common;
+    using FENDEVEX.Api.Future.IxvaLor;
     using FENDEVEX.Hosting;
     using FENDEVEX.Hosting.Localization;
     using IXROREL.IFutureTrade;
@@ -19,6 +18,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
     using System.Linq;
     using System.Globalization;
     using IXROREL.TcpClient;
+    using E = IXROREL.IFutureTrade.Models.Enums;
 
     /// <summary>
     /// RemoteClient 与 Core 平台 直接接入实现
@@ -29,6 +29,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         IEventHandler<RspLogin>,
         IEventHandler<RspPlaceOrder>,
         IEventHandler<RspPositionDetail>,
+        IEventHandler<RspPositionStatis>,
         IEventHandler<RspOrder>,
         IEventHandler<RspTrade>,
         IEventHandler<RtnTrade>,
@@ -95,7 +96,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
 
         public string GetTradingDay()
         {
-            return IXROREL.IFutureTrade.TradeApiPoolSingle.GetCurrentApi().GetTradingDay();
+            return m_TradingDay;
         }
 
         #endregion ApiInfo
@@ -264,17 +265,28 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
 
         #region OnConnectAddr
 
+        private const string tradeChannelName = "MLTradeApi";
+
         protected override string ChannelName => tradeChannelName;
+
+        private string _tradeAddr;
+
+        /// <summary>
+        /// 资金账号（Init 传入）
+        /// </summary>
+        public string AccountDetail { get; private set; }
+
+        private string m_TradingDay;
 
         protected override ServerAddressItem __GetServer()
         {
-            var grpcAddr = _tradeAddr;
-            if (_tradeAddr != grpcAddr)
-            {
-                _tradeAddr = grpcAddr;
-            }
+            var grpcAddr = string.IsNullOrEmpty(_tradeAddr) ? AppHost.ServerIPCfg?.TradeApiIP : _tradeAddr;
+            if (string.IsNullOrEmpty(grpcAddr))
+                return null;
+            if (m_CurrentAddress != null && m_CurrentAddress.OriginalString == grpcAddr)
+                return m_CurrentAddress;
 
-            return new ServerAddressItem(Ixvalor.ApiEnum.EnumServiceType.Trade, grpcAddr);
+            return new ServerAddressItem(grpcAddr, null);
         }
 
         public void Init(string accountInfo, string tradeAddr, object obj)
@@ -285,8 +297,65 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             if (AccountDetail == "110" || AccountDetail == "113")
                 isInsTest = true;
 #endif
-            this.IsUseUdp = (bool)obj;
+            this.IsUseUdp = obj as bool? ?? false;
             TradeClient_InitHandler();
+        }
+
+        /// <summary>
+        /// 创建交易连接，订阅全部应答与推送，开始连接
+        /// </summary>
+        private void TradeClient_InitHandler(bool connect = true)
+        {
+            if (TradeClient == null)
+            {
+                TradeClient = CreateTcpClient();
+                SubscribeAll();
+                InitHandler();
+            }
+            if (connect)
+                Connect();
+        }
+
+        private void SubscribeAll()
+        {
+            TradeClient.Subscrption<RspOrderAction, MLTradeApi>();
+            TradeClient.Subscrption<RspLogin, MLTradeApi>();
+            TradeClient.Subscrption<RspPlaceOrder, MLTradeApi>();
+            TradeClient.Subscrption<RspPositionDetail, MLTradeApi>();
+            TradeClient.Subscrption<RspPositionStatis, MLTradeApi>();
+            TradeClient.Subscrption<RspOrder, MLTradeApi>();
+            TradeClient.Subscrption<RspTrade, MLTradeApi>();
+            TradeClient.Subscrption<RtnTrade, MLTradeApi>();
+            TradeClient.Subscrption<RspCurrencyAccount, MLTradeApi>();
+            TradeClient.Subscrption<RspContract, MLTradeApi>();
+            TradeClient.Subscrption<RspExchange, MLTradeApi>();
+            TradeClient.Subscrption<RspCommodity, MLTradeApi>();
+            TradeClient.Subscrption<RspQryConditionOrder, MLTradeApi>();
+            TradeClient.Subscrption<RspConditionOrderAct, MLTradeApi>();
+            TradeClient.Subscrption<RspRemoveConditionOrder, MLTradeApi>();
+            TradeClient.Subscrption<RspQryStopSurplusAndLoss, MLTradeApi>();
+            TradeClient.Subscrption<RspRemoveStopSurplusAndLoss, MLTradeApi>();
+            TradeClient.Subscrption<RspAuthCode, MLTradeApi>();
+            TradeClient.Subscrption<RspQryNoticesList, MLTradeApi>();
+            TradeClient.Subscrption<RspNotices, MLTradeApi>();
+            TradeClient.Subscrption<RspBaseInfo, MLTradeApi>();
+            TradeClient.Subscrption<RspCurrency, MLTradeApi>();
+            TradeClient.Subscrption<RspBalanceBill, MLTradeApi>();
+            TradeClient.Subscrption<RspBalanceBillConfirm, MLTradeApi>();
+            TradeClient.Subscrption<RspKickOut, MLTradeApi>();
+            TradeClient.Subscrption<RtnPositionDetail, MLTradeApi>();
+            TradeClient.Subscrption<RtnConditionOrder, MLTradeApi>();
+            TradeClient.Subscrption<RtnCurrencyAccount, MLTradeApi>();
+            TradeClient.Subscrption<RtnOrder, MLTradeApi>();
+            TradeClient.Subscrption<RtnStopSurplusAndLoss, MLTradeApi>();
+            TradeClient.Subscrption<RspStopSurplusAndLossOrderAct, MLTradeApi>();
+            TradeClient.Subscrption<RspUserPasswordUpdate, MLTradeApi>();
+            TradeClient.Subscrption<RspTradeHistory, MLTradeApi>();
+            TradeClient.Subscrption<RspUserCommodityMarginAndFee, MLTradeApi>();
+            TradeClient.Subscrption<RspInsInfo, MLTradeApi>();
+            TradeClient.Subscrption<RtnCacheVersion, MLTradeApi>();
+            TradeClient.Subscrption<RspLoginOut, MLTradeApi>();
+            TradeClient.Subscrption<RspLanguage, MLTradeApi>();
         }
 
         #endregion OnConnectAddr
@@ -295,65 +364,34 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
 
         private void TradeClient_OnConnectingFailed(IXROREL.Net.TcpClient.ErrorInfo obj)
         {
-            OnError?.Invoke(obj);
+            OnRspErrorHandler?.Invoke(new RspErrBase { ErrInfo = new IXROREL.IFutureTrade.Models.RspErrInfo { ErrorID = RspErrBase.cst_ErrorID_ConnectFailed, ErrorMsg = obj.ErrMsg, Exception = obj.Exception } });
         }
 
         private void TradeClient_OnNetQualityChanged(IXROREL.TcpClient.EnumNetQuality obj)
         {
-            try
-            {
-                if (TradeClient != null)
-                {
-                    LinkQualityChangedEventArgs eventArgs = new LinkQualityChangedEventArgs
-                    {
-                        NetInterval = TradeClient.NetInterval,
-                        NetQtyLevel = obj,
-                        NetRunningStatus = TradeClient.RunningStatus
-                    };
-
-                    OnLinkQualityChanged?.Invoke(eventArgs);
-                }
-            }
-            catch (Exception ex)
-            {
-                OnError?.Invoke(new ErrorInfo { ErrKind = EnumApiErrKind.E_Processing, LogContent = ex.Message, Err = ex });
-            }
+            OnLinkQualityChanged?.Invoke(new LinkQualityChangedEventArgs(FENDEVEX.Api.NetQualityConverter.ConvertFrom(obj)));
         }
 
         private void TradeClient_OnOffline(IXROREL.Net.TcpClient.ErrorInfo obj)
         {
-            if (obj.ErrNo == -3)
-            {
-                ReqUserLogout(new ReqUserLogoutField { UserID = AccountDetail }, 0);
-                StopApi();
-            }
-
-            OnOffline?.Invoke(new MyErrorEventArgs
-            {
-                ErrNo = obj.ErrNo,
-                ErrText = obj.ErrText,
-                ErrKind = EnumApiDataSource.TradeServer,
-                ErrSource = EnumApiErrSource.NetWork
-            });
+            OnOffline?.Invoke(new MyErrorEventArgs(obj.ErrMsg, obj.Exception));
+            TryChangeServerWhenOffline();
         }
 
         protected override bool LogEnalbed()
         {
-#if DEBUG
-            return HostNetAddressExtension.IsInnerIPForIpv6;
-#else
             return false;
-#endif
         }
 
         private void OnFrontConnectedX()
         {
-            CurrentTcpClient.UdpRunningStatus = this.IsUseUdp ? IXROREL.Net.TcpClient.EnumTcpUdpStatus.Start : IXROREL.Net.TcpClient.EnumTcpUdpStatus.Stop;
+            OnFrontConnectedHandler?.Invoke();
             OnFrontConnected?.Invoke();
         }
 
         private void Client_OnDisconect()
         {
+            OnFrontDisconnectedHandler?.Invoke(-1);
             OnFrontDisconnected?.Invoke(-1);
         }
 
@@ -364,20 +402,21 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
 
         private void InitHandler()
         {
-            InitHandler("TradeClient", Client_OnError);
+            TradeClient.OnError += Client_OnError;
             TradeClient.OnConnectingFailed += TradeClient_OnConnectingFailed;
             TradeClient.OnNetQualityChanged += TradeClient_OnNetQualityChanged;
             TradeClient.OnOffline += TradeClient_OnOffline;
 
             //链接状态
             TradeClient.OnConnect += OnFrontConnectedX;
-            TradeClient.OnDisconnect += Client_OnDisconect;
+            TradeClient.OnDisconect += Client_OnDisconect;
             TradeClient.OnHeartBeating += Client_OnHeartBeating;
         }
 
         private void Client_OnError(IXROREL.Net.TcpClient.ErrorInfo obj)
         {
-            OnError?.Invoke(obj);
+            if (obj.ErrorType == LocalError.UserException)
+                OnRtnTradeLogHandler?.Invoke(obj.ErrMsg);
         }
 
         #endregion ClientHanler
@@ -390,6 +429,11 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
 
         #region login
 
+        private string GetReqSource()
+        {
+            return reqSource ?? "PC";
+        }
+
         /// <summary>
         /// 请求获取授权码
         /// </summary>
@@ -397,10 +441,10 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         /// <returns></returns>
         public int ReqAuthCodeM(int ReqID = 0)
         {
-            var _Req = new ReqBaseInfo()
+            var _Req = new ReqAuthCode()
             {
-                OrderID = ReqID,
-                Source = GetReqSource(),
+                RequestID = ReqID,
+                UserID = TradeUserID,
             };
             return TradeClient.SendMessage<ReqAuthCode>(_Req);
         }
@@ -409,110 +453,70 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
+            if (!string.IsNullOrEmpty(@event.TradingDay))
+                m_TradingDay = @event.TradingDay;
 
-            OnRspInsAuthHandler?.Invoke(
-                new RspAuthCodeInfo()
-                {
-                    RequestID = @event.OrderID,
-                    AuthCode = @event.AuthCode,
-                    FineID = @event.ResumeNo,
-                    IsLastRow = true,
-                    RspError = new RspInfoField { ErrorID = @event.ErrNo, ErrorMsg = @event.LogContent }
-                });
+            OnRspInsAuthHandler?.Invoke(MLFieldConverter.ToRsp<RspAuthCodeInfo>(@event, @event.BaseInfo));
         }
 
         public int ReqQryInsInfo(ReqInsInfoField req, int requestID)
         {
-            var pck = new ReqBaseInfo
+            var pck = new ReqInsInfo
             {
-                OrderID = requestID,
-                Source = GetReqSource(),
-                InstrumentID = req.InstrumentID,
-                UpdateTime = req.UpdateTime,
+                RequestID = requestID,
+                GroupName = req.GroupName,
+                InsPropType = (InsPropType)(int)req.InsPropType,
             };
-            return TradeClient.SendMessage<ReqQryInsInfo>(pck);
+            return TradeClient.SendMessage<ReqInsInfo>(pck);
         }
 
         public void Handle(RspInsInfo @event)
         {
             if (IsDestroy)
                 return;
-            OnRspQryInsInfoHandler?.Invoke(
-                new RspQryInsInfo()
-                {
-                    RequestID = @event.OrderID,
-                    UpdateTime = @event.UpdateTime ,
-                    InstrumentID =  @event.InstrumentID
-                });
+            OnRspQryInsInfoHandler?.Invoke(MLFieldConverter.ToRsp<RspQryInsInfo>(@event, @event.BaseInfo));
         }
 
-        public int ReqUserLogin(ReqUserLoginField pReqUserLoginField, int nRequestID)
+        public int ReqUserLogin(ReqUserLoginField pReqUserLoginField, int nRequestID = 0)
         {
-            var pck = new ReqUserLogin
+            CurUserName = pReqUserLoginField.UserID;
+            var pck = new ReqLogin
             {
-                OrderID = nRequestID,
-                AppID = pReqUserLoginField.AppID,
-                AuthCode = pReqUserLoginField.AuthCode,
-                ClientIPAddress = pReqUserLoginField.ClientIPAddress,
-                ClientVersion = pReqUserLoginField.ClientVersion,
-                DataCenterID = pReqUserLoginField.DataCenterID,
-                FineID = pReqUserLoginField.FineID,
-                HardwareID = pReqUserLoginField.HardwareID,
-                LINARightType = pReqUserLoginField.LINARightType,
-                LINAType = pReqUserLoginField.LINAType,
-                LoginType = pReqUserLoginField.LoginType,
-                Network = pReqUserLoginField.Network,
-                Source = pReqUserLoginField.Source,
-                TravelType = pReqUserLoginField.TravelType,
+                RequestID = nRequestID,
                 UserID = pReqUserLoginField.UserID,
-                ProtocalKind = 1,
-
-                ClientSystemID = "",
-                ResetTradePswd = false,
-                Password = "",
-                OTPPassword = ""
+                UserName = pReqUserLoginField.UserID,
+                Password = pReqUserLoginField.Password,
+                MacAddress = pReqUserLoginField.MacAddress,
+                CLientType = (MLClientType)(int)pReqUserLoginField.CLientType,
+                ReqSource = GetReqSource(),
+                DeviceID = pReqUserLoginField.MacAddress,
             };
-            return TradeClient.SendMessage<ReqUserLogin>(pck);
+            return TradeClient.SendMessage<ReqLogin>(pck);
         }
 
         public void Handle(RspLogin @event)
         {
             if (IsDestroy)
                 return;
-            OnRspUserLoginHandler?.Invoke(new RspUserLoginField
-            {
-                BrokerID = @event.NodeCode,
-                ClientTime = @event.ClientTime,
-                RequestID = @event.OrderID,
-                ServerTime = @event.ServerTime,
-                UserID = @event.UserID,
-                ResetTradePswd = false,
-                AccountNo = @event.UserID,
+            var field = MLFieldConverter.ToRsp<RspUserLoginField>(@event, @event.BaseInfo);
+            if (field.ErrInfo.ErrorID == (int)GlobalErrorCode.ML_TRADEFRONT_NEEDMODIFYPWD)
+                field.NeedModifyPwd = true;
 
-                IsLastRow = true,
-                CurrentPwdNeedModify = @event.CurrentPwdNeedModify,//1 为必须修改
-                DefaultPwdNeed = @event.DefaultPwdNeed,
-                CurrentPwd = @event.CurrentPwd,
-                SupperRight = @event.SupperRight,
-                Language = @event.Language,
-                RspError = new RspInfoField { ErrorID = @event.ErrNo, ErrorMsg = @event.LogContent }
-            });
-
-            if (@event.ErrNo == 0)
+            if (field.ErrInfo.ErrorID == 0 || field.NeedModifyPwd)
             {
-                SessionID = @event.SessionID;
-                FrontID = @event.MatchSysID;
+                TradeUserID = @event.UserID;
+                CurUserName = @event.UserName;
+                if (!string.IsNullOrEmpty(@event.TradingDay))
+                    m_TradingDay = @event.TradingDay;
             }
+            OnRspUserLoginHandler?.Invoke(field);
         }
 
-        public int ReqUserLogout(ReqUserLogoutField pUserLogout, int nRequestID)
+        public int ReqUserLogout(ReqUserLogoutField pUserLogout, int nRequestID = 0)
         {
-            var pck = new ReqBaseInfo
+            var pck = new ReqLoginOut
             {
-                OrderID = nRequestID,
-                Source = GetReqSource(),
-                SessionID = this.SessionID,
-                FrontID = this.FrontID
+                RequestID = nRequestID,
             };
 
             return TradeClient.SendMessage<ReqLoginOut>(pck);
@@ -522,58 +526,46 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            OnRspUserLogoutHandler?.Invoke(new RspUserLogoutField
-            {
-                BrokerID = (@event.AccountInfo ??= "").Substring(0, Math.Min(3, @event.AccountInfo.Length)),
-                RequestID = @event.OrderID,
-                UserID = @event.AccountInfo,
-                IsLastRow = true,
-                RspError = new RspInfoField { ErrorID = @event.ErrNo, ErrorMsg = @event.LogContent }
-            });
-            TradeClient_InitHandler(false);
-            StopApi();
+            var field = MLFieldConverter.ToRsp<RspUserLogoutField>(@event, @event.BaseInfo);
+            field.UserID = @event.UserID ?? TradeUserID;
+            OnRspUserLogoutHandler?.Invoke(field);
+            TradeUserID = null;
         }
 
-        public int ReqUserPasswordUpdate(ReqUserPasswordUpdateField pUserPasswordUpdate, int nRequestID)
+        public int ReqUserPasswordUpdate(ReqUserPasswordUpdateField pUserPasswordUpdate, int nRequestID = 0)
         {
             var pck = new ReqUserPasswordUpdate
             {
-                AccountInfo = pUserPasswordUpdate.UserID,
                 OldPassword = pUserPasswordUpdate.OldPassword,
                 NewPassword = pUserPasswordUpdate.NewPassword,
-                OrderID = nRequestID,
+                RequestID = nRequestID,
             };
             return TradeClient.SendMessage<ReqUserPasswordUpdate>(pck);
+        }
+
+        public void Handle(RspUserPasswordUpdate @event)
+        {
+            if (IsDestroy)
+                return;
+            var field = MLFieldConverter.ToRsp<RspUserPasswordUpdateField>(@event, @event.BaseInfo);
+            field.UserID = TradeUserID;
+            OnRspUserPasswordUpdateHandler?.Invoke(field);
         }
 
         #endregion login
 
         #region trade
 
-        public int ReqOrderAction(ReqOrderActionField pInputOrderAction, int nRequestID)
+        public int ReqOrderAction(ReqOrderActionField pInputOrderAction, int nRequestID = 0)
         {
             var pck = new ReqOrderAction
             {
-                OrderID = nRequestID,
-                UserOrderID = pInputOrderAction.UserOrderID,
-                OrderID_Old = pInputOrderAction.OrderID_Old,
-                UserOrderID_Old = pInputOrderAction.UserOrderID_Old,
-                ActionKind = pInputOrderAction.ActionKind,      //1:新增 2:修改 3:刪除
-
-                InstrumentID = pInputOrderAction.InstrumentID,
-                ExchangeID = pInputOrderAction.ExchangeID,
-                ProductID = pInputOrderAction.ProductID,
-
-                BuyOrSell = ConvertToLocal_BuySell(pInputOrderAction.BuyOrSell),
-                OrderKind = ConvertToLocal_OrderKind(pInputOrderAction.OrderKind, pInputOrderAction.PriceCond),
-                PriceCond = ConvertToLocal_PriceCond(pInputOrderAction.PriceCond),
-
-                LimitPrice = (decimal)pInputOrderAction.LimitPrice,
-                StopPrice = (decimal)pInputOrderAction.StopPrice,
-
-                VolumeTotalOriginal = pInputOrderAction.VolumeTotalOriginal,
+                RequestID = nRequestID,
+                LocalOrderNo = pInputOrderAction.OrderRef,
+                ActionFlag = pInputOrderAction.ActionFlag == E.CTPActionFlagType.Modify ? MLOrderActType.ML_ORDER_MODIFY : MLOrderActType.ML_ORDER_DELETE,
+                LimitPrice = pInputOrderAction.LimitPrice,
                 VolumeChange = pInputOrderAction.VolumeChange,
-                VolumeKind = ConvertToLocal_VolumeKind(pInputOrderAction.VolumeCond),
+                UserID = pInputOrderAction.UserID ?? TradeUserID,
             };
 
             return TradeClient.SendMessage<ReqOrderAction>(pck);
@@ -584,80 +576,46 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             if (IsDestroy)
                 return;
 
-            OnRspOrderActionHandler?.Invoke(new RspInputOrderActionField
-            {
-                AccountNo = @event.AccountInfo,
-                IsInsert = !@event.IsSuccess,
-                IsAction = @event.IsSuccess,
-            });
-
-            if (@event.IsSuccess)
-            {
-                OnRtnOrderHandler?.Invoke(new RspOrderField
-                {
-                    OrderKind = ConvertFromLocal_OrderKind(@event.OrderKind),
-                    PriceCond = ConvertFromLocal_PriceCond(@event.PriceCond),
-                    VolumeCond = ConvertFromLocal_VolumeCond(@event.VolumeKind),
-
-                    BuyOrSell = ConvertFromLocal_BuySell(@event.BuyOrSell),
-                    HedgeType = ConvertFromLocal_HedgeFlag(@event.BuyOrSell),
-
-                    RequestID = @event.OrderID,
-                    UserOrderID = @event.UserOrderID,
-                    OrderID = @event.OrderID_Old,
-                    EntrustNo = @event.EntrustNo,
-                    EntrustTime = Convert.ToDateTime(@event.EntrustTime),
-                    FrontNo = @event.MatchSysID,
-                    SessionID = SessionID,
-
-                    UserID = @event.UserID,
-                    AccountNo = @event.AccountInfo,
-
-                    LimitPrice = (double)@event.LimitPrice,
-                    StopPrice = (double)@event.StopPrice,
-                    VolumeLots = (int)@event.VolumeTotalOriginal,
-
-                    InstrumentID = @event.InstrumentID,
-                    ExchangeID = @event.ExchangeID,
-                    ProductID = @event.ProductID,
-
-                    BusinessNo = (@event.EntrustNo ??= "").ToString(),
-                    OrderLocalID = (@event.RowNo ??= "").ToString(),
-                    OrderStatus = ConvertFromLocal_OrderStatus_E100002(@event.OrderStatus),
-                    StatusMsg = Convert.ToString("委托处理成功"),
-                })
-                ;
-            }
+            var field = MLFieldConverter.ToRsp<RspInputOrderActionField>(@event, @event.BaseInfo);
+            field.RequestID = field.RequestId;
+            field.InvestorID = @event.UserAccountNo;
+            field.OrderRef = @event.LocalOrderNo;
+            field.OrderSysID = @event.ServiceOrderNo;
+            field.ExchangeID = @event.ExchangeNo;
+            field.InstrumentID = @event.ContractNo;
+            field.ActionFlag = @event.ActionFlag == MLOrderActType.ML_ORDER_MODIFY ? E.CTPActionFlagType.Modify : E.CTPActionFlagType.Delete;
+            field.TimeCondition = ToLocal(@event.TimeCondition);
+            field.OrderPriceType = ToLocal(@event.OrderType);
+            field.OrderVolume = @event.Volume;
+            MLFieldConverter.SplitDateTime(@event.ActionDateTime, out field.ActionDate, out field.ActionTime);
+            OnRspOrderActionHandler?.Invoke(field);
         }
 
-        public int ReqOrderInsert(ReqInputOrderField pInputOrder, int nRequestID)
+        public int ReqOrderInsert(ReqInputOrderField pInputOrder, int nRequestID = 0)
         {
             var pck = new ReqPlaceOrder()
             {
-                OrderID = nRequestID,
-                UserOrderID = pInputOrder.UserOrderID,
-
-                UserID = pInputOrder.UserID,
-                AccountInfo = pInputOrder.AccountNo,
-                InstrumentID = pInputOrder.InstrumentID,
-                ExchangeID = pInputOrder.ExchangeID,
-                ProductID = pInputOrder.ProductID,
-
-                BuyOrSell = ConvertToLocal_BuySell(pInputOrder.BuyOrSell),
-                UserCode = "",					//交易编码
-                OrderKind = ConvertToLocal_OrderKind(pInputOrder.OrderKind, pInputOrder.PriceCond),
-                PriceCond = ConvertToLocal_PriceCond(pInputOrder.PriceCond),
-                TimeCond = ConvertToLocal_TimeCond(pInputOrder.TimeCond),
-
-                LimitPrice = (decimal)pInputOrder.LimitPrice,
-                StopPrice = (decimal)pInputOrder.StopPrice,
-
-                VolumeTotalOriginal = pInputOrder.VolumeTotalOriginal,
-                VolumeMin = pInputOrder.VolumeMinFlag,
-                VolumeKind = ConvertToLocal_VolumeKind(pInputOrder.VolumeCond),
-
-                MinGuid = pInputOrder.MinGuid,
-                GTDTime = Convert.ToDateTime(pInputOrder.GTDTime)
+                RequestID = nRequestID,
+                UserID = pInputOrder.UserID ?? TradeUserID,
+                UserAccountNo = pInputOrder.InvestorID,
+                ExchangeNo = pInputOrder.ExchangeID,
+                CommodityNo = pInputOrder.ProductID,
+                ContractNo = pInputOrder.InstrumentID,
+                OrderType = ToServer(pInputOrder.OrderPriceType),
+                Direction = (MLSideType)(int)pInputOrder.Direction,
+                LimitPrice = pInputOrder.LimitPrice,
+                Volume = pInputOrder.VolumeTotalOriginal,
+                TimeCondition = ToServer(pInputOrder.TimeCondition),
+                ExpireDateTime = pInputOrder.GTDDate,
+                LocalPositionNo = pInputOrder.LocalPositionNo,
+                LockPositionType = (MLLockPositionType)(int)pInputOrder.LockPositionType,
+                PositionEffectType = (MLPositionEffectType)(int)pInputOrder.PositionEffectType,
+                HasSetStopSurplusAndLoss = pInputOrder.HasSetStopSurplusAndLoss,
+                StopSurplusPoints = pInputOrder.StopSurplusPoints,
+                StopLossPoints = pInputOrder.StopLossPoints,
+                ClientOrderNo = pInputOrder.OrderRef,
+                CoverPositionType = (MLCoverPositionType)(int)pInputOrder.CoverPositionType,
+                CoverPositionPriorityType = (MLCoverPositionPriorityType)(int)pInputOrder.CoverPositionPriorityType,
             };
 
             return TradeClient.SendMessage<ReqPlaceOrder>(pck);
@@ -668,73 +626,28 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             if (IsDestroy)
                 return;
 
-            var errMsg = @event.LogContent;
-            var errId = @event.ErrNo;
+            var field = MLFieldConverter.ToRsp<RspInputOrderField>(@event, @event.BaseInfo);
+            field.ExchangeID = @event.ExchangeNo;
+            field.InvestorID = @event.UserAccountNo;
+            field.InstrumentID = @event.ContractNo;
+            field.OrderRef = @event.LocalOrderNo;
+            field.OrderLocalID = @event.LocalOrderNo;
+            field.OrderPriceType = ToLocal(@event.OrderType);
+            field.TimeCondition = ToLocal(@event.TimeCondition);
+            field.VolumeTotalOriginal = @event.Volume;
 
-            if (@event.IsSuccess)
-            {
-                var _price = decimal.Truncate((decimal)@event.LimitPrice * 10000) / 10000;
-                OnRspOrderInsertHandler?.Invoke(new RspInputOrderField
-                {
-                    RequestID = @event.OrderID,
-                    UserOrderID = @event.UserOrderID,
-                    AccountNo = @event.AccountInfo,
-                    ExchangeID = @event.ExchangeID,
-                    InstrumentID = @event.InstrumentID,
-                    ProductID = @event.ProductID,
-                    BuyOrSell = ConvertFromLocal_BuySell(@event.BuyOrSell),
-                    OrderKind = ConvertFromLocal_OrderKind(@event.OrderKind),
-                    PriceCond = ConvertFromLocal_PriceCond(@event.PriceCond),
-                    TimeCond = ConvertFromLocal_TimeCond(@event.TimeCond),
-                    GTDTime = @event.GTDTime == DateTime.MinValue ? null : @event.GTDTime.ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                    LimitPrice = (double)_price,
-                    StopPrice = (double)@event.StopPrice,
-                    VolumeCond = ConvertFromLocal_VolumeCond(@event.VolumeKind),
-                    VolumeTotalOriginal = (int)@event.VolumeTotalOriginal,
-                    VolumeMinFlag = @event.VolumeMin == true,
-                    OrderID = @event.OrderID_Old,
-                    FrontNo = @event.MatchSysID,
-                });
-            }
-
-            @event.ErrNo = errId <= short.MaxValue ? errId : -6;
-            @event.LogContent = errMsg;
-
-            if (@event.ErrNo != 0)
-            {
-                OnErrRtnOrderInsertHandler?.Invoke(new RspInputOrderField
-                {
-                    RequestID = @event.OrderID,
-                    UserOrderID = @event.UserOrderID,
-                    AccountNo = @event.AccountInfo,
-                    ExchangeID = @event.ExchangeID,
-                    InstrumentID = @event.InstrumentID,
-                    ProductID = @event.ProductID,
-                    BuyOrSell = ConvertFromLocal_BuySell(@event.BuyOrSell),
-                    OrderKind = ConvertFromLocal_OrderKind(@event.OrderKind),
-                    PriceCond = ConvertFromLocal_PriceCond(@event.PriceCond),
-                    TimeCond = ConvertFromLocal_TimeCond(@event.TimeCond),
-                    GTDTime = @event.GTDTime == DateTime.MinValue ? null : @event.GTDTime.ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                    LimitPrice = (double)@event.LimitPrice,
-                    StopPrice = (double)@event.StopPrice,
-                    VolumeCond = ConvertFromLocal_VolumeCond(@event.VolumeKind),
-                    VolumeTotalOriginal = (int)@event.VolumeTotalOriginal,
-                    VolumeMinFlag = @event.VolumeMin,
-                    OrderID = @event.OrderID_Old,
-                    FrontNo = @event.MatchSysID,
-                    IsInsert = true,
-                    RspError = new RspInfoField { ErrorID = @errId, ErrorMsg = errMsg }
-                }
-                );
-            }
+            if (field.ErrInfo.ErrorID == 0)
+                OnRspOrderInsertHandler?.Invoke(field);
+            else
+                OnErrRtnOrderInsertHandler?.Invoke(field);
         }
 
-        public int ReqQryExchange(ReqQryExchangeField pQryExchange, int nRequestID)
+        public int ReqQryExchange(ReqQryExchangeField pQryExchange, int nRequestID = 0)
         {
             var pck = new ReqQryExchange
             {
-                QueryFromLocal = false,
-                OrderID = nRequestID
+                RequestID = nRequestID,
+                ExchangeNo = pQryExchange?.ExchangeID,
             };
 
             return TradeClient.SendMessage<ReqQryExchange>(pck);
@@ -744,60 +657,45 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            var netTime = DateTime.Now;          //兼容新字段
-            OnRspQryExchangeHandler?.Invoke(new RspExchangeField
-            {
-                ExchangeName = @event.ExchangeName,
-                ExchangeID = @event.ExchangeID,
-                RequestID = @event.OrderID,
-                ServerTime = netTime.ToString("HH:mm:ss"),
-                Time = netTime.ToString("yyMMdd HHmmss")
-                ,
-                IsLastRow = @event.IsLastRow,
-                RspError = new RspInfoField { ErrorID = @event.ErrNo, ErrorMsg = @event.LogContent }
-            });
+            var field = MLFieldConverter.ToRsp<RspExchangeField>(@event, @event.BaseInfo);
+            field.ExchangeID = @event.ExchangeNo;
+            OnRspQryExchangeHandler?.Invoke(field);
         }
 
-        public int ReqQryCommodity(ReqQryCommodityField pQryCommodity, int nRequestID)
+        public int ReqQryCommodity(ReqQryCommodityField pQryCommodity, int nRequestID = 0)
         {
             var pck = new ReqQryCommodity
             {
-                OrderID = nRequestID,
-                ProductID = pQryCommodity.ProductID,
-                ExchangeID = pQryCommodity.ExchangeID,
-                QueryFromLocal = false
+                RequestID = nRequestID,
+                ExchangeNo = pQryCommodity?.ExchangeID,
+                CommodityNo = pQryCommodity?.ProductID,
             };
 
             return TradeClient.SendMessage<ReqQryCommodity>(pck);
         }
 
+        /// <summary>
+        /// 已收到的品种（合约应答不带合约乘数、最小变动价位等品种属性）
+        /// </summary>
+        private readonly Dictionary<string, RspCommodity> m_Commodities = new Dictionary<string, RspCommodity>();
+
         public void Handle(RspCommodity @event)
         {
             if (IsDestroy)
                 return;
-            OnRspCommodityHandler?.Invoke(new RspCommodityField
-            {
-                TradeUnit = @event.TradeUnit,
-                ProductName = @event.ProductName,
-                ExchangeID = @event.ExchangeID,
-                IsLastRow = @event.IsLastRow,
-                RequestID = @event.OrderID,
-                LastUpdateDate = @event.UpdateTime,
-                VolumeLimit = @event.VolumeLimit,
-                TradeStatus = "0",
-                RspError = new RspInfoField { ErrorID = @event.ErrNo, ErrorMsg = @event.LogContent }
-            });
+            lock (m_Commodities)
+                m_Commodities[@event.ExchangeNo + "|" + @event.CommodityNo] = @event;
+            OnRspCommodityHandler?.Invoke(MLFieldConverter.ToRsp<RspCommodityField>(@event, @event.BaseInfo));
         }
 
-        public int ReqQryInstrument(ReqQryInstrumentField pQryInstrument, int nRequestID)
+        public int ReqQryInstrument(ReqQryInstrumentField pQryInstrument, int nRequestID = 0)
         {
             var pck = new ReqQryContract
             {
-                OrderID = nRequestID,
-                InstrumentID = pQryInstrument.InstrumentID,
-                ExchangeID = pQryInstrument.ExchangeID,
-                ProductID = pQryInstrument.ProductID,
-                QueryFromLocal = false
+                RequestID = nRequestID,
+                ExchangeNo = pQryInstrument?.ExchangeID,
+                CommodityNo = pQryInstrument?.ProductID,
+                ContractNo = pQryInstrument?.InstrumentID,
             };
 
             return TradeClient.SendMessage<ReqQryContract>(pck);
@@ -812,32 +710,62 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             OnRspQryInstrumentHandler?.Invoke(instr);
         }
 
-        public int ReqQryInvestorPosition(ReqQryInvestorPositionField pQryInvestorPosition, int nRequestID)
+        private RspInstrumentField Convert(RspContract @event)
         {
-            var pck = new ReqQryPosition
+            var instr = MLFieldConverter.ToRsp<RspInstrumentField>(@event, @event.BaseInfo);
+            instr.ExchangeID = @event.ExchangeNo;
+            instr.ProductID = @event.CommodityNo;
+            instr.InstrumentID = @event.ContractNo;
+            instr.OriginalInstrumentID = @event.ContractNo;
+            instr.InstrumentName = @event.ContractName;
+            instr.MarginValue = @event.UserBasicMargin;
+            instr.FreeValue = @event.UserTradeFee;
+            instr.EndTradeDate = @event.LastTradingDate;
+            instr.StartDelivDate = @event.DeliveryDate;
+            instr.IsTrading = true;
+            RspCommodity commodity;
+            lock (m_Commodities)
+                m_Commodities.TryGetValue(@event.ExchangeNo + "|" + @event.CommodityNo, out commodity);
+            if (commodity != null)
             {
-                OrderID = nRequestID,
-                UserID = pQryInvestorPosition.UserID,
-                AccountInfo = pQryInvestorPosition.AccountNo,
-                BuyOrSell = ConvertToLocal_BuySell(pQryInvestorPosition.BuyOrSell),
-                InstrumentID = pQryInvestorPosition.InstrumentID,
-                ExchangeID = pQryInvestorPosition.ExchangeID,
-                ProductID = pQryInvestorPosition.ProductID
-            };
-            return TradeClient.SendMessage<ReqQryPosition>(pck);
+                instr.ProductName = commodity.CommodityName;
+                instr.CurrencyNo = commodity.TradeCurrency;
+                instr.VolumeMultiple = commodity.ContractSize;
+                instr.PriceTick = commodity.CommodityTickSize;
+                instr.MarketDot = commodity.MarketDot;
+            }
+            return instr;
         }
 
-        public int ReqQryInvestorPositionDetail(ReqQryInvestorPositionDetailField pQryInvestorPositionDetail, int nRequestID)
+        public int ReqQryInvestorPosition(ReqQryInvestorPositionField pQryInvestorPosition, int nRequestID = 0)
+        {
+            var pck = new ReqQryPositionStatis
+            {
+                RequestID = nRequestID,
+                UserID = pQryInvestorPosition?.UserID ?? TradeUserID,
+                UserAccountNo = pQryInvestorPosition?.InvestorID,
+            };
+            return TradeClient.SendMessage<ReqQryPositionStatis>(pck);
+        }
+
+        public void Handle(RspPositionStatis @event)
+        {
+            if (IsDestroy)
+                return;
+            var pos = MLFieldConverter.ToRsp<RspInvestorPositionField>(@event, @event.BaseInfo);
+            pos.ExchangeID = @event.ExchangeNo;
+            pos.InstrumentID = @event.ContractNo;
+            pos.InvestorID = @event.UserAccountNo;
+            OnRspQryInvestorPositionHandler?.Invoke(pos);
+        }
+
+        public int ReqQryInvestorPositionDetail(ReqQryInvestorPositionDetailField pQryInvestorPositionDetail, int nRequestID = 0)
         {
             var pck = new ReqQryPositionDetail
             {
-                OrderID = nRequestID,
-                UserID = pQryInvestorPositionDetail.UserID,
-                AccountInfo = pQryInvestorPositionDetail.AccountNo,
-                BuyOrSell = ConvertToLocal_BuySell(pQryInvestorPositionDetail.BuyOrSell),
-                InstrumentID = pQryInvestorPositionDetail.InstrumentID,
-                ExchangeID = pQryInvestorPositionDetail.ExchangeID,
-                ProductID = pQryInvestorPositionDetail.ProductID
+                RequestID = nRequestID,
+                UserID = pQryInvestorPositionDetail?.UserID ?? TradeUserID,
+                UserAccountNo = pQryInvestorPositionDetail?.InvestorID,
             };
             return TradeClient.SendMessage<ReqQryPositionDetail>(pck);
         }
@@ -846,46 +774,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            var pos = new RspInvestorPositionDetailField
-            {
-                AccountNo = @event.AccountInfo,
-                OpenDate = @event.OpenDate,
-                TradeDate = @event.TradeDate,
-                OpenTime = @event.OpenTime,
-                UpdateTime = @event.UpdateTime,
-                DeliveryDate = @event.DeliveryDate,
-                TradeTime = @event.TradeTime,
-                UserID = @event.UserID,
-                EntrustNo = @event.EntrustNo,
-                BuyOrSell = ConvertFromLocal_BuySell(@event.BuyOrSell),
-                TradeBalance = @event.TradeBalance,
-                ClearMargin = @event.ClearMargin,
-                HedgeType = ConvertFromLocal_HedgeFlag(@event.BuyOrSell),
-                InstrumentID = @event.InstrumentID,
-                ProductID = @event.ProductID,
-                ExchangeID = @event.ExchangeID,
-                DealStatus = ConvertFromLocal_DealStatus(@event.DealStatus),
-                OpenPriceType = ConvertFromLocal_OpenPriceType(@event.OpenPriceType),
-                Reserve = @event.Reserve,
-                TradeSeatID = @event.TradeSeatID,
-                OpenPrice = (double)@event.OpenPrice,
-                OpenVolume = @event.OpenVolume,
-                OpenBalance = @event.OpenBalance,
-                OpenClearAmount = @event.OpenClearAmount,
-                OpenServiceCharge = (double)@event.OpenServiceCharge,
-                PositionPrice = (double)@event.PositionPrice,
-                Volume = @event.Volume,
-                ClearBalance = @event.ClearBalance,
-                ClearAmount = @event.ClearAmount,
-                ClearTradeCharge = @event.ClearTradeCharge,
-                OrderNo = @event.OrderNo,
-                BusinessNo = @event.BusinessNo,
-                OpenOrderID = "",
-                RequestID = @event.OrderID,
-                ClosePrice = 0,
-                FilledVolume = 0,
-                RspError = new RspInfoField { ErrorID = 0 }
-            };
+            var pos = Convert2PositionDetail(@event, @event.BaseInfo);
             OnRspQryInvestorPositionDetailHandler?.Invoke(pos);
         }
 
@@ -893,62 +782,34 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            var pos = new RspInvestorPositionDetailField
-            {
-                AccountNo = @event.AccountInfo,
-                OpenDate = @event.OpenDate,
-                TradeDate = @event.TradeDate,
-                OpenTime = @event.OpenTime,
-                UpdateTime = @event.UpdateTime,
-                DeliveryDate = @event.DeliveryDate,
-                TradeTime = @event.TradeTime,
-                UserID = @event.UserID,
-                EntrustNo = @event.EntrustNo,
-                BuyOrSell = ConvertFromLocal_BuySell(@event.BuyOrSell),
-                TradeBalance = @event.TradeBalance,
-                ClearMargin = @event.ClearMargin,
-                HedgeType = ConvertFromLocal_HedgeFlag(@event.BuyOrSell),
-                InstrumentID = @event.InstrumentID,
-                ProductID = @event.ProductID,
-                ExchangeID = @event.ExchangeID,
-                DealStatus = ConvertFromLocal_DealStatus(@event.DealStatus),
-                OpenPriceType = ConvertFromLocal_OpenPriceType(@event.OpenPriceType),
-                Reserve = @event.Reserve,
-                TradeSeatID = @event.TradeSeatID,
-                OpenPrice = (double)@event.OpenPrice,
-                OpenVolume = @event.OpenVolume,
-                OpenBalance = @event.OpenBalance,
-                OpenClearAmount = @event.OpenClearAmount,
-                OpenServiceCharge = (double)@event.OpenServiceCharge,
-                PositionPrice = (double)@event.PositionPrice,
-                Volume = @event.Volume,
-                ClearBalance = @event.ClearBalance,
-                ClearAmount = @event.ClearAmount,
-                ClearTradeCharge = @event.ClearTradeCharge,
-                OrderNo = @event.OrderNo,
-                BusinessNo = @event.BusinessNo,
-                OpenOrderID = "",
-                RequestID = @event.OrderID,
-                ClosePrice = 0,
-                FilledVolume = 0,
-                RspError = new RspInfoField { ErrorID = 0 }
-            };
+            var pos = Convert2PositionDetail(@event, @event.BaseInfo);
             OnRtnPositionDetailHandler?.Invoke(pos);
         }
 
-        public int ReqQryOrder(ReqQryOrderField pQryOrder, int nRequestID)
+        /// <summary>
+        /// 持仓明细（RspPositionDetail / RtnPositionDetail 同名字段）
+        /// </summary>
+        private static RspInvestorPositionDetailField Convert2PositionDetail(dynamic @event, RspBaseInfo baseInfo)
+        {
+            var pos = MLFieldConverter.ToRsp<RspInvestorPositionDetailField>((object)@event, baseInfo);
+            pos.InstrumentID = @event.ContractNo;
+            pos.ExchangeID = @event.ExchangeNo;
+            pos.OpenDate = @event.PositionDateTime;
+            pos.OpenPrice = @event.Price;
+            pos.UserID = @event.UserId;
+            pos.InvestorID = @event.UserAccountNo;
+            pos.TradeID = @event.LocalPositionNo;
+            pos.FrozenVol = @event.FreezeVolume;
+            return pos;
+        }
+
+        public int ReqQryOrder(ReqQryOrderField pQryOrder, int nRequestID = 0)
         {
             var pck = new ReqQryOrder
             {
-                OrderID = nRequestID,
-                UserID = pQryOrder.UserID,
-                AccountInfo = pQryOrder.AccountNo,
-                OrderKind = ConvertToLocal_OrderKind(pQryOrder.OrderKind, 0),
-                BuyOrSell = ConvertToLocal_BuySell(pQryOrder.BuyOrSell),
-                EntrustNo = pQryOrder.EntrustNo,
-                InstrumentID = pQryOrder.InstrumentID,
-                ExchangeID = pQryOrder.ExchangeID,
-                ProductID = pQryOrder.ProductID
+                RequestID = nRequestID,
+                UserID = pQryOrder?.UserID ?? TradeUserID,
+                UserAccountNo = pQryOrder?.InvestorID,
             };
 
             return TradeClient.SendMessage<ReqQryOrder>(pck);
@@ -958,122 +819,49 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            OnRspQryOrderHandler?.Invoke(new RspOrderField
-            {
-                OrderKind = ConvertFromLocal_OrderKind(@event.OrderKind, @event.PriceCond),
-                PriceCond = ConvertFromLocal_PriceCond(@event.PriceCond),
-                VolumeCond = ConvertFromLocal_VolumeCond(@event.VolumeKind),
-
-                BuyOrSell = ConvertFromLocal_BuySell(@event.BuyOrSell),
-                HedgeType = ConvertFromLocal_HedgeFlag(@event.BuyOrSell),
-                TradeKind = ConvertFromLocal_TradeKind(@event.ExecType),
-                ActionKind = ConvertFromLocal_ActionKind(@event.ActionKind),
-                TimeCond = ConvertFromLocal_TimeCond(@event.TimeCond),
-
-                RequestID = @event.OrderID,
-                UserID = @event.UserID,
-                AccountNo = @event.AccountInfo,
-
-                LimitPrice = (double)@event.LimitPrice,
-                StopPrice = (double)@event.StopPrice,
-                ExecPrice = (double)@event.ExecPrice,
-                MatchPrice = (double)@event.MatchPrice,
-
-                VolumeLots = @event.VolumeLots,
-                VolumeTotalOriginal = @event.VolumeTotalOriginal,
-                VolumeExecTotal = @event.VolumeExecTotal,
-                VolumeChange = @event.VolumeChange,
-                BusinessNo = @event.EntrustNo.ToString(),
-                OrderLocalID = @event.RowNo.ToString(),
-                ExecID = @event.BusinessNo.ToString(),
-                InstrumentID = @event.InstrumentID,
-                ExchangeID = @event.ExchangeID,
-                ProductID = @event.ProductID,
-                OrderID = @event.OrderID_Old,
-                someKind = @event.SomeKind,
-
-                OrderNo = @event.EntrustNo,
-
-                GTDTime = @event.GTDTime == DateTime.MinValue ? null : @event.GTDTime.ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                OrderPrice = (double)@event.EntrustPrice,
-                OrderTime = Convert.ToDateTime(@event.OrderTime),
-                OrderStatus = ConvertFromLocal_OrderStatus_E100002(@event.OrderStatus),
-                Mark = (@event.RejectReason ??= "").ToString(),
-                LastUpdateTime = @event.UpdateTime,
-                EntrustNo = @event.EntrustNo,
-                WarnStatus = @event.WarnStatus,
-
-                RspError = errInfo(@event)
-            })
-            ;
+            OnRspQryOrderHandler?.Invoke(Convert2OrderField(@event, @event.BaseInfo));
         }
 
         public void Handle(RtnOrder @event)
         {
             if (IsDestroy)
                 return;
-            OnRtnOrderHandler_New?.Invoke(new RspOrderField
-            {
-                OrderKind = ConvertFromLocal_OrderKind(@event.OrderKind, @event.PriceCond),
-                PriceCond = ConvertFromLocal_PriceCond(@event.PriceCond),
-                VolumeCond = ConvertFromLocal_VolumeCond(@event.VolumeKind),
-
-                BuyOrSell = ConvertFromLocal_BuySell(@event.BuyOrSell),
-                HedgeType = ConvertFromLocal_HedgeFlag(@event.BuyOrSell),
-                TradeKind = ConvertFromLocal_TradeKind(@event.ExecType),
-                ActionKind = ConvertFromLocal_ActionKind(@event.ActionKind),
-                TimeCond = ConvertFromLocal_TimeCond(@event.TimeCond),
-
-                RequestID = @event.OrderID,
-                UserID = @event.UserID,
-                AccountNo = @event.AccountInfo,
-
-                LimitPrice = (double)@event.LimitPrice,
-                StopPrice = (double)@event.StopPrice,
-                ExecPrice = (double)@event.ExecPrice,
-                MatchPrice = (double)@event.MatchPrice,
-
-                VolumeLots = @event.VolumeLots,
-                VolumeTotalOriginal = @event.VolumeTotalOriginal,
-                VolumeExecTotal = @event.VolumeExecTotal,
-                VolumeChange = @event.VolumeChange,
-                BusinessNo = @event.EntrustNo.ToString(),
-                OrderLocalID = @event.RowNo.ToString(),
-                ExecID = @event.BusinessNo.ToString(),
-                InstrumentID = @event.InstrumentID,
-                ExchangeID = @event.ExchangeID,
-                ProductID = @event.ProductID,
-                OrderID = @event.OrderID_Old,
-                someKind = @event.SomeKind,
-
-                OrderNo = @event.EntrustNo,
-
-                GTDTime = @event.GTDTime == DateTime.MinValue ? null : @event.GTDTime.ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                OrderPrice = (double)@event.EntrustPrice,
-                OrderTime = Convert.ToDateTime(@event.OrderTime),
-                OrderStatus = ConvertFromLocal_OrderStatus_E100002(@event.OrderStatus),
-                Mark = (@event.RejectReason ??= "").ToString(),
-                LastUpdateTime = @event.UpdateTime,
-                EntrustNo = @event.EntrustNo,
-                WarnStatus = @event.WarnStatus,
-            })
-            ;
+            var order = Convert2OrderField(@event, @event.BaseInfo);
+            OnRtnOrderHandler?.Invoke(order);
+            OnRtnOrderHandler_New?.Invoke(order);
         }
 
-        public int ReqQryTrade(ReqQryTradeField pQryTrade, int nRequestID)
+        /// <summary>
+        /// 委托（RspOrder / RtnOrder 同名字段）
+        /// </summary>
+        private static RspOrderField Convert2OrderField(dynamic @event, RspBaseInfo baseInfo)
+        {
+            var order = MLFieldConverter.ToRsp<RspOrderField>((object)@event, baseInfo);
+            order.RequestID = order.RequestId;
+            order.InvestorID = @event.UserAccountNo;
+            order.InstrumentID = @event.ContractNo;
+            order.OrderRef = @event.LocalOrderNo;
+            order.OrderLocalID = @event.LocalOrderNo;
+            order.OrderSysID = @event.ServiceOrderNo;
+            order.ExchangeID = @event.ExchangeNo;
+            order.OrderPriceType = ToLocal((MLOrderType)@event.OrderType);
+            order.TimeCondition = ToLocal((MLTimeInForceType)@event.TimeCondition);
+            order.VolumeTotalOriginal = @event.Volume;
+            order.OrderSubmitStatus = ToLocal((MLOrderStateType)@event.OrderState, (int)@event.VolumeTraded);
+            order.OrderType = ToLocal((MLOrderSourceType)@event.OrderSourceType);
+            order.Commission = ((double)@event.Commission).ToString(CultureInfo.InvariantCulture);
+            MLFieldConverter.SplitDateTime((string)@event.InsertDateTime, out order.InsertDate, out order.InsertTime);
+            order.TradingDay = order.InsertDate;
+            return order;
+        }
+
+        public int ReqQryTrade(ReqQryTradeField pQryTrade, int nRequestID = 0)
         {
             var pck = new ReqQryTrade
             {
-                OrderID = nRequestID,
-                UserID = pQryTrade.UserID,
-                AccountInfo = pQryTrade.AccountNo,
-                BuyOrSell = ConvertToLocal_BuySell(pQryTrade.BuyOrSell),
-                ExecID = pQryTrade.ExecID,
-                InstrumentID = pQryTrade.InstrumentID,
-                ExchangeID = pQryTrade.ExchangeID,
-                ProductID = pQryTrade.ProductID,
-                startTime = pQryTrade.begindate??=CultureInfo.CurrentCulture.Calendar.GetYear(DateTime.Now) + "-01-01 00:00:00.000",
-                endTime = pQryTrade.enddate??=DateTime.Now.ToString()
+                RequestID = nRequestID,
+                UserID = pQryTrade?.UserID ?? TradeUserID,
+                UserAccountNo = pQryTrade?.InvestorID,
             };
 
             return TradeClient.SendMessage<ReqQryTrade>(pck);
@@ -1083,79 +871,47 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            OnRspQryTradeHandler?.Invoke(new RspTradeField
-            {
-                BuyOrSell = ConvertFromLocal_BuySell(@event.BuyOrSell),
-                HedgeType = ConvertFromLocal_HedgeFlag(@event.BuyOrSell),
-                TradeKind = ConvertFromLocal_TradeKind(@event.MatchType),
-
-                UserID = @event.UserID,
-                AccountNo = @event.AccountInfo,
-                RequestID = @event.OrderID,
-
-                MatchPrice = (double)@event.MatchPrice,
-                VolumeLots = @event.VolumeLots,
-
-                InstrumentID = @event.InstrumentID,
-                ExchangeID = @event.ExchangeID,
-                ProductID = @event.ProductID,
-
-                OrderLocalID = @event.RowNo.ToString(),
-                OrderID = @event.OrderID_Old,
-                BusinessNo = @event.EntrustNo.ToString(),
-                OrderNo = @event.EntrustNo,
-                MatchNo = (@event.BusinessNo ??= "").ToString(),
-
-                MatchTime = (DateTime)@event.MatchTime,
-                OrderTime = Convert.ToDateTime(@event.BusinessTime),
-                ActionKind = ConvertFromLocal_ActionKind(@event.ActionKind),
-
-                RspError = errInfo_Trans(@event)
-            })
-            ;
+            OnRspQryTradeHandler?.Invoke(Convert2TradeField(@event, @event.BaseInfo));
         }
 
         public void Handle(RtnTrade @event)
         {
             if (IsDestroy)
                 return;
-            OnRtnTradeHandler?.Invoke(new RspTradeField
-            {
-                BuyOrSell = ConvertFromLocal_BuySell(@event.BuyOrSell),
-                HedgeType = ConvertFromLocal_HedgeFlag(@event.BuyOrSell),
-                TradeKind = ConvertFromLocal_TradeKind(@event.ExecType),
-                ActionKind = ConvertFromLocal_ActionKind(@event.ActionKind),
-
-                UserID = @event.UserID,
-                AccountNo = @event.AccountInfo,
-                RequestID = @event.OrderID,
-
-                MatchPrice = (double)@event.MatchPrice,
-                VolumeLots = @event.VolumeLots,
-
-                InstrumentID = @event.InstrumentID,
-                ExchangeID = @event.ExchangeID,
-                ProductID = @event.ProductID,
-
-                OrderLocalID = @event.RowNo.ToString(),
-                OrderID = @event.OrderID_Old,
-                BusinessNo = @event.EntrustNo.ToString(),
-                OrderNo = @event.EntrustNo,
-                MatchNo = (@event.BusinessNo ??= "").ToString(),
-
-                MatchTime = (DateTime)@event.MatchTime,
-                OrderTime = Convert.ToDateTime(@event.BusinessTime),
-                RspError = errInfo_Trans(@event)
-            })
-            ;
+            OnRtnTradeHandler?.Invoke(Convert2TradeField(@event, @event.BaseInfo));
         }
 
-        public int ReqQryTradingAccount(ReqQryTradingAccountField pQryTradingAccount, int nRequestID)
+        /// <summary>
+        /// 成交（RspTrade / RtnTrade 同名字段）
+        /// </summary>
+        private static RspTradeField Convert2TradeField(dynamic @event, RspBaseInfo baseInfo)
+        {
+            var trade = MLFieldConverter.ToRsp<RspTradeField>((object)@event, baseInfo);
+            trade.InvestorID = @event.UserAccountNo;
+            trade.InstrumentID = @event.ContractNo;
+            trade.OrderRef = @event.LocalOrderNo;
+            trade.OrderLocalID = @event.LocalOrderNo;
+            trade.UserID = @event.UserId;
+            trade.ExchangeID = @event.ExchangeNo;
+            trade.TradeID = @event.LocalMatchNo;
+            trade.OrderSysID = @event.ServiceMatchNo;
+            trade.CloseCount = (@event as RspTrade)?.CloseVolume ?? 0;
+            var effect = (MLPositionEffectType)@event.PositionEffect;
+            trade.OffsetFlag = effect == MLPositionEffectType.ML_PositionEffect_OPEN ? E.CTPOffsetFlagType.Open
+                : effect == MLPositionEffectType.ML_PositionEffect_COVER_TODAY ? E.CTPOffsetFlagType.CloseToday : E.CTPOffsetFlagType.Close;
+            MLFieldConverter.SplitDateTime((string)@event.TradeDateTime, out string tradeDate, out string tradeTime);
+            trade.TradeDate = tradeDate;
+            trade.TradeTime = tradeTime;
+            return trade;
+        }
+
+        public int ReqQryTradingAccount(ReqQryTradingAccountField pQryTradingAccount, int nRequestID = 0)
         {
             var pck = new ReqQryCurrencyAccount
             {
-                OrderID = nRequestID,
-                AccountInfo = pQryTradingAccount.AccountNo
+                RequestID = nRequestID,
+                UserID = pQryTradingAccount?.UserID ?? TradeUserID,
+                UserAccountNo = pQryTradingAccount?.InvestorID,
             };
             return TradeClient.SendMessage<ReqQryCurrencyAccount>(pck);
         }
@@ -1164,95 +920,66 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            OnRspQryTradingAccountHandler?.Invoke(Convert2RspTradingAccountField(@event));
+            OnRspQryTradingAccountHandler?.Invoke(Convert2RspTradingAccountField(@event, @event.BaseInfo));
         }
 
         public void Handle(RtnCurrencyAccount @event)
         {
             if (IsDestroy)
                 return;
-            OnRtnCurrencyAccountHandler?.Invoke(Convert2RspTradingAccountField(@event));
+            OnRtnCurrencyAccountHandler?.Invoke(Convert2RspTradingAccountField(@event, @event.BaseInfo));
         }
 
-        public int ReqQryTransferSerial(ReqQryTransferSerialField pQryTransferSerial, int nRequestID)
+        /// <summary>
+        /// 资金（RspCurrencyAccount / RtnCurrencyAccount 同名字段）
+        /// </summary>
+        private static RspTradingAccountField Convert2RspTradingAccountField(dynamic @event, RspBaseInfo baseInfo)
         {
-            return 0;
+            var account = MLFieldConverter.ToRsp<RspTradingAccountField>((object)@event, baseInfo);
+            account.UserID = @event.UserId;
+            account.AccountID = @event.AccountNo;
+            return account;
         }
 
+        /// <summary>
+        /// 出入金流水：服务端没有此查询
+        /// </summary>
+        public int ReqQryTransferSerial(ReqQryTransferSerialField pQryTransferSerial, int nRequestID = 0)
+        {
+            return -1;
+        }
+
+        /// <summary>
+        /// 交易时间、资金比例、套利策略：服务端没有这些查询（合约的交易时间在 RspInstrumentField.AllowTradeTime）
+        /// </summary>
         public int ReqQueryCommonOpenCloseTime(ReqCommonOpenCloseTimeField comTime, int nRequestID)
         {
-            var pck = new ReqCommOpenCloseTime
-            {
-                OrderID = nRequestID,
-                StartTime = comTime.StartTime ??= DateTime.Now,
-                EndTime = comTime.EndTime ??= DateTime.Now
-            };
-
-            return TradeClient.SendMessage<ReqCommOpenCloseTime>(pck);
+            return -1;
         }
 
         public int ReqQueryMarketOpenCloseTime(ReqMarketOpenCloseTimeField OpenCloseTime, int nRequestID)
         {
-            var pck = new ReqMarketOpenCloseTime
-            {
-                OrderID = nRequestID,
-                ExchangeID = OpenCloseTime.ExchangeID,
-                ProductID = OpenCloseTime.ProductID
-            };
-
-            return TradeClient.SendMessage<ReqMarketOpenCloseTime>(pck);
+            return -1;
         }
 
         public int ReqQueryMoneyRatio(ReqMoneyRatioField reqRation, int nRequestID)
         {
-            var pck = new ReqMoneyRatio
-            {
-                OrderID = nRequestID,
-                AccountNo = reqRation.AccountNo
-            };
-            return TradeClient.SendMessage<ReqMoneyRatio>(pck);
+            return -1;
         }
 
         public int ReqQueryOpenCloseTime(ReqOpenCloseTimeField OpenCloseTime, int nRequestID)
         {
-            var pck = new ReqOpenCloseTime
-            {
-                OrderID = nRequestID,
-                ExchangeID = OpenCloseTime.ExchangeID,
-                ProductID = OpenCloseTime.ProductID,
-                InstrumentID = OpenCloseTime.InstrumentID
-            };
-
-            return TradeClient.SendMessage<ReqOpenCloseTime>(pck);
+            return -1;
         }
 
         public int ReqQueryStrategy(ReqQryInstrumentField pQryInstrument, int nRequestID)
         {
-            var pck = new ReqQryContract
-            {
-                OrderID = nRequestID,
-                InstrumentID = pQryInstrument.InstrumentID,
-                ExchangeID = pQryInstrument.ExchangeID,
-                ProductID = pQryInstrument.ProductID,
-                QueryFromLocal = false,
-                WithSingerProdcut=false
-            };
-
-            return TradeClient.SendMessage<ReqQryContract>(pck);
+            return -1;
         }
 
         public int ReqQueryStrategyDetail(ReqQryInstrumentField pQryInstrument, int nRequestID)
         {
-            var pck = new ReqSpreadInfo
-            {
-                OrderID = nRequestID,
-                InstrumentID = pQryInstrument.InstrumentID,
-                ExchangeID = pQryInstrument.ExchangeID,
-                ProductID = pQryInstrument.ProductID,
-                ContractID = pQryInstrument.InstrumentID
-            };
-
-            return TradeClient.SendMessage<ReqSpreadInfo>(pck);
+            return -1;
         }
 
         #endregion trade
@@ -1263,85 +990,33 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
 
         #region 策略
 
+        /// <summary>
+        /// 条件单（新增/修改），应答 RspConditionOrderAct
+        /// </summary>
         public int ReqParkedOrderInsert(ReqParkedOrderField pParkedOrder, int nRequestID)
         {
-            var req = new ReqAuthCode
-            {
-                TriggerPrice = Convert.ToDecimal(pParkedOrder.limitPrice),
-                BuyOrSell = ConvertToLocal_BuySell(pParkedOrder.buyOrSell),
-                ConditionKind = ConvertToLocal_ConditionKind(pParkedOrder.conditionKind),
-                UserOrderID = pParkedOrder.userOrderID,
-                AccountInfo = pParkedOrder.accountNo,
-                InstrumentID = pParkedOrder.instrumentID,
-                ExchangeID = pParkedOrder.exchangeID,
-                ProductID = pParkedOrder.productID,
-                OrderKind = ConvertToLocal_ConditionOrderKind(pParkedOrder.orderKind, pParkedOrder.priceCond),
-                VolumeBaseAmt = pParkedOrder.volumeBaseAmt ?? 0,
-                VolumeInitial = pParkedOrder.volumeInitial ?? 0,
-                ActionKind = ConvertToLocal_ConditionActionKind(pParkedOrder.actionKind),
-                ExpireDate = Convert.ToDateTime(pParkedOrder.expireDate),
-                ResumeType = (int)ConvertToLocal_ResumeType(pParkedOrder.resumeType ??= ActionKindType_ResumeType.A_NotResume),
-                ResumeTime = Convert.ToDateTime(pParkedOrder.resumeTime),
-                PriceCond = ConvertToLocal_ConditionPriceCond(pParkedOrder.priceCond),
-                TriggerPrice2 = Convert.ToDecimal(pParkedOrder.limitPrice2),
-                OrderID_Old = pParkedOrder.orderID_Old,
-                TimeCond = (int)ConvertToLocal_ConditionTimeCond(pParkedOrder.timeCond)
-            };
+            var req = MLFieldConverter.To<ReqConditionOrderAct>(pParkedOrder);
+            req.RequestID = nRequestID;
+            req.UserID = pParkedOrder.UserID ?? TradeUserID;
 
-            return TradeClient.SendMessage<ReqAuthCode>(req);
+            return TradeClient.SendMessage<ReqConditionOrderAct>(req);
         }
 
         public void Handle(RspConditionOrderAct @event)
         {
             if (IsDestroy)
                 return;
-            var errInfo = @event.ErrNo == 0 ? null : @event.LogContent;
-            OnRspParkedOrderInsertHandler?.Invoke(
-                new RspParkedOrderField
-                {
-                    limitPrice = (double)@event.TriggerPrice,
-                    buyOrSell = ConvertFromLocal_BuySell(@event.BuyOrSell),
-                    conditionKind = ConvertFromLocal_ConditionKind(@event.ConditionKind),
-                    userOrderID = @event.UserOrderID,
-                    accountNo = @event.AccountInfo,
-                    instrumentID = @event.InstrumentID,
-                    exchangeID = @event.ExchangeID,
-                    productID = @event.ProductID,
-                    orderKind = ConvertFromLocal_ConditionOrderKind(@event.OrderKind),
-                    volumeBaseAmt = @event.VolumeBaseAmt,
-                    volumeInitial = @event.VolumeInitial,
-                    actionKind = ConvertFromLocal_ConditionActionKind(@event.ActionKind),
-                    expireDate = Convert.ToDateTime(@event.ExpireDate).ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                    resumeType = ConvertFromLocal_ResumeType(@event.ResumeType),
-                    resumeTime = Convert.ToDateTime(@event.ResumeTime).ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                    resumeNo = null,
-                    cashMarginFlag = null,
-                    priceCond = ConvertFromLocal_ConditionPriceCond(@event.PriceCond),
-                    eventID = 0,
-                    eventPriceType = null,
-                    eventPrice = null,
-                    eventMarket = null,
-                    requestID = @event.OrderID,
-                    isInsert = true,
-                    isAction = false,
-                    orderID_Old = @event.OrderID_Old,
-                    volume = @event.RealVolume ?? 0,
-                    ConditionID = @event.ConditionID,
-                    timeCond = ConvertFromLocal_ConditionTimeCond((ConditionTimeCond)(@event.TimeCond ?? 0)),
-                    limitPrice2 = (double)@event.TriggerPrice2,
-                    RspError = new RspInfoField { ErrorID = @event.ErrNo, ErrorMsg = errInfo },
-                });
+            OnRspParkedOrderInsertHandler?.Invoke(Convert2ParkedOrderField(@event, @event.BaseInfo));
         }
 
         public int ReqRemoveParkedOrder(ReqRemoveParkedOrderField pRemoveParkedOrder, int nRequestID)
         {
             var req = new ReqRemoveConditionOrder
             {
-                OrderID = nRequestID,
-                ExchangeID = pRemoveParkedOrder.exchangeID,
-                ProductID = pRemoveParkedOrder.productID,
-                InstrumentID = pRemoveParkedOrder.instrumentID,
-                ConditionID = pRemoveParkedOrder.conditionID
+                RequestID = nRequestID,
+                UserID = TradeUserID,
+                UserAccountNo = pRemoveParkedOrder.InvestorID,
+                ConditionOrderID = pRemoveParkedOrder.ParkedOrderID,
             };
 
             return TradeClient.SendMessage<ReqRemoveConditionOrder>(req);
@@ -1351,34 +1026,19 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            var errInfo = @event.ErrNo == 0 ? null : @event.LogContent;
-            OnRspRemoveParkedOrderHandler?.Invoke(
-                new RspRemoveParkedOrderField
-                {
-                    brokerID = null,
-                    userID = null,
-                    accountNo = null,
-                    exchangeID = @event.ExchangeID,
-                    productID = @event.ProductID,
-                    instrumentID = @event.InstrumentID,
-                    conditionID = (int)@event.ConditionID,
-                    requestID = @event.OrderID,
-                    RspError = new RspInfoField { ErrorID = @event.ErrNo, ErrorMsg = errInfo }
-                });
+            var field = MLFieldConverter.ToRsp<RspRemoveParkedOrderField>(@event, @event.BaseInfo);
+            field.InvestorID = @event.UserAccountNo;
+            field.ParkedOrderID = @event.ConditionOrderID;
+            OnRspRemoveParkedOrderHandler?.Invoke(field);
         }
 
-        public int ReqQryParkedOrder(ReqQryParkedOrderField pQryParkedOrder, int nRequestID)
+        public int ReqQryParkedOrder(ReqQryParkedOrderField pQryParkedOrder, int nRequestID = 0)
         {
             var req = new ReqQryConditionOrder
             {
-                OrderID = nRequestID,
-                UserID = pQryParkedOrder.UserID,
-                AccountInfo = pQryParkedOrder.accountNo,
-                InstrumentID = pQryParkedOrder.instrumentID,
-                ExchangeID = pQryParkedOrder.exchangeID,
-                ProductID = pQryParkedOrder.productID,
-                ConditionKind = (int)ConvertToLocal_ConditionKind_QryCO(pQryParkedOrder.conditionKind),
-                OrderKind = (int)ConvertToLocal_ConditionOrderKind_QryCO(pQryParkedOrder.orderKind),
+                RequestID = nRequestID,
+                UserID = TradeUserID,
+                UserAccountNo = pQryParkedOrder?.InvestorID,
             };
 
             return TradeClient.SendMessage<ReqQryConditionOrder>(req);
@@ -1388,143 +1048,60 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            var errInfo = @event.ErrNo == 0 ? null : @event.LogContent;
-            OnRspQryParkedOrderHandler?.Invoke(
-                new RspParkedOrderField
-                {
-                    limitPrice = (double)@event.TriggerPrice,
-                    buyOrSell = ConvertFromLocal_BuySell(@event.BuyOrSell),
-                    conditionKind = ConvertFromLocal_ConditionKind(@event.ConditionKind),
-                    userOrderID = @event.UserOrderID,
-                    accountNo = @event.AccountInfo,
-                    instrumentID = @event.InstrumentID,
-                    exchangeID = @event.ExchangeID,
-                    productID = @event.ProductID,
-                    orderKind = ConvertFromLocal_ConditionOrderKind(@event.OrderKind),
-                    volumeBaseAmt = @event.VolumeBaseAmt,
-                    volumeInitial = @event.VolumeInitial,
-                    actionKind = ConvertFromLocal_ConditionActionKind(@event.ActionKind),
-                    expireDate = Convert.ToDateTime(@event.ExpireDate).ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                    resumeType = ConvertFromLocal_ResumeType(@event.ResumeType),
-                    resumeTime = Convert.ToDateTime(@event.ResumeTime).ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                    resumeNo = null,
-                    cashMarginFlag = null,
-                    priceCond = ConvertFromLocal_ConditionPriceCond(@event.PriceCond),
-                    eventID = 0,
-                    eventPriceType = null,
-                    eventPrice = null,
-                    eventMarket = null,
-                    requestID = @event.OrderID,
-                    isInsert = true,
-                    isAction = false,
-                    orderID_Old = "",
-                    volume = @event.RealVolume ?? 0,
-                    ConditionID = @event.ConditionID,
-                    timeCond = ConvertFromLocal_ConditionTimeCond((ConditionTimeCond)(@event.TimeCond ?? 0)),
-                    limitPrice2 = (double)@event.TriggerPrice2,
-                    RspError = new RspInfoField { ErrorID = @event.ErrNo, ErrorMsg = errInfo },
-                });
+            OnRspQryParkedOrderHandler?.Invoke(Convert2ParkedOrderField(@event, @event.BaseInfo));
         }
 
         public void Handle(RtnConditionOrder @event)
         {
             if (IsDestroy)
                 return;
-            OnRtnConditionOrderHandler?.Invoke(
-                new RspParkedOrderField
-                {
-                    limitPrice = (double)@event.TriggerPrice,
-                    buyOrSell = ConvertFromLocal_BuySell(@event.BuyOrSell),
-                    conditionKind = ConvertFromLocal_ConditionKind(@event.ConditionKind),
-                    userOrderID = @event.UserOrderID,
-                    accountNo = @event.AccountInfo,
-                    instrumentID = @event.InstrumentID,
-                    exchangeID = @event.ExchangeID,
-                    productID = @event.ProductID,
-                    orderKind = ConvertFromLocal_ConditionOrderKind(@event.OrderKind),
-                    volumeBaseAmt = @event.VolumeBaseAmt,
-                    volumeInitial = @event.VolumeInitial,
-                    actionKind = ConvertFromLocal_ConditionActionKind(@event.ActionKind),
-                    expireDate = Convert.ToDateTime(@event.ExpireDate).ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                    resumeType = ConvertFromLocal_ResumeType(@event.ResumeType),
-                    resumeTime = Convert.ToDateTime(@event.ResumeTime).ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                    resumeNo = null,
-                    cashMarginFlag = null,
-                    priceCond = ConvertFromLocal_ConditionPriceCond(@event.PriceCond),
-                    eventID = 0,
-                    eventPriceType = null,
-                    eventPrice = null,
-                    eventMarket = null,
-                    requestID = @event.OrderID,
-                    isInsert = true,
-                    isAction = false,
-                    orderID_Old = "",
-                    volume = @event.RealVolume ?? 0,
-                    ConditionID = @event.ConditionID,
-                    timeCond = ConvertFromLocal_ConditionTimeCond((ConditionTimeCond)(@event.TimeCond ?? 0)),
-                    limitPrice2 = (double)@event.TriggerPrice2,
-                });
+            OnRtnConditionOrderHandler?.Invoke(Convert2ParkedOrderField(@event, @event.BaseInfo));
         }
 
+        /// <summary>
+        /// 条件单（RspConditionOrderAct / RspQryConditionOrder / RtnConditionOrder 同名字段）
+        /// </summary>
+        private static RspParkedOrderField Convert2ParkedOrderField(dynamic @event, RspBaseInfo baseInfo)
+        {
+            var field = MLFieldConverter.ToRsp<RspParkedOrderField>((object)@event, baseInfo);
+            field.RequestID = field.RequestId;
+            field.InvestorID = @event.UserAccountNo;
+            field.InstrumentID = @event.ContractNo;
+            field.ExchangeID = @event.ExchangeNo;
+            field.ParkedOrderID = @event.ConditionOrderID;
+            field.Status = (E.CTPParkedOrderStatusType)(int)@event.ConditionStatus;
+            field.OrderPriceType = ToLocal((MLOrderType)@event.OrderType);
+            field.TimeCondition = ToLocal((MLTimeInForceType)@event.TimeCondition);
+            field.VolumeTotalOriginal = @event.Volume;
+            field.ErrorID = field.ErrInfo.ErrorID;
+            field.ErrorMsg = field.ErrInfo.ErrorMsg;
+            return field;
+        }
+
+        /// <summary>
+        /// 止盈止损单（新增/修改），应答 RspStopSurplusAndLossOrderAct
+        /// </summary>
         public int ReqStopSurplusAndLossInsert(ReqStopSurplusAndLossOrderInsertField reqStopSurplusAndLossOrderInsertField, int nRequsetID)
         {
-            var req = new ReqStopSurplusAndLossOrderInsert
-            {
-                OrderID = nRequsetID,
-                UserOrderID = reqStopSurplusAndLossOrderInsertField.userOrderID,
-                AccountInfo = reqStopSurplusAndLossOrderInsertField.accountNo,
-                UserID = reqStopSurplusAndLossOrderInsertField.userID,
-                InstrumentID = reqStopSurplusAndLossOrderInsertField.instrumentID,
-                ProductID = reqStopSurplusAndLossOrderInsertField.productID,
-                ExchangeID = reqStopSurplusAndLossOrderInsertField.exchangeID,
-                ActionKind = ConvertToLocal_ConditionActionKind(reqStopSurplusAndLossOrderInsertField.actionKind),
-                ExpireDate = Convert.ToDateTime(reqStopSurplusAndLossOrderInsertField.expireDate),
-                ResumeType = (int)ConvertToLocal_ResumeType(reqStopSurplusAndLossOrderInsertField.resumeType),
-                ResumeTime = Convert.ToDateTime(reqStopSurplusAndLossOrderInsertField.resumeTime),
-                TriggerPrice = Convert.ToDecimal(reqStopSurplusAndLossOrderInsertField.triggerPrice),
-                TriggerCond = ConvertToLocal_ConditionPriceCond(reqStopSurplusAndLossOrderInsertField.triggerCond),
-                ProfitPrice = Convert.ToDecimal(reqStopSurplusAndLossOrderInsertField.profitPrice),
-                LosePrice = Convert.ToDecimal(reqStopSurplusAndLossOrderInsertField.losePrice),
-                BuyOrSell = ConvertToLocal_BuySell(reqStopSurplusAndLossOrderInsertField.buyOrSell),
-                Contingentcondition = 1
-            };
+            var req = MLFieldConverter.To<ReqStopSurplusAndLossOrderAct>(reqStopSurplusAndLossOrderInsertField);
+            req.RequestID = nRequsetID;
+            req.StopSurplusAndLossID = reqStopSurplusAndLossOrderInsertField.ID;
+            req.UserID = reqStopSurplusAndLossOrderInsertField.UserID ?? TradeUserID;
 
-            return TradeClient.SendMessage<ReqStopSurplusAndLossOrderInsert>(req);
+            return TradeClient.SendMessage<ReqStopSurplusAndLossOrderAct>(req);
         }
 
         public void Handle(RspStopSurplusAndLossOrderAct @event)
         {
             if (IsDestroy)
                 return;
-            OnRspStopSurplusAndLossOrderInsertHandler?.Invoke(new RspStopSurplusAndLossOrderInsertField
-            {
-                AccountNo = @event.AccountInfo,
-                InstrumentID = @event.InstrumentID,
-                ProductID = @event.ProductID,
-                ExchangeID = @event.ExchangeID,
-                UserOrderID = @event.UserOrderID,
-                UserID = @event.UserID,
-                losePrice = (double)@event.LosePrice,
-                profitPrice = (double)@event.ProfitPrice,
-                buyOrSell = ConvertFromLocal_BuySell(@event.BuyOrSell),
-                requestID = @event.OrderID,
-                resumeNo = "",
-            });
+            OnRspStopSurplusAndLossOrderInsertHandler?.Invoke(MLFieldConverter.ToRsp<RspStopSurplusAndLossOrderInsertField>(@event, @event.BaseInfo));
         }
 
         public int ReqRemoveStopSurplusAndLoss(ReqRemoveStopSurplusAndLossField reqRemoveStopSurplusAndLossField, int nRequsetID)
         {
-            var req = new ReqRemoveStopSurplusAndLoss
-            {
-                OrderID = nRequsetID,
-                UserOrderID = reqRemoveStopSurplusAndLossField.userOrderID,
-                AccountInfo = reqRemoveStopSurplusAndLossField.accountNo,
-                UserID = reqRemoveStopSurplusAndLossField.userID,
-                InstrumentID = reqRemoveStopSurplusAndLossField.instrumentID,
-                ProductID = reqRemoveStopSurplusAndLossField.productID,
-                ExchangeID = reqRemoveStopSurplusAndLossField.exchangeID
-            };
-
+            var req = MLFieldConverter.To<ReqRemoveStopSurplusAndLoss>(reqRemoveStopSurplusAndLossField);
+            req.RequestID = nRequsetID;
             return TradeClient.SendMessage<ReqRemoveStopSurplusAndLoss>(req);
         }
 
@@ -1532,30 +1109,13 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            OnRspRemoveStopSurplusAndLossHandler?.Invoke(new RspRemoveStopSurplusAndLossField
-            {
-                AccountNo = @event.AccountInfo,
-                InstrumentID = @event.InstrumentID,
-                ProductID = @event.ProductID,
-                ExchangeID = @event.ExchangeID,
-                UserOrderID = @event.UserOrderID,
-                UserID = @event.UserID,
-                RequestID = @event.OrderID
-            });
+            OnRspRemoveStopSurplusAndLossHandler?.Invoke(MLFieldConverter.ToRsp<RspRemoveStopSurplusAndLossField>(@event, @event.BaseInfo));
         }
 
         public int ReqQryStopSurplusAndLoss(ReqQryStopSurplusAndLossField reqQryStopSurplusAndLossField, int nRequsetID)
         {
-            var req = new ReqQryStopSurplusAndLoss
-            {
-                OrderID = nRequsetID,
-                AccountInfo = reqQryStopSurplusAndLossField.accountNo,
-                UserID = reqQryStopSurplusAndLossField.userID,
-                InstrumentID = reqQryStopSurplusAndLossField.instrumentID,
-                ProductID = reqQryStopSurplusAndLossField.productID,
-                ExchangeID = reqQryStopSurplusAndLossField.exchangeID
-            };
-
+            var req = MLFieldConverter.To<ReqQryStopSurplusAndLoss>(reqQryStopSurplusAndLossField);
+            req.RequestID = nRequsetID;
             return TradeClient.SendMessage<ReqQryStopSurplusAndLoss>(req);
         }
 
@@ -1563,52 +1123,25 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            OnRspQryStopSurplusAndLossHandler?.Invoke(new RspQryStopSurplusAndLossField
-            {
-                AccountNo = @event.AccountInfo,
-                InstrumentID = @event.InstrumentID,
-                ProductID = @event.ProductID,
-                ExchangeID = @event.ExchangeID,
-                UserOrderID = @event.UserOrderID,
-                UserID = @event.UserID,
-                RequestID = @event.OrderID
-            }); ;
+            OnRspQryStopSurplusAndLossHandler?.Invoke(MLFieldConverter.ToRsp<RspQryStopSurplusAndLossField>(@event, @event.BaseInfo));
         }
 
         public void Handle(RtnStopSurplusAndLoss @event)
         {
             if (IsDestroy)
                 return;
-            OnRtnStopSurplusAndLossHandler?.Invoke(new RspQryStopSurplusAndLossField
-            {
-                AccountNo = @event.AccountInfo,
-                InstrumentID = @event.InstrumentID,
-                ProductID = @event.ProductID,
-                ExchangeID = @event.ExchangeID,
-                UserOrderID = @event.UserOrderID,
-                UserID = @event.UserID,
-                RequestID = @event.OrderID
-            }); ;
+            OnRtnStopSurplusAndLossHandler?.Invoke(MLFieldConverter.ToRsp<RspQryStopSurplusAndLossField>(@event, @event.BaseInfo));
         }
 
         #endregion 策略
 
         #region 暂没需求
-        public int ReqQryNotice(ReqQryNoticeField reqQryNoticeField, int nRequestID)
-        {
-            var reqQryNotice = new ReqQryNoticesList()
-            {
-                OrderID = nRequestID,
-                noticeID = reqQryNoticeField.noticeID,
-                title = reqQryNoticeField.title,
-                sendName = reqQryNoticeField.sendName,
-                beginSendTime = reqQryNoticeField.beginSendTime,
-                endSendTime = reqQryNoticeField.endSendTime,
-                level = reqQryNoticeField.level,
-                isTop = reqQryNoticeField.isTop,
-                showFocusFlag = reqQryNoticeField.showFocusFlag
-            };
 
+        public int ReqQryNotice(ReqQryNoticeField reqQryNoticeField, int nRequestID = 0)
+        {
+            var reqQryNotice = MLFieldConverter.To<ReqQryNoticesList>(reqQryNoticeField);
+            reqQryNotice.RequestID = nRequestID != 0 ? nRequestID : reqQryNoticeField.RequestID;
+            reqQryNotice.NoticeType = (int)reqQryNoticeField.NoticeType;
             return TradeClient.SendMessage<ReqQryNoticesList>(reqQryNotice);
         }
 
@@ -1616,149 +1149,92 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            OnRspQryNoticesListHandler?.Invoke(new RspQryNoticesListField()
-            {
-                beginSendTime = @event.beginSendTime,
-                endSendTime = @event.endSendTime,
-                endTime = @event.endTime,
-                growthTime = @event.growthTime,
-                isTop = @event.isTop,
-                level = @event.level,
-                noticeID = @event.noticeID,
-                sendDate = @event.sendDate,
-                sendName = @event.sendName,
-                showFocusFlag = @event.showFocusFlag,
-                sort = @event.sort,
-                state = @event.state,
-                title = @event.title,
-
-                totalPage = @event.totalPage,
-                rows = new RspQryNoticeField()
-                {
-                    beginSendTime = @event.rows.beginSendTime,
-                    content = @event.rows.content,
-                    endSendTime = @event.rows.endSendTime,
-                    endTime = @event.rows.endTime,
-                    growthTime = @event.rows.growthTime,
-                    isTop = @event.rows.isTop,
-                    level = @event.rows.level,
-                    noticeID = @event.rows.noticeID,
-                    sendDate = @event.rows.sendDate,
-                    sendName = @event.rows.sendName,
-                    showFocusFlag = @event.rows.showFocusFlag,
-                    sort = @event.rows.sort,
-                    state = @event.rows.state,
-                    title = @event.rows.title
-                }
-            });
+            var field = MLFieldConverter.ToRsp<RspQryNoticesListField>(@event, @event.BaseInfo);
+            field.RspNotices = @event.Notices.Select(Convert2NoticeField).ToList();
+            OnRspQryNoticesListHandler?.Invoke(field);
         }
 
         public void Handle(RspNotices @event)
         {
             if (IsDestroy)
                 return;
-            OnRspQryNoticeFieldHandler?.Invoke(new RspQryNoticeField()
-            {
-                noticeID = @event.noticeID,
-                title = @event.title,
-                sendName = @event.sendName,
-                beginSendTime = @event.beginSendTime,
-                endSendTime = @event.endSendTime,
-                level = @event.level,
-                isTop = @event.isTop,
-                showFocusFlag = @event.showFocusFlag
-            });
+            OnRspQryNoticeFieldHandler?.Invoke(Convert2NoticeField(@event));
+        }
+
+        private static RspQryNoticeField Convert2NoticeField(RspNotices notice)
+        {
+            var field = MLFieldConverter.ToRsp<RspQryNoticeField>(notice, notice.BaseInfo);
+            field.ID = notice.Id;
+            return field;
         }
 
         public int ReqUpdateNotices(ReqUpdateNoticesField reqQryNoticeField, int nRequestID)
         {
-            var reqUpdateNotices = new ReqNoticesSet()
+            var reqUpdateNotices = new ReqUpdateNotices()
             {
-                OrderID = nRequestID,
-                noticeID = reqQryNoticeField.noticeID,
-                accountNo = reqQryNoticeField.accountNo,
-                methodType = reqQryNoticeField.methodType != null ? reqQryNoticeField.methodType : "edit",
-                state = (int)reqQryNoticeField.state,
-                title = reqQryNoticeField.title,
-                content = reqQryNoticeField.content,
-                beginSendTime = reqQryNoticeField.beginSendTime,
-                endSendTime = reqQryNoticeField.endSendTime,
-                level = reqQryNoticeField.level,
-                isTop = reqQryNoticeField.isTop,
-                sort = reqQryNoticeField.sort,
-                showFocusFlag = reqQryNoticeField.showFocusFlag
+                RequestID = nRequestID != 0 ? nRequestID : reqQryNoticeField.RequestID,
+                Oper = reqQryNoticeField.Oper,
+                Ids = reqQryNoticeField.IDs,
+                UserCode = reqQryNoticeField.UserCode,
             };
-
-            return TradeClient.SendMessage<ReqNoticesSet>(reqUpdateNotices);
+            return TradeClient.SendMessage<ReqUpdateNotices>(reqUpdateNotices);
         }
 
+        /// <summary>
+        /// 只有应答头的应答（更新公告）
+        /// </summary>
         public void Handle(RspBaseInfo @event)
         {
             if (IsDestroy)
                 return;
-            OnRspUpdateNoticesHandler?.Invoke(new RspErrBase
-            {
-                RequestID = @event.OrderID,
-                RspError = new RspInfoField
-                {
-                    ErrorID = @event.ErrNo,
-                    ErrorMsg = @event.LogContent
-                }
-            });
+            OnRspUpdateNoticesHandler?.Invoke(MLFieldConverter.Fill(new RspErrBase(), @event));
         }
 
         public int ReqQryCurrency(int nRequestID)
         {
-            var req = new ReqCurrency()
+            var req = new ReqQryCurrency()
             {
-                OrderID = nRequestID
+                RequestID = nRequestID
             };
-
-            return TradeClient.SendMessage<ReqCurrency>(req);
+            return TradeClient.SendMessage<ReqQryCurrency>(req);
         }
 
         public void Handle(RspCurrency @event)
         {
             if (IsDestroy)
                 return;
-            OnRspCurrencyHandler?.Invoke(new RspCurrencyInfo()
-            {
-                RequestID = @event.OrderID,
-                currencyID = @event.currencyID,
-                currencyName = @event.currencyName,
-                rate = @event.rate,
-                exchangeID = @event.exchangeID,
-                RspError = new RspInfoField { ErrorID = @event.ErrNo, ErrorMsg = @event.LogContent }
-            });
+            OnRspCurrencyHandler?.Invoke(MLFieldConverter.ToRsp<RspCurrencyInfo>(@event, @event.BaseInfo));
         }
 
         public int ReqQryBalanceBill(int requestID)
         {
-            var req = new ReqBalanceBill()
+            var req = new ReqQryBalanceBill()
             {
-                OrderID = requestID
+                RequestID = requestID
             };
-            return TradeClient.SendMessage<ReqBalanceBill>(req);
+            return TradeClient.SendMessage<ReqQryBalanceBill>(req);
         }
 
         public void Handle(RspBalanceBill @event)
         {
             if (IsDestroy)
                 return;
-            OnRspBalanceBill?.Invoke(new RspBalanceBillField()
-            {
-                content = @event.content,
-                sequenceNO = @event.sequenceNO,
-                RequestID = @event.OrderID,
-                RspError = new RspInfoField { ErrorID = @event.ErrNo, ErrorMsg = @event.LogContent }
-            });
+            var field = MLFieldConverter.ToRsp<RspBalanceBillField>(@event, @event.BaseInfo);
+            field.UserID = TradeUserID;
+            field.UserAccounts = @event.UserAccounts.Select(a => Convert2RspTradingAccountField(a, a.BaseInfo)).ToList();
+            field.Trades = @event.Trades.Select(t => Convert2TradeField(t, t.BaseInfo)).ToList();
+            field.CloseTrades = field.Trades.Where(t => t.OffsetFlag != E.CTPOffsetFlagType.Open).ToList();
+            field.PositionDetails = @event.PositionDetails.Select(p => Convert2PositionDetail(p, p.BaseInfo)).ToList();
+            field.PositionStatis = @event.PositionStatis.Select(p => MLFieldConverter.ToRsp<RspPositionStatisField>(p, p.BaseInfo)).ToList();
+            OnRspBalanceBill?.Invoke(field);
         }
 
         public int ReqBalanceBillConfirm(ReqBalanceBillConfirmField reqBalanceBillConfirmField, int requestID)
         {
             var req = new ReqBalanceBillConfirm()
             {
-                OrderID = requestID
+                RequestID = requestID,
+                BalanceBillNo = reqBalanceBillConfirmField.BalanceBillNo,
             };
             return TradeClient.SendMessage<ReqBalanceBillConfirm>(req);
         }
@@ -1767,99 +1243,37 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            OnRspBalanceBillConfirm?.Invoke(new RspBalanceBillConfirmField()
-            {
-                stateFlag = ConvertFromLocal_StateFlag(@event.stateFlag),
-                RequestID = @event.OrderID,
-                RspError = new RspInfoField { ErrorID = @event.ErrNo, ErrorMsg = @event.LogContent }
-            });
+            OnRspBalanceBillConfirm?.Invoke(MLFieldConverter.ToRsp<RspBalanceBillConfirmField>(@event, @event.BaseInfo));
         }
 
         public void Handle(RspKickOut @event)
         {
-            OnRspKickOutHandler?.Invoke(new RspKickOutField()
-            {
-                reason = @event.reason,
-                text = @event.text,
-                RequestID = @event.OrderID,
-                RspError = new RspInfoField { ErrorID = @event.ErrNo, ErrorMsg = @event.LogContent }
-            }); ;
+            OnRspKickOutHandler?.Invoke(MLFieldConverter.ToRsp<RspKickOutField>(@event, @event.BaseInfo));
         }
 
         public int ReqQryBalanceBillHistory(ReqBalanceBillConfirmField reqBalanceBillConfirmField, int requestID)
         {
-            var req = new ReqBalanceBillHistory()
+            var req = new ReqQryBalanceBillHistory()
             {
-                OrderID = requestID,
-                firstDate = reqBalanceBillConfirmField.firstDate
+                RequestID = requestID,
+                TradeDateTime = reqBalanceBillConfirmField.time
             };
-
-            return TradeClient.SendMessage<ReqBalanceBillHistory>(req);
-        }
-
-        public void Handle(RspUserPasswordUpdate @event)
-        {
-            if (IsDestroy)
-                return;
-            OnRspUserPasswordUpdateHandler?.Invoke(new RspUserPasswordUpdateField()
-            {
-                UserID = @event.AccountInfo,
-                RequestID = @event.OrderID,
-                RspError = new RspInfoField { ErrorID = @event.ErrNo, ErrorMsg = @event.LogContent }
-            });
+            return TradeClient.SendMessage<ReqQryBalanceBillHistory>(req);
         }
 
         public int ReqQryTradeHistory(ReqQryTradeHistoryField reqQryTradeHistoryField, int requestID)
         {
-            var req = new ReqQryTradeHistory()
-            {
-                OrderID = requestID,
-                endDate = reqQryTradeHistoryField.endDate,
-                startDate = reqQryTradeHistoryField.startDate
-            };
+            var req = MLFieldConverter.To<ReqQryTradeHistory>(reqQryTradeHistoryField);
+            req.RequestID = requestID;
             return TradeClient.SendMessage<ReqQryTradeHistory>(req);
-        }
-
-        private void SetRspStatus(RspErrBase modelField, RspBaseInfo eventInfo)
-        {
-            modelField.RspError = new RspInfoField { ErrorID = eventInfo.ErrNo, ErrorMsg = eventInfo.LogContent };
         }
 
         public void Handle(RspTradeHistory @event)
         {
             if (IsDestroy)
                 return;
-            var _event = @event;
-            var msg = new RspTradeHistoryField()
-            {
-                RequestID = @event.OrderID,
-                tradeRecordList = new List<TradeHistoryField>(_event.tradeRecordList.Select(a => new TradeHistoryField()
-                {
-                    buyAmt = a.buyAmt,
-                    sellAmt = a.sellAmt,
-                    sellClearPrice = a.sellClearPrice,
-                    buyClearPrice = a.buyClearPrice,
-                    tradeTotalFee = a.tradeTotalFee,
-                    posiBalance = a.posiBalance,
-
-                    tradeDate = a.tradeDate,
-                    instrumentName = a.instrumentName,
-                    productID = a.productID,
-                    exchangeID = a.exchangeID,
-                    instrumentID = a.instrumentID,
-                    tradeType = a.tradeType,
-                    BuyOrSell = ConvertFromLocal_BuySell(a.BuyOrSell),
-                    exchangeTradeType = a.exchangeTradeType,
-                    emergencyAccountFlag = a.emergencyAccountFlag,
-                    tradePrice = a.tradePrice,
-                    tradeVolume = a.tradeVolume,
-                    tradeBalance = a.tradeBalance,
-
-                    ClearPrice = a.buyClearPrice,
-                    businessNo = a.businessNo,
-                    serviceCharge = a.serviceCharge
-                }))
-            };
+            var msg = MLFieldConverter.ToRsp<RspTradeHistoryField>(@event, @event.BaseInfo);
+            msg.Trades = msg.Trades ?? new List<RspTradeField>();
             OnRspTradeHistoryHandler?.Invoke(msg);
         }
 
@@ -1879,12 +1293,8 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
 
         public int ReqQryUserMarginAndFee(ReqQryUserMarginAndFeeField reqQryUserMarginAndFeeField, int requestID)
         {
-            var req = new ReqQryUserMarginAndFee()
-            {
-                OrderID = requestID,
-                AccountNo = reqQryUserMarginAndFeeField.accountNo,
-                commodityNo = reqQryUserMarginAndFeeField.commodityNo
-            };
+            var req = MLFieldConverter.To<ReqQryUserMarginAndFee>(reqQryUserMarginAndFeeField);
+            req.RequestID = requestID;
             return TradeClient.SendMessage<ReqQryUserMarginAndFee>(req);
         }
 
@@ -1892,110 +1302,23 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            OnRspUserCommodityMarginAndFeeHandler?.Invoke(new RspUserCommodityMarginAndFeeField()
-            {
-                BrokerID = @event.NodeCode,
-                UserID = @event.UserID,
-
-                AccountNo = @event.AccountInfo,
-                InstrumentID = @event.InstrumentID,
-                ProductID = @event.ProductID,
-                ExchangeID = @event.ExchangeID,
-
-                CommodityNo = @event.CommodityNo,
-
-                IntradayCommodity = @event.IntradayCommodity == 0 ? "0" : "1",
-
-                MakeBuyMarginRatio = @event.MakeBuyMarginRatio,
-                MakeBuyMarginFee = @event.MakeBuyMarginFee,
-                MakeBuyClearRatio = @event.MakeBuyClearRatio,
-                MakeBuyClearFee = @event.MakeBuyClearFee,
-                MakeBuyTradeRatio = @event.MakeBuyTradeRatio,
-                MakeBuyTradeFee = @event.MakeBuyTradeFee,
-
-                MakeSellMarginRatio = @event.MakeSellMarginRatio,
-                MakeSellMarginFee = @event.MakeSellMarginFee,
-                MakeSellClearRatio = @event.MakeSellClearRatio,
-                MakeSellClearFee = @event.MakeSellClearFee,
-                MakeSellTradeRatio = @event.MakeSellTradeRatio,
-                MakeSellTradeFee = @event.MakeSellTradeFee,
-
-                TakeBuyMarginRatio = @event.TakeBuyMarginRatio,
-                TakeBuyMarginFee = @event.TakeBuyMarginFee,
-                TakeBuyClearRatio = @event.TakeBuyClearRatio,
-                TakeBuyClearFee = @event.TakeBuyClearFee,
-                TakeBuyTradeRatio = @event.TakeBuyTradeRatio,
-                TakeBuyTradeFee = @event.TakeBuyTradeFee,
-
-                TakeSellMarginRatio = @event.TakeSellMarginRatio,
-                TakeSellMarginFee = @event.TakeSellMarginFee,
-                TakeSellClearRatio = @event.TakeSellClearRatio,
-                TakeSellClearFee = @event.TakeSellClearFee,
-                TakeSellTradeRatio = @event.TakeSellTradeRatio,
-                TakeSellTradeFee = @event.TakeSellTradeFee,
-
-                ClearType = @event.ClearType == 2 ? "0" : "1",
-
-                FirstOpenFlag = @event.FirstOpenFlag,
-                FirstOpenRatio = @event.FirstOpenRatio,
-                FirstOpenFee = @event.FirstOpenFee,
-
-                FirstCloseFlag = @event.FirstCloseFlag,
-                FirstCloseRatio = @event.FirstCloseRatio,
-                FirstCloseFee = @event.FirstCloseFee,
-
-                SecondOpenFlag = @event.SecondOpenFlag,
-                SecondOpenRatio = @event.SecondOpenRatio,
-                SecondOpenFee = @event.SecondOpenFee,
-
-                SecondCloseFlag = @event.SecondCloseFlag,
-                SecondCloseRatio = @event.SecondCloseRatio,
-                SecondCloseFee = @event.SecondCloseFee,
-
-                ThirdOpenFlag = @event.ThirdOpenFlag,
-                ThirdOpenRatio = @event.ThirdOpenRatio,
-                ThirdOpenFee = @event.ThirdOpenFee,
-
-                ThirdCloseFlag = @event.ThirdCloseFlag,
-                ThirdCloseRatio = @event.ThirdCloseRatio,
-                ThirdCloseFee = @event.ThirdCloseFee,
-
-                OnClearFlag = @event.OnClearFlag,
-                OnClearRatio = @event.OnClearRatio,
-                OnClearFee = @event.OnClearFee,
-            });
-
-            if (@event.ErrNo != 0)
-            {
-                var info = new RspInfoField()
-                {
-                    ErrorID = @event.ErrNo,
-                    ErrorMsg = @event.LogContent
-                };
-
-                OnRspError?.Invoke(new RspErrBase() { RequestID = @event.OrderID, RspError = info });
-            }
+            OnRspUserCommodityMarginAndFeeHandler?.Invoke(MLFieldConverter.ToRsp<RspUserCommodityMarginAndFeeField>(@event, @event.BaseInfo));
         }
 
         public void Handle(RtnCacheVersion @event)
         {
             if (IsDestroy)
                 return;
-            OnRtnCacheVersion?.Invoke(new RspCacheVersion
-            {
-                nodeCode = @event.nodeCode,
-                version = @event.version
-            });
+            OnRtnCacheVersion?.Invoke(MLFieldConverter.ToRsp<RspCacheVersion>(@event, @event.BaseInfo));
         }
 
         public int ReqQryLanguage(ReqQryLanguageField reqQryLanguageField, int ReqId)
         {
             var req = new ReqQryLanguage()
             {
-                OrderID = ReqId,
-                language = reqQryLanguageField.language,
+                RequestID = ReqId,
+                UserID = reqQryLanguageField.UserID,
             };
-
             return TradeClient.SendMessage<ReqQryLanguage>(req);
         }
 
@@ -2003,14 +1326,91 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            OnRspLanguageHandler?.Invoke(new RspLanguageField
-            {
-                language = @event.language,
-                RspError = new RspInfoField { ErrorID = @event.ErrNo, ErrorMsg = @event.LogContent }
-            });
+            OnRspLanguageHandler?.Invoke(MLFieldConverter.ToRsp<RspLanguageField>(@event, @event.BaseInfo));
         }
 
         #endregion 暂没需求
+
+        #region 枚举转换
+
+        private static E.CTPEntrustPriceType ToLocal(MLOrderType type)
+        {
+            switch (type)
+            {
+                case MLOrderType.ML_ORDER_TYPE_MARKET: return E.CTPEntrustPriceType.AnyPrice;
+                case MLOrderType.ML_ORDER_TYPE_STOP_MARKET: return E.CTPEntrustPriceType.LastPrice;
+                case MLOrderType.ML_ORDER_TYPE_STOP_LIMIT: return E.CTPEntrustPriceType.BestPrice;
+                default: return E.CTPEntrustPriceType.LimitPrice;
+            }
+        }
+
+        private static MLOrderType ToServer(E.CTPEntrustPriceType type)
+        {
+            switch (type)
+            {
+                case E.CTPEntrustPriceType.AnyPrice: return MLOrderType.ML_ORDER_TYPE_MARKET;
+                case E.CTPEntrustPriceType.LastPrice: return MLOrderType.ML_ORDER_TYPE_STOP_MARKET;
+                case E.CTPEntrustPriceType.BestPrice: return MLOrderType.ML_ORDER_TYPE_STOP_LIMIT;
+                default: return MLOrderType.ML_ORDER_TYPE_LIMIT;
+            }
+        }
+
+        private static E.IxvaLorTimeConditionType ToLocal(MLTimeInForceType type)
+        {
+            switch (type)
+            {
+                case MLTimeInForceType.ML_ORDER_TIMEINFORCE_GTC: return E.IxvaLorTimeConditionType.GTC;
+                case MLTimeInForceType.ML_ORDER_TIMEINFORCE_GTD: return E.IxvaLorTimeConditionType.GTD;
+                case MLTimeInForceType.ML_ORDER_TIMEINFORCE_FAK: return E.IxvaLorTimeConditionType.IOC;
+                case MLTimeInForceType.ML_ORDER_TIMEINFORCE_FOK: return E.IxvaLorTimeConditionType.FOK;
+                default: return E.IxvaLorTimeConditionType.DAY;
+            }
+        }
+
+        private static MLTimeInForceType ToServer(E.IxvaLorTimeConditionType type)
+        {
+            switch (type)
+            {
+                case E.IxvaLorTimeConditionType.GTC: return MLTimeInForceType.ML_ORDER_TIMEINFORCE_GTC;
+                case E.IxvaLorTimeConditionType.GTD: return MLTimeInForceType.ML_ORDER_TIMEINFORCE_GTD;
+                case E.IxvaLorTimeConditionType.IOC: return MLTimeInForceType.ML_ORDER_TIMEINFORCE_FAK;
+                case E.IxvaLorTimeConditionType.FOK: return MLTimeInForceType.ML_ORDER_TIMEINFORCE_FOK;
+                default: return MLTimeInForceType.ML_ORDER_TIMEINFORCE_GFD;
+            }
+        }
+
+        private static E.CTPOrderSubmitStatusType ToLocal(MLOrderStateType state, int volumeTraded)
+        {
+            switch (state)
+            {
+                case MLOrderStateType.ML_ORDER_STATE_QUEUED: return E.CTPOrderSubmitStatusType.Accepted;
+                case MLOrderStateType.ML_ORDER_STATE_PARTFINISHED: return E.CTPOrderSubmitStatusType.PartTraded;
+                case MLOrderStateType.ML_ORDER_STATE_FINISHED: return E.CTPOrderSubmitStatusType.AllTraded;
+                case MLOrderStateType.ML_ORDER_STATE_CANCELING: return E.CTPOrderSubmitStatusType.CANCELING;
+                case MLOrderStateType.ML_ORDER_STATE_MODIFYING: return E.CTPOrderSubmitStatusType.MODIFYING;
+                case MLOrderStateType.ML_ORDER_STATE_CANCELED: return volumeTraded > 0 ? E.CTPOrderSubmitStatusType.CancelSub : E.CTPOrderSubmitStatusType.CancelAll;
+                case MLOrderStateType.ML_ORDER_STATE_LEFTDELETED: return E.CTPOrderSubmitStatusType.CancelSub;
+                case MLOrderStateType.ML_ORDER_STATE_FAIL: return E.CTPOrderSubmitStatusType.Rejected;
+                default: return E.CTPOrderSubmitStatusType.InsertSubmitted;
+            }
+        }
+
+        private static E.IxvaLorOrderType ToLocal(MLOrderSourceType source)
+        {
+            switch (source)
+            {
+                case MLOrderSourceType.ML_ORDER_SOURCE_Dealor: return E.IxvaLorOrderType.Dealor;
+                case MLOrderSourceType.ML_ORDER_SOURCE_Risk:
+                case MLOrderSourceType.ML_ORDER_SOURCE_Risk_Add: return E.IxvaLorOrderType.Risk;
+                case MLOrderSourceType.ML_ORDER_SOURCE_ConditionalOrder:
+                case MLOrderSourceType.ML_ORDER_SOURCE_StopSurplusAndLoss: return E.IxvaLorOrderType.ConditionalOrder;
+                case MLOrderSourceType.ML_ORDER_SOURCE_PROGRAM: return E.IxvaLorOrderType.Api;
+                default: return E.IxvaLorOrderType.Client;
+            }
+        }
+
+        #endregion 枚举转换
+
         #endregion method
     }
 }

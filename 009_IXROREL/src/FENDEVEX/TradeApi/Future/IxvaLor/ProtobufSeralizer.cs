@@ -32,9 +32,16 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
 
         }
 
+        /// <summary>
+        /// Writes t as one protobuf message, with no length prefix.
+        /// </summary>
         public byte[] Seralize<T>(T t)
         {
-            return null;
+            using (MemoryStream stream = new MemoryStream())
+            {
+                ProtoBuf.Serializer.Serialize<T>(stream, t);
+                return stream.ToArray();
+            }
         }
     }
 }

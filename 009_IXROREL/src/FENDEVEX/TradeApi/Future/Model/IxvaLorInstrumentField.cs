@@ -1,4 +1,5 @@
 using System;
+using IXROREL.IFutureTrade.Models.Enums;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 

@@ -1,4 +1,5 @@
 using System;
+using IXROREL.IFutureTrade.Models.Enums;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using IXROREL.IFutureTrade.Models.Enums;
 using System.Runtime.InteropServices;
 
 namespace FENDEVEX.TradeApi.Future.Model

@@ -1,10 +1,7 @@
 using IXROREL.Models;
-using IXROREL.Common.CustomException;
-using IXROREL.Common;
 using System.Net.Sockets;
 using IXROREL.TcpClient;
 using ProtoBuf;
-using Autofac;
 
 namespace IXROREL.Domain.History.DomainModel
 {
@@ -39,10 +36,24 @@ namespace IXROREL.Domain.History.DomainModel
             // second notice. With no subscribers the notice is still used up.
             respInvoked = true;
 
-            InvokeCompleted?.Invoke(this, response, request, userState);
+            InvokeCompleted?.Invoke(response, request, userState);
         }
 
 
         #endregion
+
+        /// <summary>
+        /// 请求的Uri："/" + 协议名（ProtoContract 的 Name，未设置时为类型名），服务端按此路由
+        /// </summary>
+        protected static string GetUri<T>()
+        {
+            var contract = (ProtoContractAttribute)System.Attribute.GetCustomAttribute(typeof(T), typeof(ProtoContractAttribute));
+            return "/" + (string.IsNullOrEmpty(contract?.Name) ? typeof(T).Name : contract.Name);
+        }
+
+        /// <summary>
+        /// 连接断开或出错后置为 true，之后的应答不再回调
+        /// </summary>
+        public bool IsDisposed { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using FENDEVEX.TradeApi.Future.IxvaLor;
+
 namespace IXROREL.Domain.History.DomainModel
 {
     /// <summary>
@@ -23,9 +25,31 @@ namespace IXROREL.Domain.History.DomainModel
         public static void InvokeAsync<Req, Resp>(this MLTcpContext<Req, Resp> context, object userState = null)
             where Req : class, IMLTcpContext<Req, Resp>
             where Resp : ProtoBuf.IExtensible
-        { 
-           
+        {
+            var request = (Req)(object)context;
+            var client = MLMarketHistoryApi.GetMLTcpClient();
+            if (client == null)
+                return;
+
+            // The id rides in the body's own RequestID: a string in the history queries (echoed
+            // in Rsp...ListData.RequestID), an int in the auth code request (echoed in its
+            // BaseInfo.RequestId). IMLTcpRequest.RequestID is separate storage and is set too.
+            int id = CreateRequestID();
+            ((IMLTcpRequest)request).RequestID = id.ToString();
+            var idProperty = typeof(Req).GetProperty("RequestID");
+            idProperty?.SetValue(request, idProperty.PropertyType == typeof(int) ? (object)id : id.ToString());
+            ((IMLTcpContext)context).UserState = userState;
+            MLMarketHistoryApi.ReqDic[id.ToString()] = context;
+
+            if (context.WaitTcpReady)
+                MLMarketHistoryApi.HistoryApi.WaitToConnected(cst_WaitTcpReadyTimeout);
+            client.Request(((IMLTcpRequest)request).Uri, request);
         }
+
+        /// <summary>
+        /// 等待连接就绪的最长时间（毫秒）
+        /// </summary>
+        const int cst_WaitTcpReadyTimeout = 10000;
 
         /// <summary>
         /// 产生RequestID
@@ -34,7 +58,7 @@ namespace IXROREL.Domain.History.DomainModel
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static int CreateRequestID()
         {
-            return 0;
+            return System.Threading.Interlocked.Increment(ref stc_LastRequestID);
         }
         #endregion
     }

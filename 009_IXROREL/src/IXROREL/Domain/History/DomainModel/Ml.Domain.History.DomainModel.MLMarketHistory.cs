@@ -4,6 +4,7 @@ namespace IXROREL.Domain.History.DomainModel
     using System.Runtime.CompilerServices;
     using ProtoBuf;
     using ProtoBuf.Meta;
+    using IXROREL.TcpClient;
 
     /// <summary>
     /// Values are ordered from the shortest interval to the longest, but the numbers are indexes
@@ -48,6 +49,11 @@ namespace IXROREL.Domain.History.DomainModel
         /// back to its request.
         /// </summary>
         object UserState { get; set; }
+
+        /// <summary>
+        /// 连接断开或出错后置为 true
+        /// </summary>
+        bool IsDisposed { get; set; }
     }
 
     /// <summary>

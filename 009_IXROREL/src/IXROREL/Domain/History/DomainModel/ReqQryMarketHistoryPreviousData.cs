@@ -18,9 +18,9 @@ namespace IXROREL.Domain.History.DomainModel
         string IMLTcpRequest.RequestID { get; set; }
 
         /// <summary>
-        /// Always null for this request.
+        /// Uri标识
         /// </summary>
-        string IMLTcpRequest.Uri => null;
+        string IMLTcpRequest.Uri => GetUri<ReqQryMarketHistoryPreviousData>();
 
         private string _ExchangeID;
         private string _InstrumentID;
