@@ -8,12 +8,11 @@ namespace System
     {
         
         /// <summary>
-        /// Builds a format string of a zeros, e.g. 2 gives "00". Zero or negative gives an empty
-        /// string.
+        /// Builds a format string with a decimals, e.g. 2 gives "0.00". Zero or negative gives "0".
         /// </summary>
         private static string DigitCountToString(int a)
         {
-            var s = "";
+            var s = a > 0 ? "0." : "0";
             while (a > 0)
             {
                 s += "0";

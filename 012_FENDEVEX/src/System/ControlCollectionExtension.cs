@@ -5,11 +5,11 @@ namespace System
     public static class ControlCollectionExtension
     {
         /// <summary>
-        /// Extension on a control collection, meant to return its first control or null.
+        /// Extension on a control collection, returning its first control or null.
         /// </summary>
         public static Control GetFirstOrDefault(this Control.ControlCollection coll)
         {
-            return null;
+            return coll.Count > 0 ? coll[0] : null;
         }
     }
 }

@@ -5,18 +5,18 @@ namespace System
     public static class IListExtensions
     {
         /// <summary>
-        /// Meant to expose an existing list through the lock-guarded list interface.
+        /// Exposes an existing list through the lock-guarded list interface.
         /// </summary>
         public static IMyConcurrentList<T> AsConcurrentList<T>(this IList<T> _this)
         {
-            return null;
+            return new MyConcurrentList<T>(_this);
         }
         /// <summary>
-        /// Meant to return a WrappedList view over any collection.
+        /// Returns a WrappedList holding the collection's items.
         /// </summary>
         public static WrappedList<T> AsWrappedList<T>(this ICollection<T> _this)
         {
-            return null;
+            return new WrappedList<T>(_this);
         }
         
     }

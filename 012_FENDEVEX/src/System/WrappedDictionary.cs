@@ -1,31 +1,34 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace System
 {
     /// <summary>
-    /// A Dictionary guarded by a single object lock; every member is meant to go through that lock.
+    /// A Dictionary guarded by a single object lock; every member goes through that lock.
     /// </summary>
     public class WrappedDictionary<TKey, TValue>
     {
         private Dictionary<TKey, TValue> m_Dic = null;
-        private object m_Lock;
+        private object m_Lock = new object();
 
 
         public bool TryGetValue(TKey key, out TValue value)
         {
-            value = default(TValue);
-            bool result = true;
-            return result;
+            lock (m_Lock)
+                return m_Dic.TryGetValue(key, out value);
         }
         public TValue this[TKey key]
         {
             get
             {
-                return default(TValue);
+                lock (m_Lock)
+                    return m_Dic[key];
 
             }
             set
             {
+                lock (m_Lock)
+                    m_Dic[key] = value;
             }
         }
 
@@ -34,16 +37,18 @@ namespace System
 
         public bool ContainsKey(TKey key)
         {
-            bool res = true;
-            return res;
+            lock (m_Lock)
+                return m_Dic.ContainsKey(key);
         }
         public void Add(TKey key, TValue value)
         {
+            lock (m_Lock)
+                m_Dic.Add(key, value);
         }
         public bool Remove(TKey key)
         {
-            bool res = true;
-            return res;
+            lock (m_Lock)
+                return m_Dic.Remove(key);
         }
         /// <summary>
         /// Replaces the whole backing dictionary at once, so readers see either the old contents or
@@ -51,28 +56,32 @@ namespace System
         /// </summary>
         public void ResetDictionary(Dictionary<TKey, TValue> newDic)
         {
+            lock (m_Lock)
+                m_Dic = newDic;
         }
 
         /// <summary>
-        /// Meant to return the key and value pairs as a list.
+        /// The key and value pairs as a list (a copy).
         /// </summary>
         public List<KeyValuePair<TKey, TValue>> ToList()
         {
-            return null;
+            lock (m_Lock)
+                return m_Dic.ToList();
         }
         public IList<TKey> Keys
         {
-            get { return null; }
+            get { lock (m_Lock) return m_Dic.Keys.ToList(); }
 
         }
         public IList<TValue> Values
         {
-            get { return null; }
+            get { lock (m_Lock) return m_Dic.Values.ToList(); }
 
         }
 
         public WrappedDictionary()
         {
+            m_Dic = new Dictionary<TKey, TValue>();
         }
     }
 }

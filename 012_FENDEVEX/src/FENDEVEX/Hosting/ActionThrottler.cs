@@ -12,8 +12,8 @@ namespace FENDEVEX.Hosting
         protected Action m_Action;
         protected int m_DueTime;//通常的等待时间。
         /// <summary>
-        /// m_RemainMultiple and m_TimerStarted are only declared here. No shown path reads or
-        /// writes them.
+        /// m_RemainMultiple stretches the next wait (set through TempMultiple); m_TimerStarted tells
+        /// that a run is already waiting, so further DoAction calls join it.
         /// </summary>
         int m_RemainMultiple;
         System.Threading.Timer m_Timer;
@@ -21,20 +21,20 @@ namespace FENDEVEX.Hosting
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected ActionThrottler()
         {}
-        /// <summary>
-        /// Reads 0 as written, not m_DueTime, so callers should not rely on it to learn the
-        /// configured delay.
-        /// </summary>
         public int DueTime
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return 0; }
+            get { return m_DueTime; }
         }
+        /// <summary>
+        /// Multiplies the wait of the next run only.
+        /// </summary>
         public int TempMultiple
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
+                m_RemainMultiple = value;
             }
         }
 
@@ -52,10 +52,25 @@ namespace FENDEVEX.Hosting
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void TimerTick(object obj)
         {
+            lock (this)
+                m_TimerStarted = false;
+            m_Action?.Invoke();
         }
+        /// <summary>
+        /// Runs the action once after the delay; calls made while a run is waiting join that run.
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void DoAction()
         {
+            lock (this)
+            {
+                if (m_TimerStarted)
+                    return;
+                m_TimerStarted = true;
+                int dueTime = m_DueTime * Math.Max(1, m_RemainMultiple);
+                m_RemainMultiple = 0;
+                m_Timer.Change(dueTime, System.Threading.Timeout.Infinite);
+            }
         }
     }
 }

@@ -1,6 +1,4 @@
 using Autofac;
-using FENDEVEX.Framework.Foundation;
-using FENDEVEX.Framework.Logging;
 using FENDEVEX.Hosting.Localization;
 using FENDEVEX.Hosting.ResourceSettings;
 using System;
@@ -53,6 +51,7 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DoAppEvents()
         {
+            Application.DoEvents();
         }
 
         /// <summary>
@@ -143,6 +142,9 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetAppBranch(EnumAppBranch appBranch, IBranchResource branchResource, Action actionBeforeReadResource)
         {
+            AppBranch = appBranch;
+            actionBeforeReadResource?.Invoke();
+            BranchResource = branchResource;
         }
 
         /// <summary>
@@ -170,14 +172,20 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetTopLevelBranchResource(ITopLevelBranchResource branchResource)
         {
+            TopLevelBranchResource = branchResource;
         }
 
+        /// <summary>
+        /// The thread that first touched AppHost (the program's start thread), unless the system
+        /// environment names another.
+        /// </summary>
+        private static readonly int stc_StartThreadID = System.Threading.Thread.CurrentThread.ManagedThreadId;
         public static int MainThreadID
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return 0;
+                return SysEnvironment?.MainThreadID ?? stc_StartThreadID;
             }
         }
 
@@ -221,6 +229,7 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetSysEnvironment(ISysEnvironment sysEnvironment)
         {
+            SysEnvironment = sysEnvironment;
         }
 
         /// <summary>
@@ -237,6 +246,7 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetGlobalWindowService(IGlobalWindowService globalWindowService)
         {
+            GlobalWindowService = globalWindowService;
         }
 
         /// <summary>
@@ -253,6 +263,7 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetLogService(ILogService logService)
         {
+            LogService = logService;
         }
 
         /// <summary>
@@ -268,6 +279,7 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetServerIPCfg(IServerIPCfgService cfgService)
         {
+            ServerIPCfg = cfgService;
         }
 
         /// <summary>
@@ -283,6 +295,7 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetUtils(IUtilsService service)
         {
+            Utils = service;
         }
 
         /// <summary>
@@ -299,6 +312,7 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetPerformanceModeEvent(IPerformanceModeEvent perfModeEvent)
         {
+            PerformanceModeEvent = perfModeEvent;
         }
 
         /// <summary>
@@ -317,7 +331,9 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IStringLocalizer<T> CreateStringLocalizer<T>()
         {
-            return null;
+            var scope = Container.ServiceProvider;
+            return scope?.ResolveOptional<IStringLocalizer<T>>()
+                ?? new StringLocalizer<T>(scope?.ResolveOptional<IStringLocalizerFactory>());
         }
         /// <summary>
         /// Public getter and setter, so any part of the client can change the plugin skin at any
@@ -565,6 +581,47 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void SetServiceValue(ILifetimeScope scope)
         {
+            SoundService = scope.ResolveOptional<ISoundService>();
+            UICommandService = scope.ResolveOptional<IUICommandService>();
+            UICmdHistoryService = scope.ResolveOptional<IUICmdHistoryService>();
+            UIMarketAreaService = scope.ResolveOptional<IUIMarketAreaService>();
+            UIFillAreaService = scope.ResolveOptional<IUIFillAreaService>();
+            UITradeAreaService = scope.ResolveOptional<IUITradeAreaService>();
+            MessageService = scope.ResolveOptional<IMessageService>();
+            UIStatusBarService = scope.ResolveOptional<IUIStatusBarService>();
+            CandleChartService = scope.ResolveOptional<ICandleChartService>();
+            RefreshService = scope.ResolveOptional<IRefreshService>();
+            RefreshServiceSetter = scope.ResolveOptional<IRefreshServiceSetter>();
+            TradeRefreshService = scope.ResolveOptional<ITradeRefreshService>();
+            LayoutService = scope.ResolveOptional<ILayoutService>();
+            TimeService = scope.ResolveOptional<ITimeService>();
+            UIStyleService = scope.ResolveOptional<IUIStyleService>();
+            StatusService = scope.ResolveOptional<IStatusService>();
+            UIWindowService = scope.ResolveOptional<IUIWindowService>();
+            ShortcutKeyService = scope.ResolveOptional<IShortcutKeyService>();
+            MarketTopTabNavigatorService = scope.ResolveOptional<IMarketTopTabNavigatorService>();
+            SysHintService = scope.ResolveOptional<ISysHintService>();
+            WaitFormService = scope.ResolveOptional<IWaitFormService>();
+            SearchService = scope.ResolveOptional<ISearchService>();
+            SysNotifyService = scope.ResolveOptional<IUISysNotifyService>();
+            PreventDefaultService = scope.ResolveOptional<IPreventDefaultEvent>();
+            ContentChangedService = scope.ResolveOptional<IContentChangedService>();
+            CustomPagesService = scope.ResolveOptional<ICustomPagesService>();
+            CustomPageFloatService = scope.ResolveOptional<ICustomPageFloatService>();
+            MarketSourceType = scope.ResolveOptional<IMarketSourceType>();
+            UICmdConverter = scope.ResolveOptional<IUICmdConverter>();
+        }
+
+        /// <summary>
+        /// A service of the current scope; with isOptional, null when it is not registered (or the
+        /// container is not built yet), else an exception.
+        /// </summary>
+        public T GetService<T>(bool isOptional = false) where T : class
+        {
+            var scope = Container.ServiceProvider;
+            if (scope == null)
+                return isOptional ? null : throw new InvalidOperationException("AppHost.Container is not built yet.");
+            return isOptional ? scope.ResolveOptional<T>() : scope.Resolve<T>();
         }
     }
 }

@@ -23,7 +23,25 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Build(Action<ContainerBuilder> builderAction)
         {
+            lock (m_Lock)
+            {
+                // The first call builds the container; each later call adds its registrations in a
+                // child scope, which then serves every resolve (it still sees the earlier ones).
+                if (m_ServiceProvider == null)
+                {
+                    var builder = new ContainerBuilder();
+                    builderAction?.Invoke(builder);
+                    m_ServiceProvider = builder.Build();
+                }
+                else
+                {
+                    m_ServiceProvider = m_ServiceProvider.BeginLifetimeScope(b => builderAction?.Invoke(b));
+                }
+                AppHost.Default.SetServiceValue(m_ServiceProvider);
+            }
         }
+
+        private readonly object m_Lock = new object();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal AppHostContainer()
@@ -35,7 +53,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return m_ServiceProvider;
             }
         }
     }

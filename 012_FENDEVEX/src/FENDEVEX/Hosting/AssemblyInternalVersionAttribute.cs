@@ -16,6 +16,7 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AssemblyInternalVersionAttribute(string version)
         {
+            m_Version = version;
         }
 
         public string Version
@@ -23,7 +24,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return m_Version;
             }
         }
     }

@@ -31,6 +31,8 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CmdArgForCandle(EnumCandleTimeSlice timeSlice)
         {
+            m_TimeSlice = timeSlice;
+            SetValueByTimeSlice(timeSlice);
         }
 
         /// <summary>
@@ -39,7 +41,7 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static CmdArgForCandle CreateInstance(EnumCandleTimeSlice timeSlice, EnumTimeUnit valueUnit, int value)
         {
-            return null;
+            return new CmdArgForCandle(timeSlice, valueUnit, value);
         }
 
         /// <summary>
@@ -49,12 +51,15 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static CmdArgForCandle CreateInstance(int timeSlice, int valueUnit, int value)
         {
-            return null;
+            return new CmdArgForCandle((EnumCandleTimeSlice)timeSlice, (EnumTimeUnit)valueUnit, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CmdArgForCandle(EnumCandleTimeSlice timeSlice, EnumTimeUnit valueUnit, int value)
         {
+            m_TimeSlice = timeSlice;
+            m_ValueUnit = valueUnit;
+            m_Value = value;
         }
 
         /// <summary>
@@ -66,11 +71,12 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(EnumCandleTimeSlice);
+                return m_TimeSlice;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                m_TimeSlice = value;
             }
         }
 
@@ -79,11 +85,12 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(EnumTimeUnit);
+                return m_ValueUnit;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                m_ValueUnit = value;
             }
         }
 
@@ -92,11 +99,12 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(int);
+                return m_Value;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                m_Value = value;
             }
         }
 
@@ -107,36 +115,93 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Equals(object obj)
         {
-            return default(bool);
+            var other = obj as CmdArgForCandle;
+            return other != null && other.m_TimeSlice == m_TimeSlice && other.m_ValueUnit == m_ValueUnit && other.m_Value == m_Value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override int GetHashCode()
         {
-            return default(int);
+            return ((int)m_TimeSlice * 397 ^ (int)m_ValueUnit) * 397 ^ m_Value;
         }
 
+        /// <summary>
+        /// The time periodCount periods after baseDateTime (before it when negative). A volume
+        /// period (手) has no time length and leaves the time as it is.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DateTime AddByThisPeriod(DateTime baseDateTime, int periodCount = 1)
         {
-            return default(DateTime);
+            int count = m_Value * periodCount;
+            switch (m_ValueUnit)
+            {
+                case EnumTimeUnit.秒: return baseDateTime.AddSeconds(count);
+                case EnumTimeUnit.分钟: return baseDateTime.AddMinutes(count);
+                case EnumTimeUnit.小时: return baseDateTime.AddHours(count);
+                case EnumTimeUnit.日: return baseDateTime.AddDays(count);
+                case EnumTimeUnit.周: return baseDateTime.AddDays(7 * count);
+                case EnumTimeUnit.月: return baseDateTime.AddMonths(count);
+                case EnumTimeUnit.季: return baseDateTime.AddMonths(3 * count);
+                case EnumTimeUnit.年: return baseDateTime.AddYears(count);
+                default: return baseDateTime;
+            }
         }
 
+        /// <summary>
+        /// Count and unit, e.g. "5分钟"; a single day, week, month, quarter or year shows the unit
+        /// alone. The unit text (the unit's EnumDescription) goes through the localizer.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetPeriodCaption()
         {
-            return null;
+            if (SL == null)
+                SL = AppHost.CreateStringLocalizer<CmdArgForCandle>();
+            string unitName = null;
+            foreach (var field in typeof(EnumTimeUnit).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+                if (Equals(field.GetValue(null), m_ValueUnit))
+                    unitName = unitName ?? ((EnumDescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(EnumDescriptionAttribute)))?.Description;
+            string unit = SL[unitName ?? m_ValueUnit.ToString()];
+            return m_Value == 1 && m_ValueUnit >= EnumTimeUnit.日 && m_ValueUnit != EnumTimeUnit.手 ? unit : m_Value + unit;
         }
 
+        /// <summary>
+        /// Reads unit and count from the slice's number (unit*100 plus count); 量能 is one 手.
+        /// Custom keeps what it has.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetValueByTimeSlice(EnumCandleTimeSlice timeSlice)
         {
+            if (timeSlice == EnumCandleTimeSlice.量能)
+            {
+                m_ValueUnit = EnumTimeUnit.手;
+                m_Value = 1;
+            }
+            else if (timeSlice != EnumCandleTimeSlice.Custom)
+            {
+                m_ValueUnit = (EnumTimeUnit)((int)timeSlice / 100);
+                m_Value = (int)timeSlice % 100;
+            }
         }
 
+        /// <summary>
+        /// The period the bars of this one are built from: 5 seconds, 1 minute, 1 hour, 1 day,
+        /// 1 week or 1 month (quarters and years from months); a volume period is its own base.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CmdArgForCandle ToBasePeriod()
         {
-            return null;
+            switch (m_ValueUnit)
+            {
+                case EnumTimeUnit.秒: return K秒5;
+                case EnumTimeUnit.分钟: return K分1;
+                case EnumTimeUnit.小时: return K时1;
+                case EnumTimeUnit.日: return K日;
+                case EnumTimeUnit.周: return K周;
+                case EnumTimeUnit.月:
+                case EnumTimeUnit.季:
+                case EnumTimeUnit.年: return K月;
+                default: return this;
+            }
         }
 
         /// <summary>
@@ -147,7 +212,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K秒5);
             }
         }
 
@@ -156,7 +221,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K秒10);
             }
         }
 
@@ -165,7 +230,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K秒15);
             }
         }
 
@@ -174,7 +239,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K秒30);
             }
         }
 
@@ -183,7 +248,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K分1);
             }
         }
 
@@ -192,7 +257,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K分3);
             }
         }
 
@@ -201,7 +266,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K分5);
             }
         }
 
@@ -210,7 +275,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K分10);
             }
         }
 
@@ -219,7 +284,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K分15);
             }
         }
 
@@ -228,7 +293,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K分30);
             }
         }
 
@@ -237,7 +302,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K时1);
             }
         }
 
@@ -246,7 +311,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K时2);
             }
         }
 
@@ -255,7 +320,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K时3);
             }
         }
 
@@ -264,7 +329,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K时4);
             }
         }
 
@@ -273,7 +338,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K日);
             }
         }
 
@@ -282,7 +347,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K周);
             }
         }
 
@@ -291,7 +356,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K月);
             }
         }
 
@@ -300,7 +365,7 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K季);
             }
         }
 
@@ -309,20 +374,20 @@ namespace FENDEVEX.Hosting
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return new CmdArgForCandle(EnumCandleTimeSlice.K年);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return null;
+            return GetPeriodCaption();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static implicit operator CmdArgForCandle(EnumCandleTimeSlice timeSlice)
         {
-            return default(CmdArgForCandle);
+            return new CmdArgForCandle(timeSlice);
         }
     }
 }

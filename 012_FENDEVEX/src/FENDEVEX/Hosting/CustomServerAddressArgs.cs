@@ -8,6 +8,13 @@ namespace FENDEVEX.Hosting {
       /// </summary>
       public string Host { get; }
 
+      public string TradeHost { get; set; }
+      public string MarketHost { get; set; }
+      public string MarketHistoryHost { get; set; }
+      public string RealTradeHost { get; set; }
+      public string RealMarketHost { get; set; }
+      public string RealMarketHistoryHost { get; set; }
+
       /// <summary>
       /// 自定义服务器地址事件参数
       /// </summary>

@@ -14,9 +14,9 @@ namespace FENDEVEX.Hosting
         public object CmdArg { get; set; }
 
         /// <summary>
-        /// Getter-only with no initializer, so Text is always null on this type.
+        /// The shown text: the name, or the code when there is no name.
         /// </summary>
-        public string Text { get; }
+        public string Text => string.IsNullOrEmpty(Name) ? Code : Name;
         public object Tag { get; set; }
 
         public string Code { get; set; }

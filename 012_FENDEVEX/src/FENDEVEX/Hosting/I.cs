@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace FENDEVEX.Hosting
 {
-    public interface IAppHostContainer
+    public interface IAppHostContainer : IAppHostContainerBuilder
     {
         Autofac.ILifetimeScope ServiceProvider { get; }
     }
@@ -827,6 +827,8 @@ namespace FENDEVEX.Hosting
         EnumSessionStatus TradeSessionStatus { get; set; }
 
         EnumConnStatus TradeConnStatus { get; set; }
+
+        EnumConnStatus MarketConnStatus { get; set; }
     }
 
     public interface IUIStyleRender

@@ -11,11 +11,11 @@ namespace FENDEVEX.Hosting
         public int Value { get; set; }
 
         /// <summary>
-        /// Maps SliceInterval onto Value; a null period throws here, unlike the reverse overload.
+        /// Copies slice, unit and count; a null period throws here, unlike the reverse overload.
         /// </summary>
         public static KLinePeriodForSerialize ConvertFrom( CmdArgForCandle period )
         {
-            return new KLinePeriodForSerialize() { TimeSlice = period.TimeSlice, Value = period.SliceInterval, ValueUnit = period.Unit };
+            return new KLinePeriodForSerialize() { TimeSlice = period.TimeSlice, Value = period.Value, ValueUnit = period.ValueUnit };
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace FENDEVEX.Hosting
             // Null in gives null out, so a period that was never stored round-trips as null.
             if( serPeriod == null )
                 return null;
-            return new CmdArgForCandle( serPeriod.TimeSlice, serPeriod.Value, serPeriod.ValueUnit );
+            return new CmdArgForCandle( serPeriod.TimeSlice, serPeriod.ValueUnit, serPeriod.Value );
         }
     }
 

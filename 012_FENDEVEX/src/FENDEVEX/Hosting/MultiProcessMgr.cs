@@ -44,8 +44,9 @@ namespace FENDEVEX.Hosting
             if( args == null || args.Length <= 0 )
                 return;
 
-            // Only the first argument is read, as the index.
-            var procIndex = ( args[ 0 ] as string ).ToInt32();
+            // The index is the first argument, or the one after the "PSN" flag that the restart
+            // helper puts first.
+            var procIndex = ( args[ args[ 0 ] == "PSN" && args.Length > 1 ? 1 : 0 ] as string ).ToInt32();
             SetSpecifyProcessIndex( procIndex );
         }
 
@@ -70,11 +71,10 @@ namespace FENDEVEX.Hosting
         /// <returns></returns>
         public static string CalcProcessPath()
         {
-            // Example: prefix "SidePro_Cache_" with index 3 gives "SidePro_Cache__3", with a
-            // doubled underscore.
+            // Example: prefix "SidePro_Cache_" with index 3 gives "SidePro_Cache_3".
             int processIndex = GetProcessIndex();
             string prefix = GetProcessPathFlag();            
-            return prefix + "_" + processIndex;
+            return prefix + processIndex;
         }
 
         public static int GetProcessIndex()

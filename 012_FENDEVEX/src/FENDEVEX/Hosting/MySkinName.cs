@@ -6,6 +6,22 @@ namespace FENDEVEX.Hosting
     /// </summary>
     public class MySkinName
     {
+        public MySkinName()
+        {
+        }
+
+        /// <summary>
+        /// A skin found in a plugin assembly.
+        /// </summary>
+        public MySkinName(string assemblyName, string skinName)
+        {
+            this.AssemblyName = assemblyName;
+            this.SkinName = skinName;
+        }
+
+        //皮肤所在插件程序集的全名
+        public string AssemblyName { get; set; }
+
         //皮肤英文名称
         public string SkinName { get; set; }
 

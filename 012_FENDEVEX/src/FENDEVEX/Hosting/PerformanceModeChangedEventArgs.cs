@@ -16,6 +16,13 @@ namespace FENDEVEX.Hosting
         /// </summary>
         public double RealInterval { get; }
 
+        /// <summary>
+        /// Mode and frequency only; the real interval is taken as the frequency.
+        /// </summary>
+        public PerformanceModeChangedEventArgs(EnumPerformanceMode mode, double frequency) : this(mode, frequency, frequency)
+        {
+        }
+
         public PerformanceModeChangedEventArgs(EnumPerformanceMode mode, double frequency, double realInterval)
         {
             this.Mode = mode;

@@ -43,6 +43,13 @@ namespace FENDEVEX.Hosting
       /// <param name="marketHistoryAddress"></param>
       [MethodImpl(MethodImplOptions.NoInlining)]
       public ServerAddressGroup(string groupName, int priority, bool isStandby, string tradeAddress, string marketAddress, string marketHistoryAddress) {
+         this.GroupName = groupName;
+         this.Priority = priority;
+         this.IsStandby = isStandby;
+         // A missing address stays null.
+         this.Trade = string.IsNullOrWhiteSpace(tradeAddress) ? null : new ServerAddressItem(tradeAddress, this);
+         this.Market = string.IsNullOrWhiteSpace(marketAddress) ? null : new ServerAddressItem(marketAddress, this);
+         this.MarketHistory = string.IsNullOrWhiteSpace(marketHistoryAddress) ? null : new ServerAddressItem(marketHistoryAddress, this);
       }
    }
 }

@@ -27,7 +27,7 @@ namespace FENDEVEX.Hosting
          // outside is not possible.
          [MethodImpl(MethodImplOptions.NoInlining)]
          get {
-            return default;
+            return Address == null ? OriginalString : Address.Host + ":" + Address.Port;
          }
       }
 
@@ -67,6 +67,48 @@ namespace FENDEVEX.Hosting
       /// <param name="defaultScheme"></param>
       [MethodImpl(MethodImplOptions.NoInlining)]
       public ServerAddressItem(string originalAddress, ServerAddressGroup ownGroup, string defaultScheme = "tcp") {
+         this.OriginalString = originalAddress;
+         this.OwnGroup = ownGroup;
+         this.OriginalStringWithScheme = originalAddress?.Contains("://") == true;
+         if (!string.IsNullOrWhiteSpace(originalAddress)) {
+            var scheme = string.IsNullOrEmpty(defaultScheme) ? "tcp" : defaultScheme;
+            this.Address = new Uri(OriginalStringWithScheme ? originalAddress.Trim() : scheme + "://" + originalAddress.Trim());
+            this.Host = this.Address.Host;
+         }
+      }
+
+      /// <summary>
+      /// 空的服务器地址条目（由调用者填写名称、主机等）
+      /// </summary>
+      public ServerAddressItem() {
+      }
+
+      /// <summary>
+      /// 名称
+      /// </summary>
+      public string Name { get; set; }
+
+      /// <summary>
+      /// 主机
+      /// </summary>
+      public string Host { get; set; }
+
+      /// <summary>
+      /// 实际连接的主机
+      /// </summary>
+      public string RealHost { get; set; }
+
+      /// <summary>
+      /// 顺序，小者优先
+      /// </summary>
+      public int Order { get; set; }
+
+      /// <summary>
+      /// 启用（即未禁用）
+      /// </summary>
+      public bool Enabled {
+         get { return !Disabled; }
+         set { Disabled = !value; }
       }
 
       /// <summary>
@@ -75,7 +117,13 @@ namespace FENDEVEX.Hosting
       /// </summary>
       [MethodImpl(MethodImplOptions.NoInlining)]
       public static ServerAddressItem CreateRealAddress(string templateAddress, string realHost) {
-         return default;
+         var template = new ServerAddressItem(templateAddress, null);
+         var real = new ServerAddressItem(realHost, null);
+         var builder = new UriBuilder(template.Address) { Host = real.Address.Host };
+         if (realHost.Contains(":"))
+            builder.Port = real.Address.Port;
+         var result = new ServerAddressItem(builder.Uri.ToString(), null) { RealHost = realHost };
+         return result;
       }
    }
 }

@@ -27,6 +27,12 @@ namespace FENDEVEX.Hosting
       /// <param name="ownGroup"></param>
       [MethodImpl(MethodImplOptions.NoInlining)]
       public ServerAddressList(string addresses, ServerAddressGroup ownGroup) {
+         this.OriginalString = addresses;
+         this.OwnGroup = ownGroup;
+         var items = new List<ServerAddressItem>();
+         foreach (var address in (addresses ?? string.Empty).Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries))
+            items.Add(new ServerAddressItem(address, ownGroup));
+         this.Addresses = items;
       }
    }
 }

@@ -24,6 +24,8 @@ namespace FENDEVEX.Hosting
       /// <param name="random"></param>
       [MethodImpl(MethodImplOptions.NoInlining)]
       public ServerAddressSettings(IList<ServerAddressGroup> addresses, bool random) {
+         this.Addresses = addresses;
+         this.Random = random;
       }
    }
 }

@@ -60,8 +60,8 @@ namespace FENDEVEX.Hosting
 
         public void ClearCache()
         {
-            // Not taken under the lock, so it can race with GetValueOrDefault.
-            this.m_ResultCacheDic.Clear();
+            lock( this.m_Lock )
+                this.m_ResultCacheDic.Clear();
         }
 
         public T GetValueOrDefault<T>( string key, T defaultValue = default )
@@ -84,10 +84,8 @@ namespace FENDEVEX.Hosting
                     Value = obtainValue && !isEmptyStringValue ? result : defaultValue,
                     Source = obtainValue ? source : "default"
                 } );
+                return this.m_ResultCacheDic[ key ].Value.To<T>();
             }
-            // Read after the lock is released; a ClearCache in between can make this lookup throw
-            // KeyNotFoundException.
-            return this.m_ResultCacheDic[ key ].Value.To<T>();
         }
 
         private class ValueWrapper

@@ -32,6 +32,9 @@ namespace FENDEVEX.Hosting
       /// <param name="uuid"></param>
       [MethodImpl(MethodImplOptions.NoInlining)]
       public ServerProtect(string type, string accessKey, string uuid) {
+         this.Type = type;
+         this.AccessKey = accessKey;
+         this.UUID = uuid;
       }
    }
 }

@@ -92,7 +92,9 @@ namespace FENDEVEX.Hosting
         /// 量能
         /// </summary>
         [EnumDescription("1")]
-        量能 = 1000 * 20 + 1
+        量能 = 1000 * 20 + 1,
+        // 按单位和数值自定义的周期（同 Custom）
+        Economic = Custom
     }
 
     public enum EnumChangedHandleResult
@@ -104,7 +106,10 @@ namespace FENDEVEX.Hosting
         处理时出错,
 
         // 用户选择了取消操作。
-        已取消
+        已取消,
+        Nothing = 全部正确处理,
+        Error = 处理时出错,
+        Cancel = 已取消
     }
 
     /// <summary>
@@ -115,7 +120,15 @@ namespace FENDEVEX.Hosting
         Good,
         Common,
         Bad,
-        NoState
+        NoState,
+        Connected = 10,
+        ConnErroring = 11,
+        ConnError = 12,
+        Disconnect = 13,
+        Disconnected = 14,
+        LiningOk = 15,
+        ReConnecting = 16,
+        Success = 17
     }
 
     /// <summary>
@@ -158,6 +171,12 @@ namespace FENDEVEX.Hosting
         /// 主界面右下角
         /// </summary>
         System_MainForm_BottomRight,
+        BottomRight,
+        CenterTop,
+        Main,
+        NavgationBarCenter,
+        RightBottom,
+        StatusBar
     }
 
     /// <summary>
@@ -167,7 +186,10 @@ namespace FENDEVEX.Hosting
     {
         All = 0, // (服务端价格)全部
         Test = 1, // (服务端价格)测试
-        Production = 2 // (服务端价格)生产
+        Production = 2, // (服务端价格)生产
+        GZQHCu = 3,
+        SPQH000 = 4,
+        SPQH500 = 5
     }
 
     public enum EnumMarketListType
@@ -175,13 +197,23 @@ namespace FENDEVEX.Hosting
         主要行情列表_期货,
         自选行情列表,
         自定义页面列表,
-        主要行情列表_股票
+        主要行情列表_股票,
+        Default = 主要行情列表_期货,
+        Future = 主要行情列表_期货,
+        Self = 自选行情列表,
+        Stock = 主要行情列表_股票,
+        Align = 4
     }
 
     public enum EnumNewMsgStatus
     {
         NoNewMsg = 0,
-        ExistNewMsg = 1
+        ExistNewMsg = 1,
+        No = NoNewMsg,
+        None = NoNewMsg,
+        Yes = ExistNewMsg,
+        New = ExistNewMsg,
+        HasNewMsg = ExistNewMsg
     }
 
     public enum EnumParentType
@@ -199,7 +231,11 @@ namespace FENDEVEX.Hosting
         默认 = 0,//没有优化
         高 = 20,
         中 = 10,
-        低 = 4
+        低 = 4,
+        全部 = 100,
+        量比 = 101,
+        卖盘 = 102,
+        买盘 = 103
     }
 
     /// <summary>
@@ -223,6 +259,12 @@ namespace FENDEVEX.Hosting
         /// 股票
         /// </summary>        
         股票 = 4,
+        Future = 内盘期货,
+        Stock = 股票,
+        GoldSilver = 8,
+        ForHangqing = 16,
+        ForXuanhuo = 32,
+        ForGuzhiqihuo = 64,
     }
 
     /// <summary>
@@ -231,7 +273,13 @@ namespace FENDEVEX.Hosting
     public enum EnumSessionStatus
     {
         Offline,
-        Online
+        Online,
+        Normal,
+        LogIn,
+        Disconnect,
+        NoWork,
+        Offerring,
+        InValid
     }
 
     /// <summary>
@@ -241,7 +289,13 @@ namespace FENDEVEX.Hosting
     {
         Initing, // 初始化
         Running, // 运行中
-        Exiting // 退出中
+        Exiting, // 退出中
+        Normal = 3,
+        ReadyComplete,
+        Logined,
+        SingleUserMode,
+        Closing,
+        初始化 = Initing
     }
 
     /// <summary>
@@ -277,7 +331,8 @@ namespace FENDEVEX.Hosting
         /// 手 is set to 100 so it stays apart from the time units 0 to 7.
         /// </summary>
         [EnumDescription("手", ShowOnly = true)]
-        手 = 100
+        手 = 100,
+        秒线 = 秒
     }
 
     /// <summary>
@@ -368,6 +423,92 @@ namespace FENDEVEX.Hosting
         /// </summary>  
         [EnumDescription("分时图_从自定义跳出", ShowOnly = true)]
         分时图_从自定义跳出 = 3000 + 100000,
+        // 同一命令的其他名称
+        KChart = K线,
+        FutureKChart = K线,
+        OpenCandlePage = K线,
+        C2000 = K线,
+        TimeSharing = 分时图,
+        FutureTimeChart = 分时图,
+        OpenTimeChartPage = 分时图,
+        Grid = 行情报价_期货,
+        FutureQuotationGridSheet = 行情报价_期货,
+        StockGrid = 行情报价_股票,
+        FutureQuotationGridSheetStock = 行情报价_股票,
+        Fill = 盘口区内容,
+        FutureQuotationFill = 盘口区内容,
+        TradeSheet = 交易区内容,
+        QuotationOptionalGridSheet = 自选行情,
+        CustomPageSheet = 自定义页面,
+        CustomK = K线周期自定义,
+        CustomKVolumeK = K线量能周期,
+        Notice = 系统消息,
+        Setting = 交易配置,
+        C102000 = K线_从自定义跳出,
+        
+        // 其他界面命令（值小于 UICommandHandler.cst_基础ID_特殊命令_从自定义跳出）
+        Analyse_Show = 20001,
+        CandleChange = 20002,
+        CloseTempLayout = 20003,
+        CmdCustomPage = 20004,
+        CmdKLine = 20005,
+        CmdMarket = 20006,
+        CmdMarket1 = 20007,
+        CmdMarket2 = 20008,
+        CmdNews = 20009,
+        CmdOpenTrade = 20010,
+        CmdOrder = 20011,
+        CmdQueryWaitDeal = 20012,
+        CmdTimeLine = 20013,
+        CmdToolCheck = 20014,
+        CmdTrade = 20015,
+        ContractInfoRefresh = 20016,
+        Custom = 20017,
+        CustomMarketAnalysisCompCfgMergeToSource = 20018,
+        KLine_Show = 20019,
+        OpenCustomMarketAnalysisCompCfgPage = 20020,
+        OpenCustomMarketAnalysisCompPage = 20021,
+        OpenMarketAnalysisCompPage = 20022,
+        OpenQueryHistoryQuotePage = 20023,
+        OpenReportTradeAnalysisPage = 20024,
+        OpenRiskAnalysisCompCfgPage = 20025,
+        OpenRiskAnalysisCompPage = 20026,
+        OpenSingleReportTradeAnalysisPage = 20027,
+        OpenStrategySignalAnalysisCompPage = 20028,
+        OpenTimeChartByKLinePage = 20029,
+        OpenTimeFrameManagePage = 20030,
+        OpenVolatilityAnalysisCompPage = 20031,
+        PublicMarket_Show = 20032,
+        PublicMarket_Show_Stock = 20033,
+        Register = 20034,
+        RemoveOptional = 20035,
+        ResetOptional = 20036,
+        RiskAnalysisCompCfgMergeToSource = 20037,
+        SelfMarket_Show = 20038,
+        ShowCandleActuated = 20039,
+        ShowHideContractDetail = 20040,
+        ShowStrategy = 20041,
+        StrategySignalAnalysisCompColl1 = 20042,
+        Trade = 20043,
+        UpdateAllQuoteToolValid = 20044,
+        UserService_Login_Command = 20045,
+        _主图窗口状态_ReInit = 20046,
+        切换交易账户 = 20047,
+        工具_删除画线 = 20048,
+        工具_十字光标_显示 = 20049,
+        工具_十字光标_隐藏 = 20050,
+        工具_画线状态 = 20051,
+        工具_移动画线状态 = 20052,
+        打开交易区 = 20053,
+        打开期权窗口 = 20054,
+        打开灰色导航 = 20055,
+        打开看盘器 = 20056,
+        打开蓝色导航 = 20057,
+        打开行情区 = 20058,
+        打开资讯区 = 20059,
+        登录交易系统 = 20060,
+        行情交易一体化 = 20061,
+        行情区交易 = 20062,
     }
 
     /// <summary>
@@ -383,7 +524,18 @@ namespace FENDEVEX.Hosting
     public enum EnumUICommandType
     {
         国内期货,
-        国际期货
+        国际期货,
+        DomesticFuture = 国内期货,
+        ForeignFuture = 国际期货,
+        Normal,
+        Extended,
+        Shortcut,
+        Market,
+        Sheet,
+        Request,
+        InformationDisplay,
+        Futures,
+        Stock,
     }
 
     public enum EnumUIStyle
@@ -402,19 +554,82 @@ namespace FENDEVEX.Hosting
         IxvaLorSevenClassic = 13,
         IxvaLorXGJWhite = 14,
         IxvaLorJianDark = 20,
-        RuntimePlugin = 99999
+        RuntimePlugin = 99999,
+        // 其他样式（追加在后，已保存的值不变）
+        Black = 100,
+        Black1 = 101,
+        BlackStyle = 102,
+        Blue = 103,
+        BlueStyle = 104,
+        BlueWhiteStyle = 105,
+        BrownStyle = 106,
+        Charcoal = 107,
+        Classic = 108,
+        Default = 109,
+        DevTheme = 110,
+        Gold = 111,
+        Gray = 112,
+        GrayStyle = 113,
+        GreenStyle = 114,
+        HKGangDing = 115,
+        JSD = 116,
+        Office2010Blue1 = 117,
+        Office2013Black = 118,
+        Office2013Black2 = 119,
+        Office2013White = 120,
+        Office2016White = 121,
+        Office2016White2 = 122,
+        OrangeStyle = 123,
+        PinkBlue = 124,
+        PureWhite = 125,
+        RedBlackStyle = 126,
+        RedStyle = 127,
+        RedWhiteStyle = 128,
+        Senior = 129,
+        Silver = 130,
+        SilverAA = 131,
+        Simple = 132,
+        SimpleSilverAA = 133,
+        SpringTime = 134,
+        Square = 135,
+        St247Black = 136,
+        St247White = 137,
+        Standard = 138,
+        TianShi = 139,
+        TianShi_Black = 140,
+        Unsetted = 141,
+        Vs2010Dark = 142,
+        White = 143,
+        White1 = 144,
+        White2 = 145,
+        WhiteBlue = 146,
+        WhiteBlueStyle = 147,
+        WhiteDiagonal = 148,
+        WhiteStyle = 149,
+        XGJ = 150,
+        YellowStyle = 151,
+        fendevexBlue = 152,
+        fendevexDeepBlue = 153,
+        fendevexDefault = 154,
+        fendevexMetro = 155
     }
 
     public enum MLMarketSourceType
     {
         Outside,
-        Inside
+        Inside,
+        Mqueue = Inside
     }
 
     public enum SoundType
     {
         Traded,
         Alarm,
-        Hint
+        Hint,
+        Filled = Traded,
+        PriceAlert = Alarm,
+        NewMsg = 3,
+        OrdChk = 4,
+        WindowPop = 5
     }
 }

@@ -23,7 +23,7 @@ namespace FENDEVEX.Hosting
          // ShortFileName instead.
          [MethodImpl(MethodImplOptions.NoInlining)]
          get {
-            return default;
+            return System.IO.Path.Combine(RelativePath ?? string.Empty, ShortFileName ?? string.Empty);
          }
       }
       /// <summary>

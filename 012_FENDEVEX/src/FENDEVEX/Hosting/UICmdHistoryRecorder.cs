@@ -12,12 +12,12 @@ namespace FENDEVEX.Hosting
       /// Recorded commands in the order they were added. Back and forward navigation moves a cursor
       /// over this list.
       /// </summary>
-      private List<UICmdWrapper> m_CmdList;
+      private List<UICmdWrapper> m_CmdList = new List<UICmdWrapper>();
       /// <summary>
       /// Cursor into m_CmdList used by GetCurrent, ToNext and ToPrevious. InStartForCurrent and
       /// InEndForCurrent report whether it sits at an end.
       /// </summary>
-      private int m_CurrentIndex;
+      private int m_CurrentIndex = -1;
 
       /// <summary>
       /// canNavigate defaults to true. Callers must pass false explicitly to record a command with
@@ -25,41 +25,68 @@ namespace FENDEVEX.Hosting
       /// </summary>
       [MethodImpl(MethodImplOptions.NoInlining)]
       public void Add(EnumUICommandType cmdType, EnumUICommand cmd, bool canNavigate = true) {
+         var current = GetCurrent();
+         // Running the current command again records nothing.
+         if ( current != null && current.CmdType == cmdType && current.Cmd == cmd )
+            return;
+         // Like a browser: entries after the current one (reached by going back) are dropped.
+         if ( m_CurrentIndex < m_CmdList.Count - 1 )
+            m_CmdList.RemoveRange( m_CurrentIndex + 1, m_CmdList.Count - m_CurrentIndex - 1 );
+         m_CmdList.Add( new UICmdWrapper { CmdType = cmdType, Cmd = cmd, CanNavigate = canNavigate } );
+         m_CurrentIndex = m_CmdList.Count - 1;
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       public int Count() {
-         return default;
+         return m_CmdList.Count;
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       public UICmdWrapper GetByIndex(int index) {
-         return default;
+         return index >= 0 && index < m_CmdList.Count ? m_CmdList[index] : null;
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       public UICmdWrapper GetCurrent() {
-         return default;
+         return GetByIndex( m_CurrentIndex );
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       public UICmdWrapper ToNext() {
-         return default;
+         int index = FindNavigable( m_CurrentIndex + 1, 1 );
+         if ( index < 0 )
+            return null;
+         m_CurrentIndex = index;
+         return m_CmdList[index];
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       public UICmdWrapper ToPrevious() {
-         return default;
+         int index = FindNavigable( m_CurrentIndex - 1, -1 );
+         if ( index < 0 )
+            return null;
+         m_CurrentIndex = index;
+         return m_CmdList[index];
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool InStartForCurrent() {
-         return default;
+         return FindNavigable( m_CurrentIndex - 1, -1 ) < 0;
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       public bool InEndForCurrent() {
-         return default;
+         return FindNavigable( m_CurrentIndex + 1, 1 ) < 0;
+      }
+
+      /// <summary>
+      /// Index of the first navigable entry from start in the given direction, or -1.
+      /// </summary>
+      private int FindNavigable(int start, int step) {
+         for ( int i = start; i >= 0 && i < m_CmdList.Count; i += step )
+            if ( m_CmdList[i].CanNavigate )
+               return i;
+         return -1;
       }
    }
 }

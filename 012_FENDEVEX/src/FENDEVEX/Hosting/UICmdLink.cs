@@ -34,6 +34,8 @@ namespace FENDEVEX.Hosting
       /// <param name="isSingleton"></param>
       [MethodImpl(MethodImplOptions.NoInlining)]
       public UICmdLink( EnumUICommand cmd, bool isSingleton = true ) {
+         this.UICmd = cmd;
+         this.IsSingleton = isSingleton;
       }
 
       /// <summary>
@@ -55,6 +57,7 @@ namespace FENDEVEX.Hosting
       /// </summary>
       [MethodImpl(MethodImplOptions.NoInlining)]
       public void ResetStatus() {
+         m_ContentInstance = null;
       }
 
       /// <summary>
@@ -63,6 +66,7 @@ namespace FENDEVEX.Hosting
       /// <param name="tempContentInstance"></param>
       [MethodImpl(MethodImplOptions.NoInlining)]
       public void SetTempContentInstance( Control tempContentInstance ) {
+         m_TempContentInstance = tempContentInstance;
       }
 
       /// <summary>
@@ -73,7 +77,14 @@ namespace FENDEVEX.Hosting
          // from callers.
          [MethodImpl(MethodImplOptions.NoInlining)]
          get {
-            return default;
+            if ( m_TempContentInstance != null )
+               return m_TempContentInstance;
+            if ( !IsSingleton )
+               return CreateContentInstance();
+            // A closed (disposed) window or control is made again.
+            if ( m_ContentInstance == null || ( m_ContentInstance as Control )?.IsDisposed == true )
+               m_ContentInstance = CreateContentInstance();
+            return m_ContentInstance;
          }
       }
 
@@ -83,7 +94,15 @@ namespace FENDEVEX.Hosting
       /// <returns></returns>
       [MethodImpl(MethodImplOptions.NoInlining)]
       private object CreateContentInstance() {
-         return default;
+         if ( ContentType == null )
+            return null;
+         try {
+            return Activator.CreateInstance( ContentType );
+         }
+         catch ( Exception ex ) {
+            LogError( ex );
+            return null;
+         }
       }
 
       /// <summary>
@@ -92,6 +111,7 @@ namespace FENDEVEX.Hosting
       /// <param name="ex"></param>
       [MethodImpl(MethodImplOptions.NoInlining)]
       private static void LogError( Exception ex ) {
+         AppHost.LogService?.LogError( ex );
       }
 
       /// <summary>

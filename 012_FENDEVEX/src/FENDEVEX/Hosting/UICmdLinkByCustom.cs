@@ -13,10 +13,12 @@ namespace FENDEVEX.Hosting
       /// custom link. The new() constraint means T needs a public parameterless constructor.
       /// </summary>
       public UICmdLinkByCustom( EnumUICommand cmd ) : base( cmd ) {
+         ContentType = typeof( T );
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       public override void OpenContent(IContentOwner owner, object content) {
+         ( content as ICustomUICmd )?.DoCommand();
       }
    }
 }

@@ -15,10 +15,22 @@ namespace FENDEVEX.Hosting
       /// constraint as the modeless link.
       /// </summary>
       public UICmdLinkByModel( EnumUICommand cmd ) : base( cmd ) {
+         ContentType = typeof( T );
+      }
+
+      public UICmdLinkByModel( EnumUICommand cmd, bool isSingleton ) : base( cmd, isSingleton ) {
+         ContentType = typeof( T );
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       public override void OpenContent(IContentOwner owner, object content) {
+         var form = content as Form;
+         if ( form == null )
+            return;
+         form.ShowDialog( owner as IWin32Window );
+         // A dialog made for this call only is released once it closes.
+         if ( !IsSingleton )
+            form.Dispose();
       }
    }
 }

@@ -15,10 +15,23 @@ namespace FENDEVEX.Hosting
       /// DevExpress forms can be linked this way.
       /// </summary>
       public UICmdLinkByModeless( EnumUICommand cmd ) : base( cmd ) {
+         ContentType = typeof( T );
+      }
+
+      public UICmdLinkByModeless( EnumUICommand cmd, bool isSingleton ) : base( cmd, isSingleton ) {
+         ContentType = typeof( T );
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       public override void OpenContent(IContentOwner owner, object content) {
+         var form = content as Form;
+         if ( form == null )
+            return;
+         if ( form.Visible ) {
+            form.Activate();
+            return;
+         }
+         form.Show( owner as IWin32Window );
       }
    }
 }

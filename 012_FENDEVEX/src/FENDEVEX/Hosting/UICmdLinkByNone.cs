@@ -25,7 +25,7 @@ namespace FENDEVEX.Hosting
          // None links apart from links that open a UserControl.
          [MethodImpl(MethodImplOptions.NoInlining)]
          get {
-            return default;
+            return false;
          }
       }
 

@@ -18,6 +18,9 @@ namespace FENDEVEX.Hosting
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       public override void OpenContent(IContentOwner owner, object content) {
+         var cmdString = m_CmdString ?? content as string;
+         if ( !string.IsNullOrEmpty( cmdString ) )
+            System.Diagnostics.Process.Start( cmdString );
       }
    }
 }

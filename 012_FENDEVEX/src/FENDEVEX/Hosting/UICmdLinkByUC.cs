@@ -14,9 +14,27 @@ namespace FENDEVEX.Hosting
         /// </summary>
         public override bool IsLinkToUserControl { get { return true; } }
 
+        public UICmdLinkByUC(EnumUICommand cmd, bool isSingleton = true) : base(cmd, isSingleton)
+        {
+            ContentType = typeof(T);
+        }
+
+        /// <summary>
+        /// Hosts the control in the owner (when the owner is a control), filling it, in front.
+        /// </summary>
         public override void OpenContent(IContentOwner owner, object content)
         {
-
+            var control = content as Control;
+            var host = owner as Control;
+            if (control == null || host == null)
+                return;
+            if (control.Parent != host)
+            {
+                control.Dock = DockStyle.Fill;
+                host.Controls.Add(control);
+            }
+            control.Visible = true;
+            control.BringToFront();
         }
     }
 }

@@ -13,7 +13,9 @@ namespace FENDEVEX.Hosting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static EnumUICommand ConverToCommonCmd(EnumUICommand cmd)
         {
-            return default(EnumUICommand);
+            // A "jump out of the custom page" command is its ordinary command plus the base ID.
+            int id = (int)cmd;
+            return id >= cst_基础ID_特殊命令_从自定义跳出 ? (EnumUICommand)(id - cst_基础ID_特殊命令_从自定义跳出) : cmd;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -11,30 +11,38 @@ namespace System.Globalization
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void AsDefaultThreadCultureAndUICulture(this CultureInfo _this)
         {
+            SetDefaultThreadCultureAndUICulture(_this);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void AsDefaultThreadCulture(this CultureInfo _this)
         {
+            SetDefaultThreadCulture(_this);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void AsDefaultThreadUICulture(this CultureInfo _this)
         {
+            SetDefaultThreadUICulture(_this);
         }
         /// <summary>
-        /// Has no effect as written. Callers that depend on the thread culture must not assume it
-        /// was changed.
+        /// Sets the culture of the calling thread and the default of threads started later.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void SetDefaultThreadCultureAndUICulture(CultureInfo culture)
         {
+            SetDefaultThreadCulture(culture);
+            SetDefaultThreadUICulture(culture);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void SetDefaultThreadCulture(CultureInfo culture)
         {
+            CultureInfo.DefaultThreadCurrentCulture = culture;
+            Threading.Thread.CurrentThread.CurrentCulture = culture;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void SetDefaultThreadUICulture(CultureInfo uiCulture)
         {
+            CultureInfo.DefaultThreadCurrentUICulture = uiCulture;
+            Threading.Thread.CurrentThread.CurrentUICulture = uiCulture;
         }
     }
 }
