@@ -1,6 +1,4 @@
 using ML.Common.Grid;
-using ML.Core;
-using ML.Core.Trade;
 
 namespace FENDEVEX.Model.TradeModule
 {
@@ -612,5 +610,7 @@ namespace FENDEVEX.Model.TradeModule
 				this.str_modelno = value;
 			}
 		}
+
+		public string Account { get; set; }
 	}
 }

@@ -1,5 +1,4 @@
 using ML.Common;
-using ML.Common.Data;
 using ML.Common.Grid;
 
 namespace FENDEVEX.Model.TradeModule

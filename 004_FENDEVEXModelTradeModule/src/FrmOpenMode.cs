@@ -8,5 +8,9 @@ namespace FENDEVEX.Model.TradeModule
         新增,
 
         修改,
+
+        Add = 新增,
+
+        Edit = 修改,
     }
 }

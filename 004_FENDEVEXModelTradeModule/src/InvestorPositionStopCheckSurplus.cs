@@ -1,5 +1,4 @@
 using ML.Common.Grid;
-using FENDEVEX.Model.Interface;
 
 namespace FENDEVEX.Model.TradeModule
 {

@@ -15,6 +15,7 @@ namespace FENDEVEX.Model.TradeModule
             get;
             set;
         }
+        public string Currency { get => CurrencyNo; set => CurrencyNo = value; }
         [GridView("合约代码", true, 100)]
         public string ContractCode
         {

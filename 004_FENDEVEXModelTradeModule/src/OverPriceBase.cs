@@ -16,6 +16,8 @@ namespace FENDEVEX.Model.TradeModule
         [GridView("品种ID", false, 120)]
         public string ProductID { get; set; }
 
+        public string InstrumentID { get; set; }
+
         [GridView("品种", true, 120)]
         public string ProductName { get; set; }
 

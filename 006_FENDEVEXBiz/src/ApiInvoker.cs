@@ -1,21 +1,8 @@
-using FENDEVEX.Logging;
-using FENDEVEX.Middlewave;
-using ML.Common.Log;
 using System.Collections.Concurrent;
 using IXROREL.IFutureTrade;
 using IXROREL.IFutureTrade.Models;
 using IXROREL.IFutureTrade.Models.Trade;
-using FENDEVEX.Api;
 using FENDEVEX.Biz.Services;
-using FENDEVEX.Core.Extensions;
-using FENDEVEX.Model;
-using FENDEVEX.Middlewave.Log;
-using FENDEVEX.Model.Account;
-using FENDEVEX.Model.Product;
-using FENDEVEX.Model.Trade;
-using FENDEVEX.Model.Trade.Market;
-using FENDEVEX.Model.Views.Trade;
-using FENDEVEX.Middlewave;
 using static FENDEVEX.Biz.GobalVariables;
 
 namespace FENDEVEX.Biz

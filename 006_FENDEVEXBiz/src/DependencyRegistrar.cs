@@ -1,29 +1,18 @@
 using Autofac;
 using FENDEVEX.Biz.Services;
-using FENDEVEX.Biz.Services.Interface.Trade;
 using FENDEVEX.Core.Configuration;
 using FENDEVEX.Core.Infrastructure;
 using FENDEVEX.Core.Infrastructure.DependencyManagement;
-using FENDEVEX.Middlewave.Log;
-using FENDEVEX.Model.Trade;
-using FENDEVEX.Model.Trade.Market;
-using FENDEVEX.Model;
 using System.Collections.Concurrent;
 using System.Windows.Forms;
 using Autofac.Builder;
-using FENDEVEX.Middlewave;
 using IXROREL.IFutureTrade.Models;
 using FENDEVEX.Biz.Services.Interface;
-using FENDEVEX.Biz.Services.Account;
-using FENDEVEX.Biz.Services.String;
 using IXROREL.IFutureTrade;
 using IXROREL.IFutureTrade.Models.Trade;
 using FENDEVEX.Api;
-using FENDEVEX.Biz.Services.Collections;
 using FENDEVEX.Hosting;
 using ML.Common;
-using FENDEVEX.Biz.Services.Impl;
-using FENDEVEX.Middlewave.CallBackForm;
 
 namespace FENDEVEX.Biz
 {
@@ -40,7 +29,12 @@ namespace FENDEVEX.Biz
         /// <param name="config"></param>
         public virtual void Register(ContainerBuilder builder, ITypeFinder typeFinder, AppConfig config)
         {
-           
+            // The container hands out the same objects as GobalVariables.
+            builder.Register(c => GobalVariables.FutureDataCache).As<IInternationalFutureDataCache>().ExternallyOwned();
+            builder.Register(c => GobalVariables.MarketService).As<IMarketDataService>().ExternallyOwned();
+            builder.Register(c => GobalVariables.TradeUser).As<ITradeUser>().ExternallyOwned();
+            builder.Register(c => GobalVariables.MarketUser).As<IMarketUser>().ExternallyOwned();
+            builder.Register(c => GobalVariables.UserConfigService).As<IUserConfigService>().ExternallyOwned();
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using FENDEVEX.Middlewave;
 
 namespace FENDEVEX.Biz
 {

@@ -1,14 +1,5 @@
 using FENDEVEX.Biz.Services;
-using FENDEVEX.Biz.Services.HisData;
-using FENDEVEX.Biz.Services.Market;
-using FENDEVEX.Biz.Services.String;
-using FENDEVEX.Biz.Uis;
 using FENDEVEX.Hosting;
-using FENDEVEX.Middlewave.CallBack;
-using FENDEVEX.Middlewave.Log;
-using FENDEVEX.Middlewave.MarketMultiTerm;
-using FENDEVEX.Model.Trade;
-using FENDEVEX.Model.Trade.Market;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -21,20 +12,12 @@ using IXROREL.IFutureTrade.Models;
 using IXROREL.IFutureTrade.Models.Market;
 using IXROREL.IFutureTrade.Models.Trade;
 using FENDEVEX.Api;
-using FENDEVEX.Biz.Services.Collections;
-using FENDEVEX.Common.Utility;
 using FENDEVEX.Core.Caching;
 using FENDEVEX.Core.Infrastructure;
-using FENDEVEX.Logging;
-using FENDEVEX.Model.Product;
-using FENDEVEX.Model.Generator;
 using FENDEVEX.Model.TradeModule;
 
-using FENDEVEX.Model.Account;
-using FENDEVEX.BizInterface.Trade;
-using FENDEVEX.Api.Http;
-using static IXROREL.IFutureTrade.Models.Enums;
-using static ML.Common.Message;
+using IXROREL.IFutureTrade.Models.Enums;
+using FENDEVEX.TradeApi.Future.IxvaLor;
 
 namespace FENDEVEX.Biz
 {
@@ -74,25 +57,79 @@ namespace FENDEVEX.Biz
         public static object FrmOrderByLine;
 
         /// <summary>
-        /// Backing field that is never read here. FutureDataCache returns null and does not return
-        /// this field, so assigning _cache does not change what FutureDataCache gives back.
+        /// Created on first use together with the market data service it registers.
         /// </summary>
         private static IInternationalFutureDataCache _cache;
+
+        private static readonly object stc_Lock = new object();
+        private static ITradeApi _tradeApi;
+        private static IMarketApi _marketApi;
+        private static IMarketHistoryApi _marketHistoryApi;
+        private static TdApiDUserServiceImpl _tradeUser;
+        private static MarketUserServiceImpl _marketUser;
+        private static Services.Interface.IUserConfigService _userConfigService;
 
         /// <summary>
         /// 交易Api
         /// </summary>
-        public static ITradeApi TradeApi { get { return null; } }
+        public static ITradeApi TradeApi
+        {
+            get
+            {
+                lock (stc_Lock)
+                {
+                    if (_tradeApi == null)
+                    {
+                        var api = new MLTradeApi(ApiLogPath, false);
+                        api.Init(AppHost.ServerIPCfg.AuthCode, AppHost.ServerIPCfg.TradeApiIP, false);
+                        _tradeApi = api;
+                    }
+                    return _tradeApi;
+                }
+            }
+        }
 
         /// <summary>
         /// 行情api
         /// </summary>
-        public static IMarketApi MarketApi { get { return null;} }
+        public static IMarketApi MarketApi
+        {
+            get
+            {
+                lock (stc_Lock)
+                {
+                    if (_marketApi == null)
+                    {
+                        var api = new MLMarketApi(ApiLogPath, false);
+                        api.Init(AppHost.ServerIPCfg.MarketUserID, AppHost.ServerIPCfg.MarketApiLoginIP, AppHost.ServerIPCfg.MarketApiLoginIP, null);
+                        _marketApi = api;
+                    }
+                    return _marketApi;
+                }
+            }
+        }
 
         /// <summary>
         /// 行情tcpHistory Api
         /// </summary>
-        public static IMarketHistoryApi MarketHistoryApi { get { return null; } }
+        public static IMarketHistoryApi MarketHistoryApi
+        {
+            get
+            {
+                lock (stc_Lock)
+                {
+                    if (_marketHistoryApi == null)
+                    {
+                        var api = new MLMarketHistoryApi();
+                        api.Init(AppHost.ServerIPCfg.MarketUserID, AppHost.ServerIPCfg.MarketHistoryApiIP, AppHost.ServerIPCfg.MarketHistoryApiIP, null);
+                        _marketHistoryApi = api;
+                    }
+                    return _marketHistoryApi;
+                }
+            }
+        }
+
+        private static string ApiLogPath => System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs");
 
         /// <summary>
         /// 历史行情api
@@ -102,12 +139,28 @@ namespace FENDEVEX.Biz
         /// <summary>
         /// 交易-> 百科全书 的 缓存
         /// </summary>
-        public static IInternationalFutureDataCache FutureDataCache { get { return null; } }
+        public static IInternationalFutureDataCache FutureDataCache
+        {
+            get
+            {
+                lock (stc_Lock)
+                {
+                    if (_cache == null)
+                    {
+                        _cache = new ItlFutureDataCacheServiceImpl();
+                        var marketService = new MarketDataServiceImpl { Cache = _cache, TradeApi = TradeApi, MarketApi = MarketApi };
+                        marketService.RegisterHandler();
+                        _cache.RegisterDataService<IMarketDataService, MarketDataServiceImpl>(marketService);
+                    }
+                    return _cache;
+                }
+            }
+        }
 
         /// <summary>
         /// MUST DONT USE
         /// </summary>
-        public static ItlFutureDataCacheServiceImpl Internalcache { get { return null; } }
+        public static ItlFutureDataCacheServiceImpl Internalcache { get { return FutureDataCache as ItlFutureDataCacheServiceImpl; } }
 
         /// <summary>
         /// 当前合约
@@ -118,12 +171,40 @@ namespace FENDEVEX.Biz
         /// <summary>
         /// 国际交易（交易数据缓存）
         /// </summary>
-        public static ITradeUser TradeUser { get { return null; } }
+        public static ITradeUser TradeUser
+        {
+            get
+            {
+                lock (stc_Lock)
+                {
+                    if (_tradeUser == null)
+                    {
+                        _tradeUser = new TdApiDUserServiceImpl { Api = TradeApi, Cache = FutureDataCache };
+                        _tradeUser.RegisterHandler();
+                    }
+                    return _tradeUser;
+                }
+            }
+        }
 
         /// <summary>
         /// 行情数据缓存
         /// </summary>
-        public static IMarketUser MarketUser { get { return null; } }
+        public static IMarketUser MarketUser
+        {
+            get
+            {
+                lock (stc_Lock)
+                {
+                    if (_marketUser == null)
+                    {
+                        _marketUser = new MarketUserServiceImpl { Api = MarketApi, Cache = FutureDataCache };
+                        _marketUser.RegisterHandler();
+                    }
+                    return _marketUser;
+                }
+            }
+        }
 
         /// <summary>
         /// 历史数据缓存
@@ -133,7 +214,7 @@ namespace FENDEVEX.Biz
         /// <summary>
         /// 行情数据库API
         /// </summary>
-        public static IMarketDataService MarketService { get { return null; } }
+        public static IMarketDataService MarketService { get { return FutureDataCache.GetDataService<IMarketDataService>(); } }
 
         /// <summary>
         /// 交易数据库API
@@ -143,7 +224,16 @@ namespace FENDEVEX.Biz
         /// <summary>
         /// 用户配置服务接口
         /// </summary>
-        public static Services.Interface.IUserConfigService UserConfigService { get { return null; } }
+        public static Services.Interface.IUserConfigService UserConfigService
+        {
+            get
+            {
+                lock (stc_Lock)
+                {
+                    return _userConfigService ?? (_userConfigService = new UserConfigServiceImpl());
+                }
+            }
+        }
 
         /// <summary>
         /// 系統緩存
@@ -184,9 +274,13 @@ namespace FENDEVEX.Biz
         /// <param name="bz">0生产1测试</param>
         public static string GetConn(string bz)
         {
-            // Returns null for every value of bz, including both "0" and "1" from the parameter
-            // note. A caller that opens a connection with the result must handle null.
-            return null;
+            // The name is that of a server setting; a setting that varies by institution is read
+            // for the current one. An unknown name gives an empty string.
+            var cfg = AppHost.ServerIPCfg;
+            object value = cfg?.GetType().GetProperty(bz)?.GetValue(cfg);
+            if (value is DynamicConfig dynamicConfig)
+                value = dynamicConfig.Enable && CurIns != null ? dynamicConfig.GetValueByKey(CurIns.InsCode) : null;
+            return Convert.ToString(value);
         }
 
         /// <summary>
@@ -346,7 +440,7 @@ namespace FENDEVEX.Biz
         /// <summary>
         /// 当前K线的时间单位
         /// </summary>
-        public static EnumTimeUnit CurTimeUnit = EnumTimeUnit.秒线;
+        public static EnumTimeUnit CurTimeUnit = EnumTimeUnit.秒;
 
 
         /// <summary>

@@ -1,5 +1,3 @@
-using FENDEVEX.Logging;
-using FENDEVEX.Middlewave;
 
 
 namespace FENDEVEX.Biz

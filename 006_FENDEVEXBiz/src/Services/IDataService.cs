@@ -24,6 +24,10 @@ namespace FENDEVEX.Biz.Services
         /// </summary>
         DepthMarketChange = 3,
         /// <summary>
+        /// 行情更新 (same value as DepthMarketChange)
+        /// </summary>
+        Tick = DepthMarketChange,
+        /// <summary>
         /// 填充行情数据已发生更改
         /// </summary>
         FilledDataChange = 4,
@@ -77,6 +81,11 @@ namespace FENDEVEX.Biz.Services
         void BroadChange(DataSourceChangeType type, object obj = null);
 
         string UserDataPath { get; set; }
+
+        /// <summary>
+        /// 用户配置文件已重写
+        /// </summary>
+        void InitFileCacheValue(string fileName);
     }
 
     public interface IMarketDataService : IDataService

@@ -1,4 +1,5 @@
 using IXROREL.IFutureTrade;
+using ML.Common;
 using System;
 
 namespace FENDEVEX.Biz.Services
@@ -13,6 +14,11 @@ namespace FENDEVEX.Biz.Services
         /// 是否登录过
         /// </summary>
         bool IsLogin { get; }
+
+        /// <summary>
+        /// 当前登录用户
+        /// </summary>
+        CurrentUser CurrentUser { get; }
 
         /// <summary>
         /// 登录

@@ -1,30 +1,16 @@
 using ML.Common;
-using ML.Common.Basics;
-using ML.Common.Logger;
-using ML.Common.Reflactor;
 using IXROREL.IFutureTrade;
 using IXROREL.IFutureTrade.Models.Market;
 using IXROREL.IFutureTrade.Models.Trade;
 using IXROREL.TcpClient.ClientState;
-using IXROREL.TcpClient.Models;
-using FENDEVEX.Api.Contract;
-using FENDEVEX.Biz.Contract;
-using FENDEVEX.Core.Configuration;
-using FENDEVEX.Hosting.Abstract;
-using FENDEVEX.Model;
-using FENDEVEX.Model.Models;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
-using System.Management;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using static FENDEVEX.Api.Contract.ConfigurationCommand;
-using static FENDEVEX.Api.Contract.HistoryDataCommand;
-using static FENDEVEX.Api.Contract.TradeCommand;
 
 namespace FENDEVEX.Biz.Services
 {
@@ -58,7 +44,7 @@ namespace FENDEVEX.Biz.Services
             // When full, the buffer grows by 500 (500 -> 1000 -> 1500), and _length is updated to
             // the new size in the same statement.
             if (_index >= _length)
-                _filledDatas = _filledDatas.Resize(_length = _length + 500);
+                Array.Resize(ref _filledDatas, _length = _length + 500);
             _filledDatas[_index] = d;
             _index++;
         }
@@ -177,13 +163,13 @@ namespace FENDEVEX.Biz.Services
         /// </summary>
         public void Serialize()
         {
-            string fPath = PathService.CombineUserDataPath(FileFolderNameDefine.MarketDataFolder);
+            string fPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "udata", "MarketData");
 
             if (Directory.Exists(fPath) == false)
             {
                 Directory.CreateDirectory(fPath);
             }
-            UserDataPath = fPath + "\\" + FileFolderNameDefine.MarketDataFileName;
+            UserDataPath = Path.Combine(fPath, "MarketData.json");
             string fileText;
             lock (lockinstrument)
             {
@@ -192,23 +178,44 @@ namespace FENDEVEX.Biz.Services
             System.IO.File.WriteAllText(UserDataPath, fileText);
         }
 
+        /// <summary>
+        /// Runs every registered data service again, e.g. after the subscriptions changed.
+        /// </summary>
         public void Execute()
         {
-
+            foreach (var service in new List<IDataService>(_allservice.Values))
+                service.Execute();
         }
 
         /// <summary>
-        /// TryAdd ignores an observer that is already registered, so each observer is notified once
-        /// per change.
+        /// This cache keeps no values read from the user's config files, so a rewritten file
+        /// leaves nothing here to reload.
+        /// </summary>
+        public void InitFileCacheValue(string fileName)
+        {
+        }
+
+        /// <summary>
+        /// An observer that is already registered is ignored, so each observer is notified once
+        /// per change, in order, on its own handler thread.
         /// </summary>
         public void RegisterObserver(IDataSourceChangedObserver observer)
         {
-            m_ObUsersDic.TryAdd(observer, observer.OnDataSourceChanged);
+            lock (m_ObUsersDic)
+            {
+                if (!m_ObUsersDic.ContainsKey(observer))
+                    m_ObUsersDic.Add(observer, new ResponseAsyncHandler<BroadChangeObj>(o => o.Raise()));
+            }
         }
 
         public void UnRegisterObserver(IDataSourceChangedObserver observer)
         {
-            m_ObUsersDic.Remove(observer);
+            lock (m_ObUsersDic)
+            {
+                if (m_ObUsersDic.TryGetValue(observer, out var handler))
+                    handler.Close();
+                m_ObUsersDic.Remove(observer);
+            }
         }
 
         public T GetDataService<T>() where T : IDataService
@@ -237,9 +244,12 @@ namespace FENDEVEX.Biz.Services
         {
             ThreadPool.QueueUserWorkItem(q =>
             {
-                foreach (var v in m_ObUsersDic)
+                List<IDataSourceChangedObserver> observers;
+                lock (m_ObUsersDic)
+                    observers = new List<IDataSourceChangedObserver>(m_ObUsersDic.Keys);
+                foreach (var v in observers)
                 {
-                    var chObj = new BroadChangeObj(v.Key, type, obj);
+                    var chObj = new BroadChangeObj(v, type, obj);
                     BroadChange(chObj);
                 }
             });
@@ -251,10 +261,12 @@ namespace FENDEVEX.Biz.Services
         /// </summary>
         private void BroadChange(BroadChangeObj bcObj)
         {
-            m_ObUsersDic.TryGetValue(bcObj.Observer, out ResponseAsyncHandler<BroadChangeObj> observer);
+            ResponseAsyncHandler<BroadChangeObj> observer;
+            lock (m_ObUsersDic)
+                m_ObUsersDic.TryGetValue(bcObj.Observer, out observer);
             if (observer != null)
             {
-                observer.Invoke(bcObj);
+                observer.ProcessAsync(bcObj);
             }
         }
 
@@ -279,7 +291,7 @@ namespace FENDEVEX.Biz.Services
 
             public void Raise()
             {
-                Observer.OnDataSourceChanged(this);
+                Observer.Raise(ChangeType, Obj);
             }
         }
         #endregion 

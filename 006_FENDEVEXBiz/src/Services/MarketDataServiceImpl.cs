@@ -3,15 +3,11 @@ using IXROREL.IFutureTrade;
 using IXROREL.IFutureTrade.Models;
 using IXROREL.IFutureTrade.Models.Market;
 using IXROREL.IFutureTrade.Models.Trade;
-using FENDEVEX.Api.Contract;
 using FENDEVEX.Biz.BaseContract;
 using FENDEVEX.Hosting;
-using FENDEVEX.Hosting.Abstract;
-using FENDEVEX.Model.Models;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Runtime.Remoting;
 using System.Threading.Tasks;
 
 namespace FENDEVEX.Biz.Services
@@ -22,7 +18,8 @@ namespace FENDEVEX.Biz.Services
     /// </summary>
     public class MarketDataServiceImpl : IMarketDataService, IDataService, IPerformanceModeSetter, IPerformanceModeEvent
     {
-        TimerX _getmarketdata;
+        System.Threading.Timer _getmarketdata;
+        Dictionary<string, RspDepthData> m_CurMarket = new Dictionary<string, RspDepthData>();
         object m_CurMarketLock = new object();
 
         EnumPerformanceMode m_PerformanceMode;
@@ -38,8 +35,22 @@ namespace FENDEVEX.Biz.Services
         {
         }
 
+        /// <summary>
+        /// The mode's value is the number of quote batches a second; the default mode (0) sends
+        /// each quote as it arrives.
+        /// </summary>
         void IPerformanceModeSetter.ChangePerformanceMode(EnumPerformanceMode mode)
         {
+            lock (m_CurMarketLock)
+            {
+                m_PerformanceMode = mode;
+                m_Perform_Times = (int)mode;
+                m_Perform_Interval = mode == EnumPerformanceMode.默认 ? 0 : 1000 / (int)mode;
+                _getmarketdata?.Dispose();
+                _getmarketdata = m_Perform_Interval == 0 ? null : new System.Threading.Timer(CallDepthData, null, m_Perform_Interval, m_Perform_Interval);
+            }
+            m_PerformanceModeChanged?.Invoke(mode, m_Perform_Times);
+            m_User_PerformanceModeChanged?.Invoke(this, new PerformanceModeChangedEventArgs(mode, m_Perform_Times, m_Perform_Interval));
         }
 
         /// <summary>
@@ -75,7 +86,7 @@ namespace FENDEVEX.Biz.Services
         /// <summary>
         /// Builds a new snapshot on each read from the current mode and its time factor.
         /// </summary>
-        PerformanceModeChangedEventArgs IPerformanceModeEvent.CurrentMode => new PerformanceModeChangedEventArgs(m_PerformanceMode, m_Perform_Times);
+        PerformanceModeChangedEventArgs IPerformanceModeEvent.CurrentMode => new PerformanceModeChangedEventArgs(m_PerformanceMode, m_Perform_Times, m_Perform_Interval);
 
         public IInternationalFutureDataCache Cache { get; set; }
 
@@ -95,8 +106,38 @@ namespace FENDEVEX.Biz.Services
 
         private DateTime m_LastClearTime;
 
+        /// <summary>
+        /// Sends the quotes gathered since the last call as one Tick, keyed by exchange and
+        /// instrument.
+        /// </summary>
         private void CallDepthData(object state)
         {
+            Dictionary<string, RspDepthData> dic;
+            lock (m_CurMarketLock)
+            {
+                if (m_CurMarket.Count == 0)
+                    return;
+                dic = m_CurMarket;
+                m_CurMarket = new Dictionary<string, RspDepthData>();
+            }
+            Cache.BroadChange(DataSourceChangeType.DepthMarketChange, dic);
+        }
+
+        /// <summary>
+        /// The cache entry of the instrument's product, created on its first quote.
+        /// </summary>
+        private MarketData GetOrAddMarketData(string exchangeID, string instrumentID)
+        {
+            var key = exchangeID + instrumentID;
+            if (key.Length < 4)
+                return null;
+            key = key.Substring(0, key.Length - 4);
+            lock (Internalcache.Marketlock)
+            {
+                if (!Internalcache.MarketDatas.TryGetValue(key, out MarketData data))
+                    Internalcache.MarketDatas[key] = data = new MarketData();
+                return data;
+            }
         }
 
         private bool ClearRefRelations(Dictionary<string, RspDepthData> dic)
@@ -137,10 +178,22 @@ namespace FENDEVEX.Biz.Services
         #region MarketApi event handle
         private void _marketApi_OnRspShFilledData(RspShFilledData obj)
         {
+            GetOrAddMarketData(obj.ExchangeID, obj.InstrumentID)?.Add(obj);
+            Cache.BroadChange(DataSourceChangeType.FilledDataChange, obj);
         }
 
         private void _marketApi_OnDepthMarketData(RspDepthData obj)
         {
+            var data = GetOrAddMarketData(obj.ExchangeID, obj.InstrumentID);
+            if (data != null)
+                data.DepthData = obj;
+            lock (m_CurMarketLock)
+            {
+                m_CurMarket[obj.ExchangeID + obj.InstrumentID] = obj;
+                if (_getmarketdata != null)
+                    return;
+            }
+            CallDepthData(null);
         }
 
         #endregion
@@ -148,7 +201,11 @@ namespace FENDEVEX.Biz.Services
         #region Tradeapi event handles
         public void RegisterHandler()
         {
-
+            MarketApi.OnDepthMarketData += _marketApi_OnDepthMarketData;
+            MarketApi.OnRspShFilledData += _marketApi_OnRspShFilledData;
+            TradeApi.OnRspQryExchangeHandler += _tradeapi_OnRspQryExchangeHandler;
+            TradeApi.OnRspQryInstrumentHandler += _tradeapi_OnRspQryInstrumentHandler;
+            TradeApi.OnRspErrorHandler += TradeApi_OnRspErrorHandler;
         }
 
         private void Api_OnRspCommodityHandler(RspCommodityField obj)
@@ -156,13 +213,33 @@ namespace FENDEVEX.Biz.Services
         }
         private void TradeApi_OnRspErrorHandler(RspErrBase obj)
         {
+            Error($"{obj?.ErrInfo?.ErrorID} {obj?.ErrInfo?.ErrorMsg}");
         }
         private void _tradeapi_OnRspQryInstrumentHandler(RspInstrumentField obj)
         {
+            if (obj.blsLast)
+                Cache.BroadChange(DataSourceChangeType.InstrumentsLoadOver);
         }
 
+        /// <summary>
+        /// Exchanges are added as they come; the last reply announces the list and asks for the
+        /// instruments.
+        /// </summary>
         private void _tradeapi_OnRspQryExchangeHandler(RspExchangeField obj)
         {
+            if (obj.ErrInfo.ErrorID == 0 && !string.IsNullOrEmpty(obj.ExchangeID))
+            {
+                lock (Internalcache.Exchangelock)
+                {
+                    if (!Cache.ExchangeIds.Exists(p => p.ExchangeID == obj.ExchangeID))
+                        Cache.ExchangeIds.Add(obj);
+                }
+            }
+            if (obj.blsLast)
+            {
+                Cache.BroadChange(DataSourceChangeType.ExchangeLoadOver);
+                TradeApi.ReqQryInstrument(new ReqQryInstrumentField(), 0);
+            }
         }
 
         #endregion Tradeapi event handles
@@ -170,6 +247,7 @@ namespace FENDEVEX.Biz.Services
 
         public void Execute()
         {
+            GetExchangeAndInstuments();
         }
 
         public void Serialize()
@@ -184,6 +262,7 @@ namespace FENDEVEX.Biz.Services
 
         public void GetExchangeAndInstuments()
         {
+            TradeApi.ReqQryExchange(new ReqQryExchangeField(), 0);
         }
 
         #endregion
@@ -195,14 +274,27 @@ namespace FENDEVEX.Biz.Services
 
         public void Warn(string v)
         {
+            GobalVariables.logger.Warn(v);
         }
 
         public void Error(string v)
         {
+            GobalVariables.logger.Error(v);
         }
 
+        /// <summary>
+        /// Quotes are no longer taken in or sent on.
+        /// </summary>
         public void Stop()
         {
+            MarketApi.OnDepthMarketData -= _marketApi_OnDepthMarketData;
+            MarketApi.OnRspShFilledData -= _marketApi_OnRspShFilledData;
+            lock (m_CurMarketLock)
+            {
+                _getmarketdata?.Dispose();
+                _getmarketdata = null;
+                m_CurMarket.Clear();
+            }
         }
     }
 }

@@ -3,21 +3,15 @@ using Autofac;
 using IXROREL.IFutureTrade;
 using IXROREL.IFutureTrade.Models;
 using IXROREL.IFutureTrade.Models.Enums;
-using IXROREL.IFutureTrade.Models.Reqs;
-using IXROREL.IFutureTrade.Models.Rsps;
-using IXROREL.IFutureTrade.Models.Sub;
 using IXROREL.IFutureTrade.Models.Trade;
 using FENDEVEX.Hosting;
 using FENDEVEX.Hosting.Events;
-using FENDEVEX.Api;
-using FENDEVEX.Biz.BaseContract;
-using FENDEVEX.Biz.TdApi.Contracts;
 
 namespace FENDEVEX.Biz.Services
 {
     public class MarketUserServiceImpl : UserService , IMarketUser
     {
-        public override void Login(string id, string password, bool recore = true)
+        public override void Login(string id, string password, bool record = true)
         {
             // Any login call turns automatic re-login on; it stays on after Logout.
             if (this.AutoReLogin == false)
@@ -27,13 +21,13 @@ namespace FENDEVEX.Biz.Services
             // Logged changes only through the server's user-info and log-out callbacks, so calls
             // before a reply may send the request again.
             if (this.Logged == false)
-                this.Api.LogInAsync(new MLMarketReq(id, password));
+                this.Api.UserLogin(new ReqUserInfo { UserID = id, Password = password }, 0);
         }
 
         public override void Logout()
         {
             if (this.Logged == true)
-                this.Api.LogOutAsync(null);
+                this.Api.UserLogout(new ReqUserLogout { UserID = CurrentUser?.UserId }, 0);
         }
 
         private void TimeTaskOfReLogin()
@@ -51,11 +45,13 @@ namespace FENDEVEX.Biz.Services
         {
             //行情服务已建立会话
             this.Logged = true;
+            Api_OnRspUserInfo(e);
         }
         private void OnUserLogOut(RspUserLogOut e)
         {
             //行情服务已断开会话
             this.Logged = false;
+            Api_OnRspLogout(e);
         }
 
         private void OnErrBase(RspErrBase e)
@@ -65,6 +61,7 @@ namespace FENDEVEX.Biz.Services
             {
                 AppEventSource.FireDalError("", "");
             }
+            Api_OnRspError(e);
         }
 
         /// <summary>
@@ -72,10 +69,14 @@ namespace FENDEVEX.Biz.Services
         /// </summary>
         public override void RegisterHandler()
         {
-            this.Api.OnAuthInfo_Event += this.OnAuthInfo;
-            this.Api.OnUserInfo_Event += this.OnUserInfo;
-            this.Api.OnUserLogOut_Event += this.OnUserLogOut;
-            this.Api.OnErrBase_Event += this.OnErrBase;
+            this.Api.OnRspInsAuthHandler += this.OnAuthInfo;
+            this.Api.OnRspUserInfo += this.OnUserInfo;
+            this.Api.OnRspLogout += this.OnUserLogOut;
+            this.Api.OnRspError += this.OnErrBase;
+            this.Api.OnOffline += this.Api_OnOffline;
+            this.Api.OnLinkQualityChanged += this.Api_OnLinkQualityChanged;
+            this.Api.OnFrontConnected += this.Api_OnFrontConnected;
+            this.Api.OnFrontDisconnected += this.Api_OnFrontDisconnected;
         }
         #region Api实现
         public IMarketApi Api { get; set; }

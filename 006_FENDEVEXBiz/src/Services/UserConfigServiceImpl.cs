@@ -3,6 +3,7 @@ using ML.Common;
 using ML.Common.Grid;
 using IXROREL.IFutureTrade;
 using FENDEVEX.Biz.Services.Interface;
+using FENDEVEX.Hosting;
 using FENDEVEX.Model.TradeModule;
 using Newtonsoft.Json;
 using System;
@@ -35,6 +36,10 @@ namespace FENDEVEX.Biz.Services
         private static Dictionary<string, List<object>> dicCache;
         private IInternationalFutureDataCache df;
         /// <summary>
+        /// The program's container; null until the engine has built it.
+        /// </summary>
+        private static ILifetimeScope Container => AppHost.Container.ServiceProvider;
+        /// <summary>
         /// Resolved lazily from the container on first read and kept after that; stays null when
         /// nothing is registered, and callers have to handle that.
         /// </summary>
@@ -42,7 +47,7 @@ namespace FENDEVEX.Biz.Services
         {
             get
             {
-                if (df == null && Container.IsRegistered<IInternationalFutureDataCache>())
+                if (df == null && Container != null && Container.IsRegistered<IInternationalFutureDataCache>())
                 {
                     df = Container.Resolve<IInternationalFutureDataCache>();
                 }
@@ -98,7 +103,7 @@ namespace FENDEVEX.Biz.Services
                         // fields than the header fails in the same way.
                         Func<string, object> findPropertyValue = (string col) => row[Array.IndexOf<string>(header, col)];
                         Func<string, PropertyInfo> func = (string col) => properties.FirstOrDefault((PropertyInfo p) => p.Name == col);
-                        Func<PropertyInfo, object> func2 = (PropertyInfo p) => Extensions.CastTo(findPropertyValue(p.Name), p.PropertyType);
+                        Func<PropertyInfo, object> func2 = (PropertyInfo p) => ML.Common.Extensions.CastTo(findPropertyValue(p.Name), p.PropertyType);
                         T t = Activator.CreateInstance<T>();
                         PropertyInfo[] array = properties;
                         foreach (PropertyInfo propertyInfo in array)
@@ -149,6 +154,7 @@ namespace FENDEVEX.Biz.Services
             object fileLock = this.GetFileLock(fileName);
             lock (fileLock)
             {
+                CreateFolder(fileName);
                 StreamWriter sw = new StreamWriter(fileName);
                 sw.WriteLine(this.ParseToHeader<T>());
                 list.ForEach(delegate (T t)
@@ -173,24 +179,31 @@ namespace FENDEVEX.Biz.Services
         /// </summary>
         private object GetFileLock(string fileName)
         {
-            if (dicLock.ContainsKey(fileName))
+            lock (dicLock)
             {
+                if (dicLock.ContainsKey(fileName))
+                {
+                    return dicLock[fileName];
+                }
+                dicLock[fileName] = new object();
                 return dicLock[fileName];
             }
-            dicLock[fileName] = new object();
-            return dicLock[fileName];
+        }
+        private static void CreateFolder(string fileName)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(fileName)));
         }
         /// <summary>
-        /// Writes the type name as the first line in place of a column header, so Deserialize
-        /// cannot read this file back.
+        /// Writes the property names as the first line, the header Deserialize reads back.
         /// </summary>
         private void SerializeList<T>(List<T> list, string fileName) where T : class, new()
         {
             object fileLock = this.GetFileLock(fileName);
             lock (fileLock)
             {
+                CreateFolder(fileName);
                 StreamWriter sw = new StreamWriter(fileName);
-                sw.WriteLine(typeof(T).Name);
+                sw.WriteLine(this.ParseToHeader<T>());
                 list.ForEach(delegate (T t)
                 {
                     sw.WriteLine(this.ParseToContent<T>(t));
@@ -252,9 +265,8 @@ namespace FENDEVEX.Biz.Services
             return result;
         }
         /// <summary>
-        /// Reads headerless rows by position: field i goes into the i-th reflected property as a
-        /// raw string. Every property therefore has to be a string, and a row longer than the
-        /// property list throws.
+        /// Skips the header and reads rows by position: field i goes into the i-th reflected
+        /// property, converted to its type. A row longer than the property list throws.
         /// </summary>
         public List<T> DeserializeGridData<T>() where T : class, new()
         {
@@ -272,6 +284,8 @@ namespace FENDEVEX.Biz.Services
                     StreamReader streamReader = new StreamReader(pathGridData);
                     List<T> list = new List<T>();
                     PropertyInfo[] properties = typeof(T).GetProperties();
+                    // The first line is the header SerializeGridData writes.
+                    streamReader.ReadLine();
                     for (string text = streamReader.ReadLine(); text != null; text = streamReader.ReadLine())
                     {
                         T t = Activator.CreateInstance<T>();
@@ -282,9 +296,8 @@ namespace FENDEVEX.Biz.Services
                         int num = array.Length;
                         for (int i = 0; i < num; i++)
                         {
-                            // No header check is done here, so a file written by Serialize has its
-                            // header line loaded as an ordinary row.
-                            properties[i].SetValue(t, array[i]);
+                            // Fields follow the property order of the header line.
+                            properties[i].SetValue(t, ML.Common.Extensions.CastTo(array[i], properties[i].PropertyType));
                         }
                         list.Add(t);
                     }
@@ -305,6 +318,7 @@ namespace FENDEVEX.Biz.Services
             object fileLock = this.GetFileLock(pathColumnHead);
             lock (fileLock)
             {
+                CreateFolder(pathColumnHead);
                 StreamWriter sw = new StreamWriter(pathColumnHead);
                 list.ForEach(delegate (GridViewColumnProperty gcp)
                 {
@@ -339,12 +353,11 @@ namespace FENDEVEX.Biz.Services
             this.Serialize<T>(list, this.GetPathGridData<T>());
         }
         /// <summary>
-        /// Uses the tst folder rather than Instances, and the file has a type-name first line in
-        /// place of a property header.
+        /// Writes the alarm file that DeserializeList reads, with a property header.
         /// </summary>
         public void SerializeList<T>(List<T> list) where T : class, new()
         {
-            this.SerializeList<T>(list, "tst/" + typeof(T).Name + ".t");
+            this.SerializeList<T>(list, IO.PathAlarm);
         }
         public void SerializeGridData<T>(List<T> list, string FileName) where T : class, new()
         {
@@ -376,61 +389,8 @@ namespace FENDEVEX.Biz.Services
             List<AlarmInfo> result;
             lock (fileLock)
             {
-                // The first line is skipped as a header, and blank lines are ignored. Each
-                // remaining line needs at least eight fields.
-                string[] array = File.ReadAllLines(fileName).Skip(1).ToArray<string>();
-                result = (from x in array
-                          where !string.IsNullOrEmpty(x)
-                          select new AlarmInfo
-                          {
-                              // Prices are parsed as double and then cast to decimal, so they
-                              // follow the current culture and carry double rounding. An empty
-                              // switch field is read as false.
-                              InstrumentCode = x.Split(new char[]
-                              {
-                                    this.Separator
-                              })[0],
-                              HighAlarm = unchecked((decimal)Convert.ToDouble(x.Split(new char[]
-                              {
-                                    this.Separator
-                              })[1])),
-                              LowAlarm = unchecked((decimal)Convert.ToDouble(x.Split(new char[]
-                              {
-                                    this.Separator
-                              })[2])),
-                              HighAlarmSwitch = !string.IsNullOrEmpty(x.Split(new char[]
-                              {
-                                    this.Separator
-                              })[3]) && bool.Parse(x.Split(new char[]
-                              {
-                                    this.Separator
-                              })[3]),
-                              LowAlarmSwitch = !string.IsNullOrEmpty(x.Split(new char[]
-                              {
-                                    this.Separator
-                              })[4]) && bool.Parse(x.Split(new char[]
-                              {
-                                    this.Separator
-                              })[4]),
-                              AlarmSound = !string.IsNullOrEmpty(x.Split(new char[]
-                              {
-                                    this.Separator
-                              })[5]) && bool.Parse(x.Split(new char[]
-                              {
-                                    this.Separator
-                              })[5]),
-                              AlarmInterval = int.Parse(x.Split(new char[]
-                              {
-                                    this.Separator
-                              })[6]),
-                              AlarmMail = !string.IsNullOrEmpty(x.Split(new char[]
-                              {
-                                    this.Separator
-                              })[7]) && bool.Parse(x.Split(new char[]
-                              {
-                                    this.Separator
-                              })[7])
-                          }).ToList<AlarmInfo>();
+                // Columns are matched to AlarmInfo's properties by the header's names.
+                result = this.Deserialize<AlarmInfo>(fileName);
             }
             return result;
         }
@@ -446,6 +406,10 @@ namespace FENDEVEX.Biz.Services
         {
             object fileLock = this.GetFileLock(fileName);
             List<LocalPlot> result;
+            if (!IO.FileExists(fileName))
+            {
+                return new List<LocalPlot>();
+            }
             lock (fileLock)
             {
                 string[] array = (from x in File.ReadAllLines(fileName)
@@ -532,6 +496,7 @@ namespace FENDEVEX.Biz.Services
             object fileLock = this.GetFileLock(pathLocalPlot);
             lock (fileLock)
             {
+                CreateFolder(pathLocalPlot);
                 File.WriteAllLines(pathLocalPlot, lines);
             }
         }
@@ -546,19 +511,24 @@ namespace FENDEVEX.Biz.Services
             {
                 lock (fileLock)
                 {
+                    CreateFolder(filterPath);
                     string content = JsonConvert.SerializeObject(list);
                     File.WriteAllText(filterPath, content);
                 }
             }
         }
         /// <summary>
-        /// Throws when the file is missing. A file that holds JSON null returns null.
+        /// A missing file gives an empty list. A file that holds JSON null returns null.
         /// </summary>
         public List<T> JsonDeserializeList<T>() where T : class, new()
         {
             string text = "Instances/" + typeof(T).Name + ".json";
             object fileLock = this.GetFileLock(text);
             object result;
+            if (!IO.FileExists(text))
+            {
+                return new List<T>();
+            }
             lock (fileLock)
             {
                 result = JsonConvert.DeserializeObject<List<T>>(File.ReadAllText(text));

@@ -1,11 +1,12 @@
 using Autofac;
 using ML.Common;
-using ML.Common.Service;
 using IXROREL.IFutureTrade;
 using IXROREL.IFutureTrade.Models;
-using IXROREL.IFutureTrade.Models.ReqModel;
+using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace FENDEVEX.Biz.Services
 {
@@ -31,13 +32,13 @@ namespace FENDEVEX.Biz.Services
         public event Action<RspErrBase> OnRspEditPwd;
 
         /// <summary>
-        /// Stays null until Clear runs, so UpdatePwd and RemoveLoginHistory need Clear to have been
-        /// called first.
+        /// Saved logins, user to password, oldest first.
         /// </summary>
         public DicWithOrder<string, string> LoginHistory { get; private set; }
 
         public UserService()
         {
+            LoginHistory = new DicWithOrder<string, string>();
         }
 
         public bool IsLogin { get; protected set; }
@@ -45,6 +46,16 @@ namespace FENDEVEX.Biz.Services
         public IInternationalFutureDataCache Cache { get; set; }
 
         public CurrentUser CurrentUser { get; private set; }
+
+        /// <summary>
+        /// 断线后是否自动重登
+        /// </summary>
+        public bool AutoReLogin { get; set; }
+
+        /// <summary>
+        /// 服务端会话是否已建立
+        /// </summary>
+        public bool Logged { get; set; }
 
         #region private
 
@@ -67,22 +78,33 @@ namespace FENDEVEX.Biz.Services
         protected bool Api_OnRspUserInfo(RspUserInfo obj)
         {
 
-            // The "*" value means every right or every console login. CanLogin is true only when
-            // the value is 1.
-            CurrentUser = new IXROREL.IFutureTrade.Models.CurrentUser()
+            CurrentUser = new CurrentUser()
             {
-                UserID = obj.UidFuture,
-                AllRight = obj.AllRight == "*",
-                AllConsoleLogins = obj.AllConsoleLogins == "*",
-                CanLogin = obj.CanLogin == 1,
-                ConsoleLogins = obj.ConsoleLogins,
-                UserName = obj.Name,
-                Users = obj.UidFuture
+                UserId = obj.UserID,
+                UserName = obj.UserName,
+                AccountID = obj.AccountID,
+                Password = _pwd,
+                Token = obj.Token,
+                SecretKey = obj.SecretKey,
+                RiskRatio = obj.RiskRatio,
+                NeedModifyPwd = obj.NeedModifyPwd,
+                InsInfo = CurrentUser?.InsInfo,
+                RequestId = obj.RequestId,
+                blsLast = obj.blsLast,
+                ErrInfo = obj.ErrInfo
             };
+            if (!string.IsNullOrEmpty(obj.AccountID))
+                CurrentUser.AccountIds[obj.AccountID] = obj.CurrencyNo;
+            // A remembered login moves to the end, so the last entry is the latest login.
+            if (_isneedRecord && !string.IsNullOrEmpty(_uid))
+            {
+                LoginHistory.Remove(_uid);
+                LoginHistory.Add(_uid, _pwd);
+                Serialize();
+            }
 
-            // The event OnRspUserInfo is never raised here; derived classes have to raise it
-            // themselves if they need to.
             IsLogin = true;
+            OnRspUserInfo?.Invoke(CurrentUser);
             return true;
         }
 
@@ -180,12 +202,24 @@ namespace FENDEVEX.Biz.Services
 
         public abstract void RegisterHandler();
 
+        /// <summary>
+        /// Writes the login history to _filename as JSON pairs, in order; nothing is written
+        /// without a file name.
+        /// </summary>
         public virtual void Serialize()
         {
+            if (string.IsNullOrEmpty(_filename))
+                return;
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(_filename)));
+            File.WriteAllText(_filename, JsonConvert.SerializeObject(LoginHistory.ToList()));
         }
 
         public virtual void Deserialize()
         {
+            if (string.IsNullOrEmpty(_filename) || !File.Exists(_filename))
+                return;
+            foreach (var item in JsonConvert.DeserializeObject<List<KeyValuePair<string, string>>>(File.ReadAllText(_filename)) ?? new List<KeyValuePair<string, string>>())
+                LoginHistory[item.Key] = item.Value;
         }
 
         public virtual void RemoveLoginHistory(string uid)
@@ -198,10 +232,19 @@ namespace FENDEVEX.Biz.Services
 
         public virtual void Login(string id, string password, bool record = true)
         {
+            _uid = id;
+            _pwd = password;
+            _isneedRecord = record;
         }
 
+        /// <summary>
+        /// Keeps the institution's settings from the auth-code reply with the user.
+        /// </summary>
         protected void SetServerConfigList(RspAuthCodeInfo aci)
         {
+            if (CurrentUser == null)
+                CurrentUser = new CurrentUser();
+            CurrentUser.InsInfo = aci;
         }
 
         #endregion

@@ -57,5 +57,11 @@ namespace FENDEVEX.Model.TradeModule
         已成交,
 
         未激活,
+
+        NeedTrigger,
+
+        OpenForWait,
+
+        NotTrigger,
     }
 }

@@ -1,6 +1,5 @@
 using IXROREL.IFutureTrade;
 using IXROREL.IFutureTrade.Models.Trade;
-using FENDEVEX.Model;
 
 namespace FENDEVEX.Biz.Services.OrdersDataServiceReq
 {
@@ -10,10 +9,14 @@ namespace FENDEVEX.Biz.Services.OrdersDataServiceReq
     public class TradeRequest
     {
         /// <summary>
-        /// Every request goes to the shared factory instance rather than this property, so both
-        /// always reach the same API object.
+        /// The program's one trade API; every request goes through it.
         /// </summary>
-        public ITradeApi TradeApi => TradeApiFactory.Instance;
+        public ITradeApi TradeApi => GobalVariables.TradeApi;
+
+        /// <summary>
+        /// The logged-in user, whom the queries ask for.
+        /// </summary>
+        private static string CurrentUserID => GobalVariables.TradeUser.CurrentUser?.UserId;
 
         public void ReqUserLogin(string id, string pwd)
         {
@@ -24,26 +27,26 @@ namespace FENDEVEX.Biz.Services.OrdersDataServiceReq
             };
             // The call is fire-and-forget here; the login result arrives through the trade API,
             // not as a return value.
-            TradeApiFactory.Instance.ReqUserLogin(loginField);
+            TradeApi.ReqUserLogin(loginField, 0);
         }
 
         public void ReqUserLogout()
         {
-            // Logout, password change and the queries all take the user from ContextData, so that
-            // value must be set before any of them is sent.
-            TradeApiFactory.Instance.ReqUserLogout(new ReqUserLogoutField
+            // Logout, password change and the queries all take the logged-in user, so they are
+            // sent after login.
+            TradeApi.ReqUserLogout(new ReqUserLogoutField
             {
-                UserID = ContextData.Instace.Params_CurrentUserID
-            });
+                UserID = CurrentUserID
+            }, 0);
         }
 
         public void ReqUserPasswordUpdate(string pwd)
         {
-            TradeApiFactory.Instance.ReqUserPasswordUpdate(new ReqUserPasswordUpdateField
+            TradeApi.ReqUserPasswordUpdate(new ReqUserPasswordUpdateField
             {
-                UserID = ContextData.Instace.Params_CurrentUserID,
+                UserID = CurrentUserID,
                 NewPassword = pwd
-            });
+            }, 0);
         }
 
         /// <summary>
@@ -52,7 +55,7 @@ namespace FENDEVEX.Biz.Services.OrdersDataServiceReq
         /// </summary>
         public void ReqOrderInsert(ReqInputOrderField model)
         {
-            TradeApiFactory.Instance.ReqOrderInsert(model);
+            TradeApi.ReqOrderInsert(model, 0);
         }
 
         /// <summary>
@@ -61,101 +64,98 @@ namespace FENDEVEX.Biz.Services.OrdersDataServiceReq
         /// <param name="model"></param>
         public void ReqOrderAction(ReqOrderActionField model)
         {
-            TradeApiFactory.Instance.ReqOrderAction(model);
+            TradeApi.ReqOrderAction(model, 0);
         }
 
         public void ReqQryOrder()
         {
-            TradeApiFactory.Instance.ReqQryOrder(new ReqQryOrderField
+            TradeApi.ReqQryOrder(new ReqQryOrderField
             {
-                UserID = ContextData.Instace.Params_CurrentUserID
-            });
+                UserID = CurrentUserID
+            }, 0);
         }
 
         public void ReqQryTrade()
         {
-            TradeApiFactory.Instance.ReqQryTrade(new ReqQryTradeField
+            TradeApi.ReqQryTrade(new ReqQryTradeField
             {
-                UserID = ContextData.Instace.Params_CurrentUserID
-            });
+                UserID = CurrentUserID
+            }, 0);
         }
 
         public void ReqQryInvestorPosition()
         {
-            TradeApiFactory.Instance.ReqQryInvestorPosition(new ReqQryInvestorPositionField
+            TradeApi.ReqQryInvestorPosition(new ReqQryInvestorPositionField
             {
-                UserID = ContextData.Instace.Params_CurrentUserID
-            });
+                UserID = CurrentUserID
+            }, 0);
         }
 
         public void ReqQryTradingAccount()
         {
-            TradeApiFactory.Instance.ReqQryTradingAccount(new ReqQryTradingAccountField
+            TradeApi.ReqQryTradingAccount(new ReqQryTradingAccountField
             {
-                UserID = ContextData.Instace.Params_CurrentUserID
-            });
+                UserID = CurrentUserID
+            }, 0);
         }
 
         public void ReqQryInstrument()
         {
-            // Only the contract query also sends the channel type, so Params_ChannelType must be
-            // set before calling it.
-            TradeApiFactory.Instance.ReqQryInstrument(new ReqQryInstrumentField
+            TradeApi.ReqQryInstrument(new ReqQryInstrumentField
             {
-                UserID = ContextData.Instace.Params_CurrentUserID
-            }, ContextData.Instace.Params_ChannelType);
+                UserID = CurrentUserID
+            }, 0);
         }
 
         public void ReqQryInvestorPositionDetail()
         {
-            TradeApiFactory.Instance.ReqQryInvestorPositionDetail(new ReqQryInvestorPositionDetailField
+            TradeApi.ReqQryInvestorPositionDetail(new ReqQryInvestorPositionDetailField
             {
-                UserID = ContextData.Instace.Params_CurrentUserID
-            });
+                UserID = CurrentUserID
+            }, 0);
         }
 
         public void ReqQryTransferSerial()
         {
-            TradeApiFactory.Instance.ReqQryTransferSerial(new ReqQryTransferSerialField
+            TradeApi.ReqQryTransferSerial(new ReqQryTransferSerialField
             {
-                UserID = ContextData.Instace.Params_CurrentUserID
-            });
+                UserID = CurrentUserID
+            }, 0);
         }
 
         /// <summary>
-        /// The three time queries return the API's int result and send no user ID, unlike the other
-        /// queries.
+        /// The three time queries return the API's int result.
         /// </summary>
         public int ReqQueryOpenCloseTime()
         {
-            return TradeApiFactory.Instance.ReqQueryTradingTime(new ReqQueryTradingTimeField());
+            return TradeApi.ReqQueryOpenCloseTime(new ReqOpenCloseTimeField(), 0);
         }
 
         public int ReqQueryMarketOpenCloseTime(string exchangeId)
         {
-            return TradeApiFactory.Instance.ReqQueryMarketTime(new ReqQueryMarketTimeField { ExchangeID = exchangeId });
+            return TradeApi.ReqQueryMarketOpenCloseTime(new ReqMarketOpenCloseTimeField { ExchangeID = exchangeId }, 0);
         }
 
         public int ReqQueryCommonOpenCloseTime(string exchangeId, string productId)
         {
-            return TradeApiFactory.Instance.ReqQueryCommonTime(new ReqQueryCommonTimeField { ExchangeID = exchangeId, ProductID = productId });
+            return TradeApi.ReqQueryCommonOpenCloseTime(new ReqCommonOpenCloseTimeField { ExchangeID = exchangeId, ProductID = productId }, 0);
         }
 
         public void ReqQueryMoneyRatio()
         {
-            TradeApiFactory.Instance.ReqQryMoneyRatio(new ReqMoneyRatioField
+            TradeApi.ReqQueryMoneyRatio(new ReqMoneyRatioField
             {
-                UserID = ContextData.Instace.Params_CurrentUserID
-            });
+                UserID = CurrentUserID
+            }, 0);
         }
 
         public void ReqQryParkedOrder()
         {
             var reqModel = new ReqQryParkedOrderField
             {
-                UserID = ContextData.Instace.Params_CurrentUserID
+                InvestorID = CurrentUserID
             };
-            TradeApiFactory.Instance.ReqQryParkedOrder(reqModel);
+            TradeApi.ReqQryParkedOrder(reqModel, 0);
         }
     }
 }

@@ -1,0 +1,207 @@
+extern alias server;
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using FENDEVEX.Biz;
+using FENDEVEX.Biz.Services;
+using FENDEVEX.Biz.Services.OrdersDataServiceReq;
+using FENDEVEX.Hosting;
+using FENDEVEX.Model.TradeModule;
+using IXROREL.IFutureTrade.Models;
+using IXROREL.IFutureTrade.Models.Enums;
+using IXROREL.IFutureTrade.Models.Market;
+using IXROREL.IFutureTrade.Models.Trade;
+using StandInServer = server::TradeServer.StandInServer;
+using Xunit;
+
+namespace Biz.Tests
+{
+    /// <summary>
+    /// The stand-in server on free ports, named by the server setting the program reads; the
+    /// user files go to a fresh working folder.
+    /// </summary>
+    public sealed class BizFixture : IDisposable
+    {
+        public readonly StandInServer Server = StandInServer.Start();
+        readonly string m_OldDir = Environment.CurrentDirectory;
+        readonly string m_Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "Biz.Tests." + Guid.NewGuid().ToString("N"))).FullName;
+
+        public BizFixture()
+        {
+            Environment.CurrentDirectory = m_Dir;
+            AppHost.SetServerIPCfg(new ServerIPCfg(Server));
+            GobalVariables.TradeApi.WaitToConnected(15000);
+            GobalVariables.MarketApi.WaitToConnected(15000);
+        }
+
+        public void Dispose()
+        {
+            GobalVariables.TradeApi.Dispose();
+            GobalVariables.MarketApi.Dispose();
+            Server.Dispose();
+            Environment.CurrentDirectory = m_OldDir;
+            Directory.Delete(m_Dir, true);
+        }
+    }
+
+    sealed class ServerIPCfg : IServerIPCfgService
+    {
+        readonly StandInServer s;
+        public ServerIPCfg(StandInServer server) { s = server; }
+        public string TradeApiIP => "127.0.0.1:" + s.TradePort;
+        public string MarketApiLoginIP => "127.0.0.1:" + s.MarketPort;
+        public string MarketHistoryApiIP => "127.0.0.1:" + s.HistoryPort;
+        public string MarketUserID => "sim002";
+        public string MarketUserPwd => "sim002pwd";
+        public string AuthCode => "SIM-AUTH";
+        public string CurrentServerName => null;
+        public string UpdateServerIP => null;
+        public bool IsContractChaifen => false;
+        public bool IsHaveTradingDay => false;
+        public string RegisterUrl => null;
+        public string FindPwdUrl => null;
+        public string InsGroupName => null;
+        public EnumInsPropType InsPropType => default(EnumInsPropType);
+        public string AllwaysUseDefaultAuthCode => null;
+        public string MarketHistoryHttpApiIP => null;
+        public string TopUpUrl => null;
+        public DynamicConfig UseCustomRegWebsite => null;
+        public DynamicConfig UseCustomFuncWebsite => null;
+        public string ConfigFolderName => null;
+        public string ThisFileURL => null;
+        public ServerAddressSettings ServerAddressList => null;
+        public IServerSelector ServerSelector => null;
+        public ServerProtect ServerProtect => null;
+    }
+
+    sealed class Observer : IDataSourceChangedObserver
+    {
+        public readonly BlockingCollection<Tuple<DataSourceChangeType, object>> Changes = new BlockingCollection<Tuple<DataSourceChangeType, object>>();
+        public void Raise(DataSourceChangeType type, object data) => Changes.Add(Tuple.Create(type, data));
+    }
+
+    public class BizTests : IClassFixture<BizFixture>
+    {
+        const int Timeout = 15000;
+
+        public BizTests(BizFixture fixture)
+        {
+        }
+
+        /// <summary>Runs the action and waits for the first value the event brings.</summary>
+        static T Await<T>(Action<Action<T>> add, Action<Action<T>> remove, Action action)
+        {
+            var got = new BlockingCollection<T>();
+            Action<T> handler = got.Add;
+            add(handler);
+            try
+            {
+                action();
+                Assert.True(got.TryTake(out var item, Timeout), typeof(T).Name + " did not arrive");
+                return item;
+            }
+            finally
+            {
+                remove(handler);
+            }
+        }
+
+        static CurrentUser Login() => Await<CurrentUser>(h => GobalVariables.TradeUser.OnRspUserInfo += h, h => GobalVariables.TradeUser.OnRspUserInfo -= h,
+            () => GobalVariables.TradeUser.Login("sim001", "sim001pwd", true));
+
+        [Fact]
+        public void LoginThroughTheTradeUserFillsCurrentUserAndSetsIsLoginUntilLogout()
+        {
+            var user = Login();
+
+            Assert.Same(user, GobalVariables.TradeUser.CurrentUser);
+            Assert.Equal("sim001", user.UserId);
+            Assert.Equal("SIM001", user.AccountID);
+            Assert.Equal("sim001pwd", user.Password);
+            Assert.True(GobalVariables.IsLogin);
+            Assert.Equal("sim001pwd", GobalVariables.TradeUser.LoginHistory["sim001"]);
+
+            GobalVariables.TradeUser.Logout();
+            Assert.False(GobalVariables.IsLogin);
+        }
+
+        [Fact]
+        public void AWrongPasswordRaisesOnRspError()
+        {
+            var err = Await<RspErrBase>(h => GobalVariables.TradeUser.OnRspError += h, h => GobalVariables.TradeUser.OnRspError -= h,
+                () => GobalVariables.TradeUser.Login("sim002", "wrong", true));
+
+            Assert.NotEqual(0, err.ErrInfo.ErrorID);
+            Assert.False(GobalVariables.TradeUser.LoginHistory.ContainsKey("sim002"));
+        }
+
+        [Fact]
+        public void ADepthQuoteReachesAFutureDataCacheObserver()
+        {
+            var observer = new Observer();
+            GobalVariables.FutureDataCache.RegisterObserver(observer);
+            try
+            {
+                GobalVariables.MarketUser.Login(AppHost.ServerIPCfg.MarketUserID, AppHost.ServerIPCfg.MarketUserPwd, false);
+                Assert.True(SpinWait.SpinUntil(() => GobalVariables.MarketUser.Logged, Timeout));
+                GobalVariables.MarketApi.SubMarketData(new List<RspInstrumentField> { new RspInstrumentField { ExchangeID = "SHFE", ProductID = "au", InstrumentID = "au2512" } });
+
+                while (true)
+                {
+                    Assert.True(observer.Changes.TryTake(out var change, Timeout), "no quote");
+                    if (change.Item1 == DataSourceChangeType.Tick && change.Item2 is Dictionary<string, RspDepthData> quotes && quotes.ContainsKey("SHFEau2512"))
+                        break;
+                }
+                Assert.Equal("au2512", GobalVariables.FutureDataCache.GetLastMarketData("SHFE", "au2512").DepthData.InstrumentID);
+            }
+            finally
+            {
+                GobalVariables.FutureDataCache.UnRegisterObserver(observer);
+            }
+        }
+
+        [Fact]
+        public void ReqOrderInsertYieldsOrderAndTradeReturns()
+        {
+            Login();
+            var orders = new BlockingCollection<RspOrderField>();
+            Action<RspOrderField> onOrder = orders.Add;
+            GobalVariables.TradeApi.OnRtnOrderHandler += onOrder;
+            try
+            {
+                var trade = Await<RspTradeField>(h => GobalVariables.TradeApi.OnRtnTradeHandler += h, h => GobalVariables.TradeApi.OnRtnTradeHandler -= h,
+                    () => new TradeRequest().ReqOrderInsert(new ReqInputOrderField
+                    {
+                        InvestorID = "SIM001", ExchangeID = "SHFE", ProductID = "rb", InstrumentID = "rb2510",
+                        OrderPriceType = CTPEntrustPriceType.AnyPrice, Direction = IxvaLorDirectionType.Buy, VolumeTotalOriginal = 1,
+                        PositionEffectType = MLPositionEffectType.ML_PositionEffect_OPEN,
+                    }));
+
+                Assert.Equal("rb2510", trade.InstrumentID);
+                Assert.True(orders.TryTake(out var order, Timeout));
+                Assert.Equal(trade.OrderRef, order.OrderRef);
+            }
+            finally
+            {
+                GobalVariables.TradeApi.OnRtnOrderHandler -= onOrder;
+            }
+        }
+
+        [Fact]
+        public void AlarmListAndGridDataRoundTripThroughTheUserConfigService()
+        {
+            var service = GobalVariables.UserConfigService;
+            Assert.Empty(service.JsonDeserializeList<AlarmInfo>());
+
+            service.SerializeList(new List<AlarmInfo> { new AlarmInfo { LocalNo = "1", ExchangeID = "SHFE", ContractCode = "rb2510", TriggerPrice = 3120.5m, LatestVolume = 3, Remark = "r" } });
+            var alarm = Assert.Single(service.DeserializeList());
+            Assert.Equal(("1", "rb2510", 3120.5m, 3, "r"), (alarm.LocalNo, alarm.ContractCode, alarm.TriggerPrice, alarm.LatestVolume, alarm.Remark));
+
+            service.SerializeGridData(new List<ConditionOrder> { new ConditionOrder { State = ConditionState.NeedTrigger.ToString(), ContractCode = "rb2510", EntrustPrice = 3120.5m, EntrustFactVolume = 2 } });
+            var order = Assert.Single(service.DeserializeGridData<ConditionOrder>());
+            Assert.Equal(("NeedTrigger", "rb2510", 3120.5m, 2), (order.State, order.ContractCode, order.EntrustPrice, order.EntrustFactVolume));
+        }
+    }
+}
