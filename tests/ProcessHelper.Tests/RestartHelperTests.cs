@@ -21,7 +21,7 @@ namespace ProcessHelper.Tests
             using (Process watched = Process.Start("sleep", "2"))
             {
                 // One ';'-joined argument, as SysEnvironmentImp.Restart passes it.
-                string arg = string.Join(";", "restart-test-" + Guid.NewGuid().ToString("N"), program, "3", watched.Id, watched.ProcessName);
+                string arg = string.Join(";", "restart-test-" + Guid.NewGuid().ToString("N"), program, "3", watched.Id, "sleep");
                 string helper = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RableOutRestart_C.exe");
                 using (Process restart = Process.Start(new ProcessStartInfo("mono", $"\"{helper}\" \"{arg}\"") { UseShellExecute = false, RedirectStandardOutput = true }))
                 {
