@@ -7,11 +7,12 @@ namespace FENDEVEX.Formula
         #region IComparer<DataFieldValueList> 成员
 
         /// <summary>
-        /// Every pair compares equal, so sorting with this comparer leaves no meaningful order.
+        /// Orders lists by their key.
         /// </summary>
         public int Compare(DataFieldValueList x, DataFieldValueList y)
         {
-            return 0;
+            // Ordered by key (bar time keys sort as text); nulls first.
+            return string.CompareOrdinal(x?.Key, y?.Key);
         }
 
         #endregion

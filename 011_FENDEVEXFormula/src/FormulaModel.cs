@@ -67,7 +67,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return true;
+                return this._isTop;
             }
         }
 
@@ -79,7 +79,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return null;
+                return this._name;
             }
         }
 
@@ -91,7 +91,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return null;
+                return this._desc;
             }
         }
 
@@ -103,7 +103,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return null;
+                return this._brief;
             }
         }
         public string Code
@@ -114,7 +114,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return null;
+                return this._code;
             }
         }
 
@@ -126,7 +126,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return null;
+                return this._version;
             }
         }
 
@@ -138,7 +138,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return true;
+                return this._isSystem;
             }
         }
 
@@ -153,7 +153,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return default(Guid);
+                return this._objectId;
             }
         }
 
@@ -168,7 +168,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return default(DateTime);
+                return this._et;
             }
         }
 
@@ -180,7 +180,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return 0;
+                return this._property;
             }
         }
 
@@ -196,7 +196,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return null;
+                return this._executable;
             }
         }
 
@@ -208,17 +208,47 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return null;
+                return this._paramModelSet;
             }
         }
 
         public void ClearSystem()
         {
+            this._isSystem = false;
         }
 
         public FormulaModel Clone()
         {
-            return null;
+            var clone = (FormulaModel)this.MemberwiseClone();
+            clone._paramModelSet = this._paramModelSet?.Clone();
+            return clone;
         }
+
+        /// <summary>
+        /// Name of the compiled class: "namespace*class", the class named after the model id.
+        /// </summary>
+        [JsonIgnore]
+        public string CodeName => "FENDEVEX.Sys*F" + this.Id.ToString("N");
+
+        /// <summary>
+        /// The parameters as declarations (all numeric).
+        /// </summary>
+        [JsonIgnore]
+        public System.Collections.Generic.IList<FormulaParameter> ParameterList =>
+            System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(
+                System.Linq.Enumerable.OrderBy((System.Collections.Generic.IEnumerable<ParamModel>)this.ParamModelSet?.Values ?? new ParamModel[0], p => p.Order),
+                p => new FormulaParameter { VarType = "double", Desc = p.Name, Name = new DataField(p.Name) }));
+    }
+
+    /// <summary>
+    /// A parameter declaration of a formula.
+    /// </summary>
+    public class FormulaParameter
+    {
+        public string VarType { get; set; }
+
+        public string Desc { get; set; }
+
+        public DataField Name { get; set; }
     }
 }

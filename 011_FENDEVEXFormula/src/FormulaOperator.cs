@@ -1,6 +1,6 @@
 using System.Diagnostics;
 using System;
-using ML.Common;
+using FENDEVEX.Formula.Functions;
 
 namespace FENDEVEX.Formula
 {
@@ -21,7 +21,7 @@ namespace FENDEVEX.Formula
 
         public double Tolerance
         {
-            get { return 0; }
+            get { return this._tolerance; }
             // A negative tolerance is stored as 0, so the comparison bands can never be inverted.
             set { this._tolerance = value < 0 ? 0 : value; }
         }
@@ -35,6 +35,11 @@ namespace FENDEVEX.Formula
         {
 
         }
+
+        /// <summary>
+        /// The function set registered last with the formula (see FormulaBase.ReplaceFunctions).
+        /// </summary>
+        public IFunctions Post { get; set; }
 
         public double? Plus(double? data1, double? data2)
         {
@@ -174,32 +179,32 @@ namespace FENDEVEX.Formula
 
         public bool IsZero(double value)
         {
-            return true;
+            return Math.Abs(value) <= this.Tolerance;
         }
 
         public bool IsZero(double? value)
         {
-            return true;
+            return value != null && this.IsZero(value.Value);
         }
 
         public bool IsTrue(double? value)
         {
-            return true;
+            return value != null && !this.IsZero(value.Value);
         }
 
         public bool IsFalse(double? value)
         {
-            return true;
+            return !this.IsTrue(value);
         }
 
         public bool IsTrue(double value)
         {
-            return true;
+            return !this.IsZero(value);
         }
 
         public bool IsFalse(double value)
         {
-            return true;
+            return this.IsZero(value);
         }
 
         /// <summary>

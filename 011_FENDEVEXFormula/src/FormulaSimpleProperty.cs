@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using System;
-using ML.Common;
 
 namespace FENDEVEX.Formula
 {
@@ -43,7 +42,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return null;
+                return this._name;
             }
         }
 
@@ -55,7 +54,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return null;
+                return this._desc;
             }
         }
 
@@ -67,7 +66,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return null;
+                return this._brief;
             }
         }
 
@@ -79,7 +78,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return null;
+                return this._ver;
             }
         }
 
@@ -94,7 +93,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return 0;
+                return this._property;
             }
         }
 
@@ -106,7 +105,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return true;
+                return this._isSystem;
             }
         }
 
@@ -121,7 +120,7 @@ namespace FENDEVEX.Formula
             }
             get
             {
-                return default(Guid);
+                return this._objectId;
             }
         }
     }

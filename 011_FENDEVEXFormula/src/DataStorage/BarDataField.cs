@@ -8,7 +8,7 @@ namespace FENDEVEX.Formula.DataStorage
     /// <summary>
     ///     列字段
     /// </summary>
-    public class BarDataField<T> : IBarDataField
+    public partial class BarDataField<T> : IBarDataField
     {
         /// <summary>
         ///     列字段集合
@@ -88,15 +88,15 @@ namespace FENDEVEX.Formula.DataStorage
         public int Count => _items.Count;
 
         /// <summary>
-        ///     索引器
+        ///     索引器: offset back from the current bar <see cref="Position"/> (0 is the current bar)
         /// </summary>
         /// <param name="index"></param>
         public T this[int index]
         {
-            // Indexer reads and writes skip the lock and throw when the index is outside
+            // Indexer reads and writes skip the lock and throw when Position - index is outside
             // 0..Count-1.
-            get => _items[index];
-            set => _items[index] = value;
+            get => _items[Position - index];
+            set => _items[Position - index] = value;
         }
 
         /// <summary>

@@ -13,6 +13,21 @@ namespace FENDEVEX.Formula.DataStorage
         string Name { get; }      
 
         /// <summary>
+        /// 简称 (name inside a function context; anonymous fields share it)
+        /// </summary>
+        string ShortName { get; }
+
+        /// <summary>
+        /// 数据条数
+        /// </summary>
+        int Count { get; }
+
+        /// <summary>
+        /// Current bar that relative reads count back from
+        /// </summary>
+        int Position { get; set; }
+
+        /// <summary>
         /// 字段的数据类型
         /// </summary>
         Type DataType { get; }

@@ -5,7 +5,6 @@ using System.Linq;
 using FENDEVEX.Formula.CodeDom;
 using FENDEVEX.Formula.DataStorage;
 using FENDEVEX.Formula.Runtime;
-using FENDEVEX.Hosting.DataStorage.Bars;
 
 namespace FENDEVEX.Formula.Functions
 {
@@ -125,24 +124,24 @@ namespace FENDEVEX.Formula.Functions
         /// <summary>
         /// 当前是否为最后一个Bar
         /// </summary>
-        public bool IsLastBar => true;
+        public bool IsLastBar => Index == DataStorage.LastIndex;
 
         /// <summary>
         /// 最后一个Bar的位置索引
         /// </summary>
-        public int LastBarIndex => 0;
+        public int LastBarIndex => DataStorage.LastIndex;
 
         /// <summary>
         /// 在新Tick到达时重新计算一次
         /// </summary>
         public void SetRecalculateOnTick()
         {
-            
+            RunContext?.SetMinRecalculateOnTickIndex(Index);
         }
 
         public void SetRecalculateOnTick(int index)
         {
-            
+            RunContext?.SetMinRecalculateOnTickIndex(index);
         }
 
         /// <summary>
@@ -150,12 +149,12 @@ namespace FENDEVEX.Formula.Functions
         /// </summary>
         public void SetRecalculateOnAppendHistory()
         {
-            
+            RunContext?.SetMaxRecalculateOnAppendHistoryIndex(Index);
         }
 
         public void SetRecalculateOnAppendHistory(int index)
         {
-            
+            RunContext?.SetMaxRecalculateOnAppendHistoryIndex(index);
         }
         
         /// <summary>

@@ -4,7 +4,7 @@ using FENDEVEX.Formula.DataStorage;
 
 namespace FENDEVEX.Formula.Functions
 {
-    public abstract class FunctionsBase : IFunctions
+    public abstract partial class FunctionsBase : IFunctions
     {
         /// <summary>
         /// Indexer offsets count back from the current bar: x[0] is the current value and x[i] is i
@@ -101,26 +101,32 @@ namespace FENDEVEX.Formula.Functions
                     {
                         sum = (double)lastDataBarDataField.Value;
                         number = (int)lastNumBarDataField.Value;
-                        // Resuming at index - number skips the offsets already added to the cached
-                        // sum.
-                        start = index - number;
+                        // The cached sum covers the bars up to index - 1, so only the current bar
+                        // is added.
+                        start = index;
                     }
                 }
             }
 
             for (int i = start; i <= index; i++)
             {
-                // Offset index - i walks from the oldest unvisited bar toward the current one;
-                // scanning stops at the first null.
+                // Offset index - i walks from the oldest unvisited bar toward the current one; the
+                // sum keeps the last n values, and a null starts the window again.
                 var z = x[index - i];
                 if (z != null)
                 {
                     number += 1;
                     sum += (double)z;
+                    if (number > n)
+                    {
+                        sum -= (double)x[index - i + n];
+                        number = n;
+                    }
                     continue;
                 }
 
-                break;
+                number = 0;
+                sum = 0.0;
             }
 
             var dbdf = dataBarDataField.Bars[index];
@@ -138,7 +144,7 @@ namespace FENDEVEX.Formula.Functions
                 return null;
             }
 
-            return sum / (number - 1);
+            return sum / number;
         }
 
         protected double? ExponentialMovingAverage(BarDataField<double?> x, int index, int n)

@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using FENDEVEX.Formula.Functions.Attributes;
-using FENDEVEX.Formula.Functions.FunctionsMethods;
+using System.Linq;
+using System.Reflection;
+using FENDEVEX.Formula.Functions.Implements;
+using FENDEVEX.Formula.Functions.Interfaces;
 
 namespace FENDEVEX.Formula.Functions
 {
@@ -54,15 +57,16 @@ namespace FENDEVEX.Formula.Functions
         public static readonly IDictionary<Type, Func<IFunctions>> FunctionsTypeAndImplementDictionary
             = new Dictionary<Type, Func<IFunctions>>
             {
-                { typeof(String), () => new StringMethods() },
-                { typeof(Back), () => new BackMethods() },
-                { typeof(BaseLine), () => new BaseLineMethods() },
-                { typeof(BaseMath), () => new BaseMathMethods() },
-                { typeof(BaseTime), () => new BaseTimeMethods() },
-                { typeof(Line), () => new LineMethods() },
-                { typeof(Macd), () => new MacdMethods() },
-                { typeof(Mark), () => new MarkMethods() },
-                { typeof(Strategy), () => new StrategyMethods() },
+                { typeof(IKLineDataFunctions), () => new KLineDataFunctions() },
+                { typeof(IMathFunctions), () => new MathFunctions() },
+                { typeof(ILogicalFunctions), () => new LogicalFunctions() },
+                { typeof(ITimeFunctions), () => new TimeFunctions() },
+                { typeof(IFinancialStatisticsFunctions), () => new FinancialStatisticsFunctions() },
+                { typeof(IMathematicalStatisticsFunctions), () => new MathematicalStatisticsFunctions() },
+                { typeof(IFutureFunctions), () => new FutureFunctions() },
+                { typeof(IDrawFunctions), () => new DrawFunctions() },
+                { typeof(IEncryptedOutputFunctions), () => new EncryptedOutputFunctions() },
+                { typeof(ITradeFunctions), () => new TradeFunctions() },
             };
 
         #endregion
@@ -89,33 +93,32 @@ namespace FENDEVEX.Formula.Functions
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<MethodModel> GetFunction(string name)
         {
-            return default(List<MethodModel>);
+            return GetFunctionsMethodsByName(name);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<MethodModel> GetPaintFunction(string name)
         {
-            return default(List<MethodModel>);
+            return GetPaintStyleMethodsByName(name);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsFunction(string name)
         {
-            return true;
+            return GetFunctionsMethodsByName(name) != null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsPaintFunction(string name)
         {
-            return true;
+            return GetPaintStyleMethodsByName(name) != null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool TryGetKeyword(string text, out KeywordModel keyword)
         {
-            keyword = null;
-            return default(bool);
-
+            keyword = FormulaKeywords.FirstOrDefault(k => string.Equals(k.Name, text, StringComparison.OrdinalIgnoreCase));
+            return keyword != null;
         }
 
         #endregion
@@ -124,19 +127,62 @@ namespace FENDEVEX.Formula.Functions
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void Initialize()
         {
+            foreach (var type in FunctionsTypeAndImplementDictionary.Keys)
+            {
+                var categories = type.GetCustomAttributes<FunctionCategoryAttribute>().Select(c => c.ToFunctionCategory()).ToList();
+                foreach (var method in type.GetMethods())
+                    if (method.GetCustomAttribute<NonFunctionAttribute>() == null)
+                        Register(new MethodModel(method, categories), FunctionsMethods, FunctionsHasMappingMethods);
+            }
+            var paintCategories = typeof(PaintStyle).GetCustomAttributes<FunctionCategoryAttribute>().Select(c => c.ToFunctionCategory()).ToList();
+            foreach (var method in typeof(PaintStyle).GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                if (!method.IsSpecialName && method.GetCustomAttribute<NonFunctionAttribute>() == null)
+                    Register(new MethodModel(method, paintCategories), PaintStyleMethods, PaintStyleHasMappingMethods);
+        }
+
+        /// <summary>
+        /// Files a method under its keywords, aliases and upper-case name; keywords and descriptors
+        /// go to the catalogue once per name.
+        /// </summary>
+        private static void Register(MethodModel model, IDictionary<string, List<MethodModel>> methods, List<MethodModel> mappingMethods)
+        {
+            var names = model.Keywords.Select(k => k.Name).Concat(model.Alias).Concat(new[] { model.Name }).Select(n => n.ToUpperInvariant()).Distinct();
+            foreach (var name in names)
+            {
+                if (!methods.TryGetValue(name, out var list))
+                    methods[name] = list = new List<MethodModel>();
+                list.Add(model);
+            }
+            foreach (var keyword in model.Keywords)
+                if (FormulaKeywords.TrueForAll(k => k.Name != keyword.Name))
+                    FormulaKeywords.Add(keyword);
+            if (model.FunctionDescriptor != null && FunctionDescriptors.TrueForAll(d => d.Name != model.FunctionDescriptor.Name))
+                FunctionDescriptors.Add(model.FunctionDescriptor);
+            if (model.MethodMapping != null)
+                mappingMethods.Add(model);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static List<MethodModel> GetFunctionsMethodsByName(string name)
         {
-            return default(List<MethodModel>);
+            if (string.IsNullOrEmpty(name))
+                return null;
+            if (FunctionsMethods.TryGetValue(name.ToUpperInvariant(), out var list))
+                return list;
+            var mapped = FunctionsHasMappingMethods.Where(m => m.MethodMapping.Match(name)).ToList();
+            return mapped.Count > 0 ? mapped : null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static List<MethodModel> GetPaintStyleMethodsByName(string name)
         {
-            return default(List<MethodModel>);
-		}
+            if (string.IsNullOrEmpty(name))
+                return null;
+            if (PaintStyleMethods.TryGetValue(name.ToUpperInvariant(), out var list))
+                return list;
+            var mapped = PaintStyleHasMappingMethods.Where(m => m.MethodMapping.Match(name)).ToList();
+            return mapped.Count > 0 ? mapped : null;
+        }
         #endregion
     }
 }

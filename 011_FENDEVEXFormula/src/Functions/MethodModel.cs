@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using FENDEVEX.Formula.Functions.Attributes;
-using FENDEVEX.Formula.Functions.FunctionsMethods;
+using System.Linq;
 using Newtonsoft.Json;
 
 namespace FENDEVEX.Formula.Functions
@@ -109,7 +109,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Type);
+                return declaringType;
             }
         }
 
@@ -118,7 +118,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Type);
+                return returnType;
             }
         }
 
@@ -127,7 +127,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(List<ParameterModel>);
+                return parameters;
             }
         }
 
@@ -136,7 +136,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(IMethodMapping);
+                return methodMapping;
             }
         }
 
@@ -145,7 +145,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(string);
+                return name;
             }
         }
 
@@ -154,7 +154,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(ActionType?);
+                return actionType;
             }
         }
 
@@ -163,7 +163,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(List<string>);
+                return alias;
             }
         }
 
@@ -172,7 +172,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return isPaintStyle;
             }
         }
 
@@ -181,7 +181,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(BarBaseDataFieldAttribute);
+                return barBaseDataField;
             }
         }
 
@@ -190,7 +190,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(FunctionDescriptor);
+                return functionDescriptor;
 			}
         }
 
@@ -199,7 +199,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(List<KeywordModel>);
+                return keywords;
             }
         }
 
@@ -208,7 +208,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return refBefore;
             }
         }
 
@@ -217,7 +217,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return refAfter;
             }
         }
 
@@ -226,7 +226,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return isDrawLine;
             }
         }
 
@@ -235,7 +235,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return isConstant;
             }
         }
 
@@ -244,7 +244,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(RecalculateBeforeAttribute);
+                return recalculateBefore;
             }
         }
 
@@ -256,13 +256,13 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(List<string>);
+                return attachedBarDataFieldNames;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-
+                attachedBarDataFieldNames = value;
             }
         }
 
@@ -277,6 +277,39 @@ namespace FENDEVEX.Formula.Functions
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MethodModel(MethodInfo method, List<FunctionCategory> typeCategories)
         {
+            Method = method;
+            declaringType = method.DeclaringType;
+            returnType = method.ReturnType;
+            name = method.Name;
+            isPaintStyle = declaringType == typeof(PaintStyle);
+            // Functions take their context first; paint styles are PaintStyle instance methods.
+            parameters = method.GetParameters().Skip(isPaintStyle ? 0 : 1).Select(p => new ParameterModel(p)).ToList();
+            methodMapping = method.GetCustomAttributes().OfType<IMethodMapping>().FirstOrDefault();
+            actionType = method.GetCustomAttribute<ActionAttribute>()?.ActionType;
+            alias = method.GetCustomAttributes<AliasAttribute>().Select(a => a.Name).ToList();
+            barBaseDataField = method.GetCustomAttribute<BarBaseDataFieldAttribute>();
+            functionDescriptor = method.GetCustomAttribute<FunctionDescriptorAttribute>()?.ToFunctionDescriptor();
+            if (functionDescriptor != null)
+                functionDescriptor.Categories = typeCategories;
+            keywords = new List<KeywordModel>();
+            foreach (var keyword in method.GetCustomAttributes<KeywordAttribute>())
+                AddKeywordAndMapping(keyword.ToKeywordModel());
+            refBefore = method.GetCustomAttribute<RefBeforeAttribute>() != null;
+            refAfter = method.GetCustomAttribute<RefAfterAttribute>() != null;
+            isDrawLine = method.GetCustomAttribute<DrawLineAttribute>() != null;
+            isConstant = method.GetCustomAttribute<ConstantMethodAttribute>() != null;
+            recalculateBefore = method.GetCustomAttribute<RecalculateBeforeAttribute>();
+            attachedBarDataFieldNames = method.GetCustomAttributes<AttachedBarDataFieldAttribute>().Select(a => a.ShortName).ToList();
+        }
+
+        /// <summary>Reflected method.</summary>
+        public MethodInfo Method { get; }
+
+        /// <summary>Whether a call with <paramref name="count"/> arguments fits this method.</summary>
+        public bool Accepts(int count)
+        {
+            var required = parameters.Count(p => !p.IsOptional && !p.IsParams);
+            return count >= required && (count <= parameters.Count || parameters.Any(p => p.IsParams));
         }
 
         #endregion
@@ -290,7 +323,8 @@ namespace FENDEVEX.Formula.Functions
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddKeywordAndMapping(KeywordModel keyword)
         {
-
+            if (keywords.TrueForAll(k => !string.Equals(k.Name, keyword.Name, StringComparison.OrdinalIgnoreCase)))
+                keywords.Add(keyword);
         }
 
         #endregion

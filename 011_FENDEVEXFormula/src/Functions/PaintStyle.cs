@@ -37,83 +37,128 @@ namespace FENDEVEX.Formula.Functions
         /// 自定义颜色
         /// </summary>
         [ColorMapping]
-        public Color CustomColor(string color) => default(Color);
+        public Color CustomColor(string color)
+        {
+            // BBGGRR hex, as in COLOR0000FF (red).
+            var bgr = int.Parse(color, System.Globalization.NumberStyles.HexNumber);
+            LineColor = Color.FromArgb(bgr & 0xff, (bgr >> 8) & 0xff, (bgr >> 16) & 0xff);
+            return LineColor;
+        }
         /// <summary>
         /// 红色
         /// </summary>
         [Keyword("COLORRED", "红色")]
-        public void ColorRed() { }
+        public void ColorRed()
+        {
+            LineColor = FunctionColors["COLORRED"];
+        }
 
         /// <summary>
         /// 绿色
         /// </summary>
         [Keyword("COLORGREEN", "绿色")]
-        public void ColorGreen() { }
+        public void ColorGreen()
+        {
+            LineColor = FunctionColors["COLORGREEN"];
+        }
 
         /// <summary>
         /// 蓝色
         /// </summary>
         [Keyword("COLORBLUE", "蓝色")]
-        public void ColorBlue() { }
+        public void ColorBlue()
+        {
+            LineColor = FunctionColors["COLORBLUE"];
+        }
 
         /// <summary>
         /// 紫红色
         /// </summary>
         [Keyword("COLORMAGENTA", "紫红色")]
-        public void ColorMagenta() { }        
+        public void ColorMagenta()
+        {
+            LineColor = FunctionColors["COLORMAGENTA"];
+        }        
 
         /// <summary>
         /// 灰色
         /// </summary>
         [Keyword("COLORGRAY", "灰色")]
-        public void ColorGray() { }
+        public void ColorGray()
+        {
+            LineColor = FunctionColors["COLORGRAY"];
+        }
 
         /// <summary>
         /// 黄色
         /// </summary>
         [Keyword("COLORYELLOW", "黄色")]
-        public void ColorYellow() { }
+        public void ColorYellow()
+        {
+            LineColor = FunctionColors["COLORYELLOW"];
+        }
 
         /// <summary>
         /// 浅灰色
         /// </summary>
         [Keyword("COLORLIGHTGREY", "浅灰色")]
-        public void ColorLightGrey() { }
+        public void ColorLightGrey()
+        {
+            LineColor = FunctionColors["COLORLIGHTGREY"];
+        }
 
         /// <summary>
         /// 浅红色
         /// </summary>
         [Keyword("COLORLIGHTRED", "浅红色")]
-        public void ColorLightRed() { }
+        public void ColorLightRed()
+        {
+            LineColor = FunctionColors["COLORLIGHTRED"];
+        }
         /// <summary>
         /// 浅绿色
         /// </summary>
         [Keyword("COLORLIGHTGREEN", "浅绿色")]
-        public void ColorLightGreen() { }
+        public void ColorLightGreen()
+        {
+            LineColor = FunctionColors["COLORLIGHTGREEN"];
+        }
 
         /// <summary>
         /// 浅蓝色
         /// </summary>
         [Keyword("COLORLIGHTBLUE", "浅蓝色")]
-        public void ColorLightBlue() { }
+        public void ColorLightBlue()
+        {
+            LineColor = FunctionColors["COLORLIGHTBLUE"];
+        }
 
         /// <summary>
         /// 黑色
         /// </summary>
         [Keyword("COLORBLACK", "黑色")]
-        public void ColorBlack() { }
+        public void ColorBlack()
+        {
+            LineColor = FunctionColors["COLORBLACK"];
+        }
 
         /// <summary>
         /// 白色
         /// </summary>
         [Keyword("COLORWHITE", "白色")]
-        public void ColorWhite() { }
+        public void ColorWhite()
+        {
+            LineColor = FunctionColors["COLORWHITE"];
+        }
 
         /// <summary>
         /// 青色
         /// </summary>
         [Keyword("COLORCYAN", "青色")]
-        public void ColorCyan() { }
+        public void ColorCyan()
+        {
+            LineColor = FunctionColors["COLORCYAN"];
+        }
 
         /// <summary>
         /// 颜色
@@ -208,7 +253,10 @@ namespace FENDEVEX.Formula.Functions
         /// </remarks>
         [FunctionDescriptor("SETSTYLECOLOR", "线型的粗线和颜色控制", "SETSTYLECOLOR函数 设置线型的粗细和颜色。\r\n\r\n用法：\r\nSETSTYLECOLOR(STYLE,COLOR);\r\n\r\n注：\r\n1、参数STYLE可以使用LINETHICK1——LINETHICK7,数值越大，线型越粗;\r\n2、参数STYLE可以使用DOT,设置线形为虚线。\r\n3、参数STYLE可以使用NODRAW，不画线只显示数值\r\n4、参数COLOR可以使用插入颜色中的所有颜色和颜色函数。(如:COLORRED或RGB(255,255,0));\r\n5、不支持将该函数直接定义为变量，即不支持下面的写法：A:SETSTYLECOLOR(LINETHICK5,COLORGREEN);\r\n\r\n例1：\r\n A:C,SETSTYLECOLOR(LINETHICK5,COLORGREEN);//以绿色LINETHICK5的粗细大小画收盘价连线。")]
         [Keyword("SETSTYLECOLOR", "SETSTYLECOLOR(STYLE,COLOR) 设置线型的粗细和颜色")]
-        public void SetStyleColor(double? lineThick, Color color){}
+        public void SetStyleColor(double? lineThick, Color color){
+            LineWidth = ToInt(lineThick);
+            LineColor = color;
+        }
 
         /// <summary>
         /// 小圆点线
@@ -217,7 +265,7 @@ namespace FENDEVEX.Formula.Functions
         [FunctionDescriptor("CIRCLEDOT", "小圆点线", "画小圆点线。\r\n用法：\r\nCIRCLEDOT 画小圆点线。\r\n\r\n注：\r\n1、该函数支持设置颜色。\r\n2、不支持将函数定义为变量，即不支持下面的写法：A:CIRCLEDOT；\r\n\r\n例：MA5:MA(C,5),CIRCLEDOT,COLORCYAN;//用小圆点线画5周期均线，圆点线显示为青色。")]
         public void CircleDot()
         {
-          
+            SetCircleDot = true;
         }
 
         /// <summary>
@@ -227,7 +275,8 @@ namespace FENDEVEX.Formula.Functions
         [FunctionDescriptor("CROSSDOT", "小圆圈线", "小圆圈线。\r\n用法：\r\nCROSSDOT 画小圆圈线。\r\n\r\n注：\r\n1、该函数支持设置颜色。\r\n2、不支持将函数定义为变量，即不支持下面的写法：A:CROSSDOT；\r\n\r\n例：MA5:MA(C,5),CROSSDOT,COLORCYAN;//用小圆圈线画5周期均线，圆圈线显示为青色。")]
         public void CrossDot()
         {
-          
+            SetCircleDot = true;
+            DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
         }
 
         /// <summary>
@@ -237,7 +286,7 @@ namespace FENDEVEX.Formula.Functions
         [FunctionDescriptor("DASH", "画虚线", "画虚线。\r\n用法：\r\nDASH 画虚线。\r\n\r\n注：\r\n1、该函数支持设置颜色。\r\n2、不支持将函数定义为变量，即不支持下面的写法：A:DASH；\r\n\r\n例：MA5:MA(C,5),DASH,COLORCYAN;//用虚线画5周期均线，显示为青色。")]
         public void Dash()
         {
-           
+            DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
         }
 
         /// <summary>
@@ -247,7 +296,7 @@ namespace FENDEVEX.Formula.Functions
         [FunctionDescriptor("DASHDOT", "画点虚线", "画点虚线。\r\n用法：\r\nDASHDOT 画点虚线。\r\n\r\n注：\r\n1、该函数支持设置颜色。\r\n2、不支持将函数定义为变量，即不支持下面的写法：A:DASHDOT；\r\n\r\n例：MA5:MA(C,5),DASHDOT,COLORCYAN;//用点虚线画5周期均线，显示为青色。")]
         public void DashDot()
         {
-          
+            DashStyle = System.Drawing.Drawing2D.DashStyle.DashDot;
         }
 
         /// <summary>
@@ -257,7 +306,7 @@ namespace FENDEVEX.Formula.Functions
         [FunctionDescriptor("POINTDOT", "画点线", "画点线。\r\n用法：\r\nPOINTDOT 画点线。\r\n注：\r\n不支持将该函数直接定义为变量，即不支持下面的写法：A:POINTDOT;\r\n例：MA5:MA(C,5),POINTDOT;用点线画5日均线。")]
         public void PointDot()
         {
-          
+            SetPointDot = true;
         }
 
         /// <summary>
@@ -267,7 +316,7 @@ namespace FENDEVEX.Formula.Functions
         [FunctionDescriptor("DASHDOTDOT", "画双点虚线", "画双点虚线。\r\n用法：\r\nDASHDOTDOT 画双点虚线。\r\n\r\n注：\r\n1、该函数支持设置颜色。\r\n2、不支持将函数定义为变量，即不支持下面的写法：A:DASHDOTDOT；\r\n\r\n例：MA5:MA(C,5),DASHDOTDOT,COLORCYAN;//用双点虚线画5周期均线，显示为青色。")]
         public void DashDotDot()
         {
-           
+            DashStyle = System.Drawing.Drawing2D.DashStyle.DashDotDot;
         }
 
         /// <summary>
@@ -277,7 +326,7 @@ namespace FENDEVEX.Formula.Functions
         [FunctionDescriptor("DOT", "画点线", "画点线。\r\n用法：\r\nDOT 画点线。\r\n注：\r\n不支持将该函数直接定义为变量，即不支持下面的写法：A:DOT;\r\n例：MA5:MA(C,5),DOT;用点线画5日均线。")]
         public void Dot()
         {
-          
+            DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
         }
 
         /// <summary>
@@ -287,6 +336,8 @@ namespace FENDEVEX.Formula.Functions
         [FunctionDescriptor("COLORSTICK", "画柱线", "COLORSTICK 画柱线。\r\n\r\n用法：X,COLORSTICK;画柱线，柱高为X的值，X大于0为红色柱线，X小于0为青色柱线。\r\n\r\n注：不支持将该函数定义为变量，即不支持下面的写法：A:COLORSTICK；\r\n\r\n例：\r\nC-O,COLORSTICK;//画柱线，阳线时画红色向上柱线，阴线时画青色的向下柱线。")]
         public void ColorStick()
         {
+            Stick = true;
+            StickType = StickType.Color;
         }
 
         /// <summary>
@@ -296,7 +347,8 @@ namespace FENDEVEX.Formula.Functions
         [FunctionDescriptor("VOLUMESTICK", "画柱线", "VOLUMESTICK 画柱线，K线为阳线画红色空心柱，K线为阴线画青色实心柱。\r\n\r\n注：\r\n1、柱高表示数值大小。\r\n2、K线为阳线，则对应的柱显示为红色空心，K线为阴线，则对应的柱显示为青色实心。\r\n3、默认红柱为空心柱，画实心柱需要加入SOLID函数。\r\n\r\n例1：\r\nVOL,VOLUMESTICK;//画成交量柱状线，柱高表示成交量大小，阳线对应红色空心柱，阴线对应青色实心柱。\r\n\r\n例2：\r\nVOL,VOLUMESTICK,SOLID;//画成交量柱状线，柱线实心显示。")]
         public void VolumeStick()
         {
-
+            Stick = true;
+            StickType = StickType.Volume;
         }
 
         /// <summary>
@@ -306,6 +358,8 @@ namespace FENDEVEX.Formula.Functions
         [FunctionDescriptor("VOLSTICK", "画柱线", "VOLSTICK 画柱线，K线为阳线画红色空心柱，K线为阴线画青色实心柱。\r\n\r\n注：\r\n1、柱高表示数值大小。\r\n2、K线为阳线，则对应的柱显示为红色空心，K线为阴线，则对应的柱显示为青色实心。\r\n3、默认红柱为空心柱，画实心柱需要加入SOLID函数。\r\n\r\n例1：\r\nVOL,VOLSTICK;//画成交量柱状线，柱高表示成交量大小，阳线对应红色空心柱，阴线对应青色实心柱。\r\n\r\n例2：\r\nVOL,VOLSTICK,SOLID;//画成交量柱状线，柱线实心显示")]
         public void VolStick()
         {
+            Stick = true;
+            StickType = StickType.Volume;
         }
 
 
@@ -393,6 +447,7 @@ namespace FENDEVEX.Formula.Functions
         [FunctionDescriptor("FONTSIZE", "设置字体大小", "设置字体大小。\r\n用法：\r\nFONTSIZEX，X为8至72，表示字体由小到大。\r\n注：\r\n不支持将该函数直接定义为变量，即不支持下面的写法：A:FONTSIZE9;\r\n\r\n例1： \r\nDRAWTEXT(C>O,H,'阳线'),FONTSIZE10;//收盘价大于开盘价，则在K线最高价处以10的字体大小标注阳线。\r\n例2： \r\nDRAWTEXT(C<O,L,'阴线'),ALIGN0,VALIGN2,FONTSIZE30;//收盘价小于开盘价，则在K线最低价处以30的字体大小，居左居上标注阴线。")]
         public void CustomFontSize(double fontSize)
         {
+            FontSize = (int)fontSize;
         }
 
         /// <summary>
@@ -418,48 +473,71 @@ namespace FENDEVEX.Formula.Functions
         /// 粗细度1
         /// </summary>
         [Keyword("LINETHICK1", "LINETHICK1 实线 粗细度为1")]
-        public void LineThick1() { }
+        public void LineThick1()
+        {
+            LineWidth = 1;
+        }
 
         /// <summary>
         /// 粗细度2
         /// </summary>
         [Keyword("LINETHICK2", "LINETHICK2 实线 粗细度为2")]
-        public void LineThick2() { }
+        public void LineThick2()
+        {
+            LineWidth = 2;
+        }
 
         /// <summary>
         /// 粗细度3
         /// </summary>
         [Keyword("LINETHICK3", "LINETHICK3 实线 粗细度为3")]
-        public void LineThick3() { }
+        public void LineThick3()
+        {
+            LineWidth = 3;
+        }
 
         /// <summary>
         /// RGB
         /// </summary>
-        public void Rgb(double? red, double? green, double? blue){}
+        public void Rgb(double? red, double? green, double? blue){
+            LineColor = Color.FromArgb(ToInt(red) & 0xff, ToInt(green) & 0xff, ToInt(blue) & 0xff);
+        }
 
         /// <summary>
         /// 粗细度4
         /// </summary>
         [Keyword("LINETHICK4", "LINETHICK4 实线 粗细度为4")]
-        public void LineThick4() { }
+        public void LineThick4()
+        {
+            LineWidth = 4;
+        }
 
         /// <summary>
         /// 粗细度5
         /// </summary>
         [Keyword("LINETHICK5", "LINETHICK5 实线 粗细度为5")]
-        public void LineThick5() { }
+        public void LineThick5()
+        {
+            LineWidth = 5;
+        }
 
         /// <summary>
         /// 粗细度6
         /// </summary>
         [Keyword("LINETHICK6", "LINETHICK6 实线 粗细度为6")]
-        public void LineThick6() { }
+        public void LineThick6()
+        {
+            LineWidth = 6;
+        }
 
         /// <summary>
         /// 粗细度7
         /// </summary>
         [Keyword("LINETHICK7", "LINETHICK7 实线 粗细度为7")]
-        public void LineThick7() { }
+        public void LineThick7()
+        {
+            LineWidth = 7;
+        }
 
         /// <summary>
         /// 不画线
@@ -475,6 +553,7 @@ namespace FENDEVEX.Formula.Functions
         [Keyword("NODRAW","NODRAW 不画线")]
         public void NoDraw()
         {
+            SetNoDraw = true;
         }
 
         /// <summary>
@@ -491,6 +570,7 @@ namespace FENDEVEX.Formula.Functions
         [Keyword("NOTEXT", "NOTEXT 只显示画线，不显示数值。")]        
         public void NoText()
         {
+            SetNoText = true;
         }
 
         /// <summary>
@@ -508,7 +588,10 @@ namespace FENDEVEX.Formula.Functions
         /// </remarks>
         [FunctionDescriptor("PRECISION", "设置小数位数", "PRECISION(N) 设置小数位数，N为位数范\r\n\r\n注：\r\n1、当N设置为具体数值是，N范围可以为0-6\r\n\r\n例1：\r\nC,PRECISION(3); //设置小数点位数为3位，即返回收盘价显示三位小数\r\n\r\n例2：\r\nC,PRECISION(PRICEPRECISION); //返回收盘价，设置小数点位数为当前合约的小数位数")]
         [Keyword("PRECISION", "PRECISION(N) 设置小数位数(范围0-6)")]
-        public void Precision([NonVariable]double n) { }
+        public void Precision([NonVariable]double n)
+        {
+            Digit = (int)System.Math.Max(0, System.Math.Min(6, n));
+        }
 
         /// <summary>
         /// 指定数值的输出精度（小数位数）
@@ -542,7 +625,10 @@ namespace FENDEVEX.Formula.Functions
         /// <para>MA(C,5),PRECIS0;//计算五周期均线，数值精度为0位小数。</para>
         /// </remarks>
         [Keyword("PRECIS0", "PRECIS0 数值精度为0(不显示小数)")]
-        public void Precis0() { }
+        public void Precis0()
+        {
+            Digit = 0;
+        }
 
         /// <summary>
         /// 设置数值的输出精度（小数位数）为1
@@ -557,7 +643,10 @@ namespace FENDEVEX.Formula.Functions
         /// <para>MA(C,5),PRECIS1;//计算五周期均线，数值精度为1位小数。</para>
         /// </remarks>
         [Keyword("PRECIS1", "PRECIS1 数值精度为1(显示1位小数)")]
-        public void Precis1() { }
+        public void Precis1()
+        {
+            Digit = 1;
+        }
 
 
         /// <summary>
@@ -573,7 +662,10 @@ namespace FENDEVEX.Formula.Functions
         /// <para>MA(C,5),PRECIS2;//计算五周期均线，数值精度为2位小数。</para>
         /// </remarks>
         [Keyword("PRECIS2", "PRECIS2 数值精度为2(显示2位小数)")]
-        public void Precis2() { }
+        public void Precis2()
+        {
+            Digit = 2;
+        }
 
         /// <summary>
         /// 设置数值的输出精度（小数位数）为3
@@ -588,7 +680,10 @@ namespace FENDEVEX.Formula.Functions
         /// <para>MA(C,5),PRECIS3;//计算五周期均线，数值精度为3位小数。</para>
         /// </remarks>
         [Keyword("PRECIS3", "PRECIS3 数值精度为3(显示3位小数)")]
-        public void Precis3() { }
+        public void Precis3()
+        {
+            Digit = 3;
+        }
 
         /// <summary>
         /// 设置数值的输出精度（小数位数）为4
@@ -603,7 +698,10 @@ namespace FENDEVEX.Formula.Functions
         /// <para>MA(C,5),PRECIS4;//计算五周期均线，数值精度为4位小数。</para>
         /// </remarks>
         [Keyword("PRECIS4", "PRECIS4 数值精度为4(显示4位小数)")]
-        public void Precis4() { }
+        public void Precis4()
+        {
+            Digit = 4;
+        }
 
         /// <summary>
         /// 设置数值的输出精度（小数位数）为5
@@ -618,7 +716,10 @@ namespace FENDEVEX.Formula.Functions
         /// <para>MA(C,5),PRECIS5;//计算五周期均线，数值精度为5位小数。</para>
         /// </remarks>
         [Keyword("PRECIS5", "PRECIS5 数值精度为5(显示5位小数)")]
-        public void Precis5() { }
+        public void Precis5()
+        {
+            Digit = 5;
+        }
 
         /// <summary>
         /// 设置数值的输出精度（小数位数）为6
@@ -633,7 +734,10 @@ namespace FENDEVEX.Formula.Functions
         /// <para>MA(C,5),PRECIS6;//计算五周期均线，数值精度为6位小数。</para>
         /// </remarks>
         [Keyword("PRECIS6", "PRECIS6 数值精度为6(显示6位小数)")]
-        public void Precis6() { }
+        public void Precis6()
+        {
+            Digit = 6;
+        }
 
         /// <summary>
         /// 实心显示。
@@ -651,7 +755,8 @@ namespace FENDEVEX.Formula.Functions
         [FunctionDescriptor("SOLID", "实心显示", "SOLID 实心显示。\r\n\r\n用法：\r\n用在VOLSTICK、VOLUMESTICK函数后面，表示柱线实心显示。\r\n\r\n注：\r\n仅支持与VOLSTICK、VOLUMESTICK函数连用。\r\n\r\n例：\r\nVOL,VOLUMESTICK,SOLID;//画成交量柱状线，柱线实心显示。")]
         public void Solid()
         {
-
+            UpSolid = true;
+            DownSolid = true;
         }
 
 
@@ -677,19 +782,28 @@ namespace FENDEVEX.Formula.Functions
         /// 左对齐
         /// </summary>
         [Keyword("ALIGN0", "ALIGN0 左对齐")]
-        public void Align0() { }
+        public void Align0()
+        {
+            TextHAlign = 0;
+        }
 
         /// <summary>
         /// 居中对齐
         /// </summary>
         [Keyword("ALIGN1", "ALIGN1 居中对齐")]
-        public void Align1() { }
+        public void Align1()
+        {
+            TextHAlign = 1;
+        }
 
         /// <summary>
         /// 居右对齐
         /// </summary>
         [Keyword("ALIGN2", "ALIGN2 右对齐")]
-        public void Align2() { }
+        public void Align2()
+        {
+            TextHAlign = 2;
+        }
 
 
         /// <summary>
@@ -715,23 +829,33 @@ namespace FENDEVEX.Formula.Functions
         /// 上对齐
         /// </summary>
         [Keyword("VALIGN0", "VALIGN0 上对齐")]
-        public void VAlign0() { }
+        public void VAlign0()
+        {
+            TextVAlign = 0;
+        }
 
         /// <summary>
         /// 居中对齐
         /// </summary>
         [Keyword("VALIGN1", "VALIGN1 居中对齐")]
-        public void VAlign1() { }
+        public void VAlign1()
+        {
+            TextVAlign = 1;
+        }
 
         /// <summary>
         /// 下对齐
         /// </summary>
         [Keyword("VALIGN2", "VALIGN2 下对齐")]
-        public void VAlign2() { }        
+        public void VAlign2()
+        {
+            TextVAlign = 2;
+        }        
 
         internal static int ToInt(double? value)
         {
-            return 0;
+            // Whole part; blank is 0.
+            return value == null ? 0 : (int)value.Value;
         }
     }
 }

@@ -51,7 +51,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Type);
+                return parameterType;
             }
         }
 
@@ -60,7 +60,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return isBarDataField;
             }
         }
 
@@ -69,7 +69,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return nonVariable;
             }
         }
 
@@ -78,7 +78,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return isStringOneOf;
             }
         }
 
@@ -87,7 +87,7 @@ namespace FENDEVEX.Formula.Functions
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(List<string>);
+                return validStrings;
             }
         }
 
@@ -103,7 +103,21 @@ namespace FENDEVEX.Formula.Functions
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ParameterModel(ParameterInfo parameterInfo)
         {
+            parameterType = parameterInfo.ParameterType;
+            isBarDataField = parameterType.IsGenericType && parameterType.GetGenericTypeDefinition() == typeof(DataStorage.BarDataField<>);
+            nonVariable = parameterInfo.GetCustomAttribute<NonVariableAttribute>() != null;
+            var oneOf = parameterInfo.GetCustomAttribute<StringOneOfAttribute>();
+            isStringOneOf = oneOf != null;
+            validStrings = oneOf == null ? new List<string>() : new List<string>(oneOf.Items);
+            IsParams = parameterInfo.GetCustomAttribute<ParamArrayAttribute>() != null;
+            IsOptional = parameterInfo.IsOptional;
         }
+
+        /// <summary>A params array taking the remaining arguments.</summary>
+        public bool IsParams { get; }
+
+        /// <summary>Has a default value and may be left out.</summary>
+        public bool IsOptional { get; }
 
         #endregion
     }

@@ -108,8 +108,8 @@ namespace FENDEVEX.Formula.Installer
                         string fileName = item.Id.ToString("N");
                         this._versionInfos.Add(new FormulaVersionInfo()
                         { Id = item.Id, ModelName = item.Name, FileName = fileName, Version = item.Version, Common = true });
-                        string targetPath = Formats.Instance.WorkspacePath + @"\" + Formats.FormulaWorkspaceName 
-                            + Formats.Instance.Configs.GetRequiredConfig<Formats.Configs.FormulaConfig>().FolderName + @"\" + fileName + ".json";
+                        string targetPath = Formats.Instance.WorkspacePath + Path.DirectorySeparatorChar + Formats.FormulaWorkspaceName 
+                            + Formats.Instance.Configs.GetRequiredConfig<Formats.Configs.FormulaConfig>().FolderName + Path.DirectorySeparatorChar + fileName + ".json";
                         // Order comes from config even when the file already exists, so display
                         // order survives reinstalls.
                         item.Order = cfg.Orders.TryGetI4(item.Id);
@@ -120,7 +120,7 @@ namespace FENDEVEX.Formula.Installer
                         }
                         else if (this.GetEmbeddedModel(fileName, resourceNames, out string c, out string resourceName))
                         {
-                            this.InstallFormula(item.Id, targetPath, resourceName, item.Version, true);
+                            this.InstallFormula(item.Id, targetPath, item.Name, item.Version, true);
                         }
                     }
 
@@ -130,7 +130,7 @@ namespace FENDEVEX.Formula.Installer
         private void DeleteFormula(Guid id)
         {
             this._deletedFormulaIds.Add(id);
-            string path = Formats.Instance.WorkspacePath + @"\" + Formats.FormulaWorkspaceName + Formats.Instance.Configs.GetRequiredConfig<Formats.Configs.FormulaConfig>().FolderName + @"\" + id.ToString("N") + ".json";
+            string path = Formats.Instance.WorkspacePath + Path.DirectorySeparatorChar + Formats.FormulaWorkspaceName + Formats.Instance.Configs.GetRequiredConfig<Formats.Configs.FormulaConfig>().FolderName + Path.DirectorySeparatorChar + id.ToString("N") + ".json";
             if (File.Exists(path))
                 File.Delete(path);
         }
@@ -185,14 +185,14 @@ namespace FENDEVEX.Formula.Installer
                 // new copy.
                 if (model.Version != version)
                 {
-                    this.InstallFormula(id, cfg.Path + @"\" + id.ToString("N") + ".json", version, common);
+                    this.InstallFormula(id, cfg.Path + Path.DirectorySeparatorChar + id.ToString("N") + ".json", version, common);
                     cfg.Orders.AddOrReplace(id, model.Order);
                 }
                 return;
             }
             else
             {
-                this.InstallFormula(id, cfg.Path + @"\" + id.ToString("N") + ".json", version, common);
+                this.InstallFormula(id, cfg.Path + Path.DirectorySeparatorChar + id.ToString("N") + ".json", version, common);
             }       
         }
 
@@ -239,7 +239,7 @@ namespace FENDEVEX.Formula.Installer
                 ModelItem model = this.GetModel(formulaId, out string category);
                 if (model == null)
                     continue;
-                string path = Formats.Instance.GetModelCategoryPath(category) + @"\" + model.Name + ".json";
+                string path = Formats.Instance.GetModelCategoryPath(category) + Path.DirectorySeparatorChar + model.Name + ".json";
                 if (!File.Exists(path))
                     continue;
                 // Throws if the category was not prepared by Initialize, because AddCommon indexes
@@ -258,7 +258,7 @@ namespace FENDEVEX.Formula.Installer
                     this._currentAddCommonFormulas[categoryDic.Key] = categoryDic.Value;
                 foreach (var modelName in categoryDic.Value)
                 {
-                    string filePath = Formats.Instance.GetModelCategoryPath(categoryDic.Key) + @"\" + modelName +".json";
+                    string filePath = Formats.Instance.GetModelCategoryPath(categoryDic.Key) + Path.DirectorySeparatorChar + modelName +".json";
                     if (!File.Exists(filePath))
                         continue;
                     // Copies the file once per matching version entry; AddFile skips existing
@@ -273,8 +273,8 @@ namespace FENDEVEX.Formula.Installer
 
                 if (_formulaVersionInfoDictionary.ContainsKey(categoryDic.Key))
                 {
-                    string path = Formats.Instance.WorkspacePath + @"\" + Formats.FormulaWorkspaceName 
-                        + Formats.Instance.Configs.GetRequiredConfig<Formats.Configs.FormulaConfig>().FolderName + @"\" + _formulaVersionInfoDictionary[categoryDic.Key].FileName + ".json";
+                    string path = Formats.Instance.WorkspacePath + Path.DirectorySeparatorChar + Formats.FormulaWorkspaceName 
+                        + Formats.Instance.Configs.GetRequiredConfig<Formats.Configs.FormulaConfig>().FolderName + Path.DirectorySeparatorChar + _formulaVersionInfoDictionary[categoryDic.Key].FileName + ".json";
                     if (File.Exists(path))
                         File.Delete(path);
                 }
@@ -293,14 +293,14 @@ namespace FENDEVEX.Formula.Installer
                         continue;
                     // Removes the compiled DLL for the model and then the category folder if it is
                     // left empty.
-                    string bin = ContextHelper.SolutionPath + ContextHelper.BinPath + @"\" + ContextHelper.AppName;
+                    string bin = ContextHelper.SolutionPath + ContextHelper.BinPath + Path.DirectorySeparatorChar + ContextHelper.AppName;
                     if (Directory.Exists(bin))
                     {
-                        string path = $@"{bin}\{categoryName}\{file}.dll";
+                        string path = Path.Combine(bin, categoryName, file + ".dll");
                         if (File.Exists(path))
                             File.Delete(path);
-                        if (Directory.GetFiles(bin + @"\" + categoryName).Length == 0 && Directory.GetDirectories(bin + @"\" + categoryName).Length == 0)
-                            Directory.Delete(bin + @"\" + categoryName);
+                        if (Directory.GetFiles(bin + Path.DirectorySeparatorChar + categoryName).Length == 0 && Directory.GetDirectories(bin + Path.DirectorySeparatorChar + categoryName).Length == 0)
+                            Directory.Delete(bin + Path.DirectorySeparatorChar + categoryName);
                     }
                     // Only the first matching version entry is handled per file.
                     break;
@@ -314,7 +314,7 @@ namespace FENDEVEX.Formula.Installer
                 string fileName = id.ToLower();
                 if (!this._formulaVersionInfoDictionary.ContainsKey(fileName))
                     continue;
-                string path = Formats.Instance.WorkspacePath + @"\" + Formats.FormulaWorkspaceName + Formats.Instance.Configs.GetRequiredConfig<Formats.Configs.FormulaConfig>().FolderName + @"\" + fileName + ".json";
+                string path = Formats.Instance.WorkspacePath + Path.DirectorySeparatorChar + Formats.FormulaWorkspaceName + Formats.Instance.Configs.GetRequiredConfig<Formats.Configs.FormulaConfig>().FolderName + Path.DirectorySeparatorChar + fileName + ".json";
                 if (File.Exists(path))
                     File.Delete(path);
             }
@@ -324,7 +324,7 @@ namespace FENDEVEX.Formula.Installer
         private ModelItem GetModel(Guid id, out string category)
         {
             Formats.Configs.FormulaConfig fconfig = Formats.Instance.Configs.GetRequiredConfig<Formats.Configs.FormulaConfig>();
-            string file = fconfig.Path + @"\" + id.ToString("N") + ".json";
+            string file = fconfig.Path + Path.DirectorySeparatorChar + id.ToString("N") + ".json";
             category = null;
             if (!File.Exists(file))
                 return null;
@@ -332,9 +332,8 @@ namespace FENDEVEX.Formula.Installer
             JsonSerializerSettings settings = new JsonSerializerSettings();
             settings.Converters.Add(new Newtonsoft.Json.Converters.StringEnumConverter());
             ModelItem model = JsonConvert.DeserializeObject<ModelItem>(fileContent, settings);
-            // Throws NullReferenceException below if no category lists this id.
             var modelCategory = this._modelCategories.FirstOrDefault(c => c.Items.Any(i => i.Id == id));
-            category = modelCategory.Name;
+            category = modelCategory?.Name;
             model.Order = fconfig.Orders.TryGetI4(id);
             return model;
         }
@@ -359,7 +358,7 @@ namespace FENDEVEX.Formula.Installer
 
         private void AddFile(string category, string modelName, string fileContent)
         {
-            string path = Formats.Instance.WorkspacePath + @"\" + Formats.FormulaWorkspaceName + category + @"\" + ContextHelper.WorkspaceFolderName(modelName) + @"\" + modelName + ".json";
+            string path = Formats.Instance.WorkspacePath + Path.DirectorySeparatorChar + Formats.FormulaWorkspaceName + category + Path.DirectorySeparatorChar + ContextHelper.WorkspaceFolderName(modelName) + Path.DirectorySeparatorChar + modelName + ".json";
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             // An existing user copy is never overwritten.
             if (!File.Exists(path))

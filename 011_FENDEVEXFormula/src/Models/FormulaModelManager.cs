@@ -29,6 +29,16 @@ namespace FENDEVEX.Formula.Models
         public const string TempFolder = "Temp";
 
         /// <summary>
+        /// Model drawn under the history chart (pre-compiled at start).
+        /// </summary>
+        public const string HisModelPadding = "HisModelPadding";
+
+        /// <summary>
+        /// Model of the real-time tool view (pre-compiled at start).
+        /// </summary>
+        public const string RtToolModelPadding = "RtToolModelPadding";
+
+        /// <summary>
         /// Shown when a category name contains a character from Path.GetInvalidPathChars.
         /// </summary>
         public const string InvalidCategoryNameMessage = "您输入的分类名称不能含有无效字符 ,\\/:*?<>|\". 请重新输入!";
@@ -291,9 +301,7 @@ namespace FENDEVEX.Formula.Models
         public void AddModel(string category, FormulaModel model, string password = null)
         {
             this.EnsureModelNameInvalid(model.Name);
-            // Checks the bare name without extension, so a model file saved with the extension is
-            // not detected here.
-            var oldPath = Path.Combine(FormulaModelDirectory(), model.Name);
+            var oldPath = Path.Combine(FormulaModelDirectory(), category, model.Name + ModelFile.DefaultExtensionName);
             if (File.Exists(oldPath))
             {
                 throw new ModelException($"新建模型错误: '{model.Name}' 已存在");
@@ -361,10 +369,9 @@ namespace FENDEVEX.Formula.Models
 
             this.EnsureModelNameInvalid(newName);
 
-            // Paths are built without the extension, so the existence checks compare against files
-            // named exactly as given.
-            var newPath = Path.Combine(FormulaModelDirectory(), newName);
-            var oldPath = Path.Combine(FormulaModelDirectory(), oldName);
+            // The old name may carry its category ("category/name"); the new name stays in that folder.
+            var oldPath = Path.Combine(FormulaModelDirectory(), oldName + ModelFile.DefaultExtensionName);
+            var newPath = Path.Combine(Path.GetDirectoryName(oldPath), newName + ModelFile.DefaultExtensionName);
             if (!File.Exists(oldPath))
             {
                 throw new ModelException($"模型 '{oldName}' 不存在");
@@ -382,7 +389,7 @@ namespace FENDEVEX.Formula.Models
             var orderList = GetModelOrder(category);
             // The order list is rewritten before the file is moved, so a failed move leaves the
             // order list already renamed.
-            var index = orderList.Files.IndexOf(oldName + ModelFile.DefaultExtensionName);
+            var index = orderList.Files.IndexOf(Path.GetFileName(oldName) + ModelFile.DefaultExtensionName);
             if (index >= 0)
             {
                 orderList.Files[index] = newName + ModelFile.DefaultExtensionName;
@@ -411,7 +418,7 @@ namespace FENDEVEX.Formula.Models
         /// </summary>
         public void ModelMoveUp(string modelName, bool top = false)
         {
-            string moveupPath = Path.Combine(FormulaModelDirectory(), modelName);
+            string moveupPath = Path.Combine(FormulaModelDirectory(), modelName + ModelFile.DefaultExtensionName);
             if (!File.Exists(moveupPath))
             {
                 throw new ModelException($"模型 '{modelName}' 不存在");
@@ -444,7 +451,7 @@ namespace FENDEVEX.Formula.Models
         /// </summary>
         public void ModelMoveDown(string modelName, bool bottom = false)
         {
-            string moveupPath = Path.Combine(FormulaModelDirectory(), modelName);
+            string moveupPath = Path.Combine(FormulaModelDirectory(), modelName + ModelFile.DefaultExtensionName);
             if (!File.Exists(moveupPath))
             {
                 throw new ModelException($"模型 '{modelName}' 不存在");
@@ -487,13 +494,13 @@ namespace FENDEVEX.Formula.Models
                 throw new ModelException($"模型转移分类失败! 分类 '{toCategory}' 不存在");
             }
 
-            var newPath = Path.Combine(FormulaModelDirectory(), toCategory, modelName);
+            var newPath = Path.Combine(FormulaModelDirectory(), toCategory, modelName + ModelFile.DefaultExtensionName);
             if (!force && File.Exists(newPath))
             {
                 throw new ModelException($"模型转移分类失败! 模型 '{modelName}' 已存在于分类 '{toCategory}' 中");
             }
 
-            var oldPath = Path.Combine(FormulaModelDirectory(), fromCategory, modelName);
+            var oldPath = Path.Combine(FormulaModelDirectory(), fromCategory, modelName + ModelFile.DefaultExtensionName);
             if (!File.Exists(oldPath))
             {
                 throw new ModelException($"模型转移分类失败! 模型 '{modelName}' 在分类 '{fromCategory}' 中不存在");
@@ -744,7 +751,7 @@ namespace FENDEVEX.Formula.Models
             }
 
             //依文件夹order顺序排序
-            modelCategories = modelCategories.OrderByDescending(m => m.Order).OrderBy(g => g.Name).ToList();
+            modelCategories = modelCategories.OrderByDescending(m => m.Order).ThenBy(g => g.Name).ToList();
 
             return modelCategories;
         }

@@ -12,6 +12,10 @@ namespace FENDEVEX.Formula.Models
         /// 初始化模型项
         /// </summary>
         /// <param name="name">名称</param>
+        public ModelItem()
+        {
+        }
+
         public ModelItem(string name)
         {
             // Only the name is set here; Id stays Guid.Empty and IsSystem stays false until

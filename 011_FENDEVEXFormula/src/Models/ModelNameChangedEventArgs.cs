@@ -46,6 +46,9 @@ namespace FENDEVEX.Formula.Models
         /// <param name="newName">The new.</param>
         public ModelNameChangedEventArgs(string categoryName, string oldName, string newName)
         {
+            CategoryName = categoryName;
+            OldName = oldName;
+            NewName = newName;
         }
 
         #endregion Constructors...
@@ -85,6 +88,8 @@ namespace FENDEVEX.Formula.Models
         /// <param name="name">The name.</param>
         public ModelAddedEventArgs(string categoryName, string name)
         {
+            CategoryName = categoryName;
+            Name = name;
         }
 
         #endregion Constructors...
@@ -124,6 +129,8 @@ namespace FENDEVEX.Formula.Models
         /// <param name="name">The name.</param>
         public ModelDeletedEventArgs(string categoryName, string name)
         {
+            CategoryName = categoryName;
+            Name = name;
         }
 
         #endregion Constructors...
@@ -172,6 +179,9 @@ namespace FENDEVEX.Formula.Models
         /// <param name="toCategoryName">Name of the couple c.</param>
         public ModelCategoryChangedEventArgs(string name, string fromCategoryName, string toCategoryName)
         {
+            Name = name;
+            FromCategoryName = fromCategoryName;
+            ToCategoryName = toCategoryName;
         }
 
         #endregion Constructors...
@@ -211,6 +221,8 @@ namespace FENDEVEX.Formula.Models
         /// <param name="newName">The new name.</param>
         public CategoryNameChangedEventArgs(string oldName, string newName)
         {
+            OldName = oldName;
+            NewName = newName;
         }
 
         #endregion Constructors...
@@ -241,6 +253,7 @@ namespace FENDEVEX.Formula.Models
         /// <param name="name">The name.</param>
         public CategoryAddedEventArgs(string name)
         {
+            Name = name;
         }
 
         #endregion Constructors...

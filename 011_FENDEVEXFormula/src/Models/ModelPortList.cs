@@ -1,12 +1,11 @@
 using System.Collections.Generic;
-using ML.Common.IO;
 
 namespace FENDEVEX.Formula.Models
 {
     /// <summary>
     /// 模型端口顺序集合
     /// </summary>
-    public class ModelOrderList : List<ModelOrderItem>
+    public partial class ModelOrderList : List<ModelOrderItem>
     {
         /// <summary>
         /// 是否存在对象

@@ -88,6 +88,14 @@ namespace FENDEVEX.Formula.Runtime
         /// <param name="to"></param>
         public FormulaRunContext(IFormulaRunnable formulaRunnable, RunDataEventType eventType, int from, int to)
         {
+            Id = Guid.NewGuid();
+            Runnable = formulaRunnable;
+            BarDataStorage = formulaRunnable?.DataStorage;
+            EventType = eventType;
+            From = from;
+            To = to;
+            MinRecalculateOnTickIndex = int.MaxValue;
+            MaxRecalculateOnAppendHistoryIndex = -1;
         }
         #endregion Constructors...
 
@@ -99,6 +107,7 @@ namespace FENDEVEX.Formula.Runtime
         /// <param name="index">The index.</param>
         public void SetNextCalculateTo(int? index)
         {
+            NextCalculateTo = index;
         }
 
         /// <summary>
@@ -107,6 +116,7 @@ namespace FENDEVEX.Formula.Runtime
         /// <param name="index">The index.</param>
         public void SetNextCalculateFrom(int? index)
         {
+            NextCalculateFrom = index;
         }
 
         /// <summary>
@@ -114,6 +124,11 @@ namespace FENDEVEX.Formula.Runtime
         /// </summary>
         public void ResetFromAndTo()
         {
+            // The next run covers the range asked for during this one.
+            From = NextCalculateFrom ?? From;
+            To = NextCalculateTo ?? To;
+            NextCalculateFrom = null;
+            NextCalculateTo = null;
         }
 
         /// <summary>
@@ -122,6 +137,7 @@ namespace FENDEVEX.Formula.Runtime
         /// <param name="index">The index.</param>
         public void SetMinRecalculateOnTickIndex(int index)
         {
+            MinRecalculateOnTickIndex = Math.Min(MinRecalculateOnTickIndex, index);
         }
 
         /// <summary>
@@ -130,6 +146,7 @@ namespace FENDEVEX.Formula.Runtime
         /// <param name="index">The index.</param>
         public void SetMaxRecalculateOnAppendHistoryIndex(int index)
         {
+            MaxRecalculateOnAppendHistoryIndex = Math.Max(MaxRecalculateOnAppendHistoryIndex, index);
         }
         #endregion Methods...
     }

@@ -1,9 +1,7 @@
 using System;
-using ML.Common.Core.Interface;
+using System.Linq;
 using FENDEVEX.Formula.CodeDom;
 using FENDEVEX.Formula.DataStorage;
-using FENDEVEX.Formula.Management;
-using FENDEVEX.Formula.SystemSetting;
 
 namespace FENDEVEX.Formula.Runtime
 {
@@ -88,6 +86,8 @@ namespace FENDEVEX.Formula.Runtime
         /// <param name="dataStorage">dataStorage</param>
         public FormulaRunnableBase(IFormula formula, IBarDataStorage dataStorage)
         {
+            Formula = formula ?? throw new ArgumentNullException(nameof(formula));
+            DataStorage = dataStorage ?? throw new ArgumentNullException(nameof(dataStorage));
         }
 
         #endregion Constructor...
@@ -96,10 +96,19 @@ namespace FENDEVEX.Formula.Runtime
 
         private void SetFormulaTolerance()
         {
+            // Comparisons and logic need a tolerance above 0 (see FormulaOperator.LogicalAnd).
+            if (Formula.FormulaOperator == null || Formula.FormulaOperator.Tolerance <= 0)
+                Formula.FormulaOperator = new FormulaOperator(FormulaOperator.DefaultTolerance);
         }
 
         private void EnsureInitialize()
         {
+            if (_initialized)
+                return;
+            SetFormulaTolerance();
+            Formula.Initialize(this);
+            RegisterBarDataFields();
+            _initialized = true;
         }
 
         /// <summary>
@@ -108,6 +117,8 @@ namespace FENDEVEX.Formula.Runtime
         /// </summary>
         private void ClearRecalculateItemKey()
         {
+            MinRecalculateOnTickItemKey = null;
+            MaxRecalculateOnAppendHistoryItemKey = null;
         }
 
         /// <summary>
@@ -116,6 +127,11 @@ namespace FENDEVEX.Formula.Runtime
         /// </summary>
         private void SetRecalculateItemKeyAfterRun(FormulaRunContext runContext)
         {
+            // Keys, not indexes, because adding history moves the indexes.
+            if (runContext.MinRecalculateOnTickIndex >= 0 && runContext.MinRecalculateOnTickIndex < DataStorage.Count)
+                MinRecalculateOnTickItemKey = DataStorage.Key.Bars[runContext.MinRecalculateOnTickIndex].Value;
+            if (runContext.MaxRecalculateOnAppendHistoryIndex >= 0 && runContext.MaxRecalculateOnAppendHistoryIndex < DataStorage.Count)
+                MaxRecalculateOnAppendHistoryItemKey = DataStorage.Key.Bars[runContext.MaxRecalculateOnAppendHistoryIndex].Value;
         }
 
         /// <summary>
@@ -124,10 +140,12 @@ namespace FENDEVEX.Formula.Runtime
         /// </summary>
         private void RegisterBarDataFields()
         {
+            DataStorage.RegisterBarDataField(Formula.GetAllBarDataFields());
         }
 
         private void UnRegisterBarDataFields()
         {
+            DataStorage.UnRegisterBarDataField(Formula.GetAllBarDataFields().Where(f => !f.IsBaseData).Select(f => f.Name).ToList());
         }
 
         /// <summary>
@@ -139,6 +157,20 @@ namespace FENDEVEX.Formula.Runtime
         /// </summary>
         public virtual void Start()
         {
+            EnsureNotDisposed();
+            lock (_locker)
+            {
+                if (_running)
+                    return;
+                EnsureInitialize();
+                DataStorage.OnLoad += DataStorage_OnLoad;
+                DataStorage.OnAppendHistory += DataStorage_OnAppendHistory;
+                DataStorage.OnTick += DataStorage_OnTick;
+                DataStorage.OnClearItems += DataStorage_OnClearItems;
+                _running = true;
+            }
+            if (DataStorage.Count > 0)
+                Run(RunDataEventType.Load, 0, DataStorage.LastIndex);
         }
 
         /// <summary>
@@ -146,6 +178,16 @@ namespace FENDEVEX.Formula.Runtime
         /// </summary>
         public virtual void Stop()
         {
+            lock (_locker)
+            {
+                if (!_running)
+                    return;
+                DataStorage.OnLoad -= DataStorage_OnLoad;
+                DataStorage.OnAppendHistory -= DataStorage_OnAppendHistory;
+                DataStorage.OnTick -= DataStorage_OnTick;
+                DataStorage.OnClearItems -= DataStorage_OnClearItems;
+                _running = false;
+            }
         }
 
         /// <summary>
@@ -156,6 +198,7 @@ namespace FENDEVEX.Formula.Runtime
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         protected void DataStorage_OnClearItems(object sender, EventArgs e)
         {
+            ClearRecalculateItemKey();
         }
 
         /// <summary>
@@ -166,6 +209,14 @@ namespace FENDEVEX.Formula.Runtime
         /// <param name="e">The <see cref="IndexRangeEventArgs"/> instance containing the event data.</param>
         protected void DataStorage_OnTick(object sender, IndexRangeEventArgs e)
         {
+            // Bars from the lowest one a function asked to recalculate on tick are run again.
+            var from = e.From;
+            if (MinRecalculateOnTickItemKey != null)
+            {
+                var index = DataStorage.FindKeyIndex(MinRecalculateOnTickItemKey, true);
+                if (index >= 0) from = Math.Min(from, index);
+            }
+            Run(RunDataEventType.Tick, from, DataStorage.LastIndex);
         }
 
         /// <summary>
@@ -176,6 +227,8 @@ namespace FENDEVEX.Formula.Runtime
         /// <param name="e">The <see cref="IndexRangeEventArgs"/> instance containing the event data.</param>
         protected void DataStorage_OnAppendHistory(object sender, IndexRangeEventArgs e)
         {
+            // Older bars shift every index, so the whole series runs again.
+            Run(RunDataEventType.AppendHistory, 0, DataStorage.LastIndex);
         }
 
         //PRQA S 2240 1
@@ -186,6 +239,7 @@ namespace FENDEVEX.Formula.Runtime
         /// <param name="e">The <see cref="IndexRangeEventArgs"/> instance containing the event data.</param>
         protected void DataStorage_OnLoad(object sender, IndexRangeEventArgs e)
         {
+            Run(RunDataEventType.Load, e.From, e.To);
         }
 
         /// <summary>
@@ -193,12 +247,35 @@ namespace FENDEVEX.Formula.Runtime
         /// </summary>
         protected void EnsureNotDisposed()
         {
+            if (IsDisposed)
+                throw new ObjectDisposedException(nameof(FormulaRunnableBase));
         }
 
         /// <summary>
         /// As a field-like event this is null until someone subscribes, so raising it needs a null
         /// check. Handlers stay referenced by this runner until they unsubscribe.
         /// </summary>
+        /// <summary>
+        /// Run in progress (or the last one).
+        /// </summary>
+        public FormulaRunContext RunContext { get; private set; }
+
+        /// <summary>
+        /// Runs the formula over bars from..to of the storage.
+        /// </summary>
+        public void Run(RunDataEventType eventType, int from, int to)
+        {
+            lock (_locker)
+            {
+                EnsureInitialize();
+                if (to < from)
+                    return;
+                RunContext = new FormulaRunContext(this, eventType, from, to);
+                Formula.Run(RunContext);
+                SetRecalculateItemKeyAfterRun(RunContext);
+            }
+        }
+
         public event EventHandler OnRemoving;
 
         /// <summary>
@@ -206,6 +283,13 @@ namespace FENDEVEX.Formula.Runtime
         /// </summary>
         public void Dispose()
         {
+            if (IsDisposed)
+                return;
+            OnRemoving?.Invoke(this, EventArgs.Empty);
+            Stop();
+            if (_initialized)
+                UnRegisterBarDataFields();
+            IsDisposed = true;
         }
 
         #endregion Methods...

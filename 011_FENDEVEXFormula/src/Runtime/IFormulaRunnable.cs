@@ -17,6 +17,11 @@ namespace FENDEVEX.Formula.Runtime
 
         IBarDataStorage DataStorage { get; }
 
+        /// <summary>
+        /// 当前运行上下文
+        /// </summary>
+        FormulaRunContext RunContext { get; }
+
         #endregion 属性
 
         #region 方法

@@ -20,13 +20,23 @@ namespace FENDEVEX.Formula.Security
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static IHashService CreateHash(string name)
 		{
-			return default(IHashService);
+		    switch (name)
+		    {
+		        case Md5: return new Md5HashService();
+		        case Sha1: return new Sha1HashService();
+		        default: throw new System.NotSupportedException("不支持的散列算法: " + name);
+		    }
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static IStringEncryptionService CreateEncryptionService(string name)
 		{
-			return default(IStringEncryptionService);
+		    switch (name)
+		    {
+		        case Aes: return new AesStringEncryptionService();
+		        case TripleDES: return new TripleDESStringEncryptionService();
+		        default: throw new System.NotSupportedException("不支持的加密算法: " + name);
+		    }
 		}
 	}
 }

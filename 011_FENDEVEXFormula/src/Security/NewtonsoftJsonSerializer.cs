@@ -13,7 +13,10 @@ namespace FENDEVEX.Formula.Security
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			protected override JsonDictionaryContract CreateDictionaryContract(Type objectType)
 			{
-				return default(JsonDictionaryContract);
+			    // Dictionary keys keep their case (parameter names, config keys).
+			    var contract = base.CreateDictionaryContract(objectType);
+			    contract.DictionaryKeyResolver = key => key;
+			    return contract;
 			}
 		}
 
@@ -22,25 +25,33 @@ namespace FENDEVEX.Formula.Security
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string Serialize(object obj, bool camelCase = true, bool indented = false)
 		{
-			return default(string);
+		    return JsonConvert.SerializeObject(obj, CreateSerializerSettings(camelCase, indented));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public T Deserialize<T>(string jsonString, bool camelCase = true)
 		{
-			return default(T);
+		    return JsonConvert.DeserializeObject<T>(jsonString, CreateSerializerSettings(camelCase));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public object Deserialize(Type type, string jsonString, bool camelCase = true)
 		{
-			return default(object);
+		    return JsonConvert.DeserializeObject(jsonString, type, CreateSerializerSettings(camelCase));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected virtual JsonSerializerSettings CreateSerializerSettings(bool camelCase = true, bool indented = false)
 		{
-			return default(JsonSerializerSettings);
+		    var settings = new JsonSerializerSettings
+		    {
+		        Formatting = indented ? Formatting.Indented : Formatting.None,
+		        NullValueHandling = NullValueHandling.Ignore
+		    };
+		    if (camelCase)
+		        settings.ContractResolver = SharedCamelCaseExceptDictionaryKeysResolver;
+		    settings.Converters.Add(new StringEnumConverter());
+		    return settings;
 		}
 	}
 }

@@ -74,10 +74,8 @@ namespace FENDEVEX.Formula.Utils
         public static TradingTime Parse(string allowTradeTime)
         {
             TradingTime tradingTime;
-            // When two threads race, the failing TryAdd throws even though the other thread has
-            // already added an equal entry.
             if (!TradingTime.TradingTimeDictionary.TryGetValue(allowTradeTime, out tradingTime))
-                tradingTime = TradingTime.TradingTimeDictionary.TryAdd(allowTradeTime, new TradingTime(allowTradeTime)) ? TradingTime.TradingTimeDictionary[allowTradeTime] : throw new Exception("可交易时间解析失败！");
+                tradingTime = TradingTime.TradingTimeDictionary.GetOrAdd(allowTradeTime, key => new TradingTime(key));
             return tradingTime;
         }
 

@@ -26,36 +26,47 @@ namespace FENDEVEX.Formula.CodeDom.Compiler
 
         public bool Check(FormulaExpression expression)
         {
-            return true;
+            _isConstant = true;
+            Visit(expression);
+            return _isConstant;
         }
 
         protected internal override FormulaExpression VisitAssign(FormulaAssignExpression node)
         {
+            _isConstant = false;
             return node;
         }
 
         protected internal override FormulaExpression VisitVariableDeclare(FormulaVariableDeclareExpression node)
         {
+            _isConstant = false;
             return node;
         }
 
         protected internal override FormulaExpression VisitVariableRef(FormulaVariableRefExpression node)
         {
+            // Parameters and constant variables are fixed for a run.
+            if (node.LinkType != VariableLinkSystemType.SYSTEM_VAR && (_constantVariables == null || !_constantVariables.Contains(node.Variable)))
+                _isConstant = false;
             return node;
         }
 
         protected internal override FormulaExpression VisitLineUnitBlock(FormulaLineUnitBlockExpression node)
         {
+            _isConstant = false;
             return node;
         }
 
         protected internal override FormulaExpression VisitMethodCall(FormulaMethodCallExpression node)
         {
-            return node;
+            if (node.Method == null || !node.Method.IsConstant)
+                _isConstant = false;
+            return base.VisitMethodCall(node);
         }
 
         protected internal override FormulaExpression VisitIfElse(FormulaIfElseExpression node)
         {
+            _isConstant = false;
             return node;
         }
     }

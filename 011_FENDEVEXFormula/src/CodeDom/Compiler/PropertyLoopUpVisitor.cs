@@ -32,17 +32,53 @@ namespace FENDEVEX.Formula.CodeDom.Compiler
 
         public PropertyLoopUpResult LookUp(IList<IFormulaUnitBlock> unitBlocks)
         {
-            return null;
+            _refAfter = _refBefore = _hasGlobalVariable = _tradeLogin = false;
+            _expireDate = null;
+            _tradeAccount = null;
+            foreach (var unit in unitBlocks)
+                Visit(unit);
+            return new PropertyLoopUpResult
+            {
+                RefAfter = _refAfter,
+                RefBefore = _refBefore,
+                HasGlobalVariable = _hasGlobalVariable,
+                ExpireDate = _expireDate,
+                TradeLogin = _tradeLogin,
+                TradeAccount = _tradeAccount
+            };
         }
 
         protected internal override FormulaExpression VisitVariableDeclare(FormulaVariableDeclareExpression node)
         {
-            return node;
+            if (node.VariableType == VariableType.Global)
+                _hasGlobalVariable = true;
+            return base.VisitVariableDeclare(node);
         }
 
         protected internal override FormulaExpression VisitMethodCall(FormulaMethodCallExpression node)
         {
-            return node;
+            var method = node.Method;
+            if (method != null)
+            {
+                _refAfter |= method.RefAfter;
+                _refBefore |= method.RefBefore;
+                var text = node.Arguments.Count > 0 ? (node.Arguments[0] as FormulaStringExpression)?.Value : null;
+                switch (method.Name)
+                {
+                    case "SetExpireDate":
+                        if (DateTime.TryParseExact(text, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var date))
+                            _expireDate = date;
+                        break;
+                    case "SetTradeLogin":
+                        _tradeLogin = true;
+                        break;
+                    case "SetTradeAccount":
+                        _tradeLogin = true;
+                        _tradeAccount = text;
+                        break;
+                }
+            }
+            return base.VisitMethodCall(node);
         }
     }
 }

@@ -50,22 +50,28 @@ namespace FENDEVEX.Formula.CodeDom.Compiler
 		public TextLocation EndLocation
 		{
 			get;
+			set;
 		}
 		public TextLocation Location
 		{
 			get
 			{
-				return default(TextLocation);
+				return new TextLocation(Line, Col);
 			}
 		}
 		public Token(int kind, int col, int line)
 		{
+			Kind = kind;
+			Col = col;
+			Line = line;
 		}
-		public Token(int kind, int col, int line, string val)
+		public Token(int kind, int col, int line, string val) : this(kind, col, line)
 		{
+			Value = val;
 		}
-		public Token(int kind, int col, int line, string val, object literalValue)
+		public Token(int kind, int col, int line, string val, object literalValue) : this(kind, col, line, val)
 		{
+			LiteralValue = literalValue;
 		}
 	}
 }

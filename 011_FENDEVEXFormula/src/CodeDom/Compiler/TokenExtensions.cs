@@ -45,7 +45,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler
 		}
 		public TokenDto Clone()
 		{
-			return null;
+			return (TokenDto)MemberwiseClone();
 		}
 	}
 	/// <summary>
@@ -56,29 +56,41 @@ namespace FENDEVEX.Formula.CodeDom.Compiler
 	{
 		public static bool IsIdentifier(this Token token, string identifier)
 		{
-			return false;
+			return token != null && token.Kind == Tokens.Identifier && string.Equals(token.Value, identifier, System.StringComparison.OrdinalIgnoreCase);
 		}
 		public static TokenDto ToDto(this Token token)
 		{
-			return null;
+			return new TokenDto { I = token.Id, K = token.Kind, C = token.Col, L = token.Line, V = token.Value, Lv = token.LiteralValue, Ni = token.Next?.Id };
 		}
 		public static Token ToToken(this TokenDto dto)
 		{
-			return null;
+			// JSON turns a number literal into double or long; the lexer stores doubles.
+			var literal = dto.Lv is long l ? (double)l : dto.Lv;
+			return new Token(dto.K, dto.C, dto.L, dto.V, literal) { Id = dto.I };
 		}
 		/// <summary>
 		/// Called on a token and gives back a list of TokenDto.
 		/// </summary>
 		public static IList<TokenDto> ToDtoList(this Token token)
 		{
-			return null;
+			var list = new List<TokenDto>();
+			for (var t = token; t != null; t = t.Next)
+				list.Add(t.ToDto());
+			return list;
 		}
 		/// <summary>
 		/// Takes a TokenDto list and gives back a single Token.
 		/// </summary>
 		public static Token ToTokenTree(IList<TokenDto> eto)
 		{
-			return null;
+			Token head = null, last = null;
+			foreach (var dto in eto)
+			{
+				var t = dto.ToToken();
+				if (last == null) head = t; else last.Next = t;
+				last = t;
+			}
+			return head;
 		}
 	}
 }

@@ -4,7 +4,7 @@ namespace FENDEVEX.Formula.CodeDom.Expressions
     /// Operators a formula expression can use. Negate and UnaryPlus take one operand; all the
     /// others take two.
     /// </summary>
-    public enum FormulaOperatorType
+    public enum FormulaExpressionType
     {
         //一元运算符
         Negate,
@@ -15,7 +15,7 @@ namespace FENDEVEX.Formula.CodeDom.Expressions
         Plus,
         Minus,
         Times,
-        Div,
+        Divide,
         GreaterThan,
         LessThan,
         LogicalAnd,

@@ -22,15 +22,12 @@ namespace FENDEVEX.Formula.Functions.Attributes
         {
             get
             {
-                // The getter always returns the default ActionType, which is Buy because Buy is
-                // the first enum member with value 0; _actionType is never read.
-                return default(ActionType);
+                return _actionType;
             }
 
-            // The setter discards the value, so ActionType reads back as Buy whatever was
-            // assigned, including through the constructor argument.
             set
             {
+                _actionType = value;
             }
         }
         #endregion
@@ -42,6 +39,7 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <param name="actionType">the action type that need to excute soon</param>
         public ActionAttribute(ActionType actionType)
         {
+            _actionType = actionType;
         }
 
         /// <summary>
@@ -51,26 +49,5 @@ namespace FENDEVEX.Formula.Functions.Attributes
         {
         }
         #endregion
-    }
-
-    /// <summary>
-    /// the action type that need to excute soon  
-    /// </summary>
-    public enum ActionType
-    {
-        /// <summary>
-        /// buy in the long position
-        /// </summary>
-        Buy,
-
-        /// <summary>
-        /// buy in the short posistion
-        /// </summary>
-        Sell,
-
-        /// <summary>
-        /// None action
-        /// </summary>
-        None
     }
 }

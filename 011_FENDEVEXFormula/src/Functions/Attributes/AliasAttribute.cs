@@ -23,14 +23,12 @@ namespace FENDEVEX.Formula.Functions.Attributes
         {
             get
             {
-                // The getter always returns null; the alias passed to the constructor or the
-                // setter is not kept in _name.
-                return null;
+                return _name;
             }
 
-            // Assignments are discarded, so Name stays null after being set.
             set
             {
+                _name = value;
             }
         }
         #endregion
@@ -42,6 +40,7 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <param name="name">the argument is represent a key word of a method</param>
         public AliasAttribute(string name)
         {
+            _name = name;
         }
         #endregion
     }

@@ -24,14 +24,12 @@ namespace FENDEVEX.Formula.Functions.Attributes
         {
             get
             {
-                // The getter always returns null; the column name passed to the constructor is not
-                // kept in _name.
-                return null;
+                return _name;
             }
 
-            // The setter discards the value, so Name reads null after assignment.
             set
             {
+                _name = value;
             }
         }
         #endregion
@@ -43,6 +41,7 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <param name="name">the columte name of a database table</param>
         public BarBaseDataFieldAttribute(string name)
         {
+            _name = name;
         }
         #endregion
     }

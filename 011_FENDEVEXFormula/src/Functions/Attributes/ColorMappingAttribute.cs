@@ -15,9 +15,9 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <returns>if attribute instance have the constant method it return true,else false</returns>
         public bool Match(string originName)
         {
-            // Match returns true for every originName, null included, so this mapping claims every
-            // method it is asked about.
-            return true;
+            // COLOR followed by six hex digits (BBGGRR), e.g. COLOR0000FF.
+            return originName != null && originName.Length == 11 && originName.StartsWith("COLOR", StringComparison.OrdinalIgnoreCase)
+                && int.TryParse(originName.Substring(5), System.Globalization.NumberStyles.HexNumber, null, out _);
         }
 
         /// <summary>
@@ -27,6 +27,7 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <param name="method">specification method</param>
         public void Handle(string originName, FormulaMethodCallExpression method)
         {
+            method.Arguments.Add(new FormulaStringExpression(originName.Substring(5)) { Parent = method, Location = method.Location });
         }
     }
 }

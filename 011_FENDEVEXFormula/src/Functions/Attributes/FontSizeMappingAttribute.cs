@@ -15,6 +15,7 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <param name="methodCallExpr">the calling expression</param>
         public void Handle(string originName, FormulaMethodCallExpression methodCallExpr)
         {
+            methodCallExpr.Arguments.Add(new FormulaNumberExpression(int.Parse(originName.Substring(8))) { Parent = methodCallExpr, Location = methodCallExpr.Location });
         }
 
         /// <summary>
@@ -24,9 +25,9 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <returns>if attribute instance have the font size return true,else false</returns>
         public bool Match(string originName)
         {
-            // Match returns true for any originName, so this attribute is treated as applying to
-            // every method name offered.
-            return true;
+            // FONTSIZE followed by the size, e.g. FONTSIZE12.
+            return originName != null && originName.StartsWith("FONTSIZE", StringComparison.OrdinalIgnoreCase)
+                && int.TryParse(originName.Substring(8), out _);
         }
     }
 }

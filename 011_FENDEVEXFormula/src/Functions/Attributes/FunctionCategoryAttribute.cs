@@ -37,14 +37,12 @@ namespace FENDEVEX.Formula.Functions.Attributes
         {
             get
             {
-                // The getter always returns null; the category name given to any constructor is
-                // not stored in _name.
-                return null;
+                return _name;
             }
 
-            // The setter ignores its value, so Name reads null after assignment.
             set
             {
+                _name = value;
             }
         }
 
@@ -55,14 +53,12 @@ namespace FENDEVEX.Formula.Functions.Attributes
         {
             get
             {
-                // Always null, even when the two or three argument constructor supplied a
-                // description.
-                return null;
+                return _description;
             }
 
-            // The setter ignores its value, so Description stays null.
             set
             {
+                _description = value;
             }
         }
 
@@ -73,14 +69,12 @@ namespace FENDEVEX.Formula.Functions.Attributes
         {
             get
             {
-                // Sort always reads 0, so every category shares the same sort index regardless of
-                // the sort argument.
-                return 0;
+                return _sort;
             }
 
-            // Assignments are discarded, so Sort remains 0 after being set.
             set
             {
+                _sort = value;
             }
         }
         #endregion
@@ -94,6 +88,9 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <param name="sort">the method index</param>
         public FunctionCategoryAttribute(string name, string description, int sort)
         {
+            _name = name;
+            _description = description;
+            _sort = sort;
         }
 
         /// <summary>
@@ -103,6 +100,8 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <param name="description">name description</param>
         public FunctionCategoryAttribute(string name, string description)
         {
+            _name = name;
+            _description = description;
         }
 
         /// <summary>
@@ -111,6 +110,7 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <param name="name">函数分类名称</param>
         public FunctionCategoryAttribute(string name)
         {
+            _name = name;
         }
         #endregion
 
@@ -121,9 +121,7 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <returns>返回函数分类实体模型</returns>
         public FunctionCategory ToFunctionCategory()
         {
-            // Returns null rather than a FunctionCategory, so callers that dereference the result
-            // get a NullReferenceException.
-            return null;
+            return new FunctionCategory(_name, _description, _sort);
         }
         #endregion
     }

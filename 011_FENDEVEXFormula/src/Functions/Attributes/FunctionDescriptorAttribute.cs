@@ -37,13 +37,12 @@ namespace FENDEVEX.Formula.Functions.Attributes
         {
             get
             {
-                // The getter always returns null; the name given to the constructor is not kept.
-                return null;
+                return _name;
             }
 
-            // The setter ignores its value, so Name stays null.
             set
             {
+                _name = value;
             }
         }
 
@@ -54,13 +53,12 @@ namespace FENDEVEX.Formula.Functions.Attributes
         {
             get
             {
-                // Always null; the brief description argument is not retained.
-                return null;
+                return _briefDescription;
             }
 
-            // Assignments are discarded, so BriefDescription stays null.
             set
             {
+                _briefDescription = value;
             }
         }
 
@@ -71,14 +69,12 @@ namespace FENDEVEX.Formula.Functions.Attributes
         {
             get
             {
-                // Always null, including after the three argument constructor supplied a detail
-                // description.
-                return null;
+                return _description;
             }
 
-            // The setter ignores its value, so Description stays null.
             set
             {
+                _description = value;
             }
         }
         #endregion
@@ -92,6 +88,9 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <param name="description">函数描述</param>
         public FunctionDescriptorAttribute(string name, string briefDescription, string description)
         {
+            _name = name;
+            _briefDescription = briefDescription;
+            _description = description;
         }
 
         /// <summary>
@@ -101,6 +100,8 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <param name="briefDescription">函数的描述</param>
         public FunctionDescriptorAttribute(string name, string briefDescription)
         {
+            _name = name;
+            _briefDescription = briefDescription;
         }
         #endregion
 
@@ -111,9 +112,7 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <returns>返回函数的描述实体模型</returns>
         public FunctionDescriptor ToFunctionDescriptor()
         {
-            // Returns null rather than a FunctionDescriptor, so callers must cope with a null
-            // result.
-            return null;
+            return new FunctionDescriptor(_name, _description, _briefDescription);
         }
         #endregion
     }

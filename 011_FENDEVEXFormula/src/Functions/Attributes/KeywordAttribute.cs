@@ -31,14 +31,12 @@ namespace FENDEVEX.Formula.Functions.Attributes
         {
             get
             {
-                // The getter always returns null; the keyword name from the constructor is not
-                // stored.
-                return null;
+                return _name;
             }
 
-            // The setter ignores its value, so Name stays null.
             set
             {
+                _name = value;
             }
         }
 
@@ -49,13 +47,12 @@ namespace FENDEVEX.Formula.Functions.Attributes
         {
             get
             {
-                // Always null, even when the two argument constructor supplied a description.
-                return null;
+                return _description;
             }
 
-            // Assignments are discarded, so Description stays null.
             set
             {
+                _description = value;
             }
         }
         #endregion
@@ -68,6 +65,8 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <param name="description">关键字的描述</param>
         public KeywordAttribute(string name, string description)
         {
+            _name = name;
+            _description = description;
         }
 
         /// <summary>
@@ -76,6 +75,7 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <param name="name">关键字名称</param>
         public KeywordAttribute(string name)
         {
+            _name = name;
         }
         #endregion
 
@@ -86,9 +86,7 @@ namespace FENDEVEX.Formula.Functions.Attributes
         /// <returns>返回函数的描述实体模型</returns>
         public KeywordModel ToKeywordModel()
         {
-            // Returns null rather than a KeywordModel, so callers dereferencing the result get a
-            // NullReferenceException.
-            return null;
+            return new KeywordModel(_name, _description ?? "");
         }
         #endregion
     }

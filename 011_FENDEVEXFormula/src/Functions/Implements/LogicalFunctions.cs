@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using FENDEVEX.Formula.Functions.Attributes;
 using FENDEVEX.Formula.Functions.Interfaces;
 using FENDEVEX.Formula.DataStorage;
@@ -17,16 +18,15 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// Keyed by the source location of each IfAction call, so two calls on the same text
         /// location would share one entry.
         /// </summary>
-        private readonly IDictionary<TextLocation, BarExecuteInfo> ifActionDictionary;
+        private readonly IDictionary<TextLocation, BarExecuteInfo> ifActionDictionary = new Dictionary<TextLocation, BarExecuteInfo>();
 
         /// <summary>
         /// 买点信号
         /// </summary>
         public double? BarStatus(FunctionContext<ILogicalFunctions> context)
         {
-            // Returns null for every bar, not 0, so a formula testing this value gets a missing
-            // result.
-            return null;
+            // 1 on the first bar, 2 on the last bar, 0 otherwise.
+            return context.Index == 0 ? 1 : context.IsLastBar ? 2 : 0;
         }
 
         /// <summary>
@@ -35,8 +35,10 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImpl(MethodImplOptions.NoInlining)]
         public double? Between(FunctionContext<ILogicalFunctions> context, BarDataField<double?> x, double? y, double? z)
         {
-            // Returns null for every input, including when x lies within y and z.
-            return default;
+            var v = At(x, context.Index);
+            if (v == null || y == null || z == null)
+                return null;
+            return Bool(v >= Math.Min(y.Value, z.Value) && v <= Math.Max(y.Value, z.Value));
         }
 
         /// <summary>
@@ -44,8 +46,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? If(FunctionContext<ILogicalFunctions> context, double? cond, double? a, double? b)
         {
-            // Never evaluates cond, so a or b is never chosen and the result is null.
-            return default;
+            return cond == null ? null : True(cond) ? a : b;
         }
 
         /// <summary>
@@ -53,8 +54,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? IfElse(FunctionContext<ILogicalFunctions> context, double? cond, double? a, double? b)
         {
-            // Same behaviour as If: null whatever cond holds.
-            return default;
+            return cond == null ? null : True(cond) ? a : b;
         }
 
         /// <summary>
@@ -62,8 +62,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? Cross(FunctionContext<ILogicalFunctions> context, BarDataField<double?> a, BarDataField<double?> b)
         {
-            // Neither series is read, so a cross is never reported.
-            return default;
+            return CrossUp(context, a, b, context.Index);
         }
 
         /// <summary>
@@ -72,8 +71,14 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? Cross2(FunctionContext<ILogicalFunctions> context, BarDataField<double?> a, BarDataField<double?> b, double? n)
         {
-            // Returns null even when n is null or zero.
-            return default;
+            var p = Period(n);
+            if (p == null)
+                return null;
+            // A cross within the last n bars counts.
+            for (var i = context.Index; i > context.Index - p.Value && i >= 1; i--)
+                if (CrossUp(context, a, b, i) == 1)
+                    return 1;
+            return 0;
         }
 
         /// <summary>
@@ -81,7 +86,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? CrossDown(FunctionContext<ILogicalFunctions> context, BarDataField<double?> a, BarDataField<double?> b)
         {
-            return default;
+            return CrossUp(context, b, a, context.Index);
         }
 
         /// <summary>
@@ -89,14 +94,18 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? CrossUp(FunctionContext<ILogicalFunctions> context, BarDataField<double?> a, BarDataField<double?> b)
         {
-            return default;
+            return CrossUp(context, a, b, context.Index);
         }
 
         //向上穿越。如果当前数据大于另一个数据且上一时刻小于（或等于）该数据，则返回１，否则返回０。
         [MethodImpl(MethodImplOptions.NoInlining)]
         private double? CrossUp(FunctionContext<ILogicalFunctions> context, BarDataField<double?> a, BarDataField<double?> b, int index)
         {
-            return default;
+            var a0 = At(a, index); var b0 = At(b, index);
+            var a1 = At(a, index - 1); var b1 = At(b, index - 1);
+            if (a0 == null || b0 == null || a1 == null || b1 == null)
+                return index < 1 ? 0 : (double?)null;
+            return Bool(a0 > b0 && a1 <= b1);
         }
 
 
@@ -106,8 +115,8 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? Every(FunctionContext<ILogicalFunctions> context, BarDataField<double?> cond, double? n)
         {
-            // The condition series and window n are both ignored; the result is null.
-            return default;
+            var w = Window(cond, context.Index, n);
+            return w == null ? (double?)null : Bool(w.All(True));
         }
 
         /// <summary>
@@ -115,7 +124,8 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? Exist(FunctionContext<ILogicalFunctions> context, BarDataField<double?> cond, double? n)
         {
-            return default;
+            var w = Window(cond, context.Index, n);
+            return w == null ? (double?)null : Bool(w.Any(True));
         }
 
         /// <summary>
@@ -123,10 +133,17 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? Filter(FunctionContext<ILogicalFunctions> context, BarDataField<double?> cond, [NonVariable] double? n)
         {
-            // n is marked NonVariable, so the formula must pass a constant; the value is still not
-            // read.
-            return default;
-
+            // After a bar where cond holds, the next n bars give 0.
+            var p = Period(n) ?? 0;
+            if (!True(At(cond, context.Index)))
+                return 0;
+            var filter = context.GetAttachedBarDataField<double?>("Filter");
+            for (var i = context.Index - 1; i >= 0 && i >= context.Index - p; i--)
+                if (filter != null && True(At(filter, i)))
+                    return 0;
+            if (filter != null)
+                filter.Bars[context.Index].Value = 1;
+            return 1;
         }
 
         /// <summary>
@@ -134,8 +151,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? IsLastBar(FunctionContext<ILogicalFunctions> context)
         {
-            // Returns null on every bar, including the last.
-            return default;
+            return Bool(context.IsLastBar);
         }
 
         /// <summary>
@@ -143,6 +159,13 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public void IfAction(FunctionContext<ILogicalFunctions> context, double? cond, Action action, bool filter = false)
         {
+            if (!True(cond))
+                return;
+            // With filter, an action runs once per bar at each place in the formula.
+            if (filter && ifActionDictionary.TryGetValue(context.Location, out var info) && info.Index == context.Index)
+                return;
+            ifActionDictionary[context.Location] = new BarExecuteInfo(context.Index, true);
+            action();
         }
 
         /// <summary>
@@ -150,7 +173,8 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? IsDown(FunctionContext<ILogicalFunctions> context)
         {
-            return default;
+            var c = At(context.DataStorage.Close, context.Index); var o = At(context.DataStorage.Open, context.Index);
+            return c == null || o == null ? (double?)null : Bool(c < o);
         }
 
         /// <summary>
@@ -158,7 +182,8 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? IsEqual(FunctionContext<ILogicalFunctions> context)
         {
-            return default;
+            var c = At(context.DataStorage.Close, context.Index); var o = At(context.DataStorage.Open, context.Index);
+            return c == null || o == null ? (double?)null : Bool(c == o);
         }
 
         /// <summary>
@@ -166,7 +191,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? IsMainContract(FunctionContext<ILogicalFunctions> context)
         {
-            return default;
+            return Bool(context.DataStorage.IsPrimary);
         }
 
         /// <summary>
@@ -174,9 +199,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? IsNull(FunctionContext<ILogicalFunctions> context, double? n)
         {
-            // Returns null even when n itself is null, so this cannot be used to test for a
-            // missing value.
-            return default;
+            return Bool(n == null);
         }
 
         /// <summary>
@@ -184,7 +207,8 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? IsUp(FunctionContext<ILogicalFunctions> context)
         {
-            return default;
+            var c = At(context.DataStorage.Close, context.Index); var o = At(context.DataStorage.Open, context.Index);
+            return c == null || o == null ? (double?)null : Bool(c > o);
         }
 
         /// <summary>
@@ -192,8 +216,13 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? Last(FunctionContext<ILogicalFunctions> context, BarDataField<double?> cond, [NonVariable] double? n1, [NonVariable] double? n2)
         {
-            // n1 and n2 must be constants per NonVariable; the result is null regardless.
-            return default;
+            // cond held on every bar from n1 bars ago to n2 bars ago.
+            if (n1 == null || n2 == null || n1 < n2)
+                return null;
+            for (var i = context.Index - (int)n1.Value; i <= context.Index - (int)n2.Value; i++)
+                if (i < 0 || !True(At(cond, i)))
+                    return 0;
+            return 1;
         }
 
         /// <summary>
@@ -201,8 +230,13 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? LongCross(FunctionContext<ILogicalFunctions> context, BarDataField<double?> a, BarDataField<double?> b, [NonVariable] double? n)
         {
-            // n must be a constant; both series are ignored and the result is null.
-            return default;
+            var p = Period(n);
+            if (p == null || context.Index - p.Value < 0)
+                return null;
+            for (var i = context.Index - p.Value; i < context.Index; i++)
+                if (!(At(a, i) < At(b, i)))
+                    return 0;
+            return Bool(At(a, context.Index) > At(b, context.Index));
         }
 
         /// <summary>
@@ -210,8 +244,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? Not(FunctionContext<ILogicalFunctions> context, double? x)
         {
-            // Not(x) returns null for any x, so it does not map 0 to 1.
-            return default;
+            return x == null ? (double?)null : Bool(x == 0);
         }
 
         /// <summary>
@@ -219,7 +252,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? Null(FunctionContext<ILogicalFunctions> context)
         {
-            return default;
+            return null;
         }
 
         /// <summary>
@@ -227,8 +260,9 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         public double? ValueWhen(FunctionContext<ILogicalFunctions> context, BarDataField<double?> cond, BarDataField<double?> x)
         {
-            // Returns null for every bar; neither cond nor x is read.
-            return default;
+            // x on the last bar where cond held.
+            var back = BarsBackTo(cond, context.Index);
+            return back == null ? null : At(x, context.Index - (int)back.Value);
         }
     }
 }

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using FENDEVEX.Formula.Functions.Interfaces;
 using FENDEVEX.Formula.Functions.Attributes;
 using System.Runtime.CompilerServices;
 using FENDEVEX.Formula.DataStorage;
-using ML.Common.Extensions;
-using FENDEVEX.Formula.Enums;
 
 namespace FENDEVEX.Formula.Functions.Implements
 {
@@ -17,17 +16,17 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// <summary>
         /// readonly object
         /// </summary>
-        private readonly object _locker;
+        private readonly object _locker = new object();
 
         /// <summary>
         /// readonly IDictionary
         /// </summary>
-        private readonly IDictionary<double, int> _dataCount;
+        private readonly IDictionary<double, int> _dataCount = new Dictionary<double, int>();
 
         /// <summary>
         /// readonly Random
         /// </summary>
-        private readonly Random _random;
+        private readonly Random _random = new Random();
 
         /// <summary>
         /// X 的绝对值。绝对值是没有符号的数值。如果 X 值为空白或不是数字，则返回空白。
@@ -48,9 +47,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Abs(FunctionContext<IMathFunctions> context, double? x)
         {
-            // This body returns null for every input, so a formula using Abs gets a blank value
-            // whatever x holds, including plain numbers such as -5.
-            return null;
+            return Map(x, Math.Abs);
         }
 
         /// <summary>
@@ -74,9 +71,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Max(FunctionContext<IMathFunctions> context, double? a, double? b)
         {
-            // Returns null for any pair, including two non-null values; callers comparing the
-            // result get blank rather than the larger of a and b.
-            return null;
+            return Map(a, b, Math.Max);
         }
         /// <summary>
         /// Arccosine.
@@ -98,9 +93,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Acos(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Acos always yields null here, so no range check on x (which the arccosine needs to
-            // lie within -1 to 1) is reached.
-            return null;
+            return Map(x, Math.Acos);
         }
         /// <summary>
         /// Arcsine.
@@ -110,8 +103,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Asin(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Asin returns null for every x, whether or not x falls in the -1 to 1 domain.
-            return null;
+            return Map(x, Math.Asin);
         }
         /// <summary>
         /// Arctangent.
@@ -121,8 +113,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Atan(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Atan returns null for every x, including null itself.
-            return null;
+            return Map(x, Math.Atan);
         }
         /// <summary>
         /// X 的天花板，与 X 相等或大于 X 的最小整数。如果X为0则返回0
@@ -145,9 +136,8 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Ceiling(FunctionContext<IMathFunctions> context, double? x, double? y)
         {
-            // Ceiling ignores both x and the base y and always returns null, so the zero case
-            // described in the summary gives null too.
-            return null;
+            // Y, when given and not 0, is the multiple to round up to.
+            return y == null || y == 0 ? Map(x, Math.Ceiling) : Map(x, y, (a, b) => Math.Ceiling(a / b) * b);
         }
         /// <summary>
         /// 如果 X 是数值，则返回 X 的小数值。如果 X 值为空白或不是数值，则返回空白。
@@ -169,8 +159,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? FracPart(FunctionContext<IMathFunctions> context, double? x)
         {
-            // FracPart returns null for every x, numeric or blank.
-            return null;
+            return Map(x, a => a - Math.Truncate(a));
         }
 
         /// <summary>
@@ -193,8 +182,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Cos(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Cos returns null for every x; the angle is never read.
-            return null;
+            return Map(x, Math.Cos);
         }
         /// <summary>
         /// X 的立方
@@ -205,8 +193,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Cube(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Cube returns null for every x, so nothing is raised to the third power here.
-            return null;
+            return Map(x, a => a * a * a);
         }
 
         /// <summary>
@@ -229,9 +216,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Exp(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Exp returns null for every x, so no overflow to infinity can come from this body for
-            // large inputs.
-            return null;
+            return Map(x, Math.Exp);
         }
         /// <summary>
         /// X 的地板，最大整数值，等于或小于 X。
@@ -253,8 +238,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Floor(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Floor returns null for every x, including whole numbers.
-            return null;
+            return Map(x, Math.Floor);
         }
 
         /// <summary>
@@ -277,8 +261,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? IntPart(FunctionContext<IMathFunctions> context, double? x)
         {
-            // IntPart returns null for every x, numeric or blank.
-            return null;
+            return Map(x, Math.Truncate);
         }
 
         /// <summary>
@@ -301,9 +284,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Ln(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Ln returns null for every x, so zero or negative inputs give no exception and no NaN
-            // from this body.
-            return null;
+            return Map(x, a => a > 0 ? Math.Log(a) : double.NaN);
         }
         /// <summary>
         /// 对数,X是被除数, Y是除数.
@@ -333,9 +314,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Log(FunctionContext<IMathFunctions> context, double? x, double? y)
         {
-            // Log reads neither x nor the base y and always returns null, so a base of 1 or 0
-            // raises no error here.
-            return null;
+            return Map(x, y, (a, b) => a > 0 && b > 0 && b != 1 ? Math.Log(a, b) : double.NaN);
         }
         /// <summary>
         /// 10的对数
@@ -357,8 +336,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Log10(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Log10 returns null for every x.
-            return null;
+            return Map(x, a => a > 0 ? Math.Log10(a) : double.NaN);
         }
         /// <summary>
         ///  获取一组数据中的最大值
@@ -380,9 +358,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Max1(FunctionContext<IMathFunctions> context, params double?[] data)
         {
-            // Max1 returns null whatever data holds, including an empty params array or a null
-            // array reference.
-            return null;
+            return data == null || data.Length == 0 || data.Any(d => d == null) ? null : data.Max();
         }
 
         /// <summary>
@@ -403,9 +379,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Median(FunctionContext<IMathFunctions> context, BarDataField<double?> x, double? n)
         {
-            // Median neither reads the series x nor the window length n and always returns null,
-            // so a zero or negative n is not rejected here.
-            return null;
+            return MedianOf(Values(x, context.Index, n));
         }
 
 
@@ -429,9 +403,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Median1(FunctionContext<IMathFunctions> context, params double?[] data)
         {
-            // Median1 returns null for every data array, empty or not; no sorting of data takes
-            // place.
-            return null;
+            return data == null || data.Any(d => d == null) ? null : MedianOf(data.Select(d => d.Value).ToArray());
         }
 
         /// <summary>
@@ -455,8 +427,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Min(FunctionContext<IMathFunctions> context, double? a, double? b)
         {
-            // Min returns null for every pair a, b.
-            return null;
+            return Map(a, b, Math.Min);
         }
         /// <summary>
         ///  获取一组数据中的最小值
@@ -478,8 +449,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Min1(FunctionContext<IMathFunctions> context, params double?[] data)
         {
-            // Min1 returns null whatever data holds, including an empty or null array.
-            return null;
+            return data == null || data.Length == 0 || data.Any(d => d == null) ? null : data.Min();
         }
         /// <summary>
         ///  混合Y,X
@@ -489,9 +459,8 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Mod(FunctionContext<IMathFunctions> context, double? x, double? y)
         {
-            // Mod returns null for every x and y, so a zero divisor y raises no
-            // DivideByZeroException here.
-            return null;
+            // Division by zero gives blank.
+            return Map(x, y, (a, b) => b == 0 ? double.NaN : a % b);
         }
 
         /// <summary>
@@ -512,9 +481,16 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Mode(FunctionContext<IMathFunctions> context, BarDataField<double?> x, double? n)
         {
-            // Mode returns null without reading x or n; the _dataCount dictionary and _locker are
-            // not touched by this body.
-            return null;
+            var v = Values(x, context.Index, n);
+            if (v == null)
+                return null;
+            lock (_locker)
+            {
+                _dataCount.Clear();
+                foreach (var d in v)
+                    _dataCount[d] = _dataCount.TryGetValue(d, out var c) ? c + 1 : 1;
+                return _dataCount.OrderByDescending(kv => kv.Value).First().Key;
+            }
         }
 
         /// <summary>
@@ -536,8 +512,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Pow(FunctionContext<IMathFunctions> context, double? x, double? y)
         {
-            // Pow returns null for every x and y.
-            return null;
+            return Map(x, y, Math.Pow);
         }
 
         /// <summary>
@@ -558,9 +533,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Rand(FunctionContext<IMathFunctions> context, double? x, double? y)
         {
-            // Rand returns null without drawing from _random, so x greater than y causes no
-            // ArgumentOutOfRangeException here.
-            return null;
+            return Map(x, y, (a, b) => _random.Next((int)Math.Min(a, b), (int)Math.Max(a, b) + 1));
         }
 
         /// <summary>
@@ -582,8 +555,8 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Range(FunctionContext<IMathFunctions> context, double? x, double? y, double? z)
         {
-            // Range returns null without reading the bounds or the digit count z.
-            return null;
+            // A random number between x and y with z decimals.
+            return x == null || y == null ? null : Map(x, y, (a, b) => Math.Round(a + _random.NextDouble() * (b - a), (int)Math.Max(0, Math.Min(15, z ?? 0))));
         }
 
         /// <summary>
@@ -605,8 +578,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Reverse(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Reverse returns null for every x, so -5 does not yield 5 from this body.
-            return null;
+            return Map(x, a => -a);
         }
 
         /// <summary>
@@ -629,8 +601,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Round(FunctionContext<IMathFunctions> context, double? n, [NonVariableAttribute]double? m)
         {
-            // Round returns null for every n; m carries NonVariable and is not read.
-            return null;
+            return Map(n, a => Math.Round(a, (int)Math.Max(0, Math.Min(15, m ?? 0)), MidpointRounding.AwayFromZero));
         }
 
         /// <summary>
@@ -653,8 +624,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Sgn(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Sgn returns null for every x, including zero.
-            return null;
+            return Map(x, a => Math.Sign(a));
         }
         /// <summary>
         /// Sine
@@ -664,8 +634,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Sin(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Sin returns null for every x.
-            return null;
+            return Map(x, Math.Sin);
         }
 
         /// <summary>
@@ -688,8 +657,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Sqrt(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Sqrt returns null for every x, so negative inputs give null rather than NaN.
-            return null;
+            return Map(x, a => a >= 0 ? Math.Sqrt(a) : double.NaN);
         }
 
         /// <summary>
@@ -710,8 +678,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Square(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Square returns null for every x; no multiplication takes place.
-            return null;
+            return Map(x, a => a * a);
         }
         /// <summary>
         /// Tangent
@@ -733,8 +700,15 @@ namespace FENDEVEX.Formula.Functions.Implements
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public double? Tan(FunctionContext<IMathFunctions> context, double? x)
         {
-            // Tan returns null for every x, including angles where the tangent is undefined.
-            return null;
+            return Map(x, Math.Tan);
+        }
+
+        private static double? MedianOf(double[] v)
+        {
+            if (v == null || v.Length == 0)
+                return null;
+            Array.Sort(v);
+            return v.Length % 2 == 1 ? v[v.Length / 2] : (v[v.Length / 2 - 1] + v[v.Length / 2]) / 2;
         }
     }
 }

@@ -10,117 +10,149 @@ namespace FENDEVEX.Formula.Functions.Implements
     public class TimeFunctions : FunctionsBase, ITimeFunctions
     {
         /// <summary>
-        /// Returns null for every bar, so formulas see no bar position.
+        /// Position of the bar counted from 1.
         /// </summary>
         public double? BarPos(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            return context.Index + 1;
         }
 
         /// <summary>
-        /// The return type is non-nullable, so default here is 0, not null.
+        /// YYMMDD of the date.
         /// </summary>
         private double ToDate(FunctionContext<ITimeFunctions> context, DateTime date)
         {
-            return default;
+            return (date.Year % 100) * 10000 + date.Month * 100 + date.Day;
         }
 
         /// <summary>
-        /// Like ToDate, this always yields 0, never a missing value.
+        /// 1YYMMDD of the date (year minus 1900).
         /// </summary>
         private double ToDate1(FunctionContext<ITimeFunctions> context, DateTime date)
         {
-            return default;
+            return (date.Year - 1900) * 10000 + date.Month * 100 + date.Day;
         }
 
         /// <summary>
-        /// Ignores the context and returns null.
+        /// Today in the 1YYMMDD form, from the local clock.
         /// </summary>
         public double? CurrentDate(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            return ToDate1(context, DateTime.Now);
         }
 
         public double? CurrentTime(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            var now = DateTime.Now;
+            return now.Hour * 10000 + now.Minute * 100 + now.Second;
         }
 
         /// <summary>
-        /// Date and Date1 both return null, whatever the bar.
+        /// Date and Date1 give the bar's date; a bar without a time key gives null.
         /// </summary>
         public double? Date(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            var t = GetKTime(context);
+            return t == null ? (double?)null : ToDate(context, t.Value);
         }
 
         public double? Date1(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            var t = GetKTime(context);
+            return t == null ? (double?)null : ToDate1(context, t.Value);
         }
 
         public double? Day(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            var t = GetKTime(context);
+            return t == null ? (double?)null : t.Value.Day;
         }
 
         public double? Hour(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            var t = GetKTime(context);
+            return t == null ? (double?)null : t.Value.Hour;
         }
 
         public double? Minute(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            var t = GetKTime(context);
+            return t == null ? (double?)null : t.Value.Minute;
         }
 
         public double? Month(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            var t = GetKTime(context);
+            return t == null ? (double?)null : t.Value.Month;
         }
 
         /// <summary>
-        /// The result is null regardless of chart period.
+        /// Chart period from the storage's candle period; none set gives null.
         /// </summary>
         public double? Period(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            // Period as in BARTYPE: 0 day, 1 minute, 2 hour, 3 volume, 4 week, 5 month, 6 quarter, 7 year, 8 second.
+            var arg = context.DataStorage.CmdArgForCandle;
+            if (arg == null)
+                return null;
+            switch (arg.ValueUnit.ToString())
+            {
+                case "日": return 0;
+                case "分钟": return 1;
+                case "小时": return 2;
+                case "手": return 3;
+                case "周": return 4;
+                case "月": return 5;
+                case "季": return 6;
+                case "年": return 7;
+                default: return 8;
+            }
         }
 
         public double? Quarter(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            var t = GetKTime(context);
+            return t == null ? (double?)null : (t.Value.Month + 2) / 3;
         }
 
         public double? Time(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            var t = GetKTime(context);
+            return t == null ? (double?)null : t.Value.Hour * 100 + t.Value.Minute;
         }
 
         public double? Time0(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            var t = GetKTime(context);
+            return t == null ? (double?)null : t.Value.Hour * 3600 + t.Value.Minute * 60 + t.Value.Second;
         }
 
         /// <summary>
-        /// Returns null; the argument x is never read.
+        /// Seconds since midnight of the time X written as HHMMSS.
         /// </summary>
         public double? TimeT0T0(FunctionContext<ITimeFunctions> context, double? x)
         {
-            return default;
+            if (x == null)
+                return null;
+            var v = (long)x.Value;
+            return v / 10000 * 3600 + v / 100 % 100 * 60 + v % 100;
         }
 
         public double? Year(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            var t = GetKTime(context);
+            return t == null ? (double?)null : t.Value.Year;
         }
 
         /// <summary>
-        /// Yields a null DateTime, so callers must allow for a bar with no time.
+        /// Time of the current bar from its key; a bar without a key gives null.
         /// </summary>
         private DateTime? GetKTime(FunctionContext<ITimeFunctions> context)
         {
-            return default;
+            if (context.Index < 0 || context.Index >= context.DataStorage.Key.Count)
+                return null;
+            var key = context.DataStorage.Key.Bars[context.Index].Value;
+            return string.IsNullOrEmpty(key) ? (DateTime?)null : GetDateTimeByTimeKey(key);
         }
 
         /// <summary>
@@ -128,9 +160,8 @@ namespace FENDEVEX.Formula.Functions.Implements
         /// </summary>
         private static DateTime GetDateTimeByTimeKey(string timeKey)
         {
-            // Returns default(DateTime) for any key, including null or empty input; it never
-            // parses the string.
-            return default;
+            // yyyyMMddHHmmss
+            return DateTime.ParseExact(timeKey.Substring(0, 14), "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

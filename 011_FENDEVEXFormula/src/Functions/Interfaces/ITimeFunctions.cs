@@ -1,6 +1,5 @@
 using FENDEVEX.Formula.DataStorage;
 using FENDEVEX.Formula.Functions.Attributes;
-using FENDEVEX.Formula.Utility;
 
 namespace FENDEVEX.Formula.Functions.Interfaces
 {

@@ -11,7 +11,7 @@ namespace FENDEVEX.Formula.Security.Encryption
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(string);
+				return FormulaFileCrypto.Aes;
 			}
 		}
 
@@ -54,13 +54,25 @@ namespace FENDEVEX.Formula.Security.Encryption
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual string Encrypt(string plainText, string passPhrase = null, byte[] salt = null)
 		{
-			return default(string);
+		    using (var aes = Aes.Create())
+		    using (var derive = new Rfc2898DeriveBytes(passPhrase ?? DefaultPassPhrase, salt ?? DefaultSalt, 1000))
+		    using (var encryptor = aes.CreateEncryptor(derive.GetBytes(Keysize / 8), InitVectorBytes))
+		    {
+		        var bytes = Encoding.UTF8.GetBytes(plainText ?? "");
+		        return System.Convert.ToBase64String(encryptor.TransformFinalBlock(bytes, 0, bytes.Length));
+		    }
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual string Decrypt(string cipherText, string passPhrase = null, byte[] salt = null)
 		{
-			return default(string);
+		    using (var aes = Aes.Create())
+		    using (var derive = new Rfc2898DeriveBytes(passPhrase ?? DefaultPassPhrase, salt ?? DefaultSalt, 1000))
+		    using (var decryptor = aes.CreateDecryptor(derive.GetBytes(Keysize / 8), InitVectorBytes))
+		    {
+		        var bytes = System.Convert.FromBase64String(cipherText ?? "");
+		        return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(bytes, 0, bytes.Length));
+		    }
 		}
 	}
 }

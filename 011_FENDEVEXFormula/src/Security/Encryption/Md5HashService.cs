@@ -17,7 +17,14 @@ namespace FENDEVEX.Formula.Security.Encryption
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string ComputeHash(string plainText, byte[] salt = null)
 		{
-			return default(string);
+		    using (var algorithm = System.Security.Cryptography.MD5.Create())
+		    {
+		        var text = Encoding.UTF8.GetBytes(plainText ?? "");
+		        var salted = new byte[text.Length + (salt ?? DefaultSalt).Length];
+		        text.CopyTo(salted, 0);
+		        (salt ?? DefaultSalt).CopyTo(salted, text.Length);
+		        return System.Convert.ToBase64String(algorithm.ComputeHash(salted));
+		    }
 		}
 	}
 }

@@ -11,7 +11,7 @@ namespace FENDEVEX.Formula.Security.Encryption
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(string);
+				return FormulaFileCrypto.TripleDES;
 			}
 		}
 
@@ -45,13 +45,25 @@ namespace FENDEVEX.Formula.Security.Encryption
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string Decrypt(string cipherText, string passPhrase = null, byte[] salt = null)
 		{
-			return default(string);
+		    using (var des = TripleDES.Create())
+		    using (var derive = new Rfc2898DeriveBytes(passPhrase ?? DefaultPassPhrase, salt ?? DefaultSalt, 1000))
+		    using (var decryptor = des.CreateDecryptor(derive.GetBytes(24), derive.GetBytes(8)))
+		    {
+		        var bytes = System.Convert.FromBase64String(cipherText ?? "");
+		        return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(bytes, 0, bytes.Length));
+		    }
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string Encrypt(string plainText, string passPhrase = null, byte[] salt = null)
 		{
-			return default(string);
+		    using (var des = TripleDES.Create())
+		    using (var derive = new Rfc2898DeriveBytes(passPhrase ?? DefaultPassPhrase, salt ?? DefaultSalt, 1000))
+		    using (var encryptor = des.CreateEncryptor(derive.GetBytes(24), derive.GetBytes(8)))
+		    {
+		        var bytes = Encoding.UTF8.GetBytes(plainText ?? "");
+		        return System.Convert.ToBase64String(encryptor.TransformFinalBlock(bytes, 0, bytes.Length));
+		    }
 		}
 	}
 }

@@ -9,7 +9,12 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Validators
 	{
 		public FormulaValidationResult Validate(IList<IFormulaUnitBlock> unitBlocks)
 		{
-			return null;
+		    // The shared validators keep state while they run, so one check runs at a time.
+		    var messages = new List<FormulaCodeMessage>();
+		    lock (FormulaValidators.Validators)
+		        foreach (var validator in FormulaValidators.Validators)
+		            messages.AddRange(validator.Validate(unitBlocks).Messages);
+		    return new FormulaValidationResult(messages);
 		}
 	}
 }

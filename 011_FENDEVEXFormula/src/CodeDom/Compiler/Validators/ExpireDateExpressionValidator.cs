@@ -8,7 +8,13 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Validators
 	{
 		protected internal override FormulaExpression VisitMethodCall(FormulaMethodCallExpression node)
 		{
-			return null;
+		    if (node.Method?.Name == "SetExpireDate")
+		    {
+		        var text = node.Arguments.Count == 1 ? (node.Arguments[0] as FormulaStringExpression)?.Value : null;
+		        if (!System.DateTime.TryParseExact(text, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out _))
+		            Messages.AddError("SETEXPIREDATE 的参数应为 'yyyymmdd' 格式的日期", node.Location);
+		    }
+		    return base.VisitMethodCall(node);
 		}
 	}
 }

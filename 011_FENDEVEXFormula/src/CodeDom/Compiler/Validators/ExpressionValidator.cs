@@ -8,10 +8,13 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Validators
 	/// </summary>
 	public abstract class ExpressionValidator : FormulaExpressionVisitor, IExpressionValidator
 	{
-		protected readonly FormulaCodeMessageList Messages;
+		protected readonly FormulaCodeMessageList Messages = new FormulaCodeMessageList();
 		public virtual FormulaValidationResult Validate(IList<IFormulaUnitBlock> unitBlocks)
 		{
-			return null;
+		    Messages.Clear();
+		    foreach (var unit in unitBlocks)
+		        Visit(unit);
+		    return new FormulaValidationResult(new List<FormulaCodeMessage>(Messages));
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Validators
 	{
 		public bool Success
 		{
-			get;
+			get { return Messages == null || !Messages.Exists(m => m.Type == MessageType.Error); }
 		}
 		public FormulaCodeMessageList Messages
 		{
@@ -17,9 +17,13 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Validators
 		}
 		public FormulaValidationResult()
 		{
+		    Messages = new FormulaCodeMessageList();
 		}
 		public FormulaValidationResult(IList<FormulaCodeMessage> messages)
 		{
+		    Messages = new FormulaCodeMessageList();
+		    if (messages != null)
+		        Messages.AddRange(messages);
 		}
 	}
 }

@@ -17,21 +17,43 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Validators
 		/// Holds a method name along with the _hasRecalculateBefore flag.
 		/// </summary>
 		private string _recalculateBeforeMethodName;
+
+		private TextLocation FirstLocation { get; set; }
 		public override FormulaValidationResult Validate(IList<IFormulaUnitBlock> unitBlocks)
 		{
-			return null;
+		    _hasRefAfter = _hasGlobalVariable = _hasTradeAction = _hasIfElse = _hasRecalculateBefore = false;
+		    _recalculateBeforeMethodName = null;
+		    var result = base.Validate(unitBlocks);
+		    // Functions that read later bars may not stand in a model with trade instructions.
+		    if (_hasRefAfter && _hasTradeAction)
+		        result.Messages.AddError($"未来函数 {_recalculateBeforeMethodName} 不能与交易指令用在同一个模型里", FirstLocation);
+		    return result;
 		}
 		protected internal override FormulaExpression VisitVariableDeclare(FormulaVariableDeclareExpression node)
 		{
-			return null;
+		    if (node.VariableType == VariableType.Global)
+		        _hasGlobalVariable = true;
+		    return base.VisitVariableDeclare(node);
 		}
 		protected internal override FormulaExpression VisitMethodCall(FormulaMethodCallExpression node)
 		{
-			return null;
+		    if (node.Method != null)
+		    {
+		        if (node.Method.RefAfter && !_hasRefAfter)
+		        {
+		            _hasRefAfter = true;
+		            _recalculateBeforeMethodName = node.ShortName;
+		            FirstLocation = node.Location;
+		        }
+		        _hasRecalculateBefore |= node.Method.RecalculateBefore != null;
+		        _hasTradeAction |= node.Method.ActionType == FENDEVEX.Formula.Functions.ActionType.Trade;
+		    }
+		    return base.VisitMethodCall(node);
 		}
 		protected internal override FormulaExpression VisitIfElse(FormulaIfElseExpression node)
 		{
-			return null;
+		    _hasIfElse = true;
+		    return base.VisitIfElse(node);
 		}
 	}
 }

@@ -8,23 +8,34 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Validators
 	{
 		protected internal override FormulaExpression VisitBinary(FormulaBinaryExpression node)
 		{
-			return null;
+		    if (!ValueExpressionValidator.IsValue(node.Left) || !ValueExpressionValidator.IsValue(node.Right))
+		        Messages.AddError($"运算符 '{node.Operation.ToCSharpString()}' 两侧应为数值", node.Location);
+		    return base.VisitBinary(node);
 		}
 		protected internal override FormulaExpression VisitUnaryPlus(FormulaUnaryPlusExpression node)
 		{
-			return null;
+		    if (!ValueExpressionValidator.IsValue(node.Operand))
+		        Messages.AddError("'+' 后应为数值", node.Location);
+		    return base.VisitUnaryPlus(node);
 		}
 		protected internal override FormulaExpression VisitNegate(FormulaUnaryNegateExpression node)
 		{
-			return null;
+		    if (!ValueExpressionValidator.IsValue(node.Operand))
+		        Messages.AddError("'-' 后应为数值", node.Location);
+		    return base.VisitNegate(node);
 		}
 		protected internal override FormulaExpression VisitAssign(FormulaAssignExpression node)
 		{
-			return null;
+		    if (!ValueExpressionValidator.IsValue(node.Value))
+		        Messages.AddError($"变量 {node.VariableName} 的值应为数值", node.Value.Location);
+		    return base.VisitAssign(node);
 		}
 		protected internal override FormulaExpression VisitLineUnitBlock(FormulaLineUnitBlockExpression node)
 		{
-			return null;
+		    // A line without assignment is a value to draw, a drawing call or a condition.
+		    if (node.Assign == null && node.Body is FormulaStringExpression)
+		        Messages.AddError("语句不能只是字符串", node.Body.Location);
+		    return base.VisitLineUnitBlock(node);
 		}
 	}
 }

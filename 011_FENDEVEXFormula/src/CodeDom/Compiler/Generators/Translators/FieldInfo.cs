@@ -1,4 +1,3 @@
-using ML.Common.Extension;
 using System;
 
 namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators

@@ -1,10 +1,9 @@
-using ML.Common.Data.Enumerables;
-using ML.Common.Extension;
 using FENDEVEX.Formula.CodeDom.Expressions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 
 namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
 {
@@ -12,7 +11,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
     /// Base for visitors that emit C# source for a formula class through Context; subclasses supply
     /// the if-condition, initialize, block-context and run parts.
     /// </summary>
-    public abstract class FormulaTranslator : FormulaExpressionVisitor
+    public abstract partial class FormulaTranslator : FormulaExpressionVisitor
     {
         private FormulaTranslatorContext _context;
 
@@ -112,61 +111,30 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         protected internal override FormulaExpression VisitNumber(
             FormulaNumberExpression node)
         {
-            // Uses the current culture's ToString, so under a culture with a decimal comma 1.5 is
-            // written as "1,5".
-            Context.Append(node.Value.ToString());
+            // Invariant culture, so a decimal comma never reaches the C# source.
+            Context.Append(node.Value.ToString("R", CultureInfo.InvariantCulture), "D");
             return node;
         }
 
         protected internal override FormulaExpression VisitBinary(
             FormulaBinaryExpression node)
         {
-            Context.Append("(");
+            // FormulaOperator gives null for a blank operand or a zero divisor, and 1/0 for
+            // comparisons and logic.
+            Context.Append("FormulaOperator.", node.Operation.ToOperatorMethod(), "(");
             Visit(node.Left);
-            Context.Append(" ", node.Operation.ToCSharpString(), " ");
+            Context.Append(", ");
             Visit(node.Right);
-            // Division pushes a zero-guard tail into the After buffer; it closes a conditional
-            // whose opening part is expected to be written elsewhere.
-            if (node.Operation == FormulaExpressionType.Divide)
-            {
-                Context.After().Append(": 0)", " : (",
-                    node.Left.CodeString(), node.Operation.ToCSharpString(),
-                    node.Right.CodeString(), ").Zoom(Zoom))");
-            }
-            else
-            {
-                Context.After().Append(
-                    ")");
-            }
-            Context.After().Append(".Zoom(Zoom))");
-            if (node.Parent is FormulaIfElseExpression)
-            {
-                Context
-                    .After()
-                    .Append(".Zoom(Zoom) ", node.Operation.ToCSharpString(), " ", node.Right.CodeString());
-            }
+            Context.Append(")");
             return node;
         }
 
         protected internal override FormulaExpression VisitNegate(
             FormulaUnaryNegateExpression node)
         {
-            Context.Append("(");
-            Context.Append("0 - ");
-            // A binary operand gets an extra pair of parentheses, so -(a+b) becomes (0 - ((a +
-            // b))).
-            if (node.Operand is FormulaBinaryExpression)
-            {
-                Context.Append("(");
-                Visit(node.Operand);
-                Context.Append(")");
-            }
-            else
-            {
-                Visit(node.Operand);
-            }
+            Context.Append("FormulaOperator.Minus(0D, ");
+            Visit(node.Operand);
             Context.Append(")");
-            Context.After().Append(".Zoom(Zoom))");
             return node;
         }
 
@@ -263,7 +231,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
     $@"        
         public {GetClassName(FormulaModel)}()
         {{
-        }}")
+{GenerateModelInfo()}        }}")
                 .AppendLine($@"
         public FENDEVEX.Formula.FormulaModel FormulaModel {{ get; set; }} = default;")
                 .ToString();
@@ -314,8 +282,8 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
             if (content == null)
                 return "null";
             // Same escaping order as VisitString, so generated literals round-trip backslashes and
-            // quotes.
-            return $"\"{content.Replace("\\", "\\\\").Replace("\"", "\\\"")}\"";
+            // quotes; line breaks (model code) are escaped too.
+            return $"\"{content.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n")}\"";
         }
 
         private string CodeBool(bool val)
@@ -328,7 +296,46 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         public string Translate(
             FormulaTranslateInput input)
         {
-            return string.Empty;
+            FormulaModel = input.Model;
+            RefAfter = input.Properties.RefAfter;
+            RefBefore = input.Properties.RefBefore;
+            HasGlobalVariable = input.Properties.HasGlobalVariable;
+            ExpireDate = input.Properties.ExpireDate;
+            TradeLogin = input.Properties.TradeLogin;
+            TradeAccount = input.Properties.TradeAccount;
+            Context = new FormulaTranslatorContext(input.UnitBlocks) { ConstantVariables = input.ConstantVariables };
+            foreach (var unit in input.UnitBlocks)
+                Visit(unit);
+
+            var typeName = GetTypeName(FormulaModel);
+            var ns = typeName.Contains('.') ? typeName.Substring(0, typeName.LastIndexOf('.')) : "FENDEVEX.Sys";
+            return new StringBuilder()
+                .AppendLine("using System;")
+                .AppendLine("using System.Drawing;")
+                .AppendLine("using FENDEVEX.Formula;")
+                .AppendLine("using FENDEVEX.Formula.CodeDom;")
+                .AppendLine("using FENDEVEX.Formula.DataStorage;")
+                .AppendLine("using FENDEVEX.Formula.Functions;")
+                .AppendLine("using FENDEVEX.Formula.Functions.Interfaces;")
+                .AppendLine("using FENDEVEX.Formula.Runtime;")
+                .AppendLine($"namespace {ns}")
+                .AppendLine("{")
+                .AppendLine($"    public class {GetClassName(FormulaModel)} : FENDEVEX.Formula.FormulaBase")
+                .AppendLine("    {")
+                .AppendLine(GenerateConstructor())
+                .AppendLine(GenerateBlockContextProperty())
+                .AppendLine(GenerateFields())
+                .AppendLine("        public override void Initialize(IFormulaRunnable runnable)")
+                .AppendLine("        {")
+                .AppendLine(GenerateInitialize())
+                .AppendLine("        }")
+                .AppendLine("        public override void Run(FormulaRunContext runContext)")
+                .AppendLine("        {")
+                .AppendLine(GenerateRun())
+                .AppendLine("        }")
+                .AppendLine("    }")
+                .AppendLine("}")
+                .ToString();
         }
 
         /// <summary>

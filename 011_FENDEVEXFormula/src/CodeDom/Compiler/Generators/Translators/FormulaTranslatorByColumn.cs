@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using FENDEVEX.Formula.CodeDom.Expressions;
-using FENDEVEX.Formula.Bui;
-using FENDEVEX.Formula.Mf;
-using FENDEVEX.Romanus;
-using FENDEVEX.Romanus.Mathcvb;
 
 namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
 {
@@ -16,49 +12,84 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// <summary>
         /// 普通变量，直接初始化为指令默认绘图实体0，避免判空
         /// </summary>
-        public IList<string> NormalDeclareVariables;
+        public IList<string> NormalDeclareVariables = new List<string>();
 
         /// <summary>
         /// 使用变量
         /// </summary>
-        private IList<string> m_NeedInitializeVariables;
+        private IList<string> m_NeedInitializeVariables = new List<string>();
 
         #region Override
         protected internal override FormulaExpression VisitAssign(FormulaAssignExpression node)
         {
-            return null;
+            return TranslateAssign(node);
         }
         protected internal override FormulaExpression VisitVariableRef(FormulaVariableRefExpression node)
         {
-            return null;
+            return TranslateVariableRef(node);
         }
         protected internal override FormulaExpression VisitLineUnitBlock(FormulaLineUnitBlockExpression node)
         {
-            return null;
+            return TranslateLine(node);
         }
         protected internal override FormulaExpression VisitMethodCall(FormulaMethodCallExpression node)
         {
-            return null;
+            return TranslateMethodCall(node);
         }
         protected internal override FormulaExpression VisitIfElse(FormulaIfElseExpression node)
         {
-            return null;
+            // IF(COND) ... : the branch runs when the condition holds.
+            Context.BeginIf();
+            Context.CurrentScope.Set(FormulaConst.Generator.IfVariable, node);
+            Context.Append("if (", GetIfConditionCode(Context.CurrentScope), ") { ");
+            Visit(node.IfTrue);
+            Context.Append("; }");
+            if (node.IfFalse != null)
+            {
+                Context.Append(" else { ");
+                Visit(node.IfFalse);
+                Context.Append("; }");
+            }
+            Context.EndScope();
+            return node;
         }
         protected override string GetIfConditionCode(FormulaTranslateScope scope)
         {
-            return null;
+            var node = scope.Get<FormulaIfElseExpression>(FormulaConst.Generator.IfVariable);
+            Context.BeginCodeLine();
+            Visit(node.TestExpression);
+            var code = Context.GetCurrentCodeLine().Code;
+            Context.GetCurrentUnitInfo()?.CodeLineInfos.Remove(Context.GetCurrentCodeLine());
+            Context.EndScope();
+            return "FormulaOperator.IsTrue(" + code + ")";
         }
         protected override string GenerateBlockContextProperty()
         {
-            return null;
+            return "        public FormulaBlockContext BlockContext { get; private set; }";
         }
         protected override string GenerateInitialize()
         {
-            return null;
+            return GenerateInitializeCode();
         }
         protected override string GenerateRun()
         {
-            return null;
+            // One pass over the bars per code line, so a line sees whole series of the lines before it
+            // (functions reading later bars need that).
+            var sb = new System.Text.StringBuilder();
+            foreach (var line in CodeLines)
+                sb.AppendLine("            BlockContext.Loop(runContext, i => { " + line.Code + " });");
+            return sb.ToString();
+        }
+        protected override void SeriesArgument(FormulaExpression argument)
+        {
+            // The series is filled over all bars by a line of its own, run before this one.
+            var field = NewSeriesField();
+            Context.BeginCodeLine();
+            Context.Append(field, ".At(i, ");
+            Visit(argument);
+            Context.Append(");");
+            Context.EndScope();
+            Context.Append(field, ".Seek(i)");
         }
         #endregion
 
@@ -67,7 +98,8 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// </summary>
         public void AddNormalDeclareVariables(string name)
         {
-
+            if (!NormalDeclareVariables.Contains(name))
+                NormalDeclareVariables.Add(name);
         }
 
         /// <summary>

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using FENDEVEX.Formula.CodeDom.Expressions;
-using FENDEVEX.Formula.Bui;
-using FENDEVEX.Formula.Mf;
-using FENDEVEX.Romanus;
-using FENDEVEX.Romanus.Mathcvb;
 
 namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
 {
@@ -16,38 +12,50 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// <summary>
         /// 使用变量
         /// </summary>
-        private IList<string> m_NeedInitializeVariables;
+        private IList<string> m_NeedInitializeVariables = new List<string>();
 
         /// <summary>
         /// 需要重新计算的行
         /// </summary>
-        private readonly IList<TextLocation> _recalculateBeforeHandledMethods;
+        private readonly IList<TextLocation> _recalculateBeforeHandledMethods = new List<TextLocation>();
 
         #region Override
         protected internal override FormulaExpression VisitAssign(FormulaAssignExpression node)
         {
-            return null;
+            return TranslateAssign(node);
         }
 
         protected internal override FormulaExpression VisitVariableRef(FormulaVariableRefExpression node)
         {
-            return null;
-
+            return TranslateVariableRef(node);
         }
 
         protected internal override FormulaExpression VisitLineUnitBlock(FormulaLineUnitBlockExpression node)
         {
-            return null;
+            return TranslateLine(node);
         }
 
         protected internal override FormulaExpression VisitMethodCall(FormulaMethodCallExpression node)
         {
-            return null;
+            return TranslateMethodCall(node);
         }
 
         protected internal override FormulaExpression VisitIfElse(FormulaIfElseExpression node)
         {
-            return null;
+            // IF(COND) ... : the branch runs when the condition holds.
+            Context.BeginIf();
+            Context.CurrentScope.Set(FormulaConst.Generator.IfVariable, node);
+            Context.Append("if (", GetIfConditionCode(Context.CurrentScope), ") { ");
+            Visit(node.IfTrue);
+            Context.Append("; }");
+            if (node.IfFalse != null)
+            {
+                Context.Append(" else { ");
+                Visit(node.IfFalse);
+                Context.Append("; }");
+            }
+            Context.EndScope();
+            return node;
         }
 
         /// <summary>
@@ -56,23 +64,42 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// </summary>
         protected override string GetIfConditionCode(FormulaTranslateScope scope)
         {
-            return null;
-
+            var node = scope.Get<FormulaIfElseExpression>(FormulaConst.Generator.IfVariable);
+            Context.BeginCodeLine();
+            Visit(node.TestExpression);
+            var code = Context.GetCurrentCodeLine().Code;
+            Context.GetCurrentUnitInfo()?.CodeLineInfos.Remove(Context.GetCurrentCodeLine());
+            Context.EndScope();
+            return "FormulaOperator.IsTrue(" + code + ")";
         }
 
         protected override string GenerateBlockContextProperty()
         {
-            return null;
+            return "        public FormulaBlockContext BlockContext { get; private set; }";
         }
 
         protected override string GenerateInitialize()
         {
-            return null;
+            return GenerateInitializeCode();
         }
 
         protected override string GenerateRun()
         {
-            return null;
+            // One pass over the bars runs every statement of the bar in order.
+            var sb = new System.Text.StringBuilder();
+            sb.AppendLine("            BlockContext.Loop(runContext, i =>");
+            sb.AppendLine("            {");
+            foreach (var line in CodeLines)
+                sb.AppendLine("                " + line.Code);
+            sb.AppendLine("            });");
+            return sb.ToString();
+        }
+        protected override void SeriesArgument(FormulaExpression argument)
+        {
+            // The value of the bar is stored in its own series, which is passed on.
+            Context.Append(NewSeriesField(), ".At(i, ");
+            Visit(argument);
+            Context.Append(")");
         }
         #endregion
 
@@ -87,9 +114,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// </summary>
         public bool IsRecalculateBeforeHandled(TextLocation location)
         {
-            // Returns false for every location, so every caller treats the location as not yet
-            // handled.
-            return false;
+            return _recalculateBeforeHandledMethods.Contains(location);
         }
 
         /// <summary>
@@ -98,7 +123,8 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// <param name="location"></param>
         public void AddRecalculateBeforeHandled(TextLocation location)
         {
-            
+            if (!_recalculateBeforeHandledMethods.Contains(location))
+                _recalculateBeforeHandledMethods.Add(location);
         }
 
     }

@@ -186,7 +186,21 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// <param name="unitBlocks"></param>
         public FormulaTranslatorContext(IList<IFormulaUnitBlock> unitBlocks)
         {
-
+            var lookUp = new GeneratorLookUpExpressionVisitor().LookUp(unitBlocks);
+            m_NormalRefVariables = lookUp.NormalRefVariables;
+            m_RefAsDataFieldVariables = lookUp.RefAsDataFieldVariables;
+            m_BaseDataFields = lookUp.BaseDataFields;
+            m_NonIfScopedAssignVariables = lookUp.NonIfScopedAssignVariables;
+            m_IfScopedAssignVariables = lookUp.IfScopedAssignVariables;
+            m_NonIfScopedDrawVariables = lookUp.NonIfScopedDrawVariables;
+            m_IfScopedDrawVariables = lookUp.IfScopedDrawVariables;
+            m_GlobalVariables = lookUp.GlobalVariables;
+            m_FieldInfos = new Dictionary<string, FieldInfo>();
+            m_AllFields = new List<string>();
+            m_FormulaUnitInfos = new List<FormulaUnitInfo>();
+            m_FunctionTypes = new List<string>();
+            _scopeStacks = new Stack<FormulaTranslateScope>();
+            _scopeStacks.Push(new FormulaTranslateScope(FormulaTranslateScopeType.Global));
         }
 
         /// <summary>
@@ -194,6 +208,10 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// </summary>
         public void AddField(string name, bool isAnonymous = false)
         {
+            if (m_FieldInfos.ContainsKey(name))
+                return;
+            m_FieldInfos[name] = new FieldInfo(name, isAnonymous);
+            m_AllFields.Add(name);
         }
 
         /// <summary>
@@ -201,6 +219,8 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// </summary>
         public void AddRefAsDataField(string name)
         {
+            if (!m_RefAsDataFieldVariables.Contains(name))
+                m_RefAsDataFieldVariables.Add(name);
         }
 
         /// <summary>
@@ -208,7 +228,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// </summary>
         private FormulaTranslateScope GetScopeByType(FormulaTranslateScopeType scopeType)
         {
-            return null;
+            return _scopeStacks.FirstOrDefault(s => s.ScopeType == scopeType);
         }
 
         /// <summary>
@@ -227,13 +247,13 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         #region 公开方法
 
         /// <summary>
-        /// Callers receive null from this getter and must check for it before use.
+        /// The innermost scope.
         /// </summary>
         public FormulaTranslateScope CurrentScope
         {
             get
             {
-                return null;
+                return _scopeStacks.Peek();
             }
         }
 
@@ -247,8 +267,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         {
             get
             {
-                // This getter returns null, so indexer results must be checked for null.
-                return null;
+                return GetScopeByType(scopeType);
             }
         }
 
@@ -257,6 +276,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// </summary>
         public void BeginScope(FormulaTranslateScopeType scopeType)
         {
+            _scopeStacks.Push(new FormulaTranslateScope(scopeType));
         }
 
         /// <summary>
@@ -264,7 +284,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// </summary>
         public IList<FormulaTranslateScope> GetAllScopeByType(FormulaTranslateScopeType scopeType)
         {
-            return null;
+            return _scopeStacks.Where(s => s.ScopeType == scopeType).ToList();
         }
 
         /// <summary>
@@ -273,6 +293,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         public void BeginIf()
         {
             // 两个if作用域允许重叠，进入新的if作用域，原先进入的if作用域仍然保持活动状态
+            BeginScope(FormulaTranslateScopeType.If);
         }
 
         /// <summary>
@@ -280,9 +301,11 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// </summary>
         public FormulaUnitInfo BeginUnit()
         {
-            // Begins a new function block and returns its unit info; callers must handle a null
-            // result.
-            return null;
+            var unit = new FormulaUnitInfo { Name = "Unit" + (++_unitIndex) };
+            m_FormulaUnitInfos.Add(unit);
+            BeginScope(FormulaTranslateScopeType.Unit);
+            CurrentScope.Set(FormulaConst.Generator.Unit, unit);
+            return unit;
         }
 
         /// <summary>
@@ -290,8 +313,18 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// </summary>
         public FormulaCodeLineInfo BeginCodeLine(CodeLineType codeLineType = CodeLineType.Normal)
         {
-            // Returns null, so the caller must check for null before reading line info.
-            return null;
+            var line = new FormulaCodeLineInfo { CodeLineType = codeLineType };
+            var unit = GetCurrentUnitInfo();
+            if (unit != null)
+            {
+                // A line begun inside another line (a series computed first) goes before it.
+                var outer = GetCurrentCodeLine();
+                var at = outer == null ? -1 : unit.CodeLineInfos.IndexOf(outer);
+                if (at >= 0) unit.CodeLineInfos.Insert(at, line); else unit.CodeLineInfos.Add(line);
+            }
+            BeginScope(FormulaTranslateScopeType.CodeLine);
+            CurrentScope.Set(FormulaConst.Generator.CodeLine, line);
+            return line;
         }
 
         /// <summary>
@@ -299,6 +332,10 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// </summary>
         public void EndScope()
         {
+            var scope = _scopeStacks.Pop();
+            var after = scope.Get<FormulaCodeLineInfo>(nameof(After));
+            if (after != null)
+                scope.Get<FormulaCodeLineInfo>(FormulaConst.Generator.CodeLine)?.Append(after.Code);
         }
 
         /// <summary>
@@ -306,7 +343,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// </summary>
         public FormulaUnitInfo GetCurrentUnitInfo()
         {
-            return null;
+            return GetScopeByType(FormulaTranslateScopeType.Unit)?.Get<FormulaUnitInfo>(FormulaConst.Generator.Unit);
         }
 
         /// <summary>
@@ -314,7 +351,37 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// </summary>
         public FormulaCodeLineInfo GetCurrentCodeLine()
         {
-            return null;
+            return GetScopeByType(FormulaTranslateScopeType.CodeLine)?.Get<FormulaCodeLineInfo>(FormulaConst.Generator.CodeLine);
+        }
+
+        /// <summary>
+        /// Appends code to the current code line.
+        /// </summary>
+        public void Append(params string[] codes)
+        {
+            GetCurrentCodeLine().Append(codes);
+        }
+
+        /// <summary>
+        /// Code added to the end of the current code line when the line ends.
+        /// </summary>
+        public FormulaCodeLineInfo After()
+        {
+            var scope = GetScopeByType(FormulaTranslateScopeType.CodeLine);
+            var after = scope.Get<FormulaCodeLineInfo>(nameof(After));
+            if (after == null)
+                scope.Set(nameof(After), after = new FormulaCodeLineInfo());
+            return after;
+        }
+
+        /// <summary>
+        /// Records a call site of the current unit and the function set it uses.
+        /// </summary>
+        public FunctionContextInfo AddFunction(string key, string functionsType, TextLocation location)
+        {
+            AddFunctionTypes(functionsType);
+            var info = GetCurrentUnitInfo().AddFunction(key, functionsType, location);
+            return info;
         }
 
         #endregion
