@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using FENDEVEX.Biz;
 using System.Drawing;
 using FENDEVEX.Hosting;
-using SimpleUpdater;
 using System.ComponentModel.Design;
 using FENDEVEX.Hosting.Localization;
 using System.ComponentModel;
@@ -19,7 +18,7 @@ using FENDEVEX.UI.LoginForm;
 using FENDEVEX.Biz.Services;
 using System.Diagnostics;
 using System.Xml;
-using ML.Common.FilterMessage;
+using FENDEVEX.Biz.Customize;
 
 namespace FENDEVEX.UI
 {
@@ -201,10 +200,6 @@ namespace FENDEVEX.UI
             base.OnLoad(e);
             if (IsDesignMode()) return;
             this.InitEdit();
-            if (File.Exists("C:\\canupdate"))
-            {
-                txtWPValidCode.Text = validCode.CheckCode;
-            }
         }
 
         private bool IsDesignMode()
@@ -327,8 +322,9 @@ namespace FENDEVEX.UI
             }
             else
             {
+                // The institutions the combo shows, in its order (the first five when there are more).
                 List<RspQryInsInfo> ListInsInfos = new List<RspQryInsInfo>();
-                if (GobalVariables.ListInsInfos.Count > 5)
+                if (GobalVariables.ListInsInfos.Count > 0)
                 {
                     foreach (var item in this.cboIns.Properties.Items)
                     {
@@ -360,7 +356,7 @@ namespace FENDEVEX.UI
             }
         }
 
-        public List<RspQryInsInfo> LoadItems()
+        public static List<RspQryInsInfo> LoadItems()
         {
             if (!File.Exists(AppHost.BranchResource?.ConfigPath + "Servers.txt"))
             {

@@ -247,11 +247,11 @@ namespace FENDEVEX.UI.Config
                     popupContainerEdit1.Text = curIns.ExchangeID + '-' + curIns.InstrumentID + '-' + curIns.InstrumentName;
                     txtXianshou.Text = a.LatestVolume.ToString();
                     txtChicangliang.Text = a.KeepPosition.ToString();
+                    // The price comes before the remark: changing txtPrice fires
+                    // txtPrice_EditValueChanged, which writes the generated remark.
+                    txtPrice.Text = a.TriggerPrice.ToString();
                     txtRemark.Text = a.Remark;
                     txtChengjiaoliang.Text = a.StrikeVolume.ToString();
-                    // This is set last because changing txtPrice fires txtPrice_EditValueChanged,
-                    // which replaces the remark loaded just above with the generated text.
-                    txtPrice.Text = a.TriggerPrice.ToString();
                 }
                 else
                 {

@@ -2,6 +2,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using ML.Common;
 using FENDEVEX.Biz;
+using FENDEVEX.Hosting;
 using FENDEVEX.Hosting.Localization;
 using FENDEVEX.Model.TradeModule;
 using System;
@@ -18,6 +19,24 @@ namespace FENDEVEX.UI.Config
         {
             InitializeComponent();
             Init();
+        }
+        /// <summary>
+        /// 打开预警管理 (on the QryAlram and OPEN_ALARM_FORM messages, from any thread): on the main
+        /// window's thread, one dialog at a time; an open one is brought to the front.
+        /// </summary>
+        public static void ShowFrm()
+        {
+            var mainWindow = AppHost.Default.UIWindowService?.MainWindow;
+            if (mainWindow != null && mainWindow.InvokeRequired)
+            {
+                mainWindow.BeginInvoke(new Action(ShowFrm));
+                return;
+            }
+            var open = Application.OpenForms.OfType<FrmAlarmMgr>().FirstOrDefault();
+            if (open != null)
+                open.Activate();
+            else
+                new FrmAlarmMgr().ShowDialog(mainWindow);
         }
         public void Init()
         {
