@@ -16,7 +16,7 @@ namespace EllipsePlots
         /// </summary>
         public override PlotType PlotType
         {
-            get { return PlotType.时间图椭圆; }
+            get { return PlotType.椭圆; }
         }
 
         public override string PlotText

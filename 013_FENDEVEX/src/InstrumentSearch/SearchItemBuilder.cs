@@ -8,8 +8,6 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using FENDEVEX.Model;
 using FENDEVEX.Lib;
-using ML.TcpClientNet;
-using ML.IFutureTradeClient;
 using FENDEVEX.Hosting;
 
 namespace InstrumentSearch

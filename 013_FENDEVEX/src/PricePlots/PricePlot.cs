@@ -11,12 +11,11 @@ namespace PricePlots
         #region 操作
 
         /// <summary>
-        /// Reports the same tool type as the price label tool on the time chart, and the two are
-        /// matched by this value.
+        /// The K-line chart's price label; the time chart's one reports 时间图标签.
         /// </summary>
         public override PlotType PlotType
         {
-            get { return PlotType.时间图标签; }
+            get { return PlotType.标签; }
         }
 
         public override string PlotText

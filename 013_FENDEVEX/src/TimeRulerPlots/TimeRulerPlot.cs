@@ -11,12 +11,11 @@ namespace TimeRulerPlots
         #region 操作
 
         /// <summary>
-        /// Reports the same tool type as the time ruler on the time chart; lookups by type cannot
-        /// tell these two apart.
+        /// The K-line chart's time ruler; the time chart's one reports 时间图时间尺.
         /// </summary>
         public override PlotType PlotType
         {
-            get { return PlotType.时间图时间尺; }
+            get { return PlotType.时间尺; }
         }
 
         public override string PlotText

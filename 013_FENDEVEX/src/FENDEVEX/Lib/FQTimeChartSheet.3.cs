@@ -4,24 +4,13 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Utils.Drawing;
 
-using FENDEVEX.Model;
 using ML.Common;
-using FENDEVEX.Chart;
-using FENDEVEX.Lib.Chart;
 using FENDEVEX.Biz;
 using FENDEVEX.Biz.Services;
-using FENDEVEX.Api;
-using FENDEVEX.Ioc;
-using IXROREL.TcpClient;
-using IXROREL.IFutureTrade;
 using FENDEVEX.Lib.VModel;
 using System.Drawing.Drawing2D;
 using FENDEVEX.Hosting;
 using FENDEVEX.Formula;
-using DevExpress.XtraPrinting;
-using FENDEVEX.Lib.VModel.DataQuery;
-using FENDEVEX.Lib.FQModel;
-using FENDEVEX.Lib.ChartModel;
 
 namespace FENDEVEX.Lib
 {
@@ -51,10 +40,8 @@ namespace FENDEVEX.Lib
                 // it.
                 if (rsiY != 0f)
                     rsiPoint = new PointF(x, rsiY);
-                // A segment is drawn only when the previous point is non-empty; the previous point
-                // may be non-empty while this one is empty, so the line then ends at PointF.Empty
-                // (0,0).
-                if (emptyRSI != PointF.Empty)
+                // A segment is drawn only when both the previous and this point are non-empty.
+                if (emptyRSI != PointF.Empty && rsiPoint != PointF.Empty)
                     pathRSI.AddLine(emptyRSI, rsiPoint);
                 emptyRSI = rsiPoint;
 
@@ -62,7 +49,7 @@ namespace FENDEVEX.Lib
                     rsi2Y = 0f;
                 if (rsi2Y != 0f)
                     rsi2Point = new PointF(x, rsi2Y);
-                if (emptyRSI2 != PointF.Empty)
+                if (emptyRSI2 != PointF.Empty && rsi2Point != PointF.Empty)
                     pathRSI2.AddLine(emptyRSI2, rsi2Point);
                 emptyRSI2 = rsi2Point;
 
@@ -105,9 +92,9 @@ namespace FENDEVEX.Lib
                     dPoint = new PointF(x, dY);
                 // K and D keep separate previous points, so a gap in one curve does not break the
                 // other.
-                if (emptyK != PointF.Empty)
+                if (emptyK != PointF.Empty && kPoint != PointF.Empty)
                     pathK.AddLine(emptyK, kPoint);
-                if (emptyD != PointF.Empty)
+                if (emptyD != PointF.Empty && dPoint != PointF.Empty)
                     pathD.AddLine(emptyD, dPoint);
                 emptyK = kPoint;
                 emptyD = dPoint;

@@ -46,7 +46,7 @@ namespace FENDEVEX.Lib
 					{
 						// Cached bars are copied field by field into the existing per-date bars. A
 						// date whose lookup yields null is skipped, so the cache never adds dates.
-						var temp = barsByDate[bar.MarketDate.ToString("yyyy-MM-dd")];
+						var temp = barsByDate[bar.MarketDate.ToString(SlotKey)];
 						if (temp == null)
 							return;
 						temp.OpenPrice = bar.OpenPrice;
@@ -139,7 +139,7 @@ namespace FENDEVEX.Lib
 
 		private void UpdateBar(TimeChartBar bar)
 		{
-			var sourceTmp = barsByDate[bar.MarketDate.ToString("yyyy-MM-dd")];
+			var sourceTmp = barsByDate[bar.MarketDate.ToString(SlotKey)];
 			if (sourceTmp == null)
 				return;
 			sourceTmp.ClosePrice = bar.ClosePrice;
@@ -155,7 +155,6 @@ namespace FENDEVEX.Lib
 			sourceTmp.Volume = bar.Volume;
 			sourceTmp.DiffPrice = bar.DiffPrice;
 			sourceTmp.DiffPresent = bar.DiffPresent;
-			sourceTmp.TotalCount = bar.TotalCount;
 			sourceTmp.TotalVolume = bar.TotalVolume;
 		}
 
@@ -257,10 +256,10 @@ namespace FENDEVEX.Lib
 				{
 					foreach (var item in listTimeChartBarTemp)
 					{
-						var marketDate = item.MarketDate.ToString("yyyy-MM-dd");
+						var marketDate = item.MarketDate.ToString(SlotKey);
 							var time = DateTime.Parse(item.MarketTime).ToString("HH:mm:ss");
 
-							if (barsByDate.ContainsKey(DateTime.Parse(marketDate).ToString("yyyy-MM-dd")))
+							if (barsByDate.ContainsKey(DateTime.Parse(marketDate).ToString(SlotKey)))
 							{
 								// Existing slots are overwritten in place, so drawn bars keep
 								// their identity.
@@ -284,13 +283,13 @@ namespace FENDEVEX.Lib
 
 						    TimeChartBar newBar = new TimeChartBar();
 						    newBar.TradingDay = tradingDay;
-						    newBar.MarketDate = DateTime.Parse(DateTime.Parse(marketDate).ToString("yyyy-MM-dd"));
+						    newBar.MarketDate = DateTime.Parse(DateTime.Parse(marketDate).ToString(SlotKey));
 						    newBar.Volume = 0;
 						    newBar.AvgPrice = 0;
 						    newBar.ClosePrice = 0;
 						    newBar.DiffPresent = 0;
 						    newBar.DiffPrice = 0;
-						    barsByDate.Add(newBar.MarketDate.ToString("yyyy-MM-dd"), newBar);
+						    barsByDate.Add(newBar.MarketDate.ToString(SlotKey), newBar);
 
                             CopyBarToCache(item, marketDate, time);
 
@@ -320,7 +319,7 @@ namespace FENDEVEX.Lib
 				// values win.
 				rspData.RspMarketHistoryMinuteTickData.ForEach(item =>
 				{
-					FillBarFromTick(tradingDay, item, item.MarketDate, item.MarketTime);
+					FillBarFromTick(tradingDay, item, item.Time, DateTime.Parse(item.Time).ToString("HH:mm:ss"));
 				});
 
 				if (tradingDayCount > 1)
@@ -349,7 +348,6 @@ namespace FENDEVEX.Lib
 				// The drawn list is rebuilt from the dictionary values after eviction, so it
 				// follows the dictionary order.
 				listBar.ResetList(barsByDate.Values.ToList());
-				listBar.ResetList(barsByDate.Values.ToList());
             }
             isDataReady = true;
 
@@ -369,7 +367,7 @@ namespace FENDEVEX.Lib
         private void CopyBarToCache(TimeChartBar item, string marketDate, string time)
 		{
 
-			var source = barsByDate[DateTime.Parse(marketDate).ToString("yyyy-MM-dd")];
+			var source = barsByDate[DateTime.Parse(marketDate).ToString(SlotKey)];
 
 			if (source != null)
 			{
@@ -393,7 +391,7 @@ namespace FENDEVEX.Lib
 		private void FillBarFromTick(string tradingDay, RspMarketHistoryMinuteTickData item, string marketDate, string time)
 		{
 
-			var source = barsByDate[DateTime.Parse(marketDate).ToString("yyyy-MM-dd")];
+			var source = barsByDate[DateTime.Parse(marketDate).ToString(SlotKey)];
 
 			if (source != null)
 			{
@@ -534,6 +532,23 @@ namespace FENDEVEX.Lib
 				}
 				intervalInfo.ForEach(p =>
 				{
+					// One slot per minute of the session, close minute included; a session whose close is
+					// before its open runs past midnight.
+					DateTime open = dTime.Date + TimeSpan.Parse(p.OpenTime);
+					DateTime close = dTime.Date + TimeSpan.Parse(p.CloseTime);
+					if (close < open)
+						close = close.AddDays(1);
+					for (DateTime minute = open; minute <= close; minute = minute.AddMinutes(1))
+					{
+						if (i == 0)
+							intervalDates.Add(minute);
+						var slot = new TimeChartBar { TradingDay = dTime.ToString("yyyy-MM-dd"), MarketDate = minute, MarketTime = minute.ToString("HH:mm:ss") };
+						lock (this.syncRoot)
+						{
+							barsByDate.Add(minute.ToString(SlotKey), slot);
+							listBar.Add(slot);
+						}
+					}
 				});
 			}
 
@@ -596,9 +611,8 @@ namespace FENDEVEX.Lib
             {
                 // The chart reloads on a quote-change or pushed-quote message, or when the message
                 // names a different contract from the one shown.
-                if (this.instrumentField != null && ((obj.ToString() == "行情改变") || obj.ToString() == "主推行情" || currentFutureQuotation.ContractCode?.Value != ((obj as FENDEVEX.Lib.Trade.InstrumentKey).InstrumentID)))
+                if (this.instrumentField != null && ((obj.ToString() == "行情改变") || obj.ToString() == "主推行情" || currentFutureQuotation.ContractCode?.Value != ((obj as InstrumentKey)?.InstrumentID)))
                 {
-                    Console.WriteLine(1);
                     OnActived();
                 }
             }

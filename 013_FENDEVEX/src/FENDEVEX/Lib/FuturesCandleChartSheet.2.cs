@@ -1,9 +1,7 @@
 using LobsterNet;
 using LobsterNet.PlotBase;
 using ML.Common;
-using ML.Common.DataModel.Cell;
 using IXROREL.IFutureTrade.Models.Trade;
-using IXROREL.IFutureTrade.Models.Trade.API;
 using Microsoft.CSharp.RuntimeBinder;
 using FENDEVEX.Biz;
 using FENDEVEX.Chart;
@@ -12,7 +10,6 @@ using FENDEVEX.Hosting;
 using FENDEVEX.Lib.VModel;
 using FENDEVEX.Model;
 using FENDEVEX.Model.TradeModule;
-using FENDEVEX.Model.TradeModule.Apis;
 using System;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
@@ -23,9 +20,7 @@ using System.Windows.Forms;
 using System.Linq;
 using Newtonsoft.Json;
 using System.Timers;
-using LobsterNet.ChartDataSimulators;
 using DevExpress.XtraEditors;
-using ML.Common.Biz;
 
 namespace FENDEVEX.Lib
 {

@@ -1,12 +1,9 @@
 using DevExpress.XtraEditors;
-using IXROREL.IFutureTrade.Kernal.Binding;
 using IXROREL.IFutureTrade.Models.Market;
 using IXROREL.IFutureTrade.Models.Trade;
 using FENDEVEX.Biz;
-using FENDEVEX.Biz.Model;
 using FENDEVEX.Biz.Services;
 using FENDEVEX.Core;
-using FENDEVEX.Formula;
 using FENDEVEX.Lib.Properties;
 using FENDEVEX.Lib.VModel;
 using FENDEVEX.Model;

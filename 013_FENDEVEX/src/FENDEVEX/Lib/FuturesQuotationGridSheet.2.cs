@@ -1,13 +1,10 @@
 using FENDEVEX.Hosting;
 using DevExpress.XtraEditors;
-using ML.Common.Enums;
 using FENDEVEX.Biz;
 using IXROREL.IFutureTrade.Models.Market;
 using IXROREL.IFutureTrade.Models.Trade;
 using FENDEVEX.Lib.GridExt;
 using FENDEVEX.Lib.VModel;
-using FENDEVEX.Service;
-using FENDEVEX.Service.Types.ServiceToUI;
 using DevExpress.XtraTab.ViewInfo;
 using System.Threading;
 using System;
@@ -22,7 +19,7 @@ namespace FENDEVEX.Lib
     {
         private void RunResubscribeLoop()
         {
-            while (true)
+            while (!IsClosed)
             {
                 if (isResubscribeRequested)
                 {
@@ -31,7 +28,7 @@ namespace FENDEVEX.Lib
                     this.InvokeSafely(new Action(ResubscribeContracts));
                 }
                 // Polls the flag once a second, so a resubscribe request is acted on up to a
-                // second later; the loop never exits.
+                // second later; the loop ends when the sheet closes.
                 Thread.Sleep(1000);
             }
         }

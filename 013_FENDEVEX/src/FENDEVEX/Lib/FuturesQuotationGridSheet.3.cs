@@ -14,21 +14,14 @@ using FENDEVEX.Lib.VModel;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
 using IXROREL.IFutureTrade.Models.Market;
-using IXROREL.IFutureTrade.Models.System;
 using FENDEVEX.Model.Models;
 using FENDEVEX.Lib.Common;
 using IXROREL.IFutureTrade.Models.Trade;
-using FENDEVEX.Lib.KeyBoard;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Layout.Events;
 using DevExpress.XtraGrid.Views.Card;
-using FENDEVEX.PublicClass.Comparer;
-using FENDEVEX.PublicClass.UI;
-using ML.EntLib.Lib.Caching;
 using IXROREL.Net.TcpClient;
 using FENDEVEX.Lib.GridExt;
-using FENDEVEX.Lib.GridHelper;
-using FENDEVEX.Hosting.Config;
 using FENDEVEX.Model;
 
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using FENDEVEX.Lib.Trade;
+using FENDEVEX.Lib.Interaction;
 using FENDEVEX.Lib.Utils;
 using FENDEVEX.Biz;
 using FENDEVEX.Model.TradeModule;
@@ -10,7 +11,6 @@ using ML.Common;
 using FENDEVEX.Biz.Services;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using FENDEVEX.Biz.Models;
 
 using IXROREL.IFutureTrade.Models;
 using FENDEVEX.Hosting;
@@ -199,7 +199,7 @@ namespace FENDEVEX.Lib.Trade
                     if (SubmitModeGroup.SelectedIndex == 0)
                     {
                         ///发送远程条件触发
-                        if (option == FrmOpenMode.Edit)
+                        if (option == FrmOpenMode.修改)
                         {
                             // BuildInternationalParkedOrder can return null when the instrument
                             // lookup fails. That null is passed straight into
@@ -207,7 +207,7 @@ namespace FENDEVEX.Lib.Trade
                             ReqParkedOrderField field = BuildInternationalParkedOrder();
                             GobalVariables.TradeApi.ReqParkedOrderInsert(field, 0);
                         }
-                        else if (option == FrmOpenMode.Add) 
+                        else if (option == FrmOpenMode.新增) 
                         {
                             ReqParkedOrderField field = GetInsertReqParkedOrderField();
                             GobalVariables.TradeApi.ReqParkedOrderInsert(field, 0);
@@ -216,11 +216,11 @@ namespace FENDEVEX.Lib.Trade
                     else
                     {
                         ///本地条件触发
-                        if (option == FrmOpenMode.Edit)
+                        if (option == FrmOpenMode.修改)
                         {
                             UpdateLocalCondition();
                         }
-                        else if (option == FrmOpenMode.Add)
+                        else if (option == FrmOpenMode.新增)
                         {
                             AddLocalCondition();
                         }
@@ -263,8 +263,8 @@ namespace FENDEVEX.Lib.Trade
             ReqParkedOrderField field = new ReqParkedOrderField();
             field.PrePointPrice = instrument.PriceTick;
             field.CommodityNo = instrument.ProductID;
-            field.CommodityType = MLCommodityType.External;
-            field.ActType = MLActType.New;
+            field.CommodityType = MLCommodityType.ML_COMMODITY_TYPE_FUTURES;
+            field.ActType = MLActType.ML_ACT_INSERT;
 
             // In edit mode, the order number, the stop-loss/take-profit ID and the relation ID are
             // copied from the existing condition, so this request refers to that same condition
@@ -273,23 +273,23 @@ namespace FENDEVEX.Lib.Trade
             field.ContractNo = instrument.OriginalInstrumentID;
             field.StopSurplusAndLossID = internationalFuturesCondition.StopSurplusAndLossID;
             field.RelationID = internationalFuturesCondition.RelationID;
-            field.Direction = DirectionBox.Text == (string)Localizer["买"] ? MLSideType.Buy : MLSideType.Sell;
+            field.Direction = DirectionBox.Text == (string)Localizer["买"] ? MLSideType.ML_SIDE_BUY : MLSideType.ML_SIDE_SELL;
             field.ExchangeNo = instrument.ExchangeID;
             field.ExpireDateTime = "";
             field.LimitPrice = (double)LimitPriceSpin.Value;
-            field.OrderType = OrderTypeBox.Text == (string)Localizer["限价"] ? MLOrderType.Limit : MLOrderType.Market;
+            field.OrderType = OrderTypeBox.Text == (string)Localizer["限价"] ? MLOrderType.ML_ORDER_TYPE_LIMIT : MLOrderType.ML_ORDER_TYPE_MARKET;
             // RequestID is the current wall-clock time read as a number, e.g. 14:05:09 gives
             // 140509. Two requests sent within the same second get the same ID, and the value
             // restarts from 0 after midnight.
             field.RequestID = int.Parse(DateTime.Now.ToString("HHmmss"));
             field.StopPrice = double.Parse(StopPriceSpin.Text);
             // Only "当日有效" maps to GTC. Every other text, including an empty box, maps to IOC.
-            field.TimeCondition = TimeConditionBox.Text == (string)Localizer["当日有效"] ? MLTimeInForceType.GTC : MLTimeInForceType.IOC;
+            field.TimeCondition = TimeConditionBox.Text == (string)Localizer["当日有效"] ? MLTimeInForceType.ML_ORDER_TIMEINFORCE_GTC : MLTimeInForceType.ML_ORDER_TIMEINFORCE_FAK;
             ///====条件方案
             field.StopLossOverPricePoints = int.Parse(StopLossOverPointsSpin.Text);
             field.StopLossTriggerPrice = double.Parse(StopLossPriceSpin.Text);
-            field.StopSurplusAndLossOrderType = StopOrderTypeBox.Text == (string)Localizer["限价"] ? MLOrderType.Limit : MLOrderType.Market;
-            field.StopSurplusAndLossTimeCondition = StopTimeConditionBox.Text == (string)Localizer["当日有效"] ? MLTimeInForceType.GTC : MLTimeInForceType.IOC;
+            field.StopSurplusAndLossOrderType = StopOrderTypeBox.Text == (string)Localizer["限价"] ? MLOrderType.ML_ORDER_TYPE_LIMIT : MLOrderType.ML_ORDER_TYPE_MARKET;
+            field.StopSurplusAndLossTimeCondition = StopTimeConditionBox.Text == (string)Localizer["当日有效"] ? MLTimeInForceType.ML_ORDER_TIMEINFORCE_GTC : MLTimeInForceType.ML_ORDER_TIMEINFORCE_FAK;
             field.StopSurplusAndLossVolume = int.Parse(StopVolumeSpin.Text);
             field.StopSurplusTriggerPrice = double.Parse(StopSurplusPriceSpin.Text);
             field.LevelOverPricePoints = (int)DAchjK2SxV.Value;
@@ -298,53 +298,53 @@ namespace FENDEVEX.Lib.Trade
             // its default value.
             if (TriggerConditionBox.Text == (string)Localizer["跌到"] && TriggerOperatorBox.Text == "突破")
             {
-                field.TriggerCondition = MLTriggerConditionType.ContractPriceGreatOrEqual;
+                field.TriggerCondition = MLTriggerConditionType.LastPriceGreaterEqualStopPrice;
             }
             if (TriggerConditionBox.Text == (string)Localizer["跌到"] && TriggerOperatorBox.Text == "跌破")
             {
-                field.TriggerCondition = MLTriggerConditionType.ContractPriceLessOrEqual;
+                field.TriggerCondition = MLTriggerConditionType.LastPriceLesserEqualStopPrice;
             }
             if (TriggerConditionBox.Text == (string)Localizer["涨到"] && TriggerOperatorBox.Text == "突破")
             {
-                field.TriggerCondition = MLTriggerConditionType.BuyPriceGreatOrEqual;
+                field.TriggerCondition = MLTriggerConditionType.BidPriceGreaterEqualStopPrice;
             }
             if (TriggerConditionBox.Text == (string)Localizer["涨到"] && TriggerOperatorBox.Text == "跌破")
             {
-                field.TriggerCondition = MLTriggerConditionType.BuyPriceLessOrEqual;
+                field.TriggerCondition = MLTriggerConditionType.BidPriceLesserEqualStopPrice;
             }
             if (TriggerConditionBox.Text == (string)Localizer["等于"] && TriggerOperatorBox.Text == "突破")
             {
-                field.TriggerCondition = MLTriggerConditionType.SellPriceGreatOrEqual;
+                field.TriggerCondition = MLTriggerConditionType.AskPriceGreaterEqualStopPrice;
             }
             if (TriggerConditionBox.Text == (string)Localizer["等于"] && TriggerOperatorBox.Text == "跌破")
             {
-                field.TriggerCondition = MLTriggerConditionType.SellPriceLessOrEqual;
+                field.TriggerCondition = MLTriggerConditionType.AskPriceLesserEqualStopPrice;
             }
             // TriggerControl and TriggerPriceType are set only on an exact text match. Unmatched
             // text leaves each field at its default value.
             if (TriggerControlBox.Text == (string)Localizer["立即"])
             {
-                field.TriggerControl = MLTriggerControlType.Immediately;
+                field.TriggerControl = MLTriggerControlType.ML_TRIGGERCONTROL_NONE;
             }
             if (TriggerControlBox.Text == (string)Localizer["偏离"])
             {
-                field.TriggerControl = MLTriggerControlType.Deviation;
+                field.TriggerControl = MLTriggerControlType.ML_TRIGGERCONTROL_POSITION;
             }
             if (TriggerControlBox.Text == (string)Localizer["延时"])
             {
-                field.TriggerControl = MLTriggerControlType.Delay;
+                field.TriggerControl = MLTriggerControlType.ML_TRIGGERCONTROL_ORDER;
             }
             if (TriggerPriceTypeBox.Text == (string)Localizer["买价"])
             {
-                field.TriggerPriceType = MLTriggerPriceType.BuyPrice;
+                field.TriggerPriceType = MLTriggerPriceType.ML_TRIGGER_PRICE_BUY;
             }
             if (TriggerPriceTypeBox.Text == (string)Localizer["卖价"])
             {
-                field.TriggerPriceType = MLTriggerPriceType.SellPrice;
+                field.TriggerPriceType = MLTriggerPriceType.ML_TRIGGER_PRICE_SELL;
             }
             if (TriggerPriceTypeBox.Text == (string)Localizer["最新价"])
             {
-                field.TriggerPriceType = MLTriggerPriceType.LatestPrice;
+                field.TriggerPriceType = MLTriggerPriceType.ML_TRIGGER_PRICE_LAST;
             }
             field.UserAccountNo = GobalVariables.TradeUser.CurrentUser.AccountID;
             field.UserID = GobalVariables.TradeUser.CurrentUser.UserId;

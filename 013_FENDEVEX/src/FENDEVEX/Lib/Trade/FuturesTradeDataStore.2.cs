@@ -1,23 +1,12 @@
 using ML.Common;
-using ML.Common.Observers;
-using IXROREL.IFutureTrade.Commands;
-using IXROREL.IFutureTrade.Common.Configs;
-using IXROREL.IFutureTrade.Common.Models.Http;
-using IXROREL.IFutureTrade.Globals;
 using IXROREL.IFutureTrade.Models;
 using IXROREL.IFutureTrade.Models.Enums;
 using IXROREL.IFutureTrade.Models.Trade;
-using IXROREL.IFutureTrade.Resources;
 using IXROREL.TcpClient;
-using IXROREL.TcpClient.SerializeMethod;
 using FENDEVEX.Biz;
 using FENDEVEX.Biz.Services;
-using FENDEVEX.Chart;
-using FENDEVEX.Common;
 using FENDEVEX.Hosting;
 using FENDEVEX.Hosting.Localization;
-using FENDEVEX.Hosting.Service;
-using FENDEVEX.Model.LeadGoodsModule;
 using FENDEVEX.Model.TradeModule;
 using System;
 using System.Collections.Generic;
@@ -53,27 +42,27 @@ namespace FENDEVEX.Lib.Trade
 
             switch (pOrder.TimeCondition)
             {
-                case MLTimeInForceType.IMLOC_TC_GFD:
+                case MLTimeInForceType.ML_ORDER_TIMEINFORCE_GFD:
                     model.ExpirationDate = CommonResource.ManualCloseTradeOrderListView_Day;
                     break;
-                case MLTimeInForceType.IMLOC_TC_GTC:
+                case MLTimeInForceType.ML_ORDER_TIMEINFORCE_GTC:
                     model.ExpirationDate = CommonResource.ManualCloseTradeOrderListView_ValidUntiLCanceled;
                     break;
                 // GTD and unknown time conditions leave ExpirationDate unset.
-                case MLTimeInForceType.IMLOC_TC_GTD:
+                case MLTimeInForceType.ML_ORDER_TIMEINFORCE_GTD:
                     break;
                 default:
                     break;
             }
             switch (pOrder.PositionDirection)
             {
-                case MLSideType.Unkonwn:
+                case MLSideType.ML_SIDE_NONE:
                     model.PositionDirection = "";
                     break;
-                case MLSideType.Buy:
+                case MLSideType.ML_SIDE_BUY:
                     model.PositionDirection = CommonResource.InstrumentInfoDAL_Buy;
                     break;
-                case MLSideType.Sell:
+                case MLSideType.ML_SIDE_SELL:
                     model.PositionDirection = CommonResource.InstrumentInfoDAL_Sell;
                     break;
                 default:
@@ -88,13 +77,13 @@ namespace FENDEVEX.Lib.Trade
             model.OpenAveragePrice = "";//开仓均价
             switch (pOrder.TriggerControl)
             {
-                case MLTriggerControlType.CIS_Valid:
+                case MLTriggerControlType.ML_TRIGGERCONTROL_NONE:
                     model.OrderControl = CommonResource.TriggerForManyView_YesValid;
                     break;
-                case MLTriggerControlType.CIS_Invalid:
+                case MLTriggerControlType.ML_TRIGGERCONTROL_POSITION:
                     model.OrderControl = CommonResource.TriggerForManyView_WhetherValid;
                     break;
-                case MLTriggerControlType.CIS_Active:
+                case MLTriggerControlType.ML_TRIGGERCONTROL_ORDER:
                     model.OrderControl = CommonResource.TriggerForManyView_HavePostActivity;
                     break;
                 default:
@@ -107,28 +96,28 @@ namespace FENDEVEX.Lib.Trade
             model.SettingTypeName = "";//设置方式
             switch (pOrder.StopSurplusAndLossStatus)
             {
-                case MLConditionStateType.Trigger:
+                case MLConditionStateType.ML_CONDITIONSTATE_SEND:
                     model.State = CommonResource.ConditionState_Trigger;
                     break;
-                case MLConditionStateType.Active:
+                case MLConditionStateType.ML_CONDITIONSTATE_ORDER_SUCCESS:
                     model.State = CommonResource.ConditionView_Active;
                     break;
-                case MLConditionStateType.Paused:
+                case MLConditionStateType.ML_CONDITIONSTATE_SLEEP:
                     model.State = CommonResource.ManualCloseEntrustProxy_Pause;
                     break;
-                case MLConditionStateType.OperationFailed:
+                case MLConditionStateType.ML_CONDITIONSTATE_EXPIRED:
                     model.State = CommonResource.ConditionView_OperationFailed;
                     break;
-                case MLConditionStateType.PlaceFailed:
+                case MLConditionStateType.ML_CONDITIONSTATE_ORDER_FAIL:
                     model.State = CommonResource.ConditionView_PlaceFailed;
                     break;
-                case MLConditionStateType.Cancelled:
+                case MLConditionStateType.ML_CONDITIONSTATE_DELETE:
                     model.State = CommonResource.ConditionView_HavePostActivity_Taboo;
                     break;
-                case MLConditionStateType.UnTrigger:
+                case MLConditionStateType.ML_CONDITIONSTATE_NONE:
                     model.State = CommonResource.ConditionState_UnTrigger;
                     break;
-                case MLConditionStateType.PartTrigger:
+                case MLConditionStateType.ML_CONDITIONSTATE_MATCH:
                     model.State = CommonResource.ConditionView_ParTrigger;
                     break;
                 default:
@@ -139,15 +128,15 @@ namespace FENDEVEX.Lib.Trade
             model.StopLossTriggerPrice = pOrder.StopLossTriggerPrice.ToString() == 0.ToString() ? "--" : pOrder.StopLossTriggerPrice.ToString();//止损触发价
             switch (pOrder.TriggerPriceType)
             {
-                case MLTriggerPriceType.CP_Latest:
+                case MLTriggerPriceType.ML_TRIGGER_PRICE_LAST:
                     break;
-                case MLTriggerPriceType.CP_OnTheBid:
+                case MLTriggerPriceType.ML_TRIGGER_PRICE_BUY:
                     model.TriggerCondition = CommonResource.RealTrade_BuyFirst;
                     break;
-                case MLTriggerPriceType.CP_OnTheOffer:
+                case MLTriggerPriceType.ML_TRIGGER_PRICE_SELL:
                     model.TriggerCondition = CommonResource.RealTrade_SellFrist;
                     break;
-                case MLTriggerPriceType.CP_Market:
+                case MLTriggerPriceType.ML_TRIGGER_PRICE_NONE:
                     model.TriggerCondition = CommonResource.RealTrade_MarkettPrice;
                     break;
                 default:
@@ -156,10 +145,10 @@ namespace FENDEVEX.Lib.Trade
 
             switch (pOrder.OrderType)
             {
-                case MLOrderType.Market:
+                case MLOrderType.ML_ORDER_TYPE_MARKET:
                     model.TriggerTypeName = CommonResource.RealTrade_MarksetPricem;
                     break;
-                case MLOrderType.Limit:
+                case MLOrderType.ML_ORDER_TYPE_LIMIT:
                     model.TriggerTypeName = CommonResource.RealTrade_LimitiPricem;
                     break;
                 default:

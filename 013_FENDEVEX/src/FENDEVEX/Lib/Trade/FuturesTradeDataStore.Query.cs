@@ -1,13 +1,10 @@
 using System;
 using System.Linq;
 using ML.Common;
-using IXROREL.IFutureTrade.Models.Base;
 using IXROREL.IFutureTrade.Models.Trade;
 using FENDEVEX.Biz;
 using FENDEVEX.Hosting;
 using FENDEVEX.Hosting.Localization;
-using FENDEVEX.Lib.Calc;
-using FENDEVEX.Lib.Trade.TradeProvider;
 using FENDEVEX.Model.TradeModule;
 
 namespace FENDEVEX.Lib.Trade
@@ -76,7 +73,7 @@ namespace FENDEVEX.Lib.Trade
                 {
                     try
                     {
-                        var currency = GobalVariables.listCurrency.FirstOrDefault(p => p.Currency.Trim() == instrumentField.CurrencyNo.Trim());
+                        var currency = GobalVariables.listCurrency.FirstOrDefault(p => p.CurrencyNo.Trim() == instrumentField.CurrencyNo.Trim());
                         if (currency != null)
                             haveMutilTradeMark = currency.TradeRate;
                     }

@@ -68,14 +68,14 @@ namespace FENDEVEX.Lib.Trade
                 // packet, which only marks the end of the batch.
                 if (obj.blsLast == false)
                 {
-                    AppHost.Default.SoundService.PlaySound(SoundType.OrdChk);
+                    AppHost.Default.SoundService.PlaySound(SoundType.Traded);
                     // The subscribe or unsubscribe call is repeated once per traded lot. A volume
                     // of 3 makes three calls for the same instrument, and a volume of 0 makes
                     // none.
                     for (int i = 0; i < obj.Volume; i++)
                     {
                         //订阅
-                        if (obj.PositionEffect == MLPositionEffectType.Open || obj.PositionEffect == MLPositionEffectType.CloseToday)
+                        if (obj.PositionEffect == MLPositionEffectType.ML_PositionEffect_OPEN || obj.PositionEffect == MLPositionEffectType.ML_PositionEffect_COVER_TODAY)
                         {
                             List<RspInstrumentField> Instrumentfields = new List<RspInstrumentField>();
                             RspInstrumentField Instrumentfield = TradeSingleResource.Default.GetInstrumentField(obj.InstrumentID, obj.ExchangeID);
@@ -83,7 +83,7 @@ namespace FENDEVEX.Lib.Trade
                             GobalVariables.MarketApi.SubMarketData(Instrumentfields);
                         }
                         //退订
-                        else if (obj.PositionEffect == MLPositionEffectType.Close)
+                        else if (obj.PositionEffect == MLPositionEffectType.ML_PositionEffect_COVER)
                         {
                             List<RspInstrumentField> Instrumentfields = new List<RspInstrumentField>();
                             RspInstrumentField Instrumentfield = TradeSingleResource.Default.GetInstrumentField(obj.InstrumentID, obj.ExchangeID);
@@ -276,9 +276,9 @@ namespace FENDEVEX.Lib.Trade
                     UpdateStopSurplusCheck(pQryStopSurplusAndLossField);
 
                     //处理条件单触发提示音
-                    if(pQryStopSurplusAndLossField.StopSurplusAndLossStatus == MLConditionStateType.Triggered)
+                    if(pQryStopSurplusAndLossField.StopSurplusAndLossStatus == MLConditionStateType.ML_CONDITIONSTATE_SEND)
                     {
-                        AppHost.Default.SoundService.PlaySound(SoundType.PriceAlert);
+                        AppHost.Default.SoundService.PlaySound(SoundType.Alarm);
                     }
                 }
                 // This repeats the rebuild of the trade-side branch. It skips the status-bar
@@ -359,10 +359,10 @@ namespace FENDEVEX.Lib.Trade
             if (msgType == EnumMessageType.Trade_RspCondtionOrderChange)
             {
                 var model = msg as ConditionOrder;
-                // A change replaces the first match by ParkedOrderID in both lists, so the two
+                // A change replaces the first match by order number (the parked order ID) in both lists, so the two
                 // lists stay in step.
-                this.parkedConditionOrders.ReplaceFirst(p => p.ParkedOrderID == model.ParkedOrderID, model);
-                this.conditionOrders.ReplaceFirst(p => p.ParkedOrderID == model.ParkedOrderID, model);
+                this.parkedConditionOrders.ReplaceFirst(p => p.ConditionOrderNo == model.ConditionOrderNo, model);
+                this.conditionOrders.ReplaceFirst(p => p.ConditionOrderNo == model.ConditionOrderNo, model);
                 this.conditionOrders.Sort((a, b) =>
                 {
                     return DateTime.Parse(b.InsertDateTime).CompareTo(DateTime.Parse(a.InsertDateTime));
@@ -434,9 +434,9 @@ namespace FENDEVEX.Lib.Trade
                     BuildConditionOrder(pRsp);
                     // A parked order still in NotSend status plays the price-alert sound when its
                     // row arrives.
-                    if (!pRsp.blsLast && pRsp.Status == CTPParkedOrderStatusType.NotSend)
+                    if (!pRsp.blsLast && pRsp.Status == CTPParkedOrderStatusType.ML_CONDITIONSTATE_ORDER_FAIL)
                     {
-                        AppHost.Default.SoundService.PlaySound(SoundType.PriceAlert);
+                        AppHost.Default.SoundService.PlaySound(SoundType.Alarm);
                     }
                 }
 

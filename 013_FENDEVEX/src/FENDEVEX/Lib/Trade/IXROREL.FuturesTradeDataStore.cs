@@ -1,15 +1,11 @@
 using System;
 using IXROREL.IFutureTrade.Models;
 using IXROREL.IFutureTrade.Models.Trade;
-using IXROREL.IFutureTrade.Models.Datas;
 using FENDEVEX.Biz.Services;
 using FENDEVEX.Model.TradeModule;
 using IXROREL.IFutureTrade.Models.Enums;
 using FENDEVEX.Model;
-using FENDEVEX.Model.Base;
-using FENDEVEX.Hosting.Core;
 using FENDEVEX.Hosting;
-using FENDEVEX.Api.WTApi.Domain;
 using BaseBiz = FENDEVEX.Biz;
 
 namespace FENDEVEX.Lib.Trade
@@ -81,17 +77,17 @@ namespace FENDEVEX.Lib.Trade
             //  bidOne买一 askOne卖一 newTick 最新价
             switch (a.TriggerPriceType)
             {
-                case MLTriggerPriceType.newTick:
+                case MLTriggerPriceType.ML_TRIGGER_PRICE_LAST:
                     conditionOrder.TriggerType = "最新价";
                     break;
-                case MLTriggerPriceType.bidOne:
+                case MLTriggerPriceType.ML_TRIGGER_PRICE_BUY:
                     conditionOrder.TriggerType = "买一价";
                     break;
-                case MLTriggerPriceType.askOne:
+                case MLTriggerPriceType.ML_TRIGGER_PRICE_SELL:
                     conditionOrder.TriggerType = "卖一价";
                     break;
                 // The "other" trigger type is shown as last price, the same as newTick.
-                case MLTriggerPriceType.other:
+                case MLTriggerPriceType.ML_TRIGGER_PRICE_NONE:
                     conditionOrder.TriggerType = "最新价";
                     break;
             }
@@ -109,10 +105,10 @@ namespace FENDEVEX.Lib.Trade
                 // The displayed direction is the inverse of the response direction: Buying shows
                 // "卖" and Selling shows "买". The stop-loss and take-profit texts below rely on
                 // this inverted value.
-                case IxvaLorDirectionType.Buying:
+                case IxvaLorDirectionType.Buy:
                     conditionOrder.DirectionTrade = "卖";
                     break;
-                case IxvaLorDirectionType.Selling:
+                case IxvaLorDirectionType.Sell:
                     conditionOrder.DirectionTrade = "买";
                     break;
             }
@@ -130,7 +126,7 @@ namespace FENDEVEX.Lib.Trade
 
             switch (a.TimeCondition)
             {
-                case IxvaLorTimeConditionType.GFD:
+                case IxvaLorTimeConditionType.DAY:
                     conditionOrder.ExpirationDate = "当日有效";
                     break;
                 case IxvaLorTimeConditionType.GTC:
@@ -139,7 +135,7 @@ namespace FENDEVEX.Lib.Trade
                 case IxvaLorTimeConditionType.GFA:
                     conditionOrder.ExpirationDate = "竞价结束前有效";
                     break;
-                case IxvaLorTimeConditionType.GFS:
+                case IxvaLorTimeConditionType.OPG:
                     conditionOrder.ExpirationDate = "本节有效";
                     break;
                 case IxvaLorTimeConditionType.GTD:
@@ -148,29 +144,29 @@ namespace FENDEVEX.Lib.Trade
                 case IxvaLorTimeConditionType.IOC:
                     conditionOrder.ExpirationDate = "立即完成否则撤销";
                     break;
-                case IxvaLorTimeConditionType.GTT:
+                case IxvaLorTimeConditionType.FOK:
                     conditionOrder.ExpirationDate = "至交易日22:30时有效";
                     break;
-                case IxvaLorTimeConditionType.GFM:
+                case IxvaLorTimeConditionType.FAK:
                     conditionOrder.ExpirationDate = "至交易日15:00时有效";
                     break;
             }
 
             switch (a.StopSurplusAndLossTimeCondition)
             {
-                case MLTimeInForceType.GFD:
+                case MLTimeInForceType.ML_ORDER_TIMEINFORCE_GFD:
                     conditionOrder.ExpirationDate1 = "当日有效";
                     break;
-                case MLTimeInForceType.GTC:
+                case MLTimeInForceType.ML_ORDER_TIMEINFORCE_GTC:
                     conditionOrder.ExpirationDate1 = "永久有效";
                     break;
-                case MLTimeInForceType.GTT:
+                case MLTimeInForceType.ML_ORDER_TIMEINFORCE_FAK:
                     conditionOrder.ExpirationDate1 = "至交易日22:30时有效";
                     break;
-                case MLTimeInForceType.GFM:
+                case MLTimeInForceType.ML_ORDER_TIMEINFORCE_FOK:
                     conditionOrder.ExpirationDate1 = "至交易日15:00时有效";
                     break;
-                case MLTimeInForceType.GTD:
+                case MLTimeInForceType.ML_ORDER_TIMEINFORCE_GTD:
                     conditionOrder.ExpirationDate1 = "指定日期前有效";
                     break;
             }
@@ -182,39 +178,39 @@ namespace FENDEVEX.Lib.Trade
             // 50 限价 49 市价
             switch (a.OrderPriceType)
             {
-                case CTPEntrustPriceType.Limit://限价
+                case CTPEntrustPriceType.LimitPrice://限价
                     conditionOrder.OrderType = "限价单";
                     break;
-                case CTPEntrustPriceType.Market://市价
+                case CTPEntrustPriceType.AnyPrice://市价
                     conditionOrder.OrderType = "市价单";
                     break;
             }
 
             switch (a.Status)
             {
-                case CTPParkedOrderStatusType.Normal:
+                case CTPParkedOrderStatusType.ML_CONDITIONSTATE_SEND:
                     // The leading digit in each state string is part of the displayed text.
                     conditionOrder.State = "1未触发";
                     break;
-                case CTPParkedOrderStatusType.Submited:
+                case CTPParkedOrderStatusType.ML_CONDITIONSTATE_NONE:
                     conditionOrder.State = "2已提交";
                     break;
-                case CTPParkedOrderStatusType.Send:
+                case CTPParkedOrderStatusType.ML_CONDITIONSTATE_ORDER_SUCCESS:
                     conditionOrder.State = "3已发送";
                     break;
-                case CTPParkedOrderStatusType.NotSend:
+                case CTPParkedOrderStatusType.ML_CONDITIONSTATE_ORDER_FAIL:
                     conditionOrder.State = "4已撤销";
                     break;
-                case CTPParkedOrderStatusType.TriggerTime:
+                case CTPParkedOrderStatusType.ML_CONDITIONSTATE_SLEEP:
                     conditionOrder.State = "5时间条件触发";
                     break;
-                case CTPParkedOrderStatusType.TriggerPrice:
+                case CTPParkedOrderStatusType.ML_CONDITIONSTATE_EXPIRED:
                     conditionOrder.State = "6价格条件触发";
                     break;
-                case CTPParkedOrderStatusType.Triggering:
+                case CTPParkedOrderStatusType.ML_CONDITIONSTATE_MATCH:
                     conditionOrder.State = "7正在触发";
                     break;
-                case CTPParkedOrderStatusType.Deleted:
+                case CTPParkedOrderStatusType.ML_CONDITIONSTATE_DELETE:
                     conditionOrder.State = "8已删除";
                     break;
             }
@@ -234,13 +230,13 @@ namespace FENDEVEX.Lib.Trade
 
             switch (a.TriggerControl)
             {
-                case MLTriggerControlType.Immediately:
+                case MLTriggerControlType.ML_TRIGGERCONTROL_NONE:
                     conditionOrder.TriggerControl = "立即触发";
                     break;
-                case MLTriggerControlType.ByTime:
+                case MLTriggerControlType.ML_TRIGGERCONTROL_POSITION:
                     conditionOrder.TriggerControl = "按时触发";
                     break;
-                case MLTriggerControlType.UnTriggerd:
+                case MLTriggerControlType.ML_TRIGGERCONTROL_ORDER:
                     conditionOrder.TriggerControl = "止损触发价";
                     break;
             }
@@ -254,10 +250,10 @@ namespace FENDEVEX.Lib.Trade
             // ZhiOrderType unset.
             switch (a.StopSurplusAndLossOrderType)
             {
-                case MLOrderType.Immediately:
+                case MLOrderType.ML_ORDER_TYPE_LIMIT:
                     conditionOrder.ZhiOrderType = "限价单";
                     break;
-                case MLOrderType.ByTime:
+                case MLOrderType.ML_ORDER_TYPE_MARKET:
                     conditionOrder.ZhiOrderType = "市价单";
                     break;
             }
@@ -283,7 +279,7 @@ namespace FENDEVEX.Lib.Trade
                 // The three branches differ only in the "买一" or "卖一" prefix. Any TriggerPriceType
                 // not listed here leaves fc empty, so StopSet shows "无" even though a price is
                 // set.
-                if (a.TriggerPriceType == MLTriggerPriceType.other)//止损 - 止损价
+                if (a.TriggerPriceType == MLTriggerPriceType.ML_TRIGGER_PRICE_NONE)//止损 - 止损价
                 {
                     fc = "转委托条件:"
                           + xxx + conditionOrder.ZhisunPrice + "-"
@@ -293,7 +289,7 @@ namespace FENDEVEX.Lib.Trade
                 }
 
 
-                if (a.TriggerPriceType == MLTriggerPriceType.bidOne)//买一价
+                if (a.TriggerPriceType == MLTriggerPriceType.ML_TRIGGER_PRICE_BUY)//买一价
                 {
                     fc = "转委托条件:"
                           + "买一" + xxx + conditionOrder.ZhisunPrice + "-"
@@ -303,7 +299,7 @@ namespace FENDEVEX.Lib.Trade
                 }
 
 
-                if (a.TriggerPriceType == MLTriggerPriceType.askOne)//卖一价
+                if (a.TriggerPriceType == MLTriggerPriceType.ML_TRIGGER_PRICE_SELL)//卖一价
                 {
                     fc = "转委托条件:"
                           + "卖一" + xxx + conditionOrder.ZhisunPrice + "-"
@@ -323,7 +319,7 @@ namespace FENDEVEX.Lib.Trade
                 // one.
                 string xxx = (conditionOrder.DirectionTrade == "卖" ? ">=" : "<=");
 
-                if (a.TriggerPriceType == MLTriggerPriceType.other)//止盈 和止损一样的
+                if (a.TriggerPriceType == MLTriggerPriceType.ML_TRIGGER_PRICE_NONE)//止盈 和止损一样的
                 {
                     xx = "转委托条件:"
                        + xxx + conditionOrder.ZhiyingPrice + "-"
@@ -332,7 +328,7 @@ namespace FENDEVEX.Lib.Trade
                      + ";时间条件:" + conditionOrder.ZyCjds;
                 }
 
-                if (a.TriggerPriceType == MLTriggerPriceType.bidOne)//买一价
+                if (a.TriggerPriceType == MLTriggerPriceType.ML_TRIGGER_PRICE_BUY)//买一价
                 {
                     xx = "转委托条件:"
                            + "买一" + xxx + conditionOrder.ZhiyingPrice + "-"
@@ -341,7 +337,7 @@ namespace FENDEVEX.Lib.Trade
                          + ";时间条件:" + conditionOrder.ZyCjds;
                 }
 
-                if (a.TriggerPriceType == MLTriggerPriceType.askOne)//卖一价
+                if (a.TriggerPriceType == MLTriggerPriceType.ML_TRIGGER_PRICE_SELL)//卖一价
                 {
                     xx = "转委托条件:"
                            + "卖一" + xxx + conditionOrder.ZhiyingPrice + "-"
@@ -403,8 +399,8 @@ namespace FENDEVEX.Lib.Trade
             // instead of updating the old one.
             conditionOrders.ReplaceFirstOrAdd(new Predicate<ConditionOrder>(b =>
                 b.ConditionType == "1" && a.StopSurplusAndLossID == b.ConditionOrderNo &&
-                ((a.ParkedOrderID == b.RelationID && a.RelationID == 0) || ((b.TriggerType == conditionOrder.TriggerType && b.EntrustPrice == conditionOrder.EntrustPrice) && (b.DirectionTrade == conditionOrder.DirectionTrade) && b.EntrustVolume == conditionOrder.EntrustVolume)) &&
-            a.InvestID == NetUserSessionMemoryData.Default.GetMlUserByAccountNo(b.Account)), conditionOrder);//触发价格，委托价格，委托方向，委托手数
+                ((a.ParkedOrderID == b.RelationID && a.RelationID == "0") || ((b.TriggerType == conditionOrder.TriggerType && b.EntrustPrice == conditionOrder.EntrustPrice) && (b.DirectionTrade == conditionOrder.DirectionTrade) && b.EntrustVolume == conditionOrder.EntrustVolume)) &&
+            a.InvestorID == NetUserSessionMemoryData.Default.GetMlUserByAccountNo(b.Account)), conditionOrder);//触发价格，委托价格，委托方向，委托手数
 
 
 

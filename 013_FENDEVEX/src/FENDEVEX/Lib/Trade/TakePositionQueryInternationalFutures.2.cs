@@ -11,23 +11,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using FENDEVEX.BaseView;
-using FENDEVEX.BaseView.DataView;
-using ML.Common.Model;
-using ML.Common.Model.Enum;
-using FENDEVEX.Biz.Iat;
-using FENDEVEX.Biz.Service;
 using FENDEVEX.Biz.Services;
-using FENDEVEX.Biz.User;
-using FENDEVEX.Common.Utils;
-using FENDEVEX.Common.Worker;
-using IXROREL.IFutureTrade.ServiceClient;
-using IXROREL.TcpClient.Exceptions;
 using Newtonsoft.Json.Linq;
-using FENDEVEX.BaseView.DataModel;
-using FENDEVEX.Hosting.Model;
-using FENDEVEX.Logging;
 using FENDEVEX.Biz;
+using FENDEVEX.Hosting;
 
 #endregion Using
 

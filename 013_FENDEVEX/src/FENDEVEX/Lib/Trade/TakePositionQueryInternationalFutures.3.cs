@@ -5,39 +5,29 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using ML.Common.Config;
-using ML.Common.Resources;
-using ML.Common.ToolKit;
 using IXROREL.IFutureTrade.Models.Trade;
 using FENDEVEX.Biz;
 using FENDEVEX.Biz.Services;
 using FENDEVEX.Biz.Services.OrdersDataServiceReq;
-using FENDEVEX.Biz.Services.UiService;
 using FENDEVEX.Formula;
 using FENDEVEX.Hosting;
-using FENDEVEX.Hosting.FeatureTags;
 using FENDEVEX.Hosting.Localization;
-using FENDEVEX.Hosting.SkinRender;
-using FENDEVEX.Hosting.WindowsManage;
 using FENDEVEX.Model.TradeModule;
 using System;
 using System.Windows.Forms;
-using FENDEVEX.V30.TradeResources.View_Internationl.OperAll_Internationl;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.Utils;
-using FENDEVEX.Biz.Services.QueryService;
-using FENDEVEX.Lib.BaseClass;
 using FENDEVEX.Model;
-using IXROREL.TcpClient.Requests;
 using IXROREL.TcpClient;
 using IXROREL.IFutureTrade.Models.Enums;
-using FENDEVEX.Model.BizModule;
-using FENDEVEX.V30.TradeResources.View_Internationl.OperAll_Internationl.GenerateOrder;
 using ML.Common.Config;
-using IXROREL.IFutureTrade.Models.Message;
 using ML.Common.Log;
-using FENDEVEX.V30.TradeResources.View_Internationl.Positions_Internationl.PingCang_Internationl;
+
+using FENDEVEX.Lib.Interaction;
+
+using OrdersDataServiceReq = FENDEVEX.Biz.Services.OrdersDataServiceReq;
 
 namespace FENDEVEX.Lib.Trade
 {
@@ -79,15 +69,15 @@ namespace FENDEVEX.Lib.Trade
             // second share the same value.
             inputOrderField.OrderLocalID = DateTime.Now.ToString("yyyyMMddHHmmss"); //报单标示
             inputOrderField.UserID = GobalVariables.TradeUser.CurrentUser.UserId;//用户代码
-            inputOrderField.OrderPriceType = CTPEntrustPriceType.ctpMarketPrice;//报单价格条件
+            inputOrderField.OrderPriceType = CTPEntrustPriceType.AnyPrice;//报单价格条件
             inputOrderField.CombOffsetFlag = ""; // 组合开平标志
             inputOrderField.CombHedgeFlag = "";//组合投机套保标志
             // Immediate-or-cancel: any part not filled at once is cancelled, so a close never
             // rests in the book.
-            inputOrderField.TimeCondition = IxvaLorTimeConditionType.MLOrderTimeConditionIOC;//有效期类型
+            inputOrderField.TimeCondition = IxvaLorTimeConditionType.IOC;//有效期类型
             inputOrderField.GTDDate = "";//GTD 日期    
-            inputOrderField.VolumeCondition = CTPVolumeConditionType.ctpAnyVolume; //成交量类型
-            inputOrderField.ContingentCondition = CTPContingentConditionType.ctpImmediately;//触发条件
+            inputOrderField.VolumeCondition = CTPVolumeConditionType.AV; //成交量类型
+            inputOrderField.ContingentCondition = CTPContingentConditionType.Immediately;//触发条件
             
             inputOrderField.StopPrice = 0;//止损价
 
@@ -96,19 +86,19 @@ namespace FENDEVEX.Lib.Trade
             // both are zero no direction or volume is set.
             if (item.AllBuy > 0)
             {
-                inputOrderField.Direction = IxvaLorDirectionType.MDirectionSell; //买卖方向
+                inputOrderField.Direction = IxvaLorDirectionType.Sell; //买卖方向
                 inputOrderField.VolumeTotalOriginal = int.Parse(item.AllBuy.ToString());//数量
             }
             if (item.AllSale > 0)
             {
-                inputOrderField.Direction = IxvaLorDirectionType.MDirectionBuy; //买卖方向
+                inputOrderField.Direction = IxvaLorDirectionType.Buy; //买卖方向
                 inputOrderField.VolumeTotalOriginal = int.Parse(item.AllSale.ToString());//数量
             }
 
-            inputOrderField.LockPositionType = MLLockPositionType.MLOrderLockPositionTypeNo; //锁仓类型
+            inputOrderField.LockPositionType = MLLockPositionType.ML_LOCK_NO; //锁仓类型
             // Marked as a cover (closing) order so it reduces the existing position instead of
             // opening a new one.
-            inputOrderField.PositionEffectType = MLPositionEffectType.MLPositionEffectTypeCover; //开平类型
+            inputOrderField.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER; //开平类型
 
             OrdersDataServiceReq.TradeRequest trade = new OrdersDataServiceReq.TradeRequest();
             trade.ReqOrderInsert(inputOrderField);
@@ -140,31 +130,31 @@ namespace FENDEVEX.Lib.Trade
             inputOrderField.OrderRef = "";//报单引用
             inputOrderField.OrderLocalID = DateTime.Now.ToString("yyyyMMddHHmmss"); //报单标示
             inputOrderField.UserID = GobalVariables.TradeUser.CurrentUser.UserId;//用户代码
-            inputOrderField.OrderPriceType = CTPEntrustPriceType.ctpMarketPrice;//报单价格条件
+            inputOrderField.OrderPriceType = CTPEntrustPriceType.AnyPrice;//报单价格条件
             inputOrderField.CombOffsetFlag = ""; // 组合开平标志
             inputOrderField.CombHedgeFlag = "";//组合投机套保标志
-            inputOrderField.TimeCondition = IxvaLorTimeConditionType.MLOrderTimeConditionIOC;//有效期类型
+            inputOrderField.TimeCondition = IxvaLorTimeConditionType.IOC;//有效期类型
             inputOrderField.GTDDate = "";//GTD 日期                
-            inputOrderField.VolumeCondition = CTPVolumeConditionType.ctpAnyVolume; //成交量类型
-            inputOrderField.ContingentCondition = CTPContingentConditionType.ctpImmediately;//触发条件
+            inputOrderField.VolumeCondition = CTPVolumeConditionType.AV; //成交量类型
+            inputOrderField.ContingentCondition = CTPContingentConditionType.Immediately;//触发条件
             inputOrderField.StopPrice = 0;//止损价
             #region 买卖类型
             // Direction is decided by comparing the localized text of the trade flag; a flag
             // matching neither "买" nor "卖" leaves direction and volume unset.
             if (item.TradeFlag == localizer["买"])
             {
-                inputOrderField.Direction = IxvaLorDirectionType.MDirectionSell; //买卖方向
+                inputOrderField.Direction = IxvaLorDirectionType.Sell; //买卖方向
                 inputOrderField.VolumeTotalOriginal = int.Parse(item.UnitQty.ToString());//数量
 
             }
             if (item.TradeFlag == localizer["卖"])
             {
-                inputOrderField.Direction = IxvaLorDirectionType.MDirectionBuy; //买卖方向
+                inputOrderField.Direction = IxvaLorDirectionType.Buy; //买卖方向
                 inputOrderField.VolumeTotalOriginal = int.Parse(item.UnitQty.ToString());//数量
             }
             #endregion
-            inputOrderField.LockPositionType = MLLockPositionType.MLOrderLockPositionTypeNo; //锁仓类型
-            inputOrderField.PositionEffectType = MLPositionEffectType.MLPositionEffectTypeCover; //开平类型
+            inputOrderField.LockPositionType = MLLockPositionType.ML_LOCK_NO; //锁仓类型
+            inputOrderField.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER; //开平类型
 
             OrdersDataServiceReq.TradeRequest trade = new OrdersDataServiceReq.TradeRequest();
             trade.ReqOrderInsert(inputOrderField);
@@ -197,15 +187,15 @@ namespace FENDEVEX.Lib.Trade
             // recognised strings, including empty, means no priority.
             if (sss == "限高优先")
             {
-                inputOrderField.CoverPositionPriorityType = MLCoverPositionPriorityType.PriceFirst;
+                inputOrderField.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_BEFORE;
             }
             else if (sss == "限低优先")
             {
-                inputOrderField.CoverPositionPriorityType = MLCoverPositionPriorityType.PriceReFirst;
+                inputOrderField.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_TODAY;
             }
             else
             {
-                inputOrderField.CoverPositionPriorityType = MLCoverPositionPriorityType.Non;
+                inputOrderField.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_NONE;
             }
             #endregion
             inputOrderField.ProductID = dataInstrumentField.ProductID;//产品类型
@@ -213,18 +203,18 @@ namespace FENDEVEX.Lib.Trade
             inputOrderField.OrderRef = "";//报单引用
             inputOrderField.OrderLocalID = DateTime.Now.ToString("yyyyMMddHHmmss"); //报单标示
             inputOrderField.UserID = GobalVariables.TradeUser.CurrentUser.UserId;//用户代码
-            inputOrderField.OrderPriceType = CTPEntrustPriceType.ctpLimitPrice;//报单价格条件
+            inputOrderField.OrderPriceType = CTPEntrustPriceType.LimitPrice;//报单价格条件
             inputOrderField.CombOffsetFlag = ""; // 组合开平标志
             inputOrderField.CombHedgeFlag = "";//组合投机套保标志
-            inputOrderField.TimeCondition = IxvaLorTimeConditionType.MLOrderTimeConditionIOC;//有效期类型
+            inputOrderField.TimeCondition = IxvaLorTimeConditionType.IOC;//有效期类型
             inputOrderField.GTDDate = "";//GTD 日期                
-            inputOrderField.VolumeCondition = CTPVolumeConditionType.ctpAnyVolume; //成交量类型
-            inputOrderField.ContingentCondition = CTPContingentConditionType.ctpImmediately;//触发条件
+            inputOrderField.VolumeCondition = CTPVolumeConditionType.AV; //成交量类型
+            inputOrderField.ContingentCondition = CTPContingentConditionType.Immediately;//触发条件
             inputOrderField.StopPrice = 0;//止损价
 
             if (item.AllBuy > 0)
             {
-                inputOrderField.Direction = IxvaLorDirectionType.MDirectionSell; //买卖方向
+                inputOrderField.Direction = IxvaLorDirectionType.Sell; //买卖方向
                 inputOrderField.VolumeTotalOriginal = int.Parse(item.AllBuy.ToString());//数量
                 // Closing a long total position sells at the best bid; if no quote is cached the
                 // limit price stays at its default.
@@ -236,7 +226,7 @@ namespace FENDEVEX.Lib.Trade
             }
             if (item.AllSale > 0)
             {
-                inputOrderField.Direction = IxvaLorDirectionType.MDirectionBuy; //买卖方向
+                inputOrderField.Direction = IxvaLorDirectionType.Buy; //买卖方向
                 inputOrderField.VolumeTotalOriginal = int.Parse(item.AllSale.ToString());//数量
                 // Closing a short total position buys at the best ask; with no cached quote the
                 // limit price is left unset.
@@ -247,8 +237,8 @@ namespace FENDEVEX.Lib.Trade
                 }
             }
 
-            inputOrderField.LockPositionType = MLLockPositionType.MLOrderLockPositionTypeNo; //锁仓类型
-            inputOrderField.PositionEffectType = MLPositionEffectType.MLPositionEffectTypeCover; //开平类型
+            inputOrderField.LockPositionType = MLLockPositionType.ML_LOCK_NO; //锁仓类型
+            inputOrderField.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER; //开平类型
 
             OrdersDataServiceReq.TradeRequest trade = new OrdersDataServiceReq.TradeRequest();
             trade.ReqOrderInsert(inputOrderField);
@@ -275,15 +265,15 @@ namespace FENDEVEX.Lib.Trade
             string sss = conf.pcyxj;
             if (sss == "限高优先")
             {
-                inputOrderField.CoverPositionPriorityType = MLCoverPositionPriorityType.PriceFirst;
+                inputOrderField.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_BEFORE;
             }
             else if (sss == "限低优先")
             {
-                inputOrderField.CoverPositionPriorityType = MLCoverPositionPriorityType.PriceReFirst;
+                inputOrderField.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_TODAY;
             }
             else
             {
-                inputOrderField.CoverPositionPriorityType = MLCoverPositionPriorityType.Non;
+                inputOrderField.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_NONE;
             }
             #endregion
             inputOrderField.LocalPositionNo = item.LocalPositionNo;
@@ -295,18 +285,18 @@ namespace FENDEVEX.Lib.Trade
             inputOrderField.OrderRef = "";//报单引用
             inputOrderField.OrderLocalID = DateTime.Now.ToString("yyyyMMddHHmmss"); //报单标示
             inputOrderField.UserID = GobalVariables.TradeUser.CurrentUser.UserId;//用户代码
-            inputOrderField.OrderPriceType = CTPEntrustPriceType.ctpLimitPrice;//报单价格条件
+            inputOrderField.OrderPriceType = CTPEntrustPriceType.LimitPrice;//报单价格条件
             inputOrderField.CombOffsetFlag = ""; // 组合开平标志
             inputOrderField.CombHedgeFlag = "";//组合投机套保标志
-            inputOrderField.TimeCondition = IxvaLorTimeConditionType.MLOrderTimeConditionIOC;//有效期类型
+            inputOrderField.TimeCondition = IxvaLorTimeConditionType.IOC;//有效期类型
             inputOrderField.GTDDate = "";//GTD 日期                
-            inputOrderField.VolumeCondition = CTPVolumeConditionType.ctpAnyVolume; //成交量类型
-            inputOrderField.ContingentCondition = CTPContingentConditionType.ctpImmediately;//触发条件                
+            inputOrderField.VolumeCondition = CTPVolumeConditionType.AV; //成交量类型
+            inputOrderField.ContingentCondition = CTPContingentConditionType.Immediately;//触发条件                
             inputOrderField.StopPrice = 0;//止损价
 
             if (item.TradeFlag == localizer["买"])
             {
-                inputOrderField.Direction = IxvaLorDirectionType.MDirectionSell; //买卖方向
+                inputOrderField.Direction = IxvaLorDirectionType.Sell; //买卖方向
                 inputOrderField.VolumeTotalOriginal = int.Parse(item.UnitQty.ToString());//数量
                 LastMarketData = futureDataCache.GetLastMarketData(inputOrderField.ExchangeID, item.ContractCode);
                 if (LastMarketData != null)
@@ -319,7 +309,7 @@ namespace FENDEVEX.Lib.Trade
             }
             if (item.TradeFlag == localizer["卖"])
             {
-                inputOrderField.Direction = IxvaLorDirectionType.MDirectionBuy; //买卖方向
+                inputOrderField.Direction = IxvaLorDirectionType.Buy; //买卖方向
                 inputOrderField.VolumeTotalOriginal = int.Parse(item.UnitQty.ToString());//数量
                 LastMarketData = futureDataCache.GetLastMarketData(inputOrderField.ExchangeID, item.ContractCode);
                 if (LastMarketData != null)
@@ -328,8 +318,8 @@ namespace FENDEVEX.Lib.Trade
                 }
             }
 
-            inputOrderField.LockPositionType = MLLockPositionType.MLOrderLockPositionTypeNo; //锁仓类型
-            inputOrderField.PositionEffectType = MLPositionEffectType.MLPositionEffectTypeCover; //开平类型
+            inputOrderField.LockPositionType = MLLockPositionType.ML_LOCK_NO; //锁仓类型
+            inputOrderField.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER; //开平类型
 
             OrdersDataServiceReq.TradeRequest trade = new OrdersDataServiceReq.TradeRequest();
             trade.ReqOrderInsert(inputOrderField);
@@ -396,7 +386,7 @@ namespace FENDEVEX.Lib.Trade
         {
             // Only stop orders still in the NotTrigger state may be removed; the state is compared
             // as the enum's name string, so the grid column must hold that exact text.
-            if (view.GetRowCellValue(rowHandle, f_colStatus.FieldName).ToString() != ConditionState.NotTrigger.ToString())
+            if (view.GetRowCellValue(rowHandle, f_colStatus.FieldName).ToString() != ConditionState.待触发.ToString())
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(localizer["当前状态已被触发无法取消"], localizer["提示"], MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -420,8 +410,8 @@ namespace FENDEVEX.Lib.Trade
             // ID.
             request.RequestID = (int)(long.Parse(System.DateTime.Now.ToString("yyMMddHHmmss")) % int.MaxValue);
             request.StopSurplusAndLossID = stopSurplusAndLossID;
-            request.UserAccountNo = Biz.GobalVariables.TradeUser.CurrentUser.AccountID;
-            request.UserID = Biz.GobalVariables.TradeUser.CurrentUser.UserId;
+            request.UserAccountNo = GobalVariables.TradeUser.CurrentUser.AccountID;
+            request.UserID = GobalVariables.TradeUser.CurrentUser.UserId;
 
             GobalVariables.TradeApi.ReqRemoveStopSurplusAndLoss(request, 0);
         }

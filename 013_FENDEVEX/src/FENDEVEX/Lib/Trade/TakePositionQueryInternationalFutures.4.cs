@@ -7,21 +7,17 @@ using IXROREL.IFutureTrade.Models.Enums;
 using IXROREL.IFutureTrade.Models.Trade;
 using FENDEVEX.Biz;
 using FENDEVEX.Biz.Services;
-using FENDEVEX.Biz.Services.MoreAccountAPIDataServices.TcpClients;
 using FENDEVEX.Biz.Services.OrdersDataServiceReq;
 using FENDEVEX.Formula;
-using FENDEVEX.Formula.Sentry;
 using FENDEVEX.Hosting;
 using FENDEVEX.Hosting.Localization;
-using FENDEVEX.Hosting.ModularityManagement;
 using FENDEVEX.Model.TradeModule;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using IXROREL.TcpClient.Channel.TCP;
-using FENDEVEX.Lib.UI;
 using System.Data;
-using FENDEVEX.Biz.Services.IxvaLorApiHelper;
+
+using FENDEVEX.Lib.Interaction;
 
 namespace FENDEVEX.Lib.Trade
 {
@@ -68,7 +64,7 @@ namespace FENDEVEX.Lib.Trade
             }
             inputOrderData.IxvaLorInputOrderFieldModel.CombOffsetFlag = "";
             inputOrderData.IxvaLorInputOrderFieldModel.CombHedgeFlag = "";
-            inputOrderData.IxvaLorInputOrderFieldModel.TimeCondition = IxvaLorTimeConditionType.GFD;
+            inputOrderData.IxvaLorInputOrderFieldModel.TimeCondition = IxvaLorTimeConditionType.DAY;
             inputOrderData.IxvaLorInputOrderFieldModel.GTDDate = "";
             inputOrderData.IxvaLorInputOrderFieldModel.VolumeCondition = CTPVolumeConditionType.AV;
             inputOrderData.IxvaLorInputOrderFieldModel.ContingentCondition = CTPContingentConditionType.Immediately;
@@ -171,9 +167,9 @@ namespace FENDEVEX.Lib.Trade
                     }
                 }
             }
-            inputOrderData.IxvaLorInputOrderFieldModel.LockPositionType = MLLockPositionType.No; ;
+            inputOrderData.IxvaLorInputOrderFieldModel.LockPositionType = MLLockPositionType.ML_LOCK_NO; ;
             // OpenCoverToday lets one order both cover the existing side and open the new one.
-            inputOrderData.IxvaLorInputOrderFieldModel.PositionEffectType = MLPositionEffectType.OpenCoverToday;
+            inputOrderData.IxvaLorInputOrderFieldModel.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER_OPEN;
             TradeRequest tradeRequest = new TradeRequest();
             tradeRequest.ReqOrderInsert(inputOrderData.IxvaLorInputOrderFieldModel);
         }
@@ -207,7 +203,7 @@ namespace FENDEVEX.Lib.Trade
             inputOrder.OrderPriceType = CTPEntrustPriceType.AnyPrice;
             inputOrder.CombOffsetFlag = "";
             inputOrder.CombHedgeFlag = "";
-            inputOrder.TimeCondition = IxvaLorTimeConditionType.GFD;
+            inputOrder.TimeCondition = IxvaLorTimeConditionType.DAY;
             inputOrder.GTDDate = "";
             inputOrder.VolumeCondition = CTPVolumeConditionType.AV;
             inputOrder.ContingentCondition = CTPContingentConditionType.Immediately;
@@ -225,8 +221,8 @@ namespace FENDEVEX.Lib.Trade
                 inputOrder.Direction = IxvaLorDirectionType.Buy;
                 inputOrder.VolumeTotalOriginal = int.Parse($"{ t.AllSale}");
             }
-            inputOrder.LockPositionType = MLLockPositionType.No;
-            inputOrder.PositionEffectType = MLPositionEffectType.AllClose;
+            inputOrder.LockPositionType = MLLockPositionType.ML_LOCK_NO;
+            inputOrder.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER;
             TradeRequest tradeRequest = new TradeRequest();
             tradeRequest.ReqOrderInsert(inputOrder);
         }
@@ -319,13 +315,13 @@ namespace FENDEVEX.Lib.Trade
             switch (SystemConfig.Default.pcyxj)
             {
                 case "上期所优先":
-                    inputOrder.CoverPositionPriorityType = MLCoverPositionPriorityType.SHFE;
+                    inputOrder.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_TODAY;
                     break;
                 case "平今仓优先":
-                    inputOrder.CoverPositionPriorityType = MLCoverPositionPriorityType.CoverTodayFirst;
+                    inputOrder.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_TODAY;
                     break;
                 default:
-                    inputOrder.CoverPositionPriorityType = MLCoverPositionPriorityType.None;
+                    inputOrder.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_NONE;
                     break;
             }
             #endregion
@@ -349,7 +345,7 @@ namespace FENDEVEX.Lib.Trade
             }
             inputOrder.CombOffsetFlag = "";
             inputOrder.CombHedgeFlag = "";
-            inputOrder.TimeCondition = IxvaLorTimeConditionType.GFD;
+            inputOrder.TimeCondition = IxvaLorTimeConditionType.DAY;
             inputOrder.GTDDate = "";
             inputOrder.VolumeCondition = CTPVolumeConditionType.AV;
             inputOrder.ContingentCondition = CTPContingentConditionType.Immediately;
@@ -404,10 +400,10 @@ namespace FENDEVEX.Lib.Trade
                     inputOrder.LimitPrice = frmKspc.OrderPrice;
                 }
             }
-            inputOrder.LockPositionType = MLLockPositionType.No;
+            inputOrder.LockPositionType = MLLockPositionType.ML_LOCK_NO;
             // Close, unlike the AllClose used by the summary close, goes with
             // CoverPositionPriorityType to decide which lots are covered.
-            inputOrder.PositionEffectType = MLPositionEffectType.Close;
+            inputOrder.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER;
             TradeRequest tradeRequest = new TradeRequest();
             tradeRequest.ReqOrderInsert(inputOrder);
         }
@@ -451,13 +447,13 @@ namespace FENDEVEX.Lib.Trade
             switch (SystemConfig.Default.pcyxj)
             {
                 case "上期所优先":
-                    inputOrder.CoverPositionPriorityType = MLCoverPositionPriorityType.SHFE;
+                    inputOrder.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_TODAY;
                     break;
                 case "平今仓优先":
-                    inputOrder.CoverPositionPriorityType = MLCoverPositionPriorityType.CoverTodayFirst;
+                    inputOrder.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_TODAY;
                     break;
                 default:
-                    inputOrder.CoverPositionPriorityType = MLCoverPositionPriorityType.None;
+                    inputOrder.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_NONE;
                     break;
             }
             #endregion
@@ -481,7 +477,7 @@ namespace FENDEVEX.Lib.Trade
             }
             inputOrder.CombOffsetFlag = "";
             inputOrder.CombHedgeFlag = "";
-            inputOrder.TimeCondition = IxvaLorTimeConditionType.GFD;
+            inputOrder.TimeCondition = IxvaLorTimeConditionType.DAY;
             inputOrder.GTDDate = "";
             inputOrder.VolumeCondition = CTPVolumeConditionType.AV;
             inputOrder.ContingentCondition = CTPContingentConditionType.Immediately;
@@ -536,8 +532,8 @@ namespace FENDEVEX.Lib.Trade
                     inputOrder.LimitPrice = frmKspc.OrderPrice;
                 }
             }
-            inputOrder.LockPositionType = MLLockPositionType.No;
-            inputOrder.PositionEffectType = MLPositionEffectType.Close;
+            inputOrder.LockPositionType = MLLockPositionType.ML_LOCK_NO;
+            inputOrder.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER;
             TradeRequest tradeRequest = new TradeRequest();
             tradeRequest.ReqOrderInsert(inputOrder);
         }

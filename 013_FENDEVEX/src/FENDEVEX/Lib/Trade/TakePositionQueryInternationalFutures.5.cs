@@ -75,7 +75,7 @@ namespace FENDEVEX.Lib.Trade
 
             #region ValueAssign
 
-            IxvaLorInputOrderFieldModel.CoverPositionType = MLCoverPositionType.Side;
+            IxvaLorInputOrderFieldModel.CoverPositionType = MLCoverPositionType.ML_COVERPOSITION_TODAY;
             IxvaLorInputOrderFieldModel.ExchangeID = model.ExchangeID;
             IxvaLorInputOrderFieldModel.InvestorID = model.CapitalAccount;
             IxvaLorInputOrderFieldModel.ProductID = instrumentField.ProductID;
@@ -169,8 +169,8 @@ namespace FENDEVEX.Lib.Trade
 
             // Both routines finish the order with the same lock and position-effect settings
             // before sending.
-            IxvaLorInputOrderFieldModel.LockPositionType = MLLockPositionType.Lock0;
-            IxvaLorInputOrderFieldModel.PositionEffectType = MLPositionEffectType.Don_tHedgeAuto;
+            IxvaLorInputOrderFieldModel.LockPositionType = MLLockPositionType.ML_LOCK_NO;
+            IxvaLorInputOrderFieldModel.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER_TODAY;
 
             #endregion ValueAssign
 
@@ -214,7 +214,7 @@ namespace FENDEVEX.Lib.Trade
 
             var IxvaLorInputOrderFieldModel = new ReqInputOrderField();
 
-            IxvaLorInputOrderFieldModel.CoverPositionType = MLCoverPositionType.Side;
+            IxvaLorInputOrderFieldModel.CoverPositionType = MLCoverPositionType.ML_COVERPOSITION_TODAY;
             IxvaLorInputOrderFieldModel.ExchangeID = model.ExchangeID;
             IxvaLorInputOrderFieldModel.InvestorID = model.CapitalAccount;
 
@@ -300,8 +300,8 @@ namespace FENDEVEX.Lib.Trade
 
             #region ValueAssign
 
-            IxvaLorInputOrderFieldModel.LockPositionType = MLLockPositionType.Lock0;
-            IxvaLorInputOrderFieldModel.PositionEffectType = MLPositionEffectType.Don_tHedgeAuto;
+            IxvaLorInputOrderFieldModel.LockPositionType = MLLockPositionType.ML_LOCK_NO;
+            IxvaLorInputOrderFieldModel.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER_TODAY;
 
             #endregion ValueAssign
 

@@ -4,7 +4,6 @@ using FENDEVEX.Biz;
 using FENDEVEX.Biz.Services;
 using FENDEVEX.Hosting;
 using FENDEVEX.Lib.Trade;
-using FENDEVEX.Lib.Localization;
 using FENDEVEX.Model.TradeModule;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,10 @@ using ML.Common;
 using ML.Common.Config;
 using IXROREL.IFutureTrade.Models.Trade;
 using IXROREL.IFutureTrade.Models.Enums;
-using ML.Common.Domains;
+
+using FENDEVEX.Lib.Interaction;
+
+using OrdersDataServiceReq = FENDEVEX.Biz.Services.OrdersDataServiceReq;
 
 namespace FENDEVEX.Lib.Trade
 {
@@ -76,15 +78,15 @@ namespace FENDEVEX.Lib.Trade
                 // including null, falls back to CloseTodayFirst.
                 if (systemConfig.pcyxj == "OpenFirst")
                 {
-                    IxvaLorInputOrderFieldModel.CoverPositionPriorityType = MLCoverPositionPriorityType.OpenFirst;
+                    IxvaLorInputOrderFieldModel.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_NONE;
                 }
                 else if (systemConfig.pcyxj == "CloseYesterdayFirst")
                 {
-                    IxvaLorInputOrderFieldModel.CoverPositionPriorityType = MLCoverPositionPriorityType.CloseYesterdayFirst;
+                    IxvaLorInputOrderFieldModel.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_BEFORE;
                 }
                 else
                 {
-                    IxvaLorInputOrderFieldModel.CoverPositionPriorityType = MLCoverPositionPriorityType.CloseTodayFirst;
+                    IxvaLorInputOrderFieldModel.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_TODAY;
                 }
                 IxvaLorInputOrderFieldModel.ProductID = rspInstrumentField.ProductID;
                 IxvaLorInputOrderFieldModel.InstrumentID = rspInstrumentField.OriginalInstrumentID;
@@ -93,12 +95,12 @@ namespace FENDEVEX.Lib.Trade
                 // the same millisecond get the same OrderLocalID.
                 IxvaLorInputOrderFieldModel.OrderLocalID = DateTime.Now.ToString("yyyyMMddHHmmssfff");
                 IxvaLorInputOrderFieldModel.UserID = GobalVariables.TradeUser.CurrentUser.UserId;
-                IxvaLorInputOrderFieldModel.OrderPriceType = CTPEntrustPriceType.PriceAny1;
+                IxvaLorInputOrderFieldModel.OrderPriceType = CTPEntrustPriceType.AnyPrice;
                 IxvaLorInputOrderFieldModel.CombOffsetFlag = "";
                 IxvaLorInputOrderFieldModel.CombHedgeFlag = "";
-                IxvaLorInputOrderFieldModel.TimeCondition = IxvaLorTimeConditionType.MarketCloseCondition;
+                IxvaLorInputOrderFieldModel.TimeCondition = IxvaLorTimeConditionType.IOC;
                 IxvaLorInputOrderFieldModel.GTDDate = "";
-                IxvaLorInputOrderFieldModel.VolumeCondition = CTPVolumeConditionType.CompleteCondition;
+                IxvaLorInputOrderFieldModel.VolumeCondition = CTPVolumeConditionType.CV;
                 IxvaLorInputOrderFieldModel.ContingentCondition = CTPContingentConditionType.Immediately;
                 IxvaLorInputOrderFieldModel.StopPrice = 0.0;
                 if (p.AllBuy > 0)
@@ -205,8 +207,8 @@ namespace FENDEVEX.Lib.Trade
                 }
                 // These two fields mark the request as closing and unlocked. They are set after
                 // the direction branches, so they hold whichever branch ran.
-                IxvaLorInputOrderFieldModel.LockPositionType = MLLockPositionType.UnLock;
-                IxvaLorInputOrderFieldModel.PositionEffectType = MLPositionEffectType.Closing;
+                IxvaLorInputOrderFieldModel.LockPositionType = MLLockPositionType.ML_LOCK_NO;
+                IxvaLorInputOrderFieldModel.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER;
                 // The request is handed over once, after both branches. Nothing here checks the
                 // result of ReqOrderInsert.
                 OrdersDataServiceReq.TradeRequest tm = new OrdersDataServiceReq.TradeRequest();
@@ -253,27 +255,27 @@ namespace FENDEVEX.Lib.Trade
                 SystemConfig systemConfig = SystemConfig.Default;
                 if (systemConfig.pcyxj == "OpenFirst")
                 {
-                    IxvaLorInputOrderFieldModel.CoverPositionPriorityType = MLCoverPositionPriorityType.OpenFirst;
+                    IxvaLorInputOrderFieldModel.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_NONE;
                 }
                 else if (systemConfig.pcyxj == "CloseYesterdayFirst")
                 {
-                    IxvaLorInputOrderFieldModel.CoverPositionPriorityType = MLCoverPositionPriorityType.CloseYesterdayFirst;
+                    IxvaLorInputOrderFieldModel.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_BEFORE;
                 }
                 else
                 {
-                    IxvaLorInputOrderFieldModel.CoverPositionPriorityType = MLCoverPositionPriorityType.CloseTodayFirst;
+                    IxvaLorInputOrderFieldModel.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_TODAY;
                 }
                 IxvaLorInputOrderFieldModel.ProductID = rspInstrumentField.ProductID;
                 IxvaLorInputOrderFieldModel.InstrumentID = rspInstrumentField.OriginalInstrumentID;
                 IxvaLorInputOrderFieldModel.OrderRef = "";
                 IxvaLorInputOrderFieldModel.OrderLocalID = DateTime.Now.ToString("yyyyMMddHHmmssfff");
                 IxvaLorInputOrderFieldModel.UserID = GobalVariables.TradeUser.CurrentUser.UserId;
-                IxvaLorInputOrderFieldModel.OrderPriceType = CTPEntrustPriceType.PriceAny1;
+                IxvaLorInputOrderFieldModel.OrderPriceType = CTPEntrustPriceType.AnyPrice;
                 IxvaLorInputOrderFieldModel.CombOffsetFlag = "";
                 IxvaLorInputOrderFieldModel.CombHedgeFlag = "";
-                IxvaLorInputOrderFieldModel.TimeCondition = IxvaLorTimeConditionType.MarketCloseCondition;
+                IxvaLorInputOrderFieldModel.TimeCondition = IxvaLorTimeConditionType.IOC;
                 IxvaLorInputOrderFieldModel.GTDDate = "";
-                IxvaLorInputOrderFieldModel.VolumeCondition = CTPVolumeConditionType.CompleteCondition;
+                IxvaLorInputOrderFieldModel.VolumeCondition = CTPVolumeConditionType.CV;
                 IxvaLorInputOrderFieldModel.ContingentCondition = CTPContingentConditionType.Immediately;
                 IxvaLorInputOrderFieldModel.StopPrice = 0.0;
                 // TradeFlag is compared with the localized "买", so it must hold text in the same
@@ -359,8 +361,8 @@ namespace FENDEVEX.Lib.Trade
                         }
                     }
                 }
-                IxvaLorInputOrderFieldModel.LockPositionType = MLLockPositionType.UnLock;
-                IxvaLorInputOrderFieldModel.PositionEffectType = MLPositionEffectType.Closing;
+                IxvaLorInputOrderFieldModel.LockPositionType = MLLockPositionType.ML_LOCK_NO;
+                IxvaLorInputOrderFieldModel.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER;
                 OrdersDataServiceReq.TradeRequest tm = new OrdersDataServiceReq.TradeRequest();
                 tm.ReqOrderInsert(IxvaLorInputOrderFieldModel);
             }

@@ -8,7 +8,6 @@ using FENDEVEX.Hosting.Localization;
 using FENDEVEX.Model.TradeModule;
 using ML.Common.Config;
 using IXROREL.IFutureTrade;
-using IXROREL.IFutureTrade.IFilterItemsValue;
 using IXROREL.IFutureTrade.Models;
 using IXROREL.IFutureTrade.Models.Enums;
 using IXROREL.IFutureTrade.Models.Trade;
@@ -19,6 +18,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
+
+using FENDEVEX.Lib.Interaction;
 
 namespace FENDEVEX.Lib.Trade
 {
@@ -85,12 +86,12 @@ namespace FENDEVEX.Lib.Trade
                 // second get the same value.
                 IxvaLorInputOrderFieldModel.OrderLocalID = DateTime.Now.ToString("yyyyMMddHHmmss");
                 IxvaLorInputOrderFieldModel.UserID = GobalVariables.TradeUser.CurrentUser.UserId;
-                IxvaLorInputOrderFieldModel.OrderPriceType = CTPEntrustPriceType.QUOTE_PRICE;
+                IxvaLorInputOrderFieldModel.OrderPriceType = CTPEntrustPriceType.LimitPrice;
                 IxvaLorInputOrderFieldModel.CombOffsetFlag = "";
                 IxvaLorInputOrderFieldModel.CombHedgeFlag = "";
-                IxvaLorInputOrderFieldModel.TimeCondition = IxvaLorTimeConditionType.IMMEDIATE;
+                IxvaLorInputOrderFieldModel.TimeCondition = IxvaLorTimeConditionType.IOC;
                 IxvaLorInputOrderFieldModel.GTDDate = "";
-                IxvaLorInputOrderFieldModel.VolumeCondition = CTPVolumeConditionType.VERY_SECURITIES;
+                IxvaLorInputOrderFieldModel.VolumeCondition = CTPVolumeConditionType.AV;
                 IxvaLorInputOrderFieldModel.ContingentCondition = CTPContingentConditionType.Immediately;
                 IxvaLorInputOrderFieldModel.StopPrice = 0;
 
@@ -121,7 +122,7 @@ namespace FENDEVEX.Lib.Trade
                     }
 
 
-                    IxvaLorInputOrderFieldModel.Direction = IxvaLorDirectionType.SAVE;
+                    IxvaLorInputOrderFieldModel.Direction = IxvaLorDirectionType.Sell;
                     // Round-tripping through a string requires UnitQty to format as a plain
                     // integer. Otherwise int.Parse throws.
                     IxvaLorInputOrderFieldModel.VolumeTotalOriginal = int.Parse(p.UnitQty.ToString());
@@ -171,7 +172,7 @@ namespace FENDEVEX.Lib.Trade
                     }
 
 
-                    IxvaLorInputOrderFieldModel.Direction = IxvaLorDirectionType.BUY;
+                    IxvaLorInputOrderFieldModel.Direction = IxvaLorDirectionType.Buy;
                     IxvaLorInputOrderFieldModel.VolumeTotalOriginal = int.Parse(p.UnitQty.ToString());
                     _MarketData = FutureDataCache.GetLastMarketData(IxvaLorInputOrderFieldModel.ExchangeID, p.ContractCode);
                     if (_MarketData != null)
@@ -200,8 +201,8 @@ namespace FENDEVEX.Lib.Trade
 
                 // The close flags are set last so they apply to both directions. This only affects
                 // what gets sent; the price fields above are not touched.
-                IxvaLorInputOrderFieldModel.LockPositionType = MLLockPositionType.POSITION;
-                IxvaLorInputOrderFieldModel.PositionEffectType = MLPositionEffectType.CLOSE_POSITION;
+                IxvaLorInputOrderFieldModel.LockPositionType = MLLockPositionType.ML_LOCK_NO;
+                IxvaLorInputOrderFieldModel.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER;
                 tradeRequest = new TradeRequest();
                 tradeRequest.ReqOrderInsert(IxvaLorInputOrderFieldModel);
             }

@@ -14,8 +14,9 @@ using FENDEVEX.Biz.Services;
 using FENDEVEX.Biz.Services.OrdersDataServiceReq;
 using FENDEVEX.Hosting;
 using FENDEVEX.Hosting.Localization;
-using FENDEVEX.lib.GridExt;
 using FENDEVEX.Model.TradeModule;
+using FENDEVEX.Lib.GridExt;
+using FENDEVEX.Lib.Interaction;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -64,15 +65,15 @@ namespace FENDEVEX.Lib.Trade
                 // anything else yesterday's first.
                 if (systemConfig.pcyxj == "1")
                 {
-                    reqParam.CoverPositionPriorityType = MLCoverPositionPriorityType.只关昨仓;
+                    reqParam.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_BEFORE;
                 }
                 else if (systemConfig.pcyxj == "2")
                 {
-                    reqParam.CoverPositionPriorityType = MLCoverPositionPriorityType.只关今仓;
+                    reqParam.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_TODAY;
                 }
                 else
                 {
-                    reqParam.CoverPositionPriorityType = MLCoverPositionPriorityType.昨仓优先;
+                    reqParam.CoverPositionPriorityType = MLCoverPositionPriorityType.ML_COVERPOSITIONPRIORITY_BEFORE;
                 }
 
                 reqParam.ExchangeID = investorPosition.ExchangeID;
@@ -91,11 +92,11 @@ namespace FENDEVEX.Lib.Trade
                 // price is derived from the quote plus a tick offset.
                 if (ML.Common.Config.SystemConfig.Default.zhqcxdfs == "1")
                 {
-                    reqParam.OrderPriceType = IXROREL.IFutureTrade.Models.Enums.CTPEntrustPriceType.阿里价;
+                    reqParam.OrderPriceType = IXROREL.IFutureTrade.Models.Enums.CTPEntrustPriceType.AnyPrice;
                 }
                 else
                 {
-                    reqParam.OrderPriceType = IXROREL.IFutureTrade.Models.Enums.CTPEntrustPriceType.任意价;
+                    reqParam.OrderPriceType = IXROREL.IFutureTrade.Models.Enums.CTPEntrustPriceType.LimitPrice;
                 }
 
                 reqParam.CombOffsetFlag = "";
@@ -103,8 +104,8 @@ namespace FENDEVEX.Lib.Trade
                 // IOC: any part that does not fill immediately is cancelled.
                 reqParam.TimeCondition = IxvaLorTimeConditionType.IOC;
                 reqParam.GTDDate = "";
-                reqParam.VolumeCondition = CTPVolumeConditionType.CV_Any;
-                reqParam.ContingentCondition = CTPContingentConditionType.CC_Immediately;
+                reqParam.VolumeCondition = CTPVolumeConditionType.AV;
+                reqParam.ContingentCondition = CTPContingentConditionType.Immediately;
                 reqParam.StopPrice = 0;
                 
                 // A row with neither AllBuy nor AllSale above zero still reaches ReqOrderInsert
@@ -171,11 +172,12 @@ namespace FENDEVEX.Lib.Trade
 
                         }
                     }
-                    reqParam.Direction = IxvaLorDirectionType.BUY;
+                    // A long position is closed by selling it.
+                    reqParam.Direction = IxvaLorDirectionType.Sell;
                     reqParam.VolumeTotalOriginal = (int)investorPosition.AllBuy;
                 }
-                // This is checked after the buy branch, so a row with both AllBuy and AllSale
-                // above zero ends up as one sell order; the buy settings are overwritten.
+                // This is checked after the long branch, so a row with both AllBuy and AllSale
+                // above zero ends up as one buy order; the sell settings are overwritten.
                 if (investorPosition.AllSale > 0)
                 {
                     if (ML.Common.Config.SystemConfig.Default.zhqcxdfs == "1")
@@ -224,13 +226,13 @@ namespace FENDEVEX.Lib.Trade
 
                         }
                     }
-                    reqParam.Direction = IxvaLorDirectionType.SELL;
+                    reqParam.Direction = IxvaLorDirectionType.Buy;
                     // Unlike the buy branch, the volume is taken by parsing its text form, so a
                     // fractional value would throw here.
                     reqParam.VolumeTotalOriginal = int.Parse(investorPosition.AllSale.ToString());
                 }
-                reqParam.LockPositionType = MLLockPositionType.平仓;
-                reqParam.PositionEffectType = MLPositionEffectType.普通;
+                reqParam.LockPositionType = MLLockPositionType.ML_LOCK_NO;
+                reqParam.PositionEffectType = MLPositionEffectType.ML_PositionEffect_NONE;
 
                 TradeRequest OrdersDataService = new TradeRequest();
                 OrdersDataService.ReqOrderInsert(reqParam);
@@ -300,37 +302,34 @@ namespace FENDEVEX.Lib.Trade
                 || ML.Common.Config.SystemConfig.Default.fskcmrxdfs == "ask"
                 || ML.Common.Config.SystemConfig.Default.fskcmrxdfs == "last")
             {
-                reqParam.OrderPriceType = IXROREL.IFutureTrade.Models.Enums.CTPEntrustPriceType.任意价;
+                reqParam.OrderPriceType = IXROREL.IFutureTrade.Models.Enums.CTPEntrustPriceType.LimitPrice;
             }
             else//阿里价
             {
-                reqParam.OrderPriceType = IXROREL.IFutureTrade.Models.Enums.CTPEntrustPriceType.阿里价;
+                reqParam.OrderPriceType = IXROREL.IFutureTrade.Models.Enums.CTPEntrustPriceType.AnyPrice;
             }
             reqParam.CombOffsetFlag = "";
             reqParam.CombHedgeFlag = "";
             reqParam.TimeCondition = IxvaLorTimeConditionType.IOC;
             reqParam.GTDDate = "";
-            reqParam.VolumeCondition = CTPVolumeConditionType.CV_Any;
-            reqParam.ContingentCondition = CTPContingentConditionType.CC_Immediately;
+            reqParam.VolumeCondition = CTPVolumeConditionType.AV;
+            reqParam.ContingentCondition = CTPContingentConditionType.Immediately;
             reqParam.StopPrice = 0;
             if (investorPosition.AllBuy > 0)
             {
-                reqParam.Direction = IxvaLorDirectionType.BUY;
+                // A long position is closed by selling the held volume.
+                reqParam.Direction = IxvaLorDirectionType.Sell;
                 reqParam.VolumeTotalOriginal = int.Parse(investorPosition.AllBuy.ToString());
-                reqParam.VolumeTotalOriginal = reqParam.VolumeTotalOriginal * 2;
                 tick = dataCache.GetLastMarketData(reqParam.ExchangeID, investorPosition.ContractCode);
                 if (tick != null)
                 {
                     if (ML.Common.Config.SystemConfig.Default.fskcmrxdfs == "bid")
                     {
-                        // For a buy on a total row "bid" maps to AskPrice1 and "ask" to BidPrice1,
-                        // which is the reverse of the sell branch and of the detail-row buy
-                        // branch.
-                        reqParam.LimitPrice = tick.DepthData.AskPrice1;
+                        reqParam.LimitPrice = tick.DepthData.BidPrice1;
                     }
                     else if (ML.Common.Config.SystemConfig.Default.fskcmrxdfs == "ask")
                     {
-                        reqParam.LimitPrice = tick.DepthData.BidPrice1;
+                        reqParam.LimitPrice = tick.DepthData.AskPrice1;
                     }
                     else
                     {
@@ -339,22 +338,24 @@ namespace FENDEVEX.Lib.Trade
 
                 }
             }
-            // As in the batch close, a row with both sides above zero ends as a single sell order.
+            // As in the batch close, a row with both sides above zero ends as a single buy order.
             if (investorPosition.AllSale > 0)
             {
-                reqParam.Direction = IxvaLorDirectionType.SELL;
+                // A short position is closed by buying the held volume.
+                reqParam.Direction = IxvaLorDirectionType.Buy;
                 reqParam.VolumeTotalOriginal = int.Parse(investorPosition.AllSale.ToString());
-                reqParam.VolumeTotalOriginal = reqParam.VolumeTotalOriginal * 2;
                 tick = dataCache.GetLastMarketData(reqParam.ExchangeID, investorPosition.ContractCode);
                 if (tick != null)
                 {
+                    // For a buy "bid" maps to AskPrice1 and "ask" to BidPrice1, the reverse of the
+                    // sell branch.
                     if (ML.Common.Config.SystemConfig.Default.fskcmrxdfs == "bid")
                     {
-                        reqParam.LimitPrice = tick.DepthData.BidPrice1;
+                        reqParam.LimitPrice = tick.DepthData.AskPrice1;
                     }
                     else if (ML.Common.Config.SystemConfig.Default.fskcmrxdfs == "ask")
                     {
-                        reqParam.LimitPrice = tick.DepthData.AskPrice1;
+                        reqParam.LimitPrice = tick.DepthData.BidPrice1;
                     }
                     else
                     {
@@ -363,9 +364,9 @@ namespace FENDEVEX.Lib.Trade
 
                 }
             }
-            reqParam.LockPositionType = MLLockPositionType.平仓;
+            reqParam.LockPositionType = MLLockPositionType.ML_LOCK_NO;
             // Here PositionEffectType is 平仓, while the batch close sends 普通.
-            reqParam.PositionEffectType = MLPositionEffectType.平仓;
+            reqParam.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER;
             TradeRequest OrdersDataService = new TradeRequest();
             OrdersDataService.ReqOrderInsert(reqParam);
         }
@@ -408,27 +409,27 @@ namespace FENDEVEX.Lib.Trade
                 || ML.Common.Config.SystemConfig.Default.fskcmrxdfs == "ask"
                 || ML.Common.Config.SystemConfig.Default.fskcmrxdfs == "last")
             {
-                reqParam.OrderPriceType = IXROREL.IFutureTrade.Models.Enums.CTPEntrustPriceType.任意价;
+                reqParam.OrderPriceType = IXROREL.IFutureTrade.Models.Enums.CTPEntrustPriceType.LimitPrice;
             }
             else//阿里价
             {
-                reqParam.OrderPriceType = IXROREL.IFutureTrade.Models.Enums.CTPEntrustPriceType.阿里价;
+                reqParam.OrderPriceType = IXROREL.IFutureTrade.Models.Enums.CTPEntrustPriceType.AnyPrice;
             }
             reqParam.CombOffsetFlag = "";
             reqParam.CombHedgeFlag = "";
             reqParam.TimeCondition = IxvaLorTimeConditionType.IOC;
             reqParam.GTDDate = "";
-            reqParam.VolumeCondition = CTPVolumeConditionType.CV_Any;
-            reqParam.ContingentCondition = CTPContingentConditionType.CC_Immediately;
+            reqParam.VolumeCondition = CTPVolumeConditionType.AV;
+            reqParam.ContingentCondition = CTPContingentConditionType.Immediately;
             reqParam.StopPrice = 0;
             // The side is chosen by comparing TradeFlag with localized text, so it depends on the
             // current language resources; a flag that matches neither sets no direction or volume
             // but the order is still sent.
             if (InvestorPositionDetail.TradeFlag == (string)localizer["BuyClosed"])
             {
-                reqParam.Direction = IxvaLorDirectionType.BUY;
+                // A long position is closed by selling the held volume.
+                reqParam.Direction = IxvaLorDirectionType.Sell;
                 reqParam.VolumeTotalOriginal = int.Parse(InvestorPositionDetail.UnitQty.ToString());
-                reqParam.VolumeTotalOriginal = reqParam.VolumeTotalOriginal * 2;
                 tick = dataCache.GetLastMarketData(reqParam.ExchangeID, InvestorPositionDetail.ContractCode);
                 if (tick != null)
                 {
@@ -449,14 +450,14 @@ namespace FENDEVEX.Lib.Trade
             }
             if (InvestorPositionDetail.TradeFlag == (string)localizer["SellClosed"])
             {
-                reqParam.Direction = IxvaLorDirectionType.SELL;
+                // A short position is closed by buying the held volume.
+                reqParam.Direction = IxvaLorDirectionType.Buy;
                 reqParam.VolumeTotalOriginal = int.Parse(InvestorPositionDetail.UnitQty.ToString());
-                reqParam.VolumeTotalOriginal = reqParam.VolumeTotalOriginal * 2;
                 tick = dataCache.GetLastMarketData(reqParam.ExchangeID, InvestorPositionDetail.ContractCode);
                 if (tick != null)
                 {
-                    // For a sell detail row "bid" maps to AskPrice1, the reverse of the sell
-                    // branch for total rows.
+                    // For a buy (closing a short detail row) "bid" maps to AskPrice1, as for a
+                    // total row.
                     if (ML.Common.Config.SystemConfig.Default.fskcmrxdfs == "bid")
                     {
                         reqParam.LimitPrice = tick.DepthData.AskPrice1;
@@ -472,8 +473,8 @@ namespace FENDEVEX.Lib.Trade
 
                 }
             }
-            reqParam.LockPositionType = MLLockPositionType.平仓;
-            reqParam.PositionEffectType = MLPositionEffectType.平仓;
+            reqParam.LockPositionType = MLLockPositionType.ML_LOCK_NO;
+            reqParam.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER;
             TradeRequest OrdersDataService = new TradeRequest();
             OrdersDataService.ReqOrderInsert(reqParam);
         }

@@ -1,0 +1,74 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraTab;
+using FENDEVEX.Hosting;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace FENDEVEX.Lib.Trade
+{
+    /// <summary>
+    /// 交易区 (command CmdOpenTrade): the trade data store's positions, orders, trades, condition
+    /// orders and funds, one tab each, redrawn when the store reports a change; F9 (trade refresh)
+    /// queries them again.
+    /// </summary>
+    public class TradeFrame : XtraUserControl, IUITradeProvider, IRefreshProviderCollector, IRefreshProvider
+    {
+        public readonly XtraTabControl tabTrade = new XtraTabControl { Dock = DockStyle.Fill };
+        readonly List<KeyValuePair<GridControl, Func<IEnumerable>>> grids = new List<KeyValuePair<GridControl, Func<IEnumerable>>>();
+        readonly XtraTabPage pageOrders;
+
+        public TradeFrame()
+        {
+            var store = FuturesTradeDataStore.Provider;
+            AddPage("持仓", () => store.PositionTotalList);
+            AddPage("持仓明细", () => store.PositionDetailList);
+            pageOrders = AddPage("委托", () => store.EntrustOrders.ToList());
+            AddPage("成交", () => store.TradeDetails.ToList());
+            AddPage("条件单", () => store.ConditionOrderList);
+            AddPage("资金", () => store.FundList);
+            Controls.Add(tabTrade);
+            Action<object, bool> changed = (s, b) => { if (IsHandleCreated && !IsDisposed) BeginInvoke(new Action(Reload)); };
+            store.OnPositionDetial += changed;
+            store.OnOrderQryOrChanged += changed;
+            store.OnTradeDetailS += changed;
+            store.OnConditionOrder += changed;
+            store.OnTradingAccount += changed;
+            Disposed += (s, e) =>
+            {
+                store.OnPositionDetial -= changed;
+                store.OnOrderQryOrChanged -= changed;
+                store.OnTradeDetailS -= changed;
+                store.OnConditionOrder -= changed;
+                store.OnTradingAccount -= changed;
+            };
+            Reload();
+        }
+
+        XtraTabPage AddPage(string text, Func<IEnumerable> rows)
+        {
+            var page = new XtraTabPage { Text = text };
+            var grid = new GridControl { Dock = DockStyle.Fill };
+            page.Controls.Add(grid);
+            tabTrade.TabPages.Add(page);
+            grids.Add(new KeyValuePair<GridControl, Func<IEnumerable>>(grid, rows));
+            return page;
+        }
+
+        void Reload()
+        {
+            foreach (var grid in grids)
+                grid.Key.DataSource = grid.Value();
+        }
+
+        /// <summary>Brings the orders tab to the front.</summary>
+        public void ShowOrderUI() => tabTrade.SelectedTabPage = pageOrders;
+
+        public IList<IRefreshProvider> Providers => new IRefreshProvider[] { this };
+
+        public void DoRefresh() => FuturesTradeDataStore.Provider.Run();
+    }
+}

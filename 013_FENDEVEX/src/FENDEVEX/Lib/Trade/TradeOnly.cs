@@ -1,0 +1,22 @@
+using DevExpress.XtraEditors;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace FENDEVEX.Lib.Trade
+{
+    /// <summary>
+    /// 交易 (command Trade): the trade area in a window of its own.
+    /// </summary>
+    public class TradeOnly : XtraForm
+    {
+        public readonly TradeFrame tradeFrame = new TradeFrame { Dock = DockStyle.Fill };
+
+        public TradeOnly()
+        {
+            Text = "交易";
+            ClientSize = new Size(900, 420);
+            StartPosition = FormStartPosition.CenterScreen;
+            Controls.Add(tradeFrame);
+        }
+    }
+}

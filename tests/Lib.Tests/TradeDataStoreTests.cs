@@ -1,0 +1,93 @@
+using System.Linq;
+using FENDEVEX.Hosting;
+using FENDEVEX.Lib.Trade;
+using IXROREL.IFutureTrade.Models.Enums;
+using IXROREL.IFutureTrade.Models.Trade;
+using Xunit;
+
+namespace Lib.Tests
+{
+    public class TradeDataStoreTests
+    {
+        static readonly RspInstrumentField Crude = new RspInstrumentField
+        {
+            InstrumentID = "CL2501", ExchangeID = "NYMEX", InstrumentName = "Crude", OriginalInstrumentID = "CL2501",
+            ProductID = "CL", CurrencyNo = "USD", MarketDot = 2, PriceTick = 0.01, VolumeMultiple = 1000,
+        };
+
+        static void Send(IMessageReceiver store, EnumMessageType type, IXROREL.IFutureTrade.Models.RspErrBase row)
+        {
+            store.Receive(type, row, null);
+            var last = (IXROREL.IFutureTrade.Models.RspErrBase)System.Activator.CreateInstance(row.GetType());
+            last.blsLast = true;
+            store.Receive(type, last, null);
+        }
+
+        [Fact]
+        public void ReturnsBecomePositionsTotalsTradesAndFunds()
+        {
+            TestEnvironment.Init();
+            TradeSingleResource.Default.AddOrUpdate(Crude);
+            var store = FuturesTradeDataStore.Provider;
+            store.ClearCache();
+
+            Send(store, EnumMessageType.Trade_RspOrderQry, new RspOrderField
+            {
+                InstrumentID = "CL2501", ExchangeID = "NYMEX", OrderLocalID = "L1", Direction = IxvaLorDirectionType.Buy,
+                LimitPrice = 70, VolumeTotalOriginal = 3, VolumeTraded = 2, Commission = "0", InvestorID = "A1",
+            });
+            Send(store, EnumMessageType.Trade_TradeOut, new RspTradeField
+            {
+                InstrumentID = "CL2501", ExchangeID = "NYMEX", TradeID = "T1", Direction = IxvaLorDirectionType.Buy,
+                Price = 70, Volume = 2, TradeDate = "2026-12-14", TradeTime = "10:00:00", InvestorID = "A1",
+            });
+            Send(store, EnumMessageType.Trade_RspQryInvestorPositionDetail, new RspInvestorPositionDetailField
+            {
+                InstrumentID = "CL2501", ExchangeID = "NYMEX", TradeID = "T1", LocalPositionNo = "P1", Direction = IxvaLorDirectionType.Buy,
+                Volume = 2, OpenPrice = 70, LastPrice = 71.5, InvestorID = "A1", CurrencyNo = "USD", TradingDay = "",
+            });
+            Send(store, EnumMessageType.Trade_InvestorPositionDetail, new RspTradingAccountField
+            {
+                AccountID = "A1", CurrencyNo = "USD", CurrDeposit = 10000, CurrMargin = 3000, FrozenMargin = 500, FrozenCommission = 20,
+            });
+
+            var order = store.EntrustOrders.ToList().Single();
+            Assert.Equal(1, order.RemainingQty);
+            var trades = store.TradeTotalList.Single();
+            Assert.Equal("2", trades.TradingVolume);
+
+            var detail = store.PositionDetailList.Single();
+            Assert.Equal("3000.00", detail.AllProfitAndLoss);
+            var total = store.PositionTotalList.Single();
+            Assert.Equal(2m, total.AllBuy);
+            Assert.Equal(0m, total.AllSale);
+            Assert.Equal("3000.00", total.FloatingProfitAndLoss);
+
+            var fund = store.FundList.Single();
+            Assert.Equal(3000m, decimal.Parse(fund.TodayFloatProfit));
+            Assert.Equal(13000m, decimal.Parse(fund.TodayEquity));
+            Assert.Equal(13000m - 3000 - 500 - 20, decimal.Parse(fund.TodayUsable));
+        }
+    
+        [Fact]
+        public void ClosedPositionLeavesDetailsAndTotals()
+        {
+            TestEnvironment.Init();
+            TradeSingleResource.Default.AddOrUpdate(Crude);
+            var store = FuturesTradeDataStore.Provider;
+            store.ClearCache();
+            var held = new RspInvestorPositionDetailField
+            {
+                InstrumentID = "CL2501", ExchangeID = "NYMEX", TradeID = "T9", LocalPositionNo = "P9", Direction = IxvaLorDirectionType.Sell,
+                Volume = 3, OpenPrice = 70, LastPrice = 69, InvestorID = "A1", CurrencyNo = "USD", TradingDay = "",
+            };
+            Send(store, EnumMessageType.Trade_RspQryInvestorPositionDetail, held);
+            Assert.Equal(3m, store.PositionTotalList.Single().AllSale);
+
+            held.Volume = 0;
+            Send(store, EnumMessageType.Trade_RspQryInvestorPositionDetail, held);
+            Assert.Empty(store.PositionDetailList);
+            Assert.Empty(store.PositionTotalList);
+        }
+    }
+}
