@@ -39,8 +39,8 @@ namespace FuturesCommands
         public override EnumUICommandType CmdType { get { return EnumUICommandType.Market;} }
         protected override void FillLinks(List<UICmdLink> linkList)
         {
-            // Grid is also listed in MainMenuCommand, so the same command opens
-            // FuturesQuotationGridSheet from both groups.
+            // MainMenuCommand opens FuturesQuotationGridSheet too, as the public futures list
+            // (CmdMarket1).
             linkList.Add(new UICmdLinkByUC<FuturesQuotationGridSheet>(EnumUICommand.Grid, true));
             linkList.Add(new UICmdLinkByNone(EnumUICommand.RemoveOptional));
             linkList.Add(new UICmdLinkByNone(EnumUICommand.ResetOptional));
@@ -51,21 +51,24 @@ namespace MainMenuCommands
 {
     internal class MainMenuCommand : CommandBase
     {
-        public override EnumUICommandType CmdType { get { return EnumUICommandType.Sheet; } }
+        public override EnumUICommandType CmdType { get { return EnumUICommandType.Extended; } }
         protected override void FillLinks(List<UICmdLink> linkList)
         {
             // Commands from here to the optional-list entries open user controls.
-            linkList.Add(new UICmdLinkByUC<FuturesQuotationGridSheetStock>(EnumUICommand.StockGrid, true));
-            linkList.Add(new UICmdLinkByUC<FuturesQuotationGridSheet>(EnumUICommand.Grid, true));
-            linkList.Add(new UICmdLinkByUC<FuturesCandleChartSheet>(EnumUICommand.KChart, true));
-            linkList.Add(new UICmdLinkByUC<FuturesQuotationFill>(EnumUICommand.Fill, true));
-            linkList.Add(new UICmdLinkByUC<TradeFrame>(EnumUICommand.TradeSheet, true));
-            linkList.Add(new UICmdLinkByUC<FuturesQuotationOptionalGridSheet>(EnumUICommand.QuotationOptionalGridSheet, true));
-            linkList.Add(new UICmdLinkByUC<CustomPageSheet>(EnumUICommand.CustomPageSheet, true));
-            linkList.Add(new UICmdLinkByUC<FQTimeChartSheet>(EnumUICommand.TimeSharing, true));
-            // RemoveOptional and ResetOptional are linked to no window.
+            linkList.Add(new UICmdLinkByUC<FuturesQuotationGridSheetStock>(EnumUICommand.CmdMarket2, true));
+            linkList.Add(new UICmdLinkByUC<FuturesQuotationGridSheet>(EnumUICommand.CmdMarket1, true));
+            linkList.Add(new UICmdLinkByUC<FuturesCandleChartSheet>(EnumUICommand.CmdKLine, true));
+            linkList.Add(new UICmdLinkByUC<FuturesQuotationFill>(EnumUICommand.CmdOrder, true));
+            linkList.Add(new UICmdLinkByUC<TradeFrame>(EnumUICommand.CmdOpenTrade, true));
+            linkList.Add(new UICmdLinkByUC<FuturesQuotationOptionalGridSheet>(EnumUICommand.CmdMarket, true));
+            linkList.Add(new UICmdLinkByUC<CustomPageSheet>(EnumUICommand.CmdCustomPage, true));
+            linkList.Add(new UICmdLinkByUC<FQTimeChartSheet>(EnumUICommand.CmdTimeLine, true));
+            // RemoveOptional and ResetOptional are linked to no window; the trade-panel (F1) and
+            // contract-detail toggles change the layout only.
             linkList.Add(new UICmdLinkByNone(EnumUICommand.RemoveOptional));
             linkList.Add(new UICmdLinkByNone(EnumUICommand.ResetOptional));
+            linkList.Add(new UICmdLinkByNone(EnumUICommand.CmdTrade));
+            linkList.Add(new UICmdLinkByNone(EnumUICommand.CmdToolCheck));
             
             // TradeOnly and CustomKPeriodForm are linked as modeless windows. SystemConfig,
             // NoticeForm and CustomKVolumePeriodForm are linked as modal dialogs.

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 
 namespace FENDEVEX.Main
 {
+    using StringLookup = global::StringLookup.StringLookup;
+
     /// <summary>
     /// About dialog whose logo, company name, description and web page all come from the branch
     /// configuration.

@@ -228,7 +228,7 @@ namespace FENDEVEX.Main
             // footerLabel5
             // 
             this.footerLabel5.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", this.bindingSource, "OpenDate")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", this.bindingSource, "TradingDay")});
             resources.ApplyResources(this.footerLabel5, "xrLabel2");
             this.footerLabel5.Name = "xrLabel2";
             this.footerLabel5.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -236,7 +236,7 @@ namespace FENDEVEX.Main
             // 
             // bindingSource
             // 
-            this.bindingSource.DataSource = typeof(FENDEVEX.Main.BalanceEntity);
+            this.bindingSource.DataSource = typeof(IXROREL.IFutureTrade.Models.Trade.RspBalanceBillField);
             // 
             // footerLabel4
             // 
@@ -255,7 +255,7 @@ namespace FENDEVEX.Main
             // footerLabel3
             // 
             this.footerLabel3.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", this.bindingSource, "NextDate")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", this.bindingSource, "CreateTime")});
             resources.ApplyResources(this.footerLabel3, "xrLabel75");
             this.footerLabel3.Name = "xrLabel75";
             this.footerLabel3.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -278,7 +278,7 @@ namespace FENDEVEX.Main
             // 
             this.accountDetailReport.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
             this.accountDetailBand});
-            this.accountDetailReport.DataMember = "Exchanges";
+            this.accountDetailReport.DataMember = "UserAccounts";
             this.accountDetailReport.DataSource = this.bindingSource;
             resources.ApplyResources(this.accountDetailReport, "DetailReportExchange");
             this.accountDetailReport.Level = 0;
@@ -331,7 +331,7 @@ namespace FENDEVEX.Main
             // tradesLabel23
             // 
             this.tradesLabel23.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Open_Account")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PreDeposit")});
             resources.ApplyResources(this.tradesLabel23, "xrLabel255");
             this.tradesLabel23.Name = "xrLabel255";
             this.tradesLabel23.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -403,7 +403,7 @@ namespace FENDEVEX.Main
             // tradesLabel17
             // 
             this.tradesLabel17.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Exchange")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CurrencyNo")});
             resources.ApplyResources(this.tradesLabel17, "xrLabel53");
             this.tradesLabel17.Name = "xrLabel53";
             this.tradesLabel17.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -412,7 +412,7 @@ namespace FENDEVEX.Main
             // tradesLabel18
             // 
             this.tradesLabel18.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Open_Eque")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PreCredit")});
             resources.ApplyResources(this.tradesLabel18, "xrLabel131");
             this.tradesLabel18.Name = "xrLabel131";
             this.tradesLabel18.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -421,7 +421,7 @@ namespace FENDEVEX.Main
             // tradesLabel19
             // 
             this.tradesLabel19.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Over_Account")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CurrMargin")});
             resources.ApplyResources(this.tradesLabel19, "xrLabel256");
             this.tradesLabel19.Name = "xrLabel256";
             this.tradesLabel19.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -430,7 +430,7 @@ namespace FENDEVEX.Main
             // tradesLabel20
             // 
             this.tradesLabel20.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Deposite")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Deposit")});
             resources.ApplyResources(this.tradesLabel20, "xrLabel255555");
             this.tradesLabel20.Name = "xrLabel255555";
             this.tradesLabel20.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -439,7 +439,7 @@ namespace FENDEVEX.Main
             // tradesLabel21
             // 
             this.tradesLabel21.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Withdrawal")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Withdraw")});
             resources.ApplyResources(this.tradesLabel21, "xrLabel256132");
             this.tradesLabel21.Name = "xrLabel256132";
             this.tradesLabel21.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -448,7 +448,7 @@ namespace FENDEVEX.Main
             // tradesLabel7
             // 
             this.tradesLabel7.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Fee")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Commission")});
             resources.ApplyResources(this.tradesLabel7, "xrLabel5533");
             this.tradesLabel7.Name = "xrLabel5533";
             this.tradesLabel7.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -457,7 +457,7 @@ namespace FENDEVEX.Main
             // tradesLabel4
             // 
             this.tradesLabel4.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Interest")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "FloatingProfit")});
             resources.ApplyResources(this.tradesLabel4, "xrLabel75322");
             this.tradesLabel4.Name = "xrLabel75322";
             this.tradesLabel4.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -466,7 +466,7 @@ namespace FENDEVEX.Main
             // tradesLabel5
             // 
             this.tradesLabel5.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Profit")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CloseProfit")});
             resources.ApplyResources(this.tradesLabel5, "xrLabel7552");
             this.tradesLabel5.Name = "xrLabel7552";
             this.tradesLabel5.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -475,7 +475,7 @@ namespace FENDEVEX.Main
             // tradesLabel6
             // 
             this.tradesLabel6.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Deficient")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "FrozenMoney")});
             resources.ApplyResources(this.tradesLabel6, "xrLabel2321");
             this.tradesLabel6.Name = "xrLabel2321";
             this.tradesLabel6.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -484,7 +484,7 @@ namespace FENDEVEX.Main
             // tradesLabel3
             // 
             this.tradesLabel3.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Close_Account")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CurrDeposit")});
             resources.ApplyResources(this.tradesLabel3, "xrLabel333221");
             this.tradesLabel3.Name = "xrLabel333221";
             this.tradesLabel3.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -510,7 +510,7 @@ namespace FENDEVEX.Main
             this.positionDetailsBand,
             this.groupHeaderBandA,
             this.groupFooterBandA});
-            this.positionDetailsReport.DataMember = "Tradings";
+            this.positionDetailsReport.DataMember = "PositionDetails";
             this.positionDetailsReport.DataSource = this.bindingSource;
             resources.ApplyResources(this.positionDetailsReport, "DetailReport");
             this.positionDetailsReport.Level = 1;
@@ -535,7 +535,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelA11.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelA11.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Symbol")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "InstrumentID")});
             resources.ApplyResources(this.groupLabelA11, "xrLabel4");
             this.groupLabelA11.Name = "xrLabel4";
             this.groupLabelA11.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -546,7 +546,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelA12.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelA12.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Original_Ticket")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TradeID")});
             resources.ApplyResources(this.groupLabelA12, "xrLabel5566");
             this.groupLabelA12.Name = "xrLabel5566";
             this.groupLabelA12.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -557,7 +557,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelA13.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelA13.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Type")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "_Direction")});
             resources.ApplyResources(this.groupLabelA13, "xrLabel11");
             this.groupLabelA13.Name = "xrLabel11";
             this.groupLabelA13.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -579,7 +579,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelA15.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelA15.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Open_Price")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "OpenPrice")});
             resources.ApplyResources(this.groupLabelA15, "xrLabel8");
             this.groupLabelA15.Name = "xrLabel8";
             this.groupLabelA15.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -601,7 +601,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelA17.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelA17.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "HandFee")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Margin")});
             resources.ApplyResources(this.groupLabelA17, "xrLabel10");
             this.groupLabelA17.Name = "xrLabel10";
             this.groupLabelA17.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -612,7 +612,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelA18.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelA18.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Fee")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "SettlementPrice")});
             resources.ApplyResources(this.groupLabelA18, "xrLabel12");
             this.groupLabelA18.Name = "xrLabel12";
             this.groupLabelA18.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -623,7 +623,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelA19.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelA19.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Profit")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PositionProfit")});
             resources.ApplyResources(this.groupLabelA19, "xrLabel3");
             this.groupLabelA19.Name = "xrLabel3";
             this.groupLabelA19.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -779,7 +779,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelA1.Borders = DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelA1.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Profit")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PositionProfit")});
             resources.ApplyResources(this.groupFooterLabelA1, "xrLabel2331");
             this.groupFooterLabelA1.Name = "xrLabel2331";
             this.groupFooterLabelA1.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -821,7 +821,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelA5.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelA5.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Open_Price")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "OpenPrice")});
             resources.ApplyResources(this.groupFooterLabelA5, "xrLabel120");
             this.groupFooterLabelA5.Name = "xrLabel120";
             this.groupFooterLabelA5.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -853,7 +853,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelA8.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelA8.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Symbol")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "InstrumentID")});
             resources.ApplyResources(this.groupFooterLabelA8, "xrLabel554");
             this.groupFooterLabelA8.Name = "xrLabel554";
             this.groupFooterLabelA8.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -867,7 +867,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelA9.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelA9.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Original_Ticket")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TradeID")});
             resources.ApplyResources(this.groupFooterLabelA9, "xrLabel59");
             this.groupFooterLabelA9.Name = "xrLabel59";
             this.groupFooterLabelA9.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -883,7 +883,7 @@ namespace FENDEVEX.Main
             this.detailBandB,
             this.groupHeaderBandB,
             this.groupFooterBandB});
-            this.detailReportB.DataMember = "Oils";
+            this.detailReportB.DataMember = "PositionStatis";
             this.detailReportB.DataSource = this.bindingSource;
             resources.ApplyResources(this.detailReportB, "DetailReport2");
             this.detailReportB.Level = 2;
@@ -907,7 +907,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelB13.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelB13.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Symbol")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "ContractNo")});
             resources.ApplyResources(this.groupLabelB13, "xrLabel157");
             this.groupLabelB13.Name = "xrLabel157";
             this.groupLabelB13.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -918,7 +918,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelB14.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelB14.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Type")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "ContractName")});
             resources.ApplyResources(this.groupLabelB14, "xrLabel5576");
             this.groupLabelB14.Name = "xrLabel5576";
             this.groupLabelB14.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -929,7 +929,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelB15.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelB15.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "OpenDate")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TradingDay")});
             resources.ApplyResources(this.groupLabelB15, "xrLabel5567");
             this.groupLabelB15.Name = "xrLabel5567";
             this.groupLabelB15.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -940,7 +940,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelB16.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelB16.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Open_Price")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "HoldBuyPrice")});
             resources.ApplyResources(this.groupLabelB16, "xrLabel56");
             this.groupLabelB16.Name = "xrLabel56";
             this.groupLabelB16.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -951,7 +951,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelB17.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelB17.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Volume")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "HoldBuyVolume")});
             resources.ApplyResources(this.groupLabelB17, "xrLabel401");
             this.groupLabelB17.Name = "xrLabel401";
             this.groupLabelB17.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -962,7 +962,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelB10.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelB10.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "HandFee")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Margin")});
             resources.ApplyResources(this.groupLabelB10, "xrLabel200");
             this.groupLabelB10.Name = "xrLabel200";
             this.groupLabelB10.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -973,7 +973,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelB11.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelB11.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Fee")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "LastPrice")});
             resources.ApplyResources(this.groupLabelB11, "xrLabel199");
             this.groupLabelB11.Name = "xrLabel199";
             this.groupLabelB11.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -984,7 +984,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelB9.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelB9.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Profit")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PositionProfit")});
             resources.ApplyResources(this.groupLabelB9, "xrLabel55667");
             this.groupLabelB9.Name = "xrLabel55667";
             this.groupLabelB9.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1120,7 +1120,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelC22.Borders = DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelC22.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Profit")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PositionProfit")});
             resources.ApplyResources(this.groupFooterLabelC22, "xrLabel293");
             this.groupFooterLabelC22.Name = "xrLabel293";
             this.groupFooterLabelC22.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1144,7 +1144,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelB19.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelB19.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Fee")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "LastPrice")});
             resources.ApplyResources(this.groupLabelB19, "xrLabel219");
             this.groupLabelB19.Name = "xrLabel219";
             this.groupLabelB19.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1158,7 +1158,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelB20.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelB20.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "HandFee")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Margin")});
             resources.ApplyResources(this.groupLabelB20, "xrLabel196");
             this.groupLabelB20.Name = "xrLabel196";
             this.groupLabelB20.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1190,7 +1190,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelB23.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelB23.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Type")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "ContractName")});
             resources.ApplyResources(this.groupLabelB23, "xrLabel314");
             this.groupLabelB23.Name = "xrLabel314";
             this.groupLabelB23.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1204,7 +1204,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelB24.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelB24.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Symbol")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "ContractNo")});
             resources.ApplyResources(this.groupLabelB24, "xrLabel324");
             this.groupLabelB24.Name = "xrLabel324";
             this.groupLabelB24.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1229,7 +1229,7 @@ namespace FENDEVEX.Main
             this.tradesBand,
             this.groupHeaderBandC,
             this.groupFooterBandC});
-            this.detailReportC.DataMember = "Positions";
+            this.detailReportC.DataMember = "Trades";
             this.detailReportC.DataSource = this.bindingSource;
             resources.ApplyResources(this.detailReportC, "DetailReport1");
             this.detailReportC.Level = 3;
@@ -1255,7 +1255,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelC10.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelC10.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Symbol")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "InstrumentID")});
             resources.ApplyResources(this.groupFooterLabelC10, "xrLabel435");
             this.groupFooterLabelC10.Name = "xrLabel435";
             this.groupFooterLabelC10.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1266,7 +1266,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelC8.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelC8.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Original_Ticket")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TradeID")});
             resources.ApplyResources(this.groupFooterLabelC8, "xrLabel427");
             this.groupFooterLabelC8.Name = "xrLabel427";
             this.groupFooterLabelC8.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1277,7 +1277,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelC9.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelC9.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "OpenDate")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TradeDate")});
             resources.ApplyResources(this.groupFooterLabelC9, "xrLabel426");
             this.groupFooterLabelC9.Name = "xrLabel426";
             this.groupFooterLabelC9.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1288,7 +1288,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelC1.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelC1.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Type")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "_Direction")});
             resources.ApplyResources(this.groupFooterLabelC1, "xrLabel224");
             this.groupFooterLabelC1.Name = "xrLabel224";
             this.groupFooterLabelC1.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1299,7 +1299,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelC2.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelC2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Open_Price")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "OpenPrice")});
             resources.ApplyResources(this.groupFooterLabelC2, "xrLabel547735");
             this.groupFooterLabelC2.Name = "xrLabel547735";
             this.groupFooterLabelC2.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1321,7 +1321,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelC4.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelC4.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "HandFee")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PriceFree")});
             resources.ApplyResources(this.groupFooterLabelC4, "xrLabel422");
             this.groupFooterLabelC4.Name = "xrLabel422";
             this.groupFooterLabelC4.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1332,7 +1332,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelC5.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelC5.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Fee")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PriceFree")});
             resources.ApplyResources(this.groupFooterLabelC5, "xrLabel425");
             this.groupFooterLabelC5.Name = "xrLabel425";
             this.groupFooterLabelC5.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1343,7 +1343,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelC6.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelC6.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Profit")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CloseProfit")});
             resources.ApplyResources(this.groupFooterLabelC6, "xrLabel424");
             this.groupFooterLabelC6.Name = "xrLabel424";
             this.groupFooterLabelC6.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1354,7 +1354,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelC7.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelC7.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Close_Price")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Price")});
             resources.ApplyResources(this.groupFooterLabelC7, "xrLabel3216");
             this.groupFooterLabelC7.Name = "xrLabel3216";
             this.groupFooterLabelC7.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1512,7 +1512,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelC23.Borders = DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelC23.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Close_Price")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Price")});
             resources.ApplyResources(this.groupFooterLabelC23, "xrLabel598933");
             this.groupFooterLabelC23.Name = "xrLabel598933";
             this.groupFooterLabelC23.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1545,7 +1545,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelC13.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelC13.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Type")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "_Direction")});
             resources.ApplyResources(this.groupFooterLabelC13, "xrLabel466");
             this.groupFooterLabelC13.Name = "xrLabel466";
             this.groupFooterLabelC13.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1604,7 +1604,7 @@ namespace FENDEVEX.Main
             // 
             this.groupFooterLabelC19.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupFooterLabelC19.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Original_Ticket")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TradeID")});
             resources.ApplyResources(this.groupFooterLabelC19, "xrLabel45977");
             this.groupFooterLabelC19.Name = "xrLabel45977";
             this.groupFooterLabelC19.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1652,7 +1652,7 @@ namespace FENDEVEX.Main
             this.detailBandD,
             this.groupHeaderBandD,
             this.groupFooterBandD});
-            this.closeTradesReport.DataMember = "CloseTradings";
+            this.closeTradesReport.DataMember = "CloseTrades";
             this.closeTradesReport.DataSource = this.bindingSource;
             resources.ApplyResources(this.closeTradesReport, "DetailReport3");
             this.closeTradesReport.Level = 4;
@@ -1678,7 +1678,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelD13.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelD13.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Original_Ticket")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TradeID")});
             resources.ApplyResources(this.groupLabelD13, "groupLabelD13");
             this.groupLabelD13.Name = "groupLabelD13";
             this.groupLabelD13.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1690,7 +1690,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelD14.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelD14.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Symbol")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "InstrumentID")});
             resources.ApplyResources(this.groupLabelD14, "groupLabelD14");
             this.groupLabelD14.Name = "groupLabelD14";
             this.groupLabelD14.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1702,7 +1702,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelD15.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelD15.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Type")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "_Direction")});
             resources.ApplyResources(this.groupLabelD15, "groupLabelD15");
             this.groupLabelD15.Name = "groupLabelD15";
             this.groupLabelD15.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1714,7 +1714,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelD16.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelD16.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "OpenDate")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TradeDate")});
             resources.ApplyResources(this.groupLabelD16, "groupLabelD16");
             this.groupLabelD16.Name = "groupLabelD16";
             this.groupLabelD16.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1726,7 +1726,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelD17.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelD17.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Open_Price")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "OpenPrice")});
             resources.ApplyResources(this.groupLabelD17, "groupLabelD17");
             this.groupLabelD17.Name = "groupLabelD17";
             this.groupLabelD17.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1750,7 +1750,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelD19.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelD19.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Close_Price")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Price")});
             resources.ApplyResources(this.groupLabelD19, "groupLabelD19");
             this.groupLabelD19.Name = "groupLabelD19";
             this.groupLabelD19.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1762,7 +1762,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelD20.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelD20.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Profit")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CloseProfit")});
             resources.ApplyResources(this.groupLabelD20, "groupLabelD20");
             this.groupLabelD20.Name = "groupLabelD20";
             this.groupLabelD20.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1774,7 +1774,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelD21.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelD21.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CloseDate")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TradeTime")});
             resources.ApplyResources(this.groupLabelD21, "groupLabelD21");
             this.groupLabelD21.Name = "groupLabelD21";
             this.groupLabelD21.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1786,7 +1786,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelD22.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelD22.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Fee")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PriceFree")});
             resources.ApplyResources(this.groupLabelD22, "groupLabelD22");
             this.groupLabelD22.Name = "groupLabelD22";
             this.groupLabelD22.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -1958,7 +1958,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelD24.Borders = DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelD24.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Original_Ticket")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "TradeID")});
             resources.ApplyResources(this.groupLabelD24, "groupLabelD24");
             this.groupLabelD24.Name = "groupLabelD24";
             this.groupLabelD24.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
@@ -2059,7 +2059,7 @@ namespace FENDEVEX.Main
             // 
             this.groupLabelD33.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right;
             this.groupLabelD33.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Profit")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CloseProfit")});
             resources.ApplyResources(this.groupLabelD33, "groupLabelD33");
             this.groupLabelD33.Name = "groupLabelD33";
             this.groupLabelD33.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);

@@ -1,6 +1,5 @@
 using Autofac;
 using HostingUtils;
-using LobsterNet;
 using FENDEVEX.Hosting;
 using FENDEVEX.Hosting.Localization;
 using IXROREL.TcpClient;
@@ -37,7 +36,7 @@ namespace FENDEVEX.Main
         public static void ConfigBeforeReadBranchResource()
         {
 
-            CultureSetup.BranchResources.PplT7jh3D();
+            CultureSetup.BranchResources.ApplyForcedCulture();
         }
 
         internal static void RegisterServices(ContainerBuilder b)
@@ -61,7 +60,11 @@ namespace FENDEVEX.Main
                 b.RegisterInstance<IUICmdConverter>(new ServiceImp.UICmdConverterImpl());
 
                 b.RegisterInstance<IStringLocalizerFactory>(new FENDEVEX.Main.ServiceImp.Localization.ResourceManagerStringLocalizerFactory(new FENDEVEX.Main.ServiceImp.Localization.LocalizationOptions{ResourcesPath = StringLookup.StringLookup.pIrpivGBbY(15308)}));
-                b.RegisterGeneric(Type.GetTypeFromHandle(ResourceTypes.TypeHandles.e53w34m968awCm9P85taUZe(16777496))).As(Type.GetTypeFromHandle(ResourceTypes.TypeHandles.e53w34m968awCm9P85taUZe(16777499)));
+                // The pair comes from hidden type handles; while they stay undecoded (null) nothing
+                // is registered.
+                var localizerImplType = Type.GetTypeFromHandle(ResourceTypes.TypeHandles.e53w34m968awCm9P85taUZe(16777496));
+                if (localizerImplType != null)
+                    b.RegisterGeneric(localizerImplType).As(Type.GetTypeFromHandle(ResourceTypes.TypeHandles.e53w34m968awCm9P85taUZe(16777499)));
             }
         }
 

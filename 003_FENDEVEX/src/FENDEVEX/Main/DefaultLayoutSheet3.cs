@@ -57,6 +57,11 @@ namespace FENDEVEX.Main
         public DefaultLayoutSheet3()
         {
             InitializeComponent();
+
+            foreach (var msgType in new[] { EnumMessageType.L_Main_ShowFPanel, EnumMessageType.L_Main_HideFPanel,
+                EnumMessageType.MainShowContractDetail, EnumMessageType.MainHideContractDetail, EnumMessageType.AppSetStyleComplete })
+                AppHost.Default.MessageService.RegisterMsg(msgType, this, false);
+            AppHost.Default.UIStyleService.RegisterRender(this);
         }
 
         private bool IsChinese()
@@ -204,7 +209,7 @@ namespace FENDEVEX.Main
             {
                 ((ILayoutSheet)this).MarketTabChangedByCmd = true;
 
-                AppHost.Default.UICommandService.Execute(this.layoutSheet.CmdType, cmd);
+                AppHost.Default.UICommandService.Execute(((ILayoutSheet)this).CmdType, cmd);
             }
             finally
             {
@@ -215,7 +220,7 @@ namespace FENDEVEX.Main
 
             // This message is sent only after the guard has been released, and only for
             // user-driven changes. It is not sent when the early return above fires.
-            AppHost.Default.MessageService?.SendMsg(EnumMessageType.L_Exit_MarketTabChanged);
+            AppHost.Default.MessageService?.SendMsg(EnumMessageType.L_Exit_MarketTabChanged, null);
         }
 
 

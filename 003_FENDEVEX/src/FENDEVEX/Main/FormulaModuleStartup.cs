@@ -12,6 +12,7 @@ namespace FENDEVEX.Main
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
+    using SystemConfig = ML.Common.Config.SystemConfig;
 
     /// <summary>
     /// Precompiles every formula model referenced by saved chart layouts, so charts don't compile

@@ -17,16 +17,14 @@ namespace FENDEVEX.Main
     using IXROREL.IFutureTrade.Models.Trade;
     using FENDEVEX.Biz;
     using FENDEVEX.Biz.Services;
-    using FENDEVEX.Biz.Utility;
-    using FENDEVEX.Biz.Violation;
     using FENDEVEX.Core;
     using FENDEVEX.Core.Infrastructure;
     using FENDEVEX.Formula;
     using FENDEVEX.Hosting;
     using FENDEVEX.Lib;
+    using FENDEVEX.Lib.Interaction;
     using FENDEVEX.Model;
     using Newtonsoft.Json;
-    using SimpleUpdater;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -74,7 +72,7 @@ namespace FENDEVEX.Main
             {
                 var dto = new RtnTradingDayChangedField();
                 dto.NewTradingDay = DateTime.Today.ToString("yyyyMMdd");
-                AppHost.Default.MessageService.SendMsg(EnumMessageType.RtnTradingDayChanged, dto);
+                AppHost.Default.MessageService.SendMsg(EnumMessageType.TradingDayChangedMsg, dto);
             }
 
             if (keyData == Keys.F1)
@@ -88,7 +86,7 @@ namespace FENDEVEX.Main
                 }
                 if (!AppHost.Default.UIWindowService.TradeOnly)
                 {
-                    AppHost.Default.MessageService.SendMsg(EnumMessageType.SelfmarketUpdateLayoutPrepare);
+                    AppHost.Default.MessageService.SendMsg(EnumMessageType.SelfmarketUpdateLayoutPrepare, null);
                     AppHost.Default.UICommandService.TracelessExecute(EnumUICommand.CmdTrade);
                 }
             }
@@ -475,11 +473,14 @@ namespace FENDEVEX.Main
 
             if (InvokeRequired)
             {
-                result = null;
                 // Re-enters this method on the UI thread with the already converted command and
                 // argument, so the conversion is not applied a second time there; the boolean that
-                // call returns becomes this method's result.
-                return (bool)this.InvokeSafely(new ExecuteUICommandDelegate(ExecuteUICommandCore), new object[] { cmdType, command, cmdArg, result });
+                // call returns becomes this method's result, and its out value is read back from
+                // the argument array.
+                var invokeArgs = new object[] { cmdType, command, cmdArg, null };
+                bool executed = this.InvokeSafely(new ExecuteUICommandDelegate(ExecuteUICommandCore), invokeArgs) as bool? ?? false;
+                result = invokeArgs[3];
+                return executed;
             }
 
             // A custom page may claim the command before any built-in link is looked up. When it

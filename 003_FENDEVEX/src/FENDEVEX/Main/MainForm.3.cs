@@ -12,22 +12,8 @@ using ML.Common;
 using ML.Common.Config;
 using FENDEVEX.Hosting;
 using FENDEVEX.Hosting.Localization;
-using FENDEVEX.Hosting.Trade;
-using FENDEVEX.Lib.BizContent;
-using FENDEVEX.Lib.Draw;
 using FENDEVEX.Lib.PlotMgr;
-using FENDEVEX.Lib.Print;
-using FENDEVEX.Lib.Resource;
-using FENDEVEX.Lib.Serialize;
-using FENDEVEX.Skin;
-using FENDEVEX.UI.Auxiliary;
-using FENDEVEX.UI.Docking;
-using FENDEVEX.UI.Draw;
-using FENDEVEX.UI.Navigator;
-using FENDEVEX.UI.Sheets;
-using FENDEVEX.UI.TradeLife;
 using Newtonsoft.Json;
-using SimpleUpdater;
 using Options;
 using UICommands;
 using CommandCatalog;
@@ -372,7 +358,7 @@ namespace FENDEVEX.Main
             noticeButton.Tag = UIShortCmdWrapper.CreateWrapper(EnumUICommand._主图窗口状态_ReInit, CmdArgForCandle.K时3);
             logButton.Tag = UIShortCmdWrapper.CreateWrapper(EnumUICommand._主图窗口状态_ReInit, CmdArgForCandle.K时4);
             userButton.Tag = UIShortCmdWrapper.CreateWrapper(EnumUICommand._主图窗口状态_ReInit, CmdArgForCandle.K日);
-            weekButton.Tag = UIShortCmdWrapper.CreateWrapper(EnumUICommand._主图窗口状态_ReInit, CmdArgForCandle.K周);
+            infoButton.Tag = UIShortCmdWrapper.CreateWrapper(EnumUICommand._主图窗口状态_ReInit, CmdArgForCandle.K周);
             transferButton.Tag = UIShortCmdWrapper.CreateWrapper(EnumUICommand._主图窗口状态_ReInit, CmdArgForCandle.K月);
             bankButton.Tag = UIShortCmdWrapper.CreateWrapper(EnumUICommand._主图窗口状态_ReInit, CmdArgForCandle.K季);
             quoteButton.Tag = UIShortCmdWrapper.CreateWrapper(EnumUICommand._主图窗口状态_ReInit, CmdArgForCandle.K年);
@@ -655,7 +641,7 @@ namespace FENDEVEX.Main
                 {
                     continue;
                 }
-                i.Item.ItemClick += new ItemClickEventHandler(switchUIStyle_ItemClick);
+                i.Item.ItemClick += new ItemClickEventHandler(bstItem_ItemClick);
 
                 //比较颜色
                 if (current.Equals(i.Item.Tag))

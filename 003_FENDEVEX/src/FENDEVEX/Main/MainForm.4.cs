@@ -5,21 +5,14 @@ using ML.Common.Config;
 using IXROREL.IFutureTrade;
 using IXROREL.TcpClient;
 using FENDEVEX.Biz;
-using FENDEVEX.Biz.Managers;
-using FENDEVEX.Biz.Managers.CustomPages;
 using FENDEVEX.Biz.Services;
-using FENDEVEX.Core.FSharp;
 using FENDEVEX.Hosting;
-using FENDEVEX.Hosting.Deal;
 using FENDEVEX.Lib.BarExt;
 using FENDEVEX.Lib.Formulas;
-using FENDEVEX.Lib.RTChart;
 using FENDEVEX.Lib.Search;
-using FENDEVEX.Main.Finance;
 using FENDEVEX.Main.Properties;
 using FENDEVEX.Main.SystemForm;
 using Newtonsoft.Json;
-using SimpleUpdater;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -46,7 +39,7 @@ namespace FENDEVEX.Main
         /// </summary>
         private void InitPerformanceModeItems()
         {
-            bsti1.Tag = EnumPerformanceMode.全部;
+            windowCheck.Tag = EnumPerformanceMode.全部;
             keyboardCheck.Tag = EnumPerformanceMode.量比;
             lockCheck.Tag = EnumPerformanceMode.卖盘;
             alertCheck.Tag = EnumPerformanceMode.买盘;
@@ -254,21 +247,30 @@ namespace FENDEVEX.Main
             }
             else
             {
-                if (status == EnumConnStatus.Success)
+                // The session controller reports Connected, ConnError (reconnecting) and Disconnect.
+                if (status == EnumConnStatus.Success || status == EnumConnStatus.Connected)
                     connectionStatusItem.EditValue = Resources.连接状态好;
-                else if (status == EnumConnStatus.ReConnecting)
+                else if (status == EnumConnStatus.ReConnecting || status == EnumConnStatus.ConnError)
                     connectionStatusItem.EditValue = Resources.连接状态中;
                 else
                     connectionStatusItem.EditValue = Resources.连接状态差;
                 this.connectionStatus = status;
             }
         }
+        private EnumConnStatus marketConnStatus;
+
+        EnumConnStatus IUIStatusBarService.MarketConnStatus
+        {
+            get { return this.marketConnStatus; }
+            set { this.marketConnStatus = value; }
+        }
+
         void IUIStatusBarService.SetStockDataHint(string msg)
         {
             this.InvokeSafely(new Action(() =>
             {
-                this.DXLabel2.Text = msg;
-                this.DXLabel2.Visibility = string.IsNullOrEmpty(msg) ? BarItemVisibility.Never : BarItemVisibility.Always;
+                this.statusLabel.Caption = msg;
+                this.statusLabel.Visibility = string.IsNullOrEmpty(msg) ? BarItemVisibility.Never : BarItemVisibility.Always;
             }));
         }
 
@@ -319,7 +321,6 @@ namespace FENDEVEX.Main
         /// </summary>
         private void OnNoticeClick(object sender, ItemClickEventArgs e)
         {
-            // OnNoticeMenuClick passes null args, so the menu path returns here and opens nothing.
             if (e == null) return;
             string msg = e.Item.Caption;
             if (msg == AppString.MainForm_IUIStatusService_SetMsgHint_List_Em_refresh_New_message___)
@@ -346,7 +347,8 @@ namespace FENDEVEX.Main
 
         private void OnNoticeMenuClick(object sender, ItemClickEventArgs e)
         {
-            OnNoticeClick(null, null);
+            // The message icon opens what the message text beside it names.
+            OnNoticeClick(sender, new ItemClickEventArgs(timeLabel, null));
         }
 
         #region K
@@ -661,6 +663,7 @@ namespace FENDEVEX.Main
         protected override void OnClosed(EventArgs e)
         {
             base.OnClosed(e);
+            sessionHandle.ReleaseResources();
             AppLifecycle.ClearConfig();
         }
 
@@ -675,6 +678,7 @@ namespace FENDEVEX.Main
                 AppHost.Default.UIStatusBarService.MarketSessionStatus = EnumSessionStatus.Disconnect;
             }
             this.resetButton.Visibility = FormulaManager.Enabled ? BarItemVisibility.Always : BarItemVisibility.Never;
+            sessionHandle.HandleFormLoad();
         }
         /// <summary>
         /// Turns off every bar plot. The keys are copied to a list first because the dictionary
@@ -695,9 +699,9 @@ namespace FENDEVEX.Main
             //更改工作区菜单与设置相关联
             foreach (BarItemLink link in this.barTool.ItemLinks)
             {
-                // Only items named with the "bkmm_" prefix are hidden, so the workspace menu
-                // matches the plots that were just turned off.
-                if (link.Item.Name != null && link.Item.Name.StartsWith("bkmm_"))
+                // The plot buttons (named "barPlot2<id>") are hidden, so the toolbar matches the
+                // plots that were just turned off.
+                if (link.Item.Name != null && link.Item.Name.StartsWith("barPlot2"))
                 {
                     link.Item.Visibility = BarItemVisibility.Never;
                 }
@@ -707,6 +711,7 @@ namespace FENDEVEX.Main
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
+            sessionHandle.HandleFormShown();
 
 
             AppHost.Default.StatusService.SysRunStatus = EnumSysStatus.ReadyComplete;

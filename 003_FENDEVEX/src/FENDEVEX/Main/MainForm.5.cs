@@ -23,6 +23,8 @@ using System.Media;
 using System.Windows.Forms;
 namespace FENDEVEX.Main
 {
+    using StringLookup = global::StringLookup.StringLookup;
+
     /// <summary>
     /// 主窗体
     /// </summary>
@@ -257,7 +259,6 @@ namespace FENDEVEX.Main
         {
             LocalizedString message = localizer[StringLookup.pIrpivGBbY(26436)];
             LocalizedString caption = localizer[StringLookup.pIrpivGBbY(21710)];
-            XtraMessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             XtraMessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             FSLib.App.SimpleUpdater.Updater.Instance.Error -= new EventHandler(OnUpdateError);
         }
@@ -461,6 +462,11 @@ namespace FENDEVEX.Main
             base.Activate();
         }
 
+        private void OnTrayShowClick(object sender, EventArgs e)
+        {
+            OnTrayIconDoubleClick(sender, null);
+        }
+
         private void OnTrayIconMouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
@@ -569,7 +575,7 @@ namespace FENDEVEX.Main
             }
         }
 
-        protected override void WndProc(ref Message msg)
+        protected override void WndProc(ref System.Windows.Forms.Message msg)
         {
             base.WndProc(ref msg);
             // After the base handling, 0x00A8 (WM_NCMBUTTONDOWN, a middle-button press on the

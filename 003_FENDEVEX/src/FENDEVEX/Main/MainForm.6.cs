@@ -141,24 +141,16 @@ namespace Options
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private bool enabled;
 
-        public string Label()
+        public string Label
         {
-            return this.label;
+            get { return this.label; }
+            set { this.label = value; }
         }
 
-        public void set_Label(string VALUE)
+        public bool Enabled
         {
-            this.label = VALUE;
-        }
-
-        public bool Enabled()
-        {
-            return this.enabled;
-        }
-
-        public void set_Enabled(bool VALUE)
-        {
-            this.enabled = VALUE;
+            get { return this.enabled; }
+            set { this.enabled = value; }
         }
     }
 }

@@ -405,7 +405,7 @@ namespace FENDEVEX.Main
             resources.ApplyResources(this.commandButton, "commandButton");
             this.commandButton.Id = 17;
             this.commandButton.Name = "commandButton";
-            this.commandButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCommandButtonClick);
+            this.commandButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barOptBoard_ItemClick);
             // 
             // orderButton
             // 
@@ -419,7 +419,7 @@ namespace FENDEVEX.Main
             resources.ApplyResources(this.positionButton, "positionButton");
             this.positionButton.Id = 20;
             this.positionButton.Name = "positionButton";
-            this.positionButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPositionClick);
+            this.positionButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPlaceholderClick);
             // 
             // accountButton
             // 
@@ -589,7 +589,7 @@ namespace FENDEVEX.Main
             resources.ApplyResources(this.redoButton, "redoButton");
             this.redoButton.Id = 46;
             this.redoButton.Name = "redoButton";
-            this.redoButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRedoClick);
+            this.redoButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barPrevPage_ItemClick);
             // 
             // searchButton
             // 
@@ -868,7 +868,7 @@ namespace FENDEVEX.Main
             resources.ApplyResources(this.cacheButton, "cacheButton");
             this.cacheButton.Id = 124;
             this.cacheButton.Name = "cacheButton";
-            this.cacheButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCacheClick);
+            this.cacheButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnClearCacheClick);
             // 
             // marketDataButton
             // 
@@ -937,7 +937,7 @@ namespace FENDEVEX.Main
             resources.ApplyResources(this.exitAppButton, "exitAppButton");
             this.exitAppButton.Id = 101;
             this.exitAppButton.Name = "exitAppButton";
-            this.exitAppButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExitAppClick);
+            this.exitAppButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExitClick);
             // 
             // resetButton
             // 
@@ -1043,7 +1043,7 @@ namespace FENDEVEX.Main
             resources.ApplyResources(this.passwordButton, "barButtonItem4");
             this.passwordButton.Id = 65;
             this.passwordButton.Name = "barButtonItem4";
-            this.passwordButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPasswordClick);
+            this.passwordButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFullStopConfigClick);
             // 
             // helpButton
             // 
@@ -1071,7 +1071,7 @@ namespace FENDEVEX.Main
             resources.ApplyResources(this.feedbackButton, "feedbackButton");
             this.feedbackButton.Id = 106;
             this.feedbackButton.Name = "feedbackButton";
-            this.feedbackButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFeedbackClick);
+            this.feedbackButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCurrencyClick);
             // 
             // supportButton
             // 
@@ -1449,7 +1449,7 @@ namespace FENDEVEX.Main
             // 
             resources.ApplyResources(this.trayShowItem, "trayShowItem");
             this.trayShowItem.Name = "trayShowItem";
-            this.trayShowItem.Click += new System.EventHandler(this.OnExitClick);
+            this.trayShowItem.Click += new System.EventHandler(this.OnTrayShowClick);
             // 
             // toolTipController
             // 

@@ -7,24 +7,15 @@ using FENDEVEX.Hosting;
 using DevExpress.XtraBars.Docking;
 using FENDEVEX.Main.Properties;
 using DevExpress.XtraBars;
-using FENDEVEX.Lib.CandleChart;
 using System.Threading;
-using PassInterface.Model;
 using System.Reflection;
-using FENDEVEX.Hosting.Layout;
-using FENDEVEX.Lib.WinApp;
 using System.Linq;
-using FENDEVEX.Hosting.Tab;
 using System.Diagnostics.CodeAnalysis;
 using FENDEVEX.Lib;
 using System.Timers;
 using FENDEVEX.Biz;
-using SimpleUpdater;
-using FENDEVEX.Lib.WinForm;
-using FENDEVEX.Lib.FilePath;
 using Microsoft.Win32;
 using Control = System.Windows.Forms.Control;
-using FENDEVEX.Lib.WeappFilePath;
 using FENDEVEX.Biz.Services;
 using FENDEVEX.Model.TradeModule;
 using FENDEVEX.Lib.Trade;
@@ -208,6 +199,49 @@ namespace FENDEVEX.Main
         private BarStaticItem clockLabel;
         internal BarButtonItem aboutAppButton;
         private BarButtonItem helpDocButton;
+        internal BarButtonItem commandButton;
+        internal BarButtonItem infoButton;
+        internal BarButtonItem zoomInButton;
+        private BarButtonItem modifyPasswordButton;
+        private BarButtonItem alarmManagerButton;
+        private BarCheckItem windowCheck;
+        private BarButtonItem optionButton;
+
+        public MainForm()
+        {
+            localizer = AppHost.CreateStringLocalizer<MainForm>();
+            cmdLinks = new Dictionary<string, UICmdLink>();
+            panelsByCommand = new Dictionary<EnumUICommandType, UserControl>();
+            refreshProviders = new List<IRefreshProvider>();
+            BarPlotList = new Dictionary<BarButtonItem, string>();
+            cmdHistoryRecorder = new UICmdHistoryRecorder();
+            // Started by an alarm message and stopped by a custom-pages message: while it runs
+            // the current contents are refreshed every second.
+            refreshTimer = new System.Timers.Timer(1000);
+            refreshTimer.Elapsed += (s, e) => this.InvokeSafely(new Action(((IRefreshService)this).DoRefresh));
+
+            InitializeComponent();
+
+            sessionHandle = new MainFormController(this);
+            sessionHandle.BeginConstruct();
+
+            AppHost.Default.MessageService.RegisterMsg(EnumMessageType.DockingNexus, this);
+            AppHost.Default.MessageService.RegisterMsg(EnumMessageType.AlarmMsg, this);
+            AppHost.Default.MessageService.RegisterMsg(EnumMessageType.CustomPagesProvider, this);
+            AppHost.Default.UIStyleService.RegisterRender(this);
+        }
+
+        private const string UICmdExit = "Exit";
+
+        private EnumParentType parentType;
+
+        private IMarketTopTabNavigator MarketNavigator
+        {
+            get { return marketTopTabNavigator; }
+            set { marketTopTabNavigator = value; }
+        }
+
+        private IMarketTopTabNavigator xTabPage1 => marketTopTabNavigator;
 
         private void HandleLanguageResponse(InvokeCompletedResult<ReqQryLanguageField, RspLanguageField, List<RspLanguageField>> e)
         {

@@ -12,6 +12,11 @@ namespace FENDEVEX.Main
         /// The message control is created in InitializeComponent, so DoAction must run after it or
         /// the field is still null.
         /// </summary>
+        /// <summary>The message centre as the command registry opens it: all messages.</summary>
+        public NoticeForm() : this(MsgOpType.All)
+        {
+        }
+
         public NoticeForm(MsgOpType msgOpType, string msgTitle = "")
         {
             InitializeComponent();

@@ -4,6 +4,7 @@ using FENDEVEX.Core.Configuration.Startup;
 using FENDEVEX.Hosting;
 using System;
 using System.Drawing.Text;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.IO;
 using System.Diagnostics;
@@ -128,6 +129,25 @@ namespace FENDEVEX.Main
                 AppHost.SysEnvironment.Restart(false);
 
             return founded;
+        }
+
+        [STAThread]
+        static void Main(string[] args)
+        {
+            // The restart helper (002) starts the program with "PSN <index>"; MultiProcessMgr reads
+            // the index as the first argument.
+            if (args.Length > 0 && args[0] == "PSN")
+                args = args.Skip(1).ToArray();
+
+            var branchResource = new DefaultBranchResource();
+            // The market area of this branch opens the public futures list.
+            AppHost.PredefinedMarketListType |= EnumPredefinedMarketListType.ForHangqing;
+            ConfigService.ConfigWhenInit(args, () =>
+            {
+                AppHost.SetTopLevelBranchResource(branchResource);
+                AppHost.SetAppBranch(EnumAppBranch.Master, branchResource, ConfigService.ConfigBeforeReadBranchResource);
+                Startup(null, null, args);
+            });
         }
 
         /// <summary>

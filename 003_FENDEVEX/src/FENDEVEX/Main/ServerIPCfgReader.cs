@@ -348,8 +348,8 @@ namespace FENDEVEX.Main
                 xmlDoc.XmlResolver = null;
                 // Reads the file directly from the program folder, apart from the loaded settings,
                 // and throws if the key node is missing.
-                xmlDoc.Load(System.AppDomain.CurrentDomain.BaseDirectory + ServerIPCfgFileName);
-                var node = xmlDoc.SelectSingleNode(cst_NodeShortName_AccessKey);
+                xmlDoc.Load(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, ServerIPCfgFileName));
+                var node = xmlDoc.SelectSingleNode(GetFullXPath(cst_NodeShortName_AccessKey));
                 _authCode = node.InnerText;
             }
             return _authCode;
@@ -358,11 +358,11 @@ namespace FENDEVEX.Main
 
         public FENDEVEX.Hosting.ServerProtect GetNodeValue_ServerProtect()
         {
-            string actionNo = GetValue(cst_NodeShortName_ServerProtect, "");
             string accessToken = GetValue(cst_NodeShortName_AccessKey, "");
+            string uuid = GetValue(cst_NodeShortName_UUID, "");
             string encodingType = GetAttributeValue(cst_NodeShortName_ServerProtect, cst_AttributeName_type, "");
 
-            var model = new FENDEVEX.Hosting.ServerProtect(encodingType, actionNo, accessToken);
+            var model = new FENDEVEX.Hosting.ServerProtect(encodingType, accessToken, uuid);
             return model;
 
         }

@@ -1,4 +1,3 @@
-using FENDEVEX.Biz.Settings;
 using FENDEVEX.Hosting;
 using FENDEVEX.Main.Properties;
 

@@ -129,7 +129,7 @@ namespace FENDEVEX.Main
             CorrectSkin(mf.saveLayoutButton, loadImagePrefix, "SaveLayout_");
             CorrectSkin(mf.loadLayoutButton, loadImagePrefix, "LoadLayout_");
             CorrectSkin(mf.marketButton, loadImagePrefix, "Market_");
-            CorrectSkin(mf.marketListButton, loadImagePrefix, "MarketList_");
+            CorrectSkin(mf.commandButton, loadImagePrefix, "MarketList_");
             CorrectSkin(mf.orderButton, loadImagePrefix, "Order_");
             CorrectSkin(mf.positionButton, loadImagePrefix, "Position_");
             CorrectSkin(mf.accountButton, loadImagePrefix, "Account_");
@@ -143,7 +143,7 @@ namespace FENDEVEX.Main
             CorrectSkin(mf.noticeButton, loadImagePrefix, "Notice_");
             CorrectSkin(mf.logButton, loadImagePrefix, "Log_");
             CorrectSkin(mf.userButton, loadImagePrefix, "User_");
-            CorrectSkin(mf.userPasswordButton, loadImagePrefix, "UserPassword_");
+            CorrectSkin(mf.infoButton, loadImagePrefix, "UserPassword_");
             CorrectSkin(mf.transferButton, loadImagePrefix, "Transfer_");
             CorrectSkin(mf.bankButton, loadImagePrefix, "Bank_");
             CorrectSkin(mf.quoteButton, loadImagePrefix, "Quote_");
@@ -153,7 +153,7 @@ namespace FENDEVEX.Main
             CorrectSkin(mf.printButton, loadImagePrefix, "Print_");
             CorrectSkin(mf.exportButton, loadImagePrefix, "Export_");
             CorrectSkin(mf.clearCacheButton, loadImagePrefix, "ClearCache_");
-            CorrectSkin(mf.cutButton, loadImagePrefix, "Cut_");
+            CorrectSkin(mf.zoomInButton, loadImagePrefix, "Cut_");
             CorrectSkin(mf.copyButton, loadImagePrefix, "Copy_");
             CorrectSkin(mf.undoButton, loadImagePrefix, "Undo_");
             CorrectSkin(mf.pasteButton, loadImagePrefix, "Paste_");

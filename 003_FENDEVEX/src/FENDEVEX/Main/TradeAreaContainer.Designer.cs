@@ -13,7 +13,7 @@ namespace FENDEVEX.Main
     using System.Windows.Forms;
     using Resources = ML.FENDEVEXSkinResources;
 
-    public class TradeAreaContainer : XtraUserControl, IUIStyleRender
+    public partial class TradeAreaContainer : XtraUserControl, IUIStyleRender
     {
         #region private field
 
@@ -338,7 +338,7 @@ namespace FENDEVEX.Main
             pictureEdit1.Properties.AllowFocused = false;
             pictureEdit1.Properties.ShowCameraMenuItem = DevExpress.XtraEditors.Controls.CameraMenuItemVisibility.Auto;
             pictureEdit1.Properties.ZoomAccelerationFactor = 1D;
-            pictureEdit1.Click += new System.EventHandler(this.pictureEdit2_Click);
+            pictureEdit1.Click += new System.EventHandler(this.pnlAccountLock_Click);
             // 
             // pictureEdit2
             // 
@@ -351,7 +351,7 @@ namespace FENDEVEX.Main
             pictureEdit2.Properties.AllowFocused = false;
             pictureEdit2.Properties.ShowCameraMenuItem = DevExpress.XtraEditors.Controls.CameraMenuItemVisibility.Auto;
             pictureEdit2.Properties.ZoomAccelerationFactor = 1D;
-            pictureEdit2.Click += new System.EventHandler(this.pnlAccountLock_Click);
+            pictureEdit2.Click += new System.EventHandler(this.pictureEdit2_Click);
             // 
             // pnlTrade
             // 

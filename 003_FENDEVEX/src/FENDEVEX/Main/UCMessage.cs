@@ -66,6 +66,16 @@ namespace FENDEVEX.Main
         /// </summary>
         private string msgCaption = "";
 
+        public UCMessage()
+        {
+            InitializeComponent();
+            curPage = 1;
+            pageSize = 20;
+            pager.myPagerEvents += pager_OnChanged;
+            AppHost.Default.MessageService.RegisterMsg(EnumMessageType.ReceiveNotices, this, false);
+            AppHost.Default.MessageService.RegisterMsg(EnumMessageType.ReceiveUpdateNoticesResult, this, false);
+        }
+
         /// <summary>
         /// 页码改变事件
         /// </summary>
@@ -398,11 +408,9 @@ namespace FENDEVEX.Main
         {
             if (msgType == EnumMessageType.ReceiveNotices)
             {
-                if (InvokeRequired)
                 {
-                    // The handler runs only when called off the UI thread; if Receive is called on
-                    // the UI thread, the notice list is not refreshed at all. InvokeSafely
-                    // marshals the body onto the UI thread.
+                    // InvokeSafely runs the body on the UI thread, marshalling it there when
+                    // Receive is called from another thread.
                     this.InvokeSafely(new Action(() =>
                     {
                         var reqField = msg as RspQryNoticesListField;
@@ -479,7 +487,6 @@ namespace FENDEVEX.Main
 
             if (msgType == EnumMessageType.ReceiveUpdateNoticesResult)    //更新完成消息
             {
-                if (InvokeRequired)
                 {
                     // Any update result (read, delete or refresh) reloads the current category
                     // from page 1, so the grid reflects the server state after the change.
@@ -509,6 +516,7 @@ namespace FENDEVEX.Main
         {
             this.msgOp = opType;
             this.msgCaption = msgCaption;
+            this.needSelectMsg = true;
         }
         #endregion
         #endregion
@@ -550,6 +558,11 @@ namespace FENDEVEX.Main
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                AppHost.Default.MessageService.UnregisterMsg(EnumMessageType.ReceiveNotices, this);
+                AppHost.Default.MessageService.UnregisterMsg(EnumMessageType.ReceiveUpdateNoticesResult, this);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -16,6 +16,7 @@ using FENDEVEX.Lib.PlotMgr;
 using FENDEVEX.Lib.Trade;
 using FENDEVEX.Model.TradeModule;
 using FENDEVEX.UI;
+using FENDEVEX.UI.Config;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -52,24 +53,24 @@ namespace FuturesTrade.Client
 
                         switch (obj.LinkQuality)
                         {
-                            case EnumLinkQuality.Normal:
+                            case EnumLinkQuality.High:
                                 AppHost.Default.UIStatusBarService.TradeConnStatus = EnumConnStatus.Connected;
                                 nsl.StateType = "保持";
                                 nsl.Content = "正常连接";
                                 break;
-                            case EnumLinkQuality.Warning:
+                            case EnumLinkQuality.Middle:
                                 AppHost.Default.UIStatusBarService.TradeConnStatus = EnumConnStatus.Connected;
                                 nsl.StateType = "注意";
                                 nsl.Content = "信号传输异常";
                                 break;
-                            case EnumLinkQuality.Error:
+                            case EnumLinkQuality.Low:
                                 AppHost.Default.UIStatusBarService.TradeConnStatus = EnumConnStatus.ConnError;
                                 nsl.StateType = "诊断";
                                 nsl.Content = "线路不通,正在重连中...";
                                 break;
                             // Normalss on the trade line also marks the market line as
                             // disconnected.
-                            case EnumLinkQuality.Normalss:
+                            case EnumLinkQuality.Break:
                                 AppHost.Default.UIStatusBarService.TradeConnStatus = EnumConnStatus.Disconnect;
                                 AppHost.Default.UIStatusBarService.MarketConnStatus = EnumConnStatus.Disconnect;
                                 nsl.StateType = "诊断";

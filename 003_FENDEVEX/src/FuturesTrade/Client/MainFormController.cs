@@ -38,6 +38,32 @@ namespace FuturesTrade.Client
         private TimeSpan startTime;
         private bool isClose;
 
+        /// <summary>
+        /// The messages this controller handles (see Receive).
+        /// </summary>
+        private static readonly EnumMessageType[] ReceivedMessages =
+        {
+            EnumMessageType.QryAlram, EnumMessageType.TradingDayChangedMsg, EnumMessageType.LoginSuccess,
+            EnumMessageType.QryContract, EnumMessageType.QryContractVersion, EnumMessageType.RspQryNotice,
+            EnumMessageType.RtnQryNoticeList, EnumMessageType.RtnReadNoticeList, EnumMessageType.KickOutMsg,
+            EnumMessageType.LoginClientEveryDayMsg, EnumMessageType.LoginMarketSucess,
+            EnumMessageType.RspQryInvestorSettlement, EnumMessageType.LoadPlotChart,
+        };
+
+        public MainFormController(FENDEVEX.Main.MainForm mainForm)
+        {
+            this.mainForm = mainForm;
+            m_stringLocalizer = AppHost.CreateStringLocalizer<MainFormController>();
+            noticeList = new MyConcurrentList<RspQryNoticeField>();
+
+            GobalVariables.TradeApi.OnRspUserLoginHandler += currUser_OnRspUserLoginEvent;
+            GobalVariables.TradeApi.OnRspInsAuthHandler += tradeUser_OnRspAuthCode;
+            AppHost.Default.CustomPageFloatService.CurrentFloatingPageChanged += MainFormBiz_FloatingPageChanged;
+            foreach (var messageType in ReceivedMessages)
+                AppHost.Default.MessageService.RegisterMsg(messageType, this, false);
+            ForwardApiPushes();
+        }
+
         private IMainWindowEvent MainWindowEvent
         {
             get { return AppHost.Container.ServiceProvider.ResolveOptional<IMainWindowEvent>(); }
@@ -186,17 +212,17 @@ namespace FuturesTrade.Client
 
                             switch (obj.LinkQuality)
                             {
-                                case EnumLinkQuality.Normal:
+                                case EnumLinkQuality.High:
                                     AppHost.Default.UIStatusBarService.MarketConnStatus = EnumConnStatus.Connected;
                                     nsl.StateType = "保持";
                                     nsl.Content = "正常连接";
                                     break;
-                                case EnumLinkQuality.Warning:
+                                case EnumLinkQuality.Middle:
                                     AppHost.Default.UIStatusBarService.MarketConnStatus = EnumConnStatus.Connected;
                                     nsl.StateType = "注意";
                                     nsl.Content = "信号传输异常";
                                     break;
-                                case EnumLinkQuality.Error:
+                                case EnumLinkQuality.Low:
                                     AppHost.Default.UIStatusBarService.MarketConnStatus = EnumConnStatus.ConnError;
                                     nsl.StateType = "诊断";
                                     nsl.Content = "行情线路不通";
@@ -204,7 +230,7 @@ namespace FuturesTrade.Client
                                 // Normalss marks the line as dropped. The log text depends on
                                 // whether the previous status was ConnErroring, so the status is
                                 // read before it is overwritten with Disconnect.
-                                case EnumLinkQuality.Normalss:
+                                case EnumLinkQuality.Break:
                                     if (AppHost.Default.UIStatusBarService.MarketConnStatus == EnumConnStatus.ConnErroring)
                                     {
                                         nsl.StateType = "循环";
@@ -305,6 +331,7 @@ namespace FuturesTrade.Client
             role.UserName = role.UserName == null ? (string)this.m_stringLocalizer["NoLogin"] : role.UserName;
             AppHost.Default.UIStatusBarService.CurrentTradeUser = $"{ role.InsInfo?.InsName}{ role?.UserId} - { role?.UserName}";
             GetNoticeTimer()?.Start();
+            InitHistoryTradeServerAuthCode();
             MainWindowEvent?.OnLoadEnd(this.mainForm);
 
             AppHost.Default.LayoutService.CurrentLayoutSheet.TradePanelVisibleChanging += CurrentLayoutSheet_TradePanelVisibleChanging;
@@ -476,7 +503,7 @@ namespace FuturesTrade.Client
                 //state json
                 DateTime beginTime = System.DateTime.Now.AddDays(-8);
                 var nsList = GobalVariables.UserConfigService.JsonDeserializeList<NetStateLog>();
-                nsList = nsList.Where(p => DateTime.Parse(p.CurTime) > beginTime).ToList();
+                nsList = nsList.Where(p => DateTime.ParseExact(p.CurTime, "yyyy年M月d日 HH时mm分ss秒", System.Globalization.CultureInfo.InvariantCulture) > beginTime).ToList();
                 GobalVariables.UserConfigService.JsonSerializeList(nsList);
             }
             catch (Exception ex)

@@ -10,6 +10,10 @@ namespace IXROREL.IFutureTrade.Models.Enums
         /// </summary>
         All = 0,        //所有
         NoRead = 1,     //未读
-        Readed = 2      //已读
+        Readed = 2,     //已读
+        System = 3,     //系统公告
+        Reminder = 4,   //提醒信息
+        Notice = 5,     //公告
+        OrigianlNotice = 6
     }
 }

@@ -11,6 +11,17 @@ namespace FENDEVEX.Main.ServiceImp
     /// </summary>
     public class ServerSelectorImpl_Null : IServerSelector
     {
+        /// <summary>
+        /// Takes the main address group (the first) or one of the standby groups after it, as
+        /// GetServerIndex picks: -1 is the main group.
+        /// </summary>
+        public ServerSelectorImpl_Null(ServerAddressSettings settings)
+        {
+            _settings = settings;
+            int index = GetServerIndex(settings.Addresses.Count - 1, settings.Random);
+            _serverAddressGroup = settings.Addresses[index + 1];
+        }
+
         public bool IsDynamicChange => false;
 
         public bool IsDynamicChangeWhenOffline => false;

@@ -1,10 +1,37 @@
 using FENDEVEX.Hosting;
 using System;
+using System.Collections.Generic;
 
 namespace FENDEVEX.Main.ServiceImp
 {
+    /// <summary>
+    /// The generic "open market area" command and the two public market lists it turns into.
+    /// </summary>
+    internal static class MlUICommand
+    {
+        public const EnumUICommand OpenMarket = EnumUICommand.打开行情区;
+        public const EnumUICommand OpenMarket_RongQi = EnumUICommand.CmdMarket1;
+        public const EnumUICommand OpenMarket_GuZhi = EnumUICommand.CmdMarket2;
+    }
+
     public class UICmdConverterImpl : IUICmdConverter
     {
+        /// <summary>
+        /// Area and tab commands of the layout sheet run as the commands that fill its pages.
+        /// </summary>
+        private static readonly Dictionary<EnumUICommand, EnumUICommand> LayoutCommands = new Dictionary<EnumUICommand, EnumUICommand>
+        {
+            { EnumUICommand.打开交易区, EnumUICommand.CmdOpenTrade },
+            { EnumUICommand.打开资讯区, EnumUICommand.CmdOrder },
+            { EnumUICommand.SelfMarket_Show, EnumUICommand.CmdMarket },
+            { EnumUICommand.PublicMarket_Show, EnumUICommand.CmdMarket1 },
+            { EnumUICommand.PublicMarket_Show_Stock, EnumUICommand.CmdMarket2 },
+            { EnumUICommand.KLine_Show, EnumUICommand.CmdKLine },
+            { EnumUICommand.Analyse_Show, EnumUICommand.CmdTimeLine },
+            { EnumUICommand.Custom, EnumUICommand.CmdCustomPage },
+            { EnumUICommand.ShowHideContractDetail, EnumUICommand.CmdToolCheck },
+        };
+
         /// <summary>
         /// Null until first read, when it is filled from the host's predefined list type.
         /// </summary>
@@ -94,7 +121,7 @@ namespace FENDEVEX.Main.ServiceImp
                     break;
 
                 default:
-                    realCmd = cmd;
+                    realCmd = LayoutCommands.TryGetValue(cmd, out EnumUICommand layoutCmd) ? layoutCmd : cmd;
                     realCmdArg = cmdArg;
                     break;
             }

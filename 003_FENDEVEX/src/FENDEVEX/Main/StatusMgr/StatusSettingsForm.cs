@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using FENDEVEX.Hosting;
-using ML.Common.utils;
 using System.Windows.Forms;
 
 namespace FENDEVEX.Main.StatusMgr

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using FENDEVEX.Biz.StatusMgr;
 
 namespace FENDEVEX.Main.StatusMgr
 {

@@ -61,13 +61,13 @@ namespace FENDEVEX.Main.SystemForm
                 var userAccount = model.UserAccounts[0];
                 // Each line has two fields. Each label is padded to 10 columns and each value
                 // right-aligned in 18. The 50-blank gap (116 - 56 - 10) separates the two fields.
-                writer.WriteLine(GetFixedLength("上日账面总值", 10, 10) + GetCenterCharacter((object)userAccount.PreDeposit, 18) + GetCenterCharacter("", PageWidth - 56 - 10) + GetFixedLength("可用保证金", 8, 10) + GetCenterCharacter((object)userAccount.Commission, 18));
-                writer.WriteLine(GetFixedLength("上日出入金合计", 6, 10) + GetCenterCharacter((object)userAccount.Withdraw, 18) + GetCenterCharacter("", PageWidth - 56 - 10) + GetFixedLength("交易账面总值", 10, 10) + GetCenterCharacter((object)userAccount.CurrDeposit, 18));
-                writer.WriteLine(GetFixedLength("上日佣金合计", 6, 10) + GetCenterCharacter((object)userAccount.Deposit, 18) + GetCenterCharacter("", PageWidth - 56 - 10) + GetFixedLength("保证金账户总值", 8, 10) + GetCenterCharacter((object)userAccount.CurrMargin, 18));
-                writer.WriteLine(GetFixedLength("平仓盈亏合计", 10, 10) + GetCenterCharacter((object)userAccount.FloatingProfit, 18) + GetCenterCharacter("", PageWidth - 56 - 10) + GetFixedLength("保证金占用合计", 10, 10) + GetCenterCharacter((object)userAccount.CurrUse, 18));
+                writer.WriteLine(GetFixedLength("上日账面总值", 10, 10) + GetCenterCharacter((object)userAccount.PreDeposit, 18) + GetCenterCharacter("", PageWidth - 56 - 10) + GetFixedLength("可用保证金", 8, 10) + GetCenterCharacter((object)userAccount.CurrBalance, 18));
+                writer.WriteLine(GetFixedLength("上日出入金合计", 6, 10) + GetCenterCharacter((object)userAccount.Deposit, 18) + GetCenterCharacter("", PageWidth - 56 - 10) + GetFixedLength("交易账面总值", 10, 10) + GetCenterCharacter((object)userAccount.CurrDeposit, 18));
+                writer.WriteLine(GetFixedLength("上日佣金合计", 6, 10) + GetCenterCharacter((object)userAccount.Commission, 18) + GetCenterCharacter("", PageWidth - 56 - 10) + GetFixedLength("保证金账户总值", 8, 10) + GetCenterCharacter((object)userAccount.CurrMargin, 18));
+                writer.WriteLine(GetFixedLength("平仓盈亏合计", 10, 10) + GetCenterCharacter((object)userAccount.CloseProfit, 18) + GetCenterCharacter("", PageWidth - 56 - 10) + GetFixedLength("保证金占用合计", 10, 10) + GetCenterCharacter((object)userAccount.CurrUse, 18));
                 // The value is right-aligned in 17 columns so that, with the trailing "%", it
                 // fills the same 18 columns as the other values.
-                writer.WriteLine(GetFixedLength("持仓盈亏合计", 10, 10) + GetCenterCharacter((object)userAccount.CloseProfit, 18) + GetCenterCharacter("", PageWidth - 56 - 10) + GetFixedLength("风险度", 8, 10) + GetCenterCharacter((object)userAccount.RiskRatio, 17) + "%");
+                writer.WriteLine(GetFixedLength("持仓盈亏合计", 10, 10) + GetCenterCharacter((object)userAccount.FloatingProfit, 18) + GetCenterCharacter("", PageWidth - 56 - 10) + GetFixedLength("风险度", 8, 10) + GetCenterCharacter((object)userAccount.RiskRatio, 17) + "%");
 
                 // Each table section, with its heading, rows and total line, is written only when
                 // its collection has entries. An empty collection leaves no trace in the file.
@@ -476,8 +476,8 @@ namespace FENDEVEX.Main.SystemForm
                 }
 
                 //平仓汇总
-                var closeTrade = model.Trades.Where(c => c.PositionEffect == IXROREL.IFutureTrade.Models.Enums.MLPositionEffectType.CloseToday ||
-                c.PositionEffect == IXROREL.IFutureTrade.Models.Enums.MLPositionEffectType.CloseYesterday || c.PositionEffect == IXROREL.IFutureTrade.Models.Enums.MLPositionEffectType.ForceClose);
+                var closeTrade = model.Trades.Where(c => c.PositionEffect == IXROREL.IFutureTrade.Models.Enums.MLPositionEffectType.ML_PositionEffect_COVER_TODAY ||
+                c.PositionEffect == IXROREL.IFutureTrade.Models.Enums.MLPositionEffectType.ML_PositionEffect_COVER || c.PositionEffect == IXROREL.IFutureTrade.Models.Enums.MLPositionEffectType.ML_PositionEffect_COVER_OPEN);
                 // closeTrade is a lazy Where over model.Trades, so Count, the row loop and each
                 // Sum re-run the filter. All of them see the same rows only while Trades is
                 // unchanged during the write. Only CloseToday, CloseYesterday and ForceClose

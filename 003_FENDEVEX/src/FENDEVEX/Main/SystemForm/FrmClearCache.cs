@@ -27,10 +27,9 @@ namespace FENDEVEX.Main.SystemForm
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // The full wipe runs when checkAll is ticked or when the seven boxes checkEdit1, 6, 9,
-            // 2, 7, 3 and 4 are all ticked. checkEdit8 and checkEdit5 are not part of this test.
-            // It deletes everything under CachePath and then restarts.
-            if (this.checkAll.Checked || (this.checkEdit1.Checked && this.checkEdit6.Checked && this.checkEdit9.Checked && this.checkEdit2.Checked && this.checkEdit7.Checked && this.checkEdit3.Checked && this.checkEdit4.Checked))
+            // The full wipe runs when checkAll is ticked or when all nine boxes are ticked. It
+            // deletes everything under CachePath and then restarts.
+            if (this.checkAll.Checked || (this.checkEdit1.Checked && this.checkEdit6.Checked && this.checkEdit9.Checked && this.checkEdit2.Checked && this.checkEdit7.Checked && this.checkEdit3.Checked && this.checkEdit4.Checked && this.checkEdit8.Checked && this.checkEdit5.Checked))
             {
                 if (XtraMessageBox.Show(this.localizer["Confirm to clear cache"], this.localizer["Tips"], MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -42,6 +41,7 @@ namespace FENDEVEX.Main.SystemForm
             }
             else
             {
+                this.listRes.Clear();
                 if (this.checkEdit1.Checked)
                 {
                     this.listRes.Add("行情集合");

@@ -3,7 +3,7 @@ using System.Drawing;
 namespace FENDEVEX.Lib.Properties
 {
     /// <summary>The drawing tools' toolbar icons: blank placeholders (the image files are not in the tree).</summary>
-    internal static partial class Resources
+    public static partial class Resources
     {
         internal static Bitmap 三角形 => Blank();
         internal static Bitmap 上箭头 => Blank();
