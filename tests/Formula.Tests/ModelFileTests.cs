@@ -54,5 +54,32 @@ namespace Formula.Tests
             new FormulaRunnableBase(manager.Compiler(executable), storage).Start();
             Assert.Equal(new double?[] { null, 2, 4 }, Bars.Line(storage, "MA2"));
         }
+
+        [Fact]
+        public void Call_runs_a_library_model_on_another_contracts_bars_aligned_by_time()
+        {
+            var manager = FormulaModelManager.Instance;
+            manager.CreateCategory("跨合约");
+            manager.AddModel("跨合约", new FormulaModel { Name = "AA", Id = Guid.NewGuid(), Code = "CC:C*10;", ParamModelSet = new ParamModelSet() });
+            // The other contract has no bar at the first and third times of this one, and one bar more.
+            var other = new DataStorage();
+            other.Load(new[] { Bars.Bar(1, 5, 5), Bars.Bar(3, 7, 5), Bars.Bar(4, 8, 7) });
+            FormulaRunContext.ContractBarDataStorage = (contract, bars) => contract == "7186" ? other : null;
+            try
+            {
+                var storage = Bars.Storage(1, 2, 3, 4);
+                Bars.Run("#CALL[7186,AA] AS VAR\nC1:VAR.CC;\nS:REF(VAR.CC,1);", storage);
+                Assert.Equal(new double?[] { null, 50, null, 70 }, Bars.Line(storage, "C1"));
+                Assert.Equal(new double?[] { null, null, 50, null }, Bars.Line(storage, "S"));
+            }
+            finally
+            {
+                FormulaRunContext.ContractBarDataStorage = null;
+            }
+
+            var result = manager.GrammarCheck(new FormulaModel { Name = "E", Code = "#CALL[7186,AA] AS VAR\nX:VAR.CC+VAR.DD;" });
+            var message = result.CodeMessages.Single();
+            Assert.Equal((2, 14), (message.Location.Line, message.Location.Column));
+        }
     }
 }

@@ -284,6 +284,19 @@ namespace FENDEVEX.Formula.Models
         }
 
         /// <summary>
+        /// A model by its bare name, as #CALL[CONTRACT,MODEL] names it: at the library root or in any category.
+        /// </summary>
+        public bool TryFind(string name, out FormulaModel model)
+        {
+            var directory = FormulaModelDirectory();
+            var path = Directory.Exists(directory)
+                ? Directory.EnumerateFiles(directory, name + ModelFile.DefaultExtensionName, SearchOption.AllDirectories).FirstOrDefault()
+                : null;
+            model = path == null ? null : StorableFormulaModel.Deserialize(ModelFile.Load(path).Content);
+            return model != null;
+        }
+
+        /// <summary>
         /// Returns the serialized model passed through the file manager encoding, without writing
         /// anything to disk.
         /// </summary>

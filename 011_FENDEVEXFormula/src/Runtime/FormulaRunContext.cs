@@ -75,6 +75,12 @@ namespace FENDEVEX.Formula.Runtime
         /// </value>
         public RunDataEventType EventType { get; set; }
 
+        /// <summary>
+        /// Filled by the host: the bars of the contract that a formula names in #CALL[CONTRACT,MODEL] (its code as
+        /// written), in the period of the calling formula's bars (the second argument); null when it has none.
+        /// </summary>
+        public static Func<string, IBarDataStorage, IBarDataStorage> ContractBarDataStorage { get; set; }
+
         #endregion Properties...
 
         #region Constructors...

@@ -10,7 +10,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler
 {
     /// <summary>
     /// Parses formula tokens into unit blocks, one per statement:
-    /// [NAME (':' | ':=' | '^^' | '..')] EXPR {',' STYLE | ACTION} ';'
+    /// [NAME (':' | ':=' | '^^' | '..')] EXPR {',' STYLE | ACTION} ';'  or  '#CALL[' CONTRACT ',' MODEL '] AS' NAME
     /// with ||/OR, &amp;&amp;/AND, comparisons, + -, * / and unary signs; names bind to earlier
     /// variables, model parameters or functions of <see cref="FunctionsManager"/>.
     /// </summary>
@@ -19,6 +19,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler
         private readonly IFormulaLexer _lexer;
         private readonly HashSet<string> _variables = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         private readonly HashSet<string> _parameters;
+        private readonly HashSet<string> _calls = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         private Token _t;
 
         public FormulaParser(IFormulaLexer lexer, IEnumerable<string> parameterNames = null)
@@ -55,8 +56,10 @@ namespace FENDEVEX.Formula.CodeDom.Compiler
                 if (_t.Kind == Tokens.Semicolon) { Next(); continue; }
                 try
                 {
-                    units.Add(Statement());
-                    if (_t.Kind != Tokens.EOF) Expect(Tokens.Semicolon, "缺少 ';'");
+                    var unit = Statement();
+                    units.Add(unit);
+                    // A #CALL line may end without ';'.
+                    if (_t.Kind != Tokens.EOF && !(unit is FormulaVariableDeclareExpression)) Expect(Tokens.Semicolon, "缺少 ';'");
                 }
                 catch (ParserException ex)
                 {
@@ -70,6 +73,8 @@ namespace FENDEVEX.Formula.CodeDom.Compiler
         private IFormulaUnitBlock Statement()
         {
             var start = _t.Location;
+            if (_t.Kind == Tokens.Pound)
+                return CallDeclaration();
             FormulaExpression body;
             _lexer.StartPeek();
             var next = _lexer.LookAhead;
@@ -108,6 +113,40 @@ namespace FENDEVEX.Formula.CodeDom.Compiler
                 line.AddSuffix(Call(name, methods, args, nameToken), false);
             }
             return line;
+        }
+
+        /// <summary>
+        /// #CALL[CONTRACT,MODEL] AS NAME: the model MODEL of the library run on the bars of CONTRACT; NAME.OUTPUT
+        /// reads one of its output lines.
+        /// </summary>
+        private IFormulaUnitBlock CallDeclaration()
+        {
+            var start = _t.Location;
+            Next();
+            var keyword = Expect(Tokens.Identifier, "'#' 后应为 CALL");
+            if (!keyword.Value.Equals("CALL", StringComparison.OrdinalIgnoreCase))
+                throw Error("'#' 后应为 CALL", keyword);
+            Expect(Tokens.OpenSquareBracket, "缺少 '['");
+            var contract = NameOrNumber("应为合约");
+            Expect(Tokens.Comma, "缺少 ','");
+            var model = NameOrNumber("应为模型名");
+            Expect(Tokens.CloseSquareBracket, "缺少 ']'");
+            var keywordAs = Expect(Tokens.Identifier, "缺少 AS");
+            if (!keywordAs.Value.Equals("AS", StringComparison.OrdinalIgnoreCase))
+                throw Error("缺少 AS", keywordAs);
+            var name = Expect(Tokens.Identifier, "AS 后应为名称").Value.ToUpperInvariant();
+            _calls.Add(name);
+            var call = new FormulaMethodCallExpression("CALL", null, new[] { contract, model }) { Location = start };
+            return new FormulaVariableDeclareExpression(name, VariableType.Global, call) { Location = start };
+        }
+
+        private FormulaExpression NameOrNumber(string message)
+        {
+            var token = _t;
+            if (token.Kind != Tokens.Number && token.Kind != Tokens.Identifier)
+                throw Error(message, token);
+            Next();
+            return new FormulaStringExpression(token.Value) { Location = token.Location };
         }
 
         private static FormulaAssignType? AssignTypeOf(int kind)
@@ -211,6 +250,13 @@ namespace FENDEVEX.Formula.CodeDom.Compiler
                 case Tokens.Identifier:
                     Next();
                     var name = token.Value.ToUpperInvariant();
+                    if (_calls.Contains(name) && _t.Kind == Tokens.Dot)
+                    {
+                        Next();
+                        var output = Expect(Tokens.Identifier, "'.' 后应为输出名");
+                        var target = new FormulaVariableRefExpression(name, VariableLinkSystemType.GLOBAL_VAR) { Location = token.Location };
+                        return new FormulaMemberRefExpression(target, output.Value.ToUpperInvariant(), FormulaMemberType.Field) { Location = output.Location };
+                    }
                     if (_variables.Contains(name) && _t.Kind != Tokens.OpenParenthesis)
                         return new FormulaVariableRefExpression(name) { Location = token.Location };
                     if (_parameters.Contains(name) && _t.Kind != Tokens.OpenParenthesis)

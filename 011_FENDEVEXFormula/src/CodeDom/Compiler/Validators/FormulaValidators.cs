@@ -19,7 +19,8 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Validators
 				new FENDEVEX.Formula.CodeDom.Validators.AssignExpressionValidator(),
 				new IFConditionExpressionValidator(),
 				new FutureFunctionExpressionValidator(),
-				new ExpireDateExpressionValidator()
+				new ExpireDateExpressionValidator(),
+				new CallExpressionValidator()
 			};
 		}
 	}

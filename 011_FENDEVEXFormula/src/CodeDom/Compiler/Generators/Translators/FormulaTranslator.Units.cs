@@ -20,12 +20,13 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
     /// <summary>
     /// Code shared by the row and column translators. In the generated class a formula variable X
     /// is the field V_X, a series argument the field A_n, a call site the function context
-    /// Ctx_line_col, and each output line draws through the context Draw_n.
+    /// Ctx_line_col, each output line draws through the context Draw_n, and #CALL[..] AS X is the call C_X.
     /// </summary>
     public abstract partial class FormulaTranslator
     {
         private int _seriesCount;
         private readonly List<string> _initializeLines = new List<string>();
+        private readonly List<string> _calls = new List<string>();
 
         protected static string VariableField(string name) => "V_" + name;
 
@@ -135,6 +136,22 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
             return node;
         }
 
+        /// <summary>#CALL[CONTRACT,MODEL] AS X: the call is set up once, in Initialize.</summary>
+        protected FormulaExpression TranslateCall(FormulaVariableDeclareExpression node)
+        {
+            var call = (FormulaMethodCallExpression)node.Value;
+            _calls.Add("C_" + node.Name);
+            _initializeLines.Add($"            C_{node.Name} = new FormulaCall(runnable, {CodeString(call.Arguments[0].LambdaParameterValue)}, {CodeString(call.Arguments[1].LambdaParameterValue)});");
+            return node;
+        }
+
+        /// <summary>X.OUTPUT: the output of the called model at the time of the bar.</summary>
+        protected FormulaExpression TranslateMemberRef(FormulaMemberRefExpression node)
+        {
+            Context.Append("C_", node.Target.CodeString(), ".Get(\"", node.Name, "\", runContext, i)");
+            return node;
+        }
+
         /// <summary>Passes an expression where a function takes a bar series.</summary>
         protected abstract void SeriesArgument(FormulaExpression argument);
 
@@ -239,6 +256,8 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
                 sb.AppendLine($"        private {type} {FunctionsField(type)};");
             foreach (var info in Context.FormulaUnitInfos.SelectMany(u => u.FunctionContextDictionary.Values))
                 sb.AppendLine($"        private FunctionContext<{info.FunctionsType}> {info.Name};");
+            foreach (var call in _calls)
+                sb.AppendLine($"        private FormulaCall {call};");
             foreach (var field in Context.FieldInfos.Keys)
                 sb.AppendLine($"        private BarDataField<double?> {(Context.FieldInfos[field].IsAnonymous ? field : VariableField(field))};");
             sb.AppendLine("        private static double? Get(BarDataField<double?> field, int index) => FormulaBlockContext.Get(field, index);");

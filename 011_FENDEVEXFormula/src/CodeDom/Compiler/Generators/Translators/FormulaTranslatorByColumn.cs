@@ -36,6 +36,14 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         {
             return TranslateMethodCall(node);
         }
+        protected internal override FormulaExpression VisitVariableDeclare(FormulaVariableDeclareExpression node)
+        {
+            return TranslateCall(node);
+        }
+        protected internal override FormulaExpression VisitMemberRef(FormulaMemberRefExpression node)
+        {
+            return TranslateMemberRef(node);
+        }
         protected internal override FormulaExpression VisitIfElse(FormulaIfElseExpression node)
         {
             // IF(COND) ... : the branch runs when the condition holds.
