@@ -1,4 +1,3 @@
-using FENDEVEX.Common.Lib.Helper;
 using System.Runtime.CompilerServices;
 
 namespace FENDEVEX.Main

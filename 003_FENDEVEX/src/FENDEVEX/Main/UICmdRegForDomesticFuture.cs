@@ -1,9 +1,4 @@
-using FENDEVEX.Common.Lib.DataExport;
-using FENDEVEX.Common.Lib.Helper;
 using FENDEVEX.Hosting;
-using FENDEVEX.UI.DataSetup;
-using FENDEVEX.UI.DataSetup.SkinSelect;
-using FENDEVEX.UI.SidePanel;
 using ML.Common;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

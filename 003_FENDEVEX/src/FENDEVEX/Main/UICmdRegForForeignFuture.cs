@@ -1,7 +1,5 @@
-using FENDEVEX.Common.Lib.Helper;
 using FENDEVEX.Hosting;
 using ML.Common;
-using FENDEVEX.Menu.Commands;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 

@@ -1,4 +1,3 @@
-using FENDEVEX.Common.Lib.Helper;
 using FENDEVEX.Lib.Utils;
 using System.Runtime.CompilerServices;
 

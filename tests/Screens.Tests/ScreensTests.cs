@@ -1,0 +1,174 @@
+extern alias StandIn;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Threading;
+using System.Windows.Forms;
+using Autofac;
+using FENDEVEX.Biz;
+using FENDEVEX.Hosting;
+using FENDEVEX.Lib.KPeriodCustom;
+using FENDEVEX.Main;
+using FENDEVEX.UI;
+using IXROREL.IFutureTrade.Models.Trade;
+using Xunit;
+
+namespace Screens.Tests
+{
+    /// <summary>An interface whose calls are recorded (name and arguments) and answered with defaults.</summary>
+    class Recorder<T> : RealProxy
+    {
+        public readonly List<KeyValuePair<string, object[]>> Calls = new List<KeyValuePair<string, object[]>>();
+        public readonly T Proxy;
+        public Recorder() : base(typeof(T)) { Proxy = (T)GetTransparentProxy(); }
+
+        public override IMessage Invoke(IMessage msg)
+        {
+            var call = (IMethodCallMessage)msg;
+            Calls.Add(new KeyValuePair<string, object[]>(call.MethodName, call.InArgs));
+            var type = ((MethodInfo)call.MethodBase).ReturnType;
+            return new ReturnMessage(type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null, null, 0, call.LogicalCallContext, call);
+        }
+    }
+
+    /// <summary>The stand-in server, the settings pointing at it, the commands recorded, and sim001 logged in.</summary>
+    public sealed class LoggedInFixture : IDisposable
+    {
+        readonly StandIn::TradeServer.StandInServer server = StandIn::TradeServer.StandInServer.Start();
+        internal readonly Recorder<IUICommandService> Commands = new Recorder<IUICommandService>();
+
+        public LoggedInFixture()
+        {
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "screens-tests-" + Guid.NewGuid().ToString("N"))).FullName;
+            var cfg = new Dictionary<string, object>
+            {
+                ["get_TradeApiIP"] = "127.0.0.1:" + server.TradePort, ["get_MarketApiLoginIP"] = "127.0.0.1:" + server.MarketPort,
+                ["get_MarketHistoryApiIP"] = "127.0.0.1:" + server.HistoryPort, ["get_AuthCode"] = "SIM-AUTH",
+            };
+            AppHost.SetServerIPCfg(new Answer<IServerIPCfgService>(name => cfg.TryGetValue(name, out var v) ? v : null).Proxy);
+            AppHost.SetAppBranch(EnumAppBranch.Master, new Answer<IBranchResource>(name => name == "get_ConfigPath" ? Environment.CurrentDirectory + "/" : null).Proxy, null);
+            AppHost.Container.Build(b =>
+            {
+                b.RegisterInstance(Commands.Proxy).As<IUICommandService>();
+                b.RegisterInstance(new Recorder<IMessageService>().Proxy).As<IMessageService>();
+            });
+            // The login goes out again once the connection is up.
+            Action login = () => GobalVariables.TradeUser.Login("sim001", "sim001pwd");
+            GobalVariables.TradeApi.OnFrontConnectedHandler += login;
+            login();
+            ScreensTests.PumpUntil(() => GobalVariables.TradeUser.CurrentUser != null);
+            GobalVariables.TradeApi.OnFrontConnectedHandler -= login;
+        }
+
+        public void Dispose() => server.Dispose();
+    }
+
+    class Answer<T> : RealProxy
+    {
+        readonly Func<string, object> answer;
+        public readonly T Proxy;
+        public Answer(Func<string, object> answer) : base(typeof(T)) { this.answer = answer; Proxy = (T)GetTransparentProxy(); }
+        public override IMessage Invoke(IMessage msg)
+        {
+            var call = (IMethodCallMessage)msg;
+            var type = ((MethodInfo)call.MethodBase).ReturnType;
+            var value = answer(call.MethodName) ?? (type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null);
+            return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+        }
+    }
+
+    public class ScreensTests : IClassFixture<LoggedInFixture>
+    {
+        readonly LoggedInFixture fixture;
+        public ScreensTests(LoggedInFixture fixture) { this.fixture = fixture; }
+
+        internal static void PumpUntil(Func<bool> done)
+        {
+            for (var end = DateTime.Now.AddSeconds(10); !done() && DateTime.Now < end; Thread.Sleep(20))
+                Application.DoEvents();
+        }
+
+        [Fact]
+        public void ChangePassword_ChecksTheNewPasswordThenSendsOldAndNewAndShowsTheAnswer()
+        {
+            using (var form = new FrmChangePwd())
+            {
+                form.Show();
+                form.txtOldPwd.Text = "sim001pwd";
+                form.btnOK.PerformClick();
+                Assert.Equal("密码不能为空！", form.lblMessage.Text);
+                form.txtNewPwd.Text = "new001";
+                form.txtConfirmPwd.Text = "new002";
+                form.btnOK.PerformClick();
+                Assert.Equal("两次输入的新密码不一致！", form.lblMessage.Text);
+
+                form.txtOldPwd.Text = "wrong";
+                form.txtConfirmPwd.Text = "new001";
+                form.btnOK.PerformClick();
+                PumpUntil(() => form.btnOK.Enabled);
+                Assert.Equal("原密码错误", form.lblMessage.Text);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+
+                form.txtOldPwd.Text = "sim001pwd";
+                form.btnOK.PerformClick();
+                PumpUntil(() => form.DialogResult == DialogResult.OK);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("new001", GobalVariables.TradeUser.CurrentUser.Password);
+            }
+        }
+
+        [Fact]
+        public void Balance_ShowsTheServersBillAndExportsIt()
+        {
+            using (var form = new FrmBalance(new RspBalanceBillField()))
+            {
+                form.Show();
+                PumpUntil(() => !string.IsNullOrEmpty(form.Bill.BalanceBillNo));
+                Assert.StartsWith("SIM001-", form.Bill.BalanceBillNo);
+                Assert.Single(form.Bill.UserAccounts);
+                var file = Path.GetTempFileName();
+                form.ExportBill(file);
+                var text = File.ReadAllText(file);
+                Assert.Contains(form.Bill.CreateTime, text);
+                Assert.Contains(form.Bill.UserAccounts[0].PreDeposit.ToString(), text);
+            }
+        }
+
+        [Fact]
+        public void CustomKPeriod_OpensTheKLineChartAtThePeriodEntered()
+        {
+            using (var form = new CustomKPeriodForm())
+            {
+                form.Show();
+                form.spinValue.Value = 7;
+                form.cboUnit.SelectedItem = EnumTimeUnit.分钟;
+                fixture.Commands.Calls.Clear();
+                form.btnOK.PerformClick();
+                var call = Assert.Single(fixture.Commands.Calls);
+                Assert.Equal("Execute", call.Key);
+                Assert.Equal(new object[] { EnumUICommandType.Extended, EnumUICommand.CmdKLine, CmdArgForCandle.CreateInstance(EnumCandleTimeSlice.Custom, EnumTimeUnit.分钟, 7) }, call.Value);
+            }
+        }
+
+        [Fact]
+        public void ConfirmClose_TrayChoiceAnswersYesAndExitChoiceAnswersOk()
+        {
+            using (var form = new FrmConfimClose())
+            {
+                form.Show();
+                form.btnOK.PerformClick();
+                Assert.Equal(DialogResult.Yes, form.DialogResult);
+            }
+            using (var form = new FrmConfimClose())
+            {
+                form.Show();
+                form.rdoExit.Checked = true;
+                form.btnOK.PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+        }
+    }
+}
