@@ -134,6 +134,28 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Chart_trade_panel_and_notice_commands_of_the_sheets_and_hotkeys_reach_the_layout()
+        {
+            var dialogs = Ui.Run(() =>
+            {
+                using (var form = NewMainWindow())
+                {
+                    ((IWindowInitializer)form).Init();
+                    form.Show();
+                    ILayoutSheet sheet = ((ILayoutService)form).CurrentLayoutSheet;
+                    // The quotation grid opens the chart under the name K线.
+                    ((IUICommandService)form).Execute(EnumUICommand.K线, null);
+                    Assert.IsType<FENDEVEX.Lib.FuturesCandleChartSheet>(Assert.Single(sheet.KLinePage.Controls.Cast<Control>()));
+                    var processCmdKey = typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                    processCmdKey.Invoke(form, new object[] { new Message(), Keys.F1 });
+                    Assert.False(sheet.TradePanelVisible, "F1 hides the trade panel");
+                    processCmdKey.Invoke(form, new object[] { new Message(), Keys.F12 });
+                }
+            });
+            Assert.IsType<NoticeForm>(Assert.Single(dialogs));
+        }
+
+        [Fact]
         public void Tray_show_item_brings_the_hidden_window_back()
         {
             Ui.Run(() =>

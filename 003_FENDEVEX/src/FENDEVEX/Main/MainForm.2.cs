@@ -528,8 +528,9 @@ namespace FENDEVEX.Main
             }
 
             // Links that do not point to a user control open their content themselves. None of the
-            // panel, refresh-provider or search bookkeeping below applies to them.
-            if (!link.IsLinkToUserControl)
+            // panel, refresh-provider or search bookkeeping below applies to them; the trade-panel
+            // and contract-detail toggles, linked to no window, go on to their layout cases.
+            if (!link.IsLinkToUserControl && command != EnumUICommand.CmdTrade && command != EnumUICommand.CmdToolCheck)
             {
                 link.OpenContent(this, newContentInstance);
 

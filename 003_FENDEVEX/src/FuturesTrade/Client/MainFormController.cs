@@ -335,6 +335,15 @@ namespace FuturesTrade.Client
             MainWindowEvent?.OnLoadEnd(this.mainForm);
 
             AppHost.Default.LayoutService.CurrentLayoutSheet.TradePanelVisibleChanging += CurrentLayoutSheet_TradePanelVisibleChanging;
+            // The login window took the first login reply before this controller existed: its
+            // success path (orders, positions, funds, notices) and the contract lists load now; so
+            // does the market login's (auth codes), which also came before.
+            if (GobalVariables.MarketUser.Logged)
+                AppHost.Default.MessageService.SendMsg(EnumMessageType.LoginMarketSucess, null, null);
+            if (!GobalVariables.IsLogin) return;
+            currUser_OnRspUserLoginEvent(new RspUserLoginField { blsLast = true, ErrInfo = new IXROREL.IFutureTrade.Models.RspErrInfo() });
+            CurrentLayoutSheet_TradePanelVisibleChanging(this, new TradePanelVisibleChangingEventArgs(false, true));
+            GobalVariables.FutureDataCache.Execute();
         }
 
         private void CurrentLayoutSheet_TradePanelVisibleChanging(object sender, TradePanelVisibleChangingEventArgs e)

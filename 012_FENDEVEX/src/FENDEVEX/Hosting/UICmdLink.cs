@@ -120,8 +120,8 @@ namespace FENDEVEX.Hosting
       /// （目的是为了返回Navigate导致switch不处理UI操作）
       /// </summary>
       public virtual bool IsLinkToUserControl {
-         // The base class always returns true. Of the links shown, only UICmdLinkByNone overrides
-         // this.
+         // The base class returns true; the None, modal and modeless links, which open no user
+         // control, override this.
          [MethodImpl(MethodImplOptions.NoInlining)]
          get {
             return true;

@@ -22,6 +22,11 @@ namespace FENDEVEX.Hosting
          ContentType = typeof( T );
       }
 
+      /// <summary>
+      /// A modeless window, not a user control: the main window has the link open it (OpenContent).
+      /// </summary>
+      public override bool IsLinkToUserControl => false;
+
       [MethodImpl(MethodImplOptions.NoInlining)]
       public override void OpenContent(IContentOwner owner, object content) {
          var form = content as Form;

@@ -17,7 +17,8 @@ namespace FENDEVEX.Main.ServiceImp
     public class UICmdConverterImpl : IUICmdConverter
     {
         /// <summary>
-        /// Area and tab commands of the layout sheet run as the commands that fill its pages.
+        /// Area and tab commands of the layout sheet, and the names the sheets and F12 use for the
+        /// chart, order-panel and notice commands, run as the registered commands.
         /// </summary>
         private static readonly Dictionary<EnumUICommand, EnumUICommand> LayoutCommands = new Dictionary<EnumUICommand, EnumUICommand>
         {
@@ -27,6 +28,10 @@ namespace FENDEVEX.Main.ServiceImp
             { EnumUICommand.PublicMarket_Show, EnumUICommand.CmdMarket1 },
             { EnumUICommand.PublicMarket_Show_Stock, EnumUICommand.CmdMarket2 },
             { EnumUICommand.KLine_Show, EnumUICommand.CmdKLine },
+            { EnumUICommand.K线, EnumUICommand.CmdKLine },
+            { EnumUICommand.分时图, EnumUICommand.CmdTimeLine },
+            { EnumUICommand.盘口区内容, EnumUICommand.CmdOrder },
+            { EnumUICommand.CmdNews, EnumUICommand.Notice },
             { EnumUICommand.Analyse_Show, EnumUICommand.CmdTimeLine },
             { EnumUICommand.Custom, EnumUICommand.CmdCustomPage },
             { EnumUICommand.ShowHideContractDetail, EnumUICommand.CmdToolCheck },
