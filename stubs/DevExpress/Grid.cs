@@ -456,7 +456,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             g.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             if (!OptionsCustomization.AllowSort) foreach (DataGridViewColumn c in g.Columns) c.SortMode = DataGridViewColumnSortMode.NotSortable;
-            if (RowHeight > 0) g.RowTemplate.Height = RowHeight;
+            // As in DevExpress, a row is never lower than its text.
+            if (RowHeight > 0) g.RowTemplate.Height = Math.Max(RowHeight, g.Font.Height + 4);
             if (ColumnPanelRowHeight > 0) { g.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; g.ColumnHeadersHeight = ColumnPanelRowHeight; }
             g.ScrollBars = (horz == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Horizontal) | (vert == ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Vertical);
             Style(g.DefaultCellStyle, Appearance.Row);

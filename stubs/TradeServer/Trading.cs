@@ -43,21 +43,18 @@ namespace TradeServer
 
         // ---- message helpers ----
 
-        /// <summary>Sets BaseInfo (RequestId, blsLast, ErrInfo when err != 0) on any reply type.</summary>
+        /// <summary>Sets BaseInfo (RequestId, blsLast, ErrInfo with ErrorID 0 on success) on any reply type.</summary>
         internal static T Base<T>(T msg, int requestId, bool last = true, int err = 0, string text = null)
         {
             var p = typeof(T).GetProperty("BaseInfo");
             var b = Activator.CreateInstance(p.PropertyType);
             p.PropertyType.GetProperty("RequestId").SetValue(b, requestId);
             p.PropertyType.GetProperty("blsLast").SetValue(b, last);
-            if (err != 0)
-            {
-                var ep = p.PropertyType.GetProperty("ErrInfo");
-                var e = Activator.CreateInstance(ep.PropertyType);
-                ep.PropertyType.GetProperty("ErrorID").SetValue(e, err);
-                ep.PropertyType.GetProperty("ErrorMsg").SetValue(e, text);
-                ep.SetValue(b, e);
-            }
+            var ep = p.PropertyType.GetProperty("ErrInfo");
+            var e = Activator.CreateInstance(ep.PropertyType);
+            ep.PropertyType.GetProperty("ErrorID").SetValue(e, err);
+            ep.PropertyType.GetProperty("ErrorMsg").SetValue(e, text);
+            ep.SetValue(b, e);
             p.SetValue(msg, b);
             return msg;
         }
@@ -94,6 +91,16 @@ namespace TradeServer
             for (int i = 0; i < list.Count; i++) s.Send(Base(list[i], requestId, i == list.Count - 1));
         }
 
+        /// <summary>
+        /// The account's own rows (orders, trades, positions, funds, condition and stop orders): each row, then a closing
+        /// message carrying only BaseInfo with blsLast, as the client's trade store reads no data from the last message.
+        /// </summary>
+        static void BookRows<T>(Session s, int requestId, IEnumerable<T> rows) where T : new()
+        {
+            foreach (var row in rows) s.Send(Base(row, requestId, false));
+            s.Send(Base(new T(), requestId));
+        }
+
         /// <summary>The session's book; answers a TRsp with "not logged in" and returns null if there is none.</summary>
         Book Need<TRsp>(Session s, int requestId) where TRsp : new()
         {
@@ -102,9 +109,10 @@ namespace TradeServer
             return null;
         }
 
-        void Push<T>(Book b, T msg)
+        /// <summary>A push is a data message and a closing one, like the account's query rows.</summary>
+        void Push<T>(Book b, T msg) where T : new()
         {
-            foreach (var s in Sessions(Channel.Trade).Where(x => x.User == b.A)) s.Send(Base(msg, 0));
+            foreach (var s in Sessions(Channel.Trade).Where(x => x.User == b.A)) { s.Send(Base(msg, 0, false)); s.Send(Base(new T(), 0)); }
         }
 
         void Error<T>(Session s, int requestId, int err, string text, T echo) => s.Send(Base(echo, requestId, true, err, text));
@@ -156,16 +164,16 @@ namespace TradeServer
 
             On<ReqPlaceOrder>(Channel.Trade, InsertOrder);
             On<ReqOrderAction>(Channel.Trade, OrderAction);
-            On<ReqQryOrder>(Channel.Trade, (s, r) => { var b = Need<RspOrder>(s, r.RequestID); if (b != null) Rows(s, r.RequestID, b.Orders.Select(Copy<RspOrder>)); });
-            On<ReqQryTrade>(Channel.Trade, (s, r) => { var b = Need<RspTrade>(s, r.RequestID); if (b != null) Rows(s, r.RequestID, b.Trades.Select(Copy<RspTrade>)); });
+            On<ReqQryOrder>(Channel.Trade, (s, r) => { var b = Need<RspOrder>(s, r.RequestID); if (b != null) BookRows(s, r.RequestID, b.Orders.Select(Copy<RspOrder>)); });
+            On<ReqQryTrade>(Channel.Trade, (s, r) => { var b = Need<RspTrade>(s, r.RequestID); if (b != null) BookRows(s, r.RequestID, b.Trades.Select(Copy<RspTrade>)); });
             On<ReqQryTradeHistory>(Channel.Trade, (s, r) => { if (Need<RspTradeHistory>(s, r.RequestID) != null) s.Send(Base(new RspTradeHistory(), r.RequestID)); });
             On<ReqQryPositionDetail>(Channel.Trade, (s, r) =>
             {
                 var b = Need<RspPositionDetail>(s, r.RequestID);
-                if (b != null) { Recalc(b); Rows(s, r.RequestID, b.Positions.Select(Copy<RspPositionDetail>)); }
+                if (b != null) { Recalc(b); BookRows(s, r.RequestID, b.Positions.Select(Copy<RspPositionDetail>)); }
             });
             On<ReqQryPositionStatis>(Channel.Trade, (s, r) => { var b = Need<RspPositionStatis>(s, r.RequestID); if (b != null) Rows(s, r.RequestID, Statis(b)); });
-            On<ReqQryCurrencyAccount>(Channel.Trade, (s, r) => { var b = Need<RspCurrencyAccount>(s, r.RequestID); if (b != null) Rows(s, r.RequestID, new[] { Recalc(b) }); });
+            On<ReqQryCurrencyAccount>(Channel.Trade, (s, r) => { var b = Need<RspCurrencyAccount>(s, r.RequestID); if (b != null) BookRows(s, r.RequestID, new[] { Recalc(b) }); });
             On<ReqQryBalanceBill>(Channel.Trade, (s, r) => { var b = Need<RspBalanceBill>(s, r.RequestID); if (b != null) s.Send(Base(Bill(b), r.RequestID)); });
             On<ReqQryBalanceBillHistory>(Channel.Trade, (s, r) =>
             {
@@ -212,7 +220,7 @@ namespace TradeServer
                 s.Send(Base(echo, r.RequestID));
                 Push(b, Copy<RtnConditionOrder>(c));
             });
-            On<ReqQryConditionOrder>(Channel.Trade, (s, r) => { var b = Need<RspQryConditionOrder>(s, r.RequestID); if (b != null) Rows(s, r.RequestID, b.Conditions.Select(Copy<RspQryConditionOrder>)); });
+            On<ReqQryConditionOrder>(Channel.Trade, (s, r) => { var b = Need<RspQryConditionOrder>(s, r.RequestID); if (b != null) BookRows(s, r.RequestID, b.Conditions.Select(Copy<RspQryConditionOrder>)); });
             On<ReqStopSurplusAndLossOrderAct>(Channel.Trade, StopAct);
             On<ReqRemoveStopSurplusAndLoss>(Channel.Trade, (s, r) =>
             {
@@ -225,7 +233,7 @@ namespace TradeServer
                 s.Send(Base(echo, r.RequestID));
                 Push(b, Copy<RtnStopSurplusAndLoss>(x));
             });
-            On<ReqQryStopSurplusAndLoss>(Channel.Trade, (s, r) => { var b = Need<RspQryStopSurplusAndLoss>(s, r.RequestID); if (b != null) Rows(s, r.RequestID, b.Stops.Select(Copy<RspQryStopSurplusAndLoss>)); });
+            On<ReqQryStopSurplusAndLoss>(Channel.Trade, (s, r) => { var b = Need<RspQryStopSurplusAndLoss>(s, r.RequestID); if (b != null) BookRows(s, r.RequestID, b.Stops.Select(Copy<RspQryStopSurplusAndLoss>)); });
         }
 
         static bool Match(string filter, string value) => string.IsNullOrEmpty(filter) || string.Equals(filter, value, StringComparison.OrdinalIgnoreCase);

@@ -206,7 +206,7 @@ namespace Api.Tests
             auth.InvokeAsync(null);
             Assert.True(authDone.TryTake(out var authRsp, Timeout));
             Assert.Equal(auth.RequestID, authRsp.BaseInfo.RequestId);
-            Assert.Null(authRsp.BaseInfo.ErrInfo);
+            Assert.Equal(0, authRsp.BaseInfo.ErrInfo.ErrorID);
 
             var done = new BlockingCollection<Tuple<ReqQryMarketHistoryIntervalData, RspMarketHistoryIntervalListData, object>>();
             var requests = new[] { "rb2510", "i2509" }.Select(instrument =>

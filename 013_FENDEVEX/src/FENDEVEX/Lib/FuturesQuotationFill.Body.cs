@@ -326,7 +326,7 @@ namespace FENDEVEX.Lib
             int y = 0;
             foreach (var f in rows.Skip(fillsScroll).Take(lines))
             {
-                e.Graphics.DrawString(f.ToString(), Font, GetBrush(Color.White), 2, y);
+                e.Graphics.DrawString(string.Join("  ", f.UpdateTime, f.LastPrice.ToString("F" + (S8W4k5oBqe?.MarketDot ?? 2)), f.FilledVolume), Font, GetBrush(f.PriceUpDown < 0 ? Color.Lime : Color.Red), 2, y);
                 y += lineHeight;
             }
         }

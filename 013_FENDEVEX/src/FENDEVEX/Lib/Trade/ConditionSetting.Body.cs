@@ -98,7 +98,62 @@ namespace FENDEVEX.Lib.Trade
         {
             option = mode;
             internationalFuturesCondition = condition ?? new ConditionOrder();
-            InitializeComponent();
+            try
+            {
+                InitializeComponent();
+            }
+            catch (Exception)
+            {
+                // The designer's resource type, names and resources are hidden (see StringResources): it stops at its
+                // first line, so the editors the dialog works with are made and laid out below.
+                BuildWithoutResources();
+            }
+        }
+
+        /// <summary>The designer's editors in their groups, each with a label, without its resources.</summary>
+        private void BuildWithoutResources()
+        {
+            foreach (var f in typeof(ConditionSetting).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                if (typeof(Control).IsAssignableFrom(f.FieldType) && f.GetValue(this) == null) f.SetValue(this, Activator.CreateInstance(f.FieldType));
+            Action<GroupControl, string, object[]> group = (box, caption, pairs) =>
+            {
+                var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 4, AutoSize = true };
+                for (int i = 0; i < pairs.Length; i += 2)
+                {
+                    table.Controls.Add(new LabelControl { Text = L((string)pairs[i]), Anchor = AnchorStyles.Left });
+                    table.Controls.Add((Control)pairs[i + 1]);
+                    ((Control)pairs[i + 1]).Width = 150;
+                }
+                box.Text = L(caption);
+                box.Dock = DockStyle.Top;
+                box.AutoSize = true;
+                box.Controls.Add(table);
+            };
+            group(TriggerGroup, "触发条件", new object[] { "合约", TriggerInfoTextBox1, "名称", TriggerInfoTextBox2, "交易所", TriggerInfoTextBox3, "最小变动价位", TriggerInfoTextBox4,
+                "币种", TriggerInfoTextBox5, "交易时间", TriggerInfoTextBox6, "基准价", BasePriceTextBox, "触发价格", TriggerConditionBox, "触发条件", TriggerOperatorBox, "触发价", StopPriceSpin, "备注", RemarkTextBox });
+            group(OrderGroup, "委托", new object[] { "方向", DirectionBox, "价格类型", OrderTypeBox, "委托价", LimitPriceSpin, "手数", VolumeSpin, "有效期", TimeConditionBox });
+            group(StopGroup, "止盈止损", new object[] { "止损价", StopLossPriceSpin, "止盈价", StopSurplusPriceSpin, "止损超价点数", StopLossOverPointsSpin, "止盈超价点数", StopSurplusOverPointsSpin,
+                "手数", StopVolumeSpin, "价格类型", StopOrderTypeBox, "有效期", StopTimeConditionBox, "触发方式", TriggerControlBox, "触发价类型", TriggerPriceTypeBox });
+            SubmitModeGroup.Properties.Items.AddRange(new[] { new RadioGroupItem(0, L("服务器条件单")), new RadioGroupItem(1, L("本地条件单")) });
+            SubmitModeGroup.SelectedIndex = 0;
+            SubmitModeGroup.Width = 240;
+            ActionButton.Text = L("最新价");
+            ConfirmButton.Text = L("确定");
+            CloseFormButton.Text = L("取消");
+            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40 };
+            buttons.Controls.AddRange(new Control[] { SubmitModeGroup, ActionButton, ConfirmButton, CloseFormButton });
+            Controls.AddRange(new Control[] { StopGroup, OrderGroup, TriggerGroup, buttons });
+            SubmitModeGroup.SelectedIndexChanged += OnSubmitModeChanged;
+            CloseFormButton.Click += OnCloseFormClick;
+            ConfirmButton.Click += OnConfirmClick;
+            ActionButton.Click += OnActionClick;
+            StopOrderTypeBox.SelectedIndexChanged += OnStopOrderTypeChanged;
+            OrderTypeBox.SelectedIndexChanged += OnOrderTypeChanged;
+            VolumeSpin.EditValueChanged += OnVolumeChanged;
+            Load += OnFormLoad;
+            Text = L("条件单");
+            ClientSize = new System.Drawing.Size(860, 640);
+            StartPosition = FormStartPosition.CenterParent;
         }
 
         private RspInstrumentField Instrument => TradeSingleResource.Default.GetInstrumentField(InteractionNotice.InstrumentKey.InstrumentID, InteractionNotice.InstrumentKey.ExchangeID);

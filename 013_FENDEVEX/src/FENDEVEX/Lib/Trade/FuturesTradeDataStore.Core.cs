@@ -241,9 +241,18 @@ namespace FENDEVEX.Lib.Trade
             return decimal.TryParse(value, NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? d : 0m;
         }
 
-        /// <summary>A new quote moves the current price and floating profit of the positions in that contract.</summary>
+        /// <summary>
+        /// A new quote moves the current price and floating profit of the positions in that contract; a loaded contract
+        /// list brings the account's rows again.
+        /// </summary>
         public void Raise(DataSourceChangeType type, object data)
         {
+            // Rows that came before the contract list could not be built: with the list complete, they are asked again.
+            if (type == DataSourceChangeType.InstrumentsLoadOver)
+            {
+                ClearCache();
+                GetInvestorPositionAndOrder();
+            }
             if (type != DataSourceChangeType.DepthMarketChange) return;
             var depths = FENDEVEX.Lib.VModel.MainDataSource.DepthsOf(data);
             bool changed = false;

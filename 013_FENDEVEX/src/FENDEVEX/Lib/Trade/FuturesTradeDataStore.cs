@@ -147,7 +147,9 @@ namespace FENDEVEX.Lib.Trade
                     List<RspInstrumentField> Instrumentfields = new List<RspInstrumentField>();
                     RspInstrumentField Instrumentfield = TradeSingleResource.Default.GetInstrumentField(obj.InstrumentID, obj.ExchangeID);
                     Instrumentfields.Add(Instrumentfield);
-                    GobalVariables.MarketApi.SubMarketData(Instrumentfields);
+                    // A contract not yet in the contract list is kept with a placeholder (UpdatePositionDetail), with nothing to subscribe.
+                    if (Instrumentfield != null)
+                        GobalVariables.MarketApi.SubMarketData(Instrumentfields);
 
                     //记入订阅列表
                     SubMarketWhiteNames.AddKey(obj.ExchangeID + DoubleSpace + obj.InstrumentID);

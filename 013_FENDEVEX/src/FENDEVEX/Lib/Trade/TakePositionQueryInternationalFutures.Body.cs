@@ -73,7 +73,16 @@ namespace FENDEVEX.Lib.Trade
 
         public TakePositionQueryInternationalFutures()
         {
-            InitializeComponent();
+            try
+            {
+                InitializeComponent();
+            }
+            catch (Exception)
+            {
+                // The designer's names and resources are hidden (see StringResources): it stops at the first value it
+                // unboxes, after every control is made, so the panel is put together below.
+                BuildWithoutResources();
+            }
             DelayRefreshByTempMilliseconds = ms => refreshHeldUntil = DateTime.Now.AddMilliseconds(ms);
             var store = FuturesTradeDataStore.Provider;
             Action<object, bool> changed = (s, fromQuote) => RefreshLater();
@@ -87,6 +96,63 @@ namespace FENDEVEX.Lib.Trade
         }
 
         private object GetSyncRoot() => syncRoot;
+
+        /// <summary>The designer's control tree and handlers, without its resources.</summary>
+        private void BuildWithoutResources()
+        {
+            var pages = new[] { totalTabPage, detailTabPage, tabPage2 };
+            var grids = new[] { totalGridControl, detailGridControl, gridControl2 };
+            var views = new[] { totalGridView, detailGridView, gridView2 };
+            var titles = new[] { localizer["持仓合计"], localizer["持仓明细"], localizer["止盈止损"] };
+            for (int i = 0; i < pages.Length; i++)
+            {
+                grids[i].MainView = views[i];
+                grids[i].Dock = DockStyle.Fill;
+                views[i].OptionsBehavior.Editable = false;
+                views[i].OptionsView.ShowGroupPanel = false;
+                pages[i].Text = titles[i];
+                pages[i].Controls.Add(grids[i]);
+            }
+            tabControl.TabPages.AddRange(pages);
+            tabControl.Dock = panelControl.Dock = DockStyle.Fill;
+            tabControl.SelectedPageChanged += OnTabControlSelectedPageChanged;
+            totalGridControl.MouseClick += OnTotalGridControlMouseClick;
+            detailGridControl.MouseClick += OnDetailGridControlMouseClick;
+            gridControl2.MouseClick += OnGridControl2MouseClick;
+            totalGridView.FocusedRowChanged += OnTotalGridViewFocusedRowChanged;
+            totalGridView.CustomDrawCell += OnTotalGridViewCustomDrawCell;
+            totalGridView.DoubleClick += OnTotalGridViewDoubleClick;
+            detailGridView.FocusedRowChanged += OnDetailGridViewFocusedRowChanged;
+            detailGridView.CustomDrawCell += OnDetailGridViewCustomDrawCell;
+            detailGridView.DoubleClick += OnDetailGridViewDoubleClick;
+            var items = new[]
+            {
+                Tuple.Create(barButtonItem0, "一键平仓", (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem0Click),
+                Tuple.Create(barButtonItem1, "快速平仓", (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem1Click),
+                Tuple.Create(barButtonItem2, "一键反手", (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem2Click),
+                Tuple.Create(barButtonItem3, "平今仓", (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem3Click),
+                Tuple.Create(barButtonItem10, "人工强平", (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem10Click),
+                Tuple.Create(takeAllPositionsItem, "全部平仓", (DevExpress.XtraBars.ItemClickEventHandler)OnTakeAllPositionsClick),
+                Tuple.Create(totalRowActionItem, "止盈止损设置", (DevExpress.XtraBars.ItemClickEventHandler)OnTotalRowActionClick),
+                Tuple.Create(stopLossRowActionItem, "删除止盈止损", (DevExpress.XtraBars.ItemClickEventHandler)OnStopLossRowActionClick),
+                Tuple.Create(barButtonItem8, "平仓", (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem8Click),
+                Tuple.Create(fitColumnsItem, "自适应列宽", (DevExpress.XtraBars.ItemClickEventHandler)FitGridColumns),
+            };
+            foreach (var item in items)
+            {
+                item.Item1.Caption = localizer[item.Item2];
+                item.Item1.ItemClick += item.Item3;
+                popupMenu.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(item.Item1));
+            }
+            popupMenu.BeforePopup += OnPopupMenuBeforePopup;
+            panelControl.Controls.Add(tabControl);
+            Controls.Add(panelControl);
+            Load += OnControlLoad;
+            panelControl.ResumeLayout(false);
+            tabControl.ResumeLayout(false);
+            foreach (var page in pages) page.ResumeLayout(false);
+            ResumeLayout(false);
+        }
 
         private void RefreshLater()
         {

@@ -24,11 +24,22 @@ namespace FENDEVEX.Lib.Trade
         public TradeFrame()
         {
             var store = FuturesTradeDataStore.Provider;
-            AddPage("持仓", () => store.PositionTotalList);
+            var positions = new XtraTabPage { Text = "持仓" };
+            positions.Controls.Add(new TakePositionQueryInternationalFutures { Dock = DockStyle.Fill });
+            tabTrade.TabPages.Add(positions);
             AddPage("持仓明细", () => store.PositionDetailList);
             pageOrders = AddPage("委托", () => store.EntrustOrders.ToList());
             AddPage("成交", () => store.TradeDetails.ToList());
-            AddPage("条件单", () => store.ConditionOrderList);
+            var conditions = AddPage("条件单", () => store.ConditionOrderList);
+            // A double click opens the condition dialog: on a row to change it, elsewhere for a new one.
+            var conditionGrid = (GridControl)conditions.Controls[0];
+            conditionGrid.MouseDoubleClick += (s, e) =>
+            {
+                int index = conditionGrid.HitTest(e.X, e.Y).RowIndex;
+                var row = index < 0 ? null : conditionGrid.Rows[index].DataBoundItem as FENDEVEX.Model.TradeModule.ConditionOrder;
+                using (var dialog = new ConditionSetting(row == null ? FENDEVEX.Model.TradeModule.FrmOpenMode.新增 : FENDEVEX.Model.TradeModule.FrmOpenMode.修改, row))
+                    dialog.ShowDialog(this);
+            };
             AddPage("资金", () => store.FundList);
             Controls.Add(tabTrade);
             Action<object, bool> changed = (s, b) => { if (IsHandleCreated && !IsDisposed) BeginInvoke(new Action(Reload)); };

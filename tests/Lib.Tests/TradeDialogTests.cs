@@ -1,0 +1,76 @@
+using System.Linq;
+using System.Reflection;
+using DevExpress.XtraEditors;
+using FENDEVEX.Lib;
+using FENDEVEX.Lib.Interaction;
+using FENDEVEX.Lib.Trade;
+using FENDEVEX.Model.TradeModule;
+using IXROREL.IFutureTrade.Models.Enums;
+using IXROREL.IFutureTrade.Models.Trade;
+using Xunit;
+
+namespace Lib.Tests
+{
+    public class TradeDialogTests
+    {
+        static readonly RspInstrumentField HeatingOil = new RspInstrumentField
+        {
+            InstrumentID = "HO2503", ExchangeID = "NYMEX", InstrumentName = "Heating oil", OriginalInstrumentID = "HO2503",
+            ProductID = "HO", CurrencyNo = "USD", MarketDot = 0, PriceTick = 1, VolumeMultiple = 10,
+        };
+
+        static object Call(object target, string method, params object[] args) =>
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+
+        static T Field<T>(object target, string name) =>
+            (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+
+        [Fact]
+        public void OneClickCloseSendsTheOppositeSideWithTheHeldVolume()
+        {
+            TestEnvironment.Init();
+            TradeSingleResource.Default.AddOrUpdate(HeatingOil);
+            var api = TestEnvironment.RecordTradeApi();
+            using (var panel = new TakePositionQueryInternationalFutures())
+            {
+                // The positions menu's 一键平仓 on a long row, then on a short row.
+                Call(panel, "RequestTotalOrder2", new InvestorPositionTotal { ContractCode = "HO2503", ExchangeID = "NYMEX", MarketDot = "0", AllBuy = 3 });
+                Call(panel, "RequestTotalOrder2", new InvestorPositionTotal { ContractCode = "HO2503", ExchangeID = "NYMEX", MarketDot = "0", AllSale = 2 });
+            }
+            var orders = api.Calls.Where(c => c.Key == "ReqOrderInsert").Select(c => (ReqInputOrderField)c.Value[0]).ToList();
+            Assert.Equal(new[] { IxvaLorDirectionType.Sell, IxvaLorDirectionType.Buy }, orders.Select(o => o.Direction).ToArray());
+            Assert.Equal(new[] { 3, 2 }, orders.Select(o => o.VolumeTotalOriginal).ToArray());
+            Assert.All(orders, o => Assert.Equal(MLPositionEffectType.ML_PositionEffect_COVER, o.PositionEffectType));
+        }
+
+        [Fact]
+        public void ConditionOrderFromTheDialogCarriesItsTriggerAndPrices()
+        {
+            TestEnvironment.Init();
+            TradeSingleResource.Default.AddOrUpdate(HeatingOil);
+            TestEnvironment.RecordTradeApi();
+            InteractionNotice.InstrumentKey = new InstrumentKey { InstrumentID = "HO2503", ExchangeID = "NYMEX" };
+            using (var dialog = new ConditionSetting(FrmOpenMode.新增, null))
+            {
+                Call(dialog, "OnFormLoad", dialog, System.EventArgs.Empty);
+                Field<ComboBoxEdit>(dialog, "TriggerConditionBox").SelectedIndex = 1;
+                Field<ComboBoxEdit>(dialog, "TriggerOperatorBox").SelectedIndex = 1;
+                Field<ComboBoxEdit>(dialog, "DirectionBox").SelectedIndex = 1;
+                Field<SpinEdit>(dialog, "StopPriceSpin").Value = 3090;
+                Field<SpinEdit>(dialog, "LimitPriceSpin").Value = 3088;
+                Field<SpinEdit>(dialog, "VolumeSpin").Value = 2;
+                Field<SpinEdit>(dialog, "StopVolumeSpin").Value = 2;
+                Field<SpinEdit>(dialog, "StopLossPriceSpin").Value = 3120;
+                Field<SpinEdit>(dialog, "StopSurplusPriceSpin").Value = 3050;
+                // The request the confirm button hands to ReqParkedOrderInsert.
+                var order = (ReqParkedOrderField)Call(dialog, "GetInsertReqParkedOrderField");
+                Assert.Equal(MLTriggerConditionType.BidPriceLesserEqualStopPrice, order.TriggerCondition);
+                Assert.Equal(MLSideType.ML_SIDE_SELL, order.Direction);
+                Assert.Equal(MLOrderType.ML_ORDER_TYPE_LIMIT, order.OrderType);
+                Assert.Equal(new[] { 3090d, 3088d, 3120d, 3050d }, new[] { order.StopPrice, order.LimitPrice, order.StopLossTriggerPrice, order.StopSurplusTriggerPrice });
+                Assert.Equal(new[] { 2, 2 }, new[] { order.Volume, order.StopSurplusAndLossVolume });
+                Assert.Equal(new[] { "HO2503", "NYMEX", "A1" }, new[] { order.ContractNo, order.ExchangeNo, order.UserAccountNo });
+            }
+        }
+    }
+}
