@@ -166,6 +166,30 @@ namespace Chart.Tests
         }
 
         [Fact]
+        public void CallInAChartFormulaRunsOnTheNamedContractsHistoryBars()
+        {
+            foreach (var no in new[] { "rb2510", "rb2601" })
+                TradeSingleResource.Default.AddOrUpdate(new RspInstrumentField { InstrumentID = no, ExchangeID = "SHFE", ProductID = "rb" });
+            var other = new ChartMarketDataProvider();
+            List<FuturesMarketData> otherBars = null;
+            other.OnLoad += (s, e) => otherBars = e.DataList;
+            other.Start("SHFE", "rb2601", false, CmdArgForCandle.K分1);
+            var sheet = new FuturesCandleChartSheet { Size = new Size(600, 400) };
+            sheet.ExecuteCmdArg(Rb);
+            Wait(() => sheet.Chart.DataSource.Rows.Count > 0 ? sheet.Chart.DataSource.Rows : null);
+            FormulaModelManager.Instance.CreateCategory("跨合约");
+            FormulaModelManager.Instance.AddModel("跨合约", new FormulaModel { Name = "CC", Id = Guid.NewGuid(), Code = "CC:C;", ParamModelSet = new ParamModelSet() });
+
+            sheet.AddIndicator(FormulaModelManager.Instance.Compiler(new FormulaModel { Name = "X", Id = Guid.NewGuid(), Code = "#CALL[RB2601,CC] AS V\nX:V.CC;", ParamModelSet = new ParamModelSet() }));
+
+            // The newest minutes move with live ticks.
+            var closes = Wait(() => otherBars).Take(otherBars.Count - 2).ToDictionary(b => b.Key, b => (object)b.Close);
+            var rows = sheet.Chart.DataSource.Rows.Where(r => closes.ContainsKey((string)r["Key"])).ToList();
+            Assert.NotEmpty(rows);
+            Assert.All(rows, r => Assert.Equal(closes[(string)r["Key"]], r["X"]));
+        }
+
+        [Fact]
         public void DrawingPlacedOnTheChartIsSavedAndReadBack()
         {
             var provider = new TestProvider { History = MakeBars(20) };
@@ -213,6 +237,10 @@ namespace Chart.Tests
                     var slot = filled.Single(b => b.MarketDate == DateTime.Parse(tick.Time).AddSeconds(-DateTime.Parse(tick.Time).Second));
                     Assert.Equal(tick.LastPrice, slot.ClosePrice);
                 }
+
+                // A live quote lands in its minute's slot, or beside the sessions when it comes outside them.
+                sheet.ApplyQuote(DateTime.Now, 1234.5, 10, 1);
+                Assert.Contains(sheet.Bars, b => b.ClosePrice == 1234.5);
             }
         }
 

@@ -275,10 +275,15 @@ namespace FENDEVEX.Lib
             ApplyQuote(time, depth.LastPrice, depth.Volume, depth.OpenInterest);
         }
 
-        /// <summary>A live quote fills the minute slot of its time; quotes outside the slots are ignored.</summary>
+        /// <summary>
+        /// A live quote fills the minute slot of its time; one outside the sessions (auction, break, after the close)
+        /// fills the next slot, or the last one when none follows.
+        /// </summary>
         public void ApplyQuote(DateTime time, double lastPrice, long totalVolume, double openInterest)
         {
             if (!barsByDate.TryGetValue(time.ToString(SlotKey), out var slot))
+                slot = listBar.ToList().FirstOrDefault(b => b.MarketDate > time) ?? listBar.ToList().LastOrDefault();
+            if (slot == null)
                 return;
             long volume = lastTotalVolume < 0 || totalVolume < lastTotalVolume ? 0 : totalVolume - (long)lastTotalVolume;
             lastTotalVolume = totalVolume;

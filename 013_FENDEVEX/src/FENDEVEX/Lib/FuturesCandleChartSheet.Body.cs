@@ -98,6 +98,12 @@ namespace FENDEVEX.Lib
         /// <summary>Creates the data provider for a contract; tests hand in their own.</summary>
         public Func<IChartMarketDataProvider> ProviderFactory { get; set; } = () => new ChartMarketDataProvider();
 
+        static FuturesCandleChartSheet()
+        {
+            // #CALL[CONTRACT,MODEL] in a chart's formulas runs on the bars of the named contract.
+            FormulaRunContext.ContractBarDataStorage = ChartMarketDataProvider.ContractBars;
+        }
+
         public FuturesCandleChartSheet()
         {
             bool built = false;
@@ -187,16 +193,7 @@ namespace FENDEVEX.Lib
 
         private IList<FENDEVEX.Formula.DataFieldValueList> ConvertToFieldValues(List<FuturesMarketData> data)
         {
-            return data.Select(d => new FENDEVEX.Formula.DataFieldValueList
-            {
-                new FENDEVEX.Formula.DataFieldValue(FormulaConst.BarBaseDataFileName.Open, d.Open),
-                new FENDEVEX.Formula.DataFieldValue(FormulaConst.BarBaseDataFileName.High, d.High),
-                new FENDEVEX.Formula.DataFieldValue(FormulaConst.BarBaseDataFileName.Low, d.Low),
-                new FENDEVEX.Formula.DataFieldValue(FormulaConst.BarBaseDataFileName.Close, d.Close),
-                new FENDEVEX.Formula.DataFieldValue(FormulaConst.BarBaseDataFileName.Vol, d.Volume),
-                new FENDEVEX.Formula.DataFieldValue(FormulaConst.BarBaseDataFileName.Opi, d.OpenInterest),
-                new FENDEVEX.Formula.DataFieldValue(chartEngine.BarDataStorage.KTimeStart.Name, d.KTimeStart),
-            }.WithKey(d.Key)).ToList();
+            return ChartMarketDataProvider.ToFieldValues(data, chartEngine.BarDataStorage);
         }
 
         private void SetWaiting2(bool waiting)

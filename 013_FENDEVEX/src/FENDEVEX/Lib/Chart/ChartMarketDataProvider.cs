@@ -196,6 +196,42 @@ namespace FENDEVEX.Lib
             Tick(time, depth.LastPrice, depth.Volume, depth.OpenInterest);
         }
 
+        /// <summary>The bars as the formula engine's rows: base fields and KTimeStart, keyed by the period start.</summary>
+        public static IList<FENDEVEX.Formula.DataFieldValueList> ToFieldValues(List<FuturesMarketData> data, FENDEVEX.Formula.DataStorage.IBarDataStorage storage)
+        {
+            return data.Select(d => new FENDEVEX.Formula.DataFieldValueList
+            {
+                new FENDEVEX.Formula.DataFieldValue(FENDEVEX.Formula.FormulaConst.BarBaseDataFileName.Open, d.Open),
+                new FENDEVEX.Formula.DataFieldValue(FENDEVEX.Formula.FormulaConst.BarBaseDataFileName.High, d.High),
+                new FENDEVEX.Formula.DataFieldValue(FENDEVEX.Formula.FormulaConst.BarBaseDataFileName.Low, d.Low),
+                new FENDEVEX.Formula.DataFieldValue(FENDEVEX.Formula.FormulaConst.BarBaseDataFileName.Close, d.Close),
+                new FENDEVEX.Formula.DataFieldValue(FENDEVEX.Formula.FormulaConst.BarBaseDataFileName.Vol, d.Volume),
+                new FENDEVEX.Formula.DataFieldValue(FENDEVEX.Formula.FormulaConst.BarBaseDataFileName.Opi, d.OpenInterest),
+                new FENDEVEX.Formula.DataFieldValue(storage.KTimeStart.Name, d.KTimeStart),
+            }.WithKey(d.Key)).ToList();
+        }
+
+        /// <summary>
+        /// The host side of #CALL[CONTRACT,MODEL]: the bars of the loaded contract named CONTRACT, in the period of the
+        /// calling formula's bars, from the history server (waited for a few seconds) and then from live ticks.
+        /// </summary>
+        public static FENDEVEX.Formula.DataStorage.IBarDataStorage ContractBars(string contract, FENDEVEX.Formula.DataStorage.IBarDataStorage caller)
+        {
+            var field = FENDEVEX.Lib.Trade.TradeSingleResource.Default.GetAll().FirstOrDefault(i => string.Equals(i.InstrumentID, contract, StringComparison.OrdinalIgnoreCase));
+            if (field == null)
+                return null;
+            var storage = new FENDEVEX.Formula.Runtime.DataStorage { InstrumentID = field.InstrumentID, ExchangedId = field.ExchangeID, CmdArgForCandle = caller?.CmdArgForCandle ?? CmdArgForCandle.K分1 };
+            var provider = new ChartMarketDataProvider();
+            var loaded = new System.Threading.ManualResetEventSlim();
+            provider.OnLoad += (s, e) => { lock (storage.Locker) storage.Load(ToFieldValues(e.DataList, storage)); loaded.Set(); };
+            provider.OnTick += (s, e) => { lock (storage.Locker) storage.Tick(ToFieldValues(e.DataList, storage)); };
+            provider.Start(field.ExchangeID, field.InstrumentID, false, storage.CmdArgForCandle);
+            GobalVariables.MarketApi?.SubMarketData(new List<IXROREL.IFutureTrade.Models.Trade.RspInstrumentField> { field });
+            if (FENDEVEX.TradeApi.Future.IxvaLor.MLMarketHistoryApi.GetMLTcpClient() != null)
+                loaded.Wait(TimeSpan.FromSeconds(5));
+            return storage;
+        }
+
         public void Dispose()
         {
             GobalVariables.FutureDataCache?.UnRegisterObserver(this);
