@@ -1421,6 +1421,7 @@ namespace FENDEVEX.Main
             resources.ApplyResources(this.globalSearchSheet, "search");
             this.toolTipController.SetAllowHtmlText(this.globalSearchSheet, ((DevExpress.Utils.DefaultBoolean)(resources.GetObject("search.AllowHtmlText"))));
             this.globalSearchSheet.Name = "search";
+            this.globalSearchSheet.Visible = false;
             this.toolTipController.SetSuperTip(this.globalSearchSheet, ((DevExpress.Utils.SuperToolTip)(resources.GetObject("search.SuperTip"))));
             this.toolTipController.SetTitle(this.globalSearchSheet, resources.GetString("search.Title"));
             this.toolTipController.SetToolTip(this.globalSearchSheet, resources.GetString("search.ToolTip"));
@@ -1471,6 +1472,7 @@ namespace FENDEVEX.Main
             this.Controls.Add(this.bottomDock);
             this.Controls.Add(this.topDock);
             this.DoubleBuffered = true;
+            this.KeyPreview = true;
             this.Name = "MainForm";
             this.toolTipController.SetSuperTip(this, ((DevExpress.Utils.SuperToolTip)(resources.GetObject("MainForm.SuperTip"))));
             this.toolTipController.SetTitle(this, resources.GetString("MainForm.Title"));
