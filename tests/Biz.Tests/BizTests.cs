@@ -31,7 +31,13 @@ namespace Biz.Tests
         public BizFixture()
         {
             Environment.CurrentDirectory = m_Dir;
-            AppHost.SetServerIPCfg(new ServerIPCfg(Server));
+            var cfg = new Dictionary<string, object>
+            {
+                ["get_TradeApiIP"] = "127.0.0.1:" + Server.TradePort, ["get_MarketApiLoginIP"] = "127.0.0.1:" + Server.MarketPort,
+                ["get_MarketHistoryApiIP"] = "127.0.0.1:" + Server.HistoryPort, ["get_AuthCode"] = "SIM-AUTH",
+                ["get_MarketUserID"] = "sim002", ["get_MarketUserPwd"] = "sim002pwd",
+            };
+            AppHost.SetServerIPCfg(Fake<IServerIPCfgService>.Create(name => cfg.TryGetValue(name, out var v) ? v : null));
             GobalVariables.TradeApi.WaitToConnected(15000);
             GobalVariables.MarketApi.WaitToConnected(15000);
         }
@@ -44,36 +50,6 @@ namespace Biz.Tests
             Environment.CurrentDirectory = m_OldDir;
             Directory.Delete(m_Dir, true);
         }
-    }
-
-    sealed class ServerIPCfg : IServerIPCfgService
-    {
-        readonly StandInServer s;
-        public ServerIPCfg(StandInServer server) { s = server; }
-        public string TradeApiIP => "127.0.0.1:" + s.TradePort;
-        public string MarketApiLoginIP => "127.0.0.1:" + s.MarketPort;
-        public string MarketHistoryApiIP => "127.0.0.1:" + s.HistoryPort;
-        public string MarketUserID => "sim002";
-        public string MarketUserPwd => "sim002pwd";
-        public string AuthCode => "SIM-AUTH";
-        public string CurrentServerName => null;
-        public string UpdateServerIP => null;
-        public bool IsContractChaifen => false;
-        public bool IsHaveTradingDay => false;
-        public string RegisterUrl => null;
-        public string FindPwdUrl => null;
-        public string InsGroupName => null;
-        public EnumInsPropType InsPropType => default(EnumInsPropType);
-        public string AllwaysUseDefaultAuthCode => null;
-        public string MarketHistoryHttpApiIP => null;
-        public string TopUpUrl => null;
-        public DynamicConfig UseCustomRegWebsite => null;
-        public DynamicConfig UseCustomFuncWebsite => null;
-        public string ConfigFolderName => null;
-        public string ThisFileURL => null;
-        public ServerAddressSettings ServerAddressList => null;
-        public IServerSelector ServerSelector => null;
-        public ServerProtect ServerProtect => null;
     }
 
     sealed class Observer : IDataSourceChangedObserver

@@ -36,38 +36,14 @@ namespace Chart.Tests
     {
         public readonly StandIn::TradeServer.StandInServer Server = StandIn::TradeServer.StandInServer.Start();
 
-        class ServerCfg : IServerIPCfgService
-        {
-            public ServerCfg(StandIn::TradeServer.StandInServer server) { TradeApiIP = "127.0.0.1:" + server.TradePort; MarketApiLoginIP = "127.0.0.1:" + server.MarketPort; MarketHistoryApiIP = "127.0.0.1:" + server.HistoryPort; }
-            public string CurrentServerName => "test";
-            public string AuthCode => "";
-            public string UpdateServerIP => "";
-            public string TradeApiIP { get; }
-            public string MarketApiLoginIP { get; }
-            public string MarketHistoryApiIP { get; }
-            public bool IsContractChaifen => false;
-            public bool IsHaveTradingDay => false;
-            public string MarketUserID => "";
-            public string MarketUserPwd => "";
-            public string RegisterUrl => "";
-            public string FindPwdUrl => "";
-            public string InsGroupName => "";
-            public EnumInsPropType InsPropType => default(EnumInsPropType);
-            public string AllwaysUseDefaultAuthCode => "";
-            public string MarketHistoryHttpApiIP => "";
-            public string TopUpUrl => "";
-            public DynamicConfig UseCustomRegWebsite => null;
-            public DynamicConfig UseCustomFuncWebsite => null;
-            public string ConfigFolderName => "";
-            public string ThisFileURL => "";
-            public ServerAddressSettings ServerAddressList => null;
-            public IServerSelector ServerSelector => null;
-            public ServerProtect ServerProtect => null;
-        }
-
         public ServerFixture()
         {
-            AppHost.SetServerIPCfg(new ServerCfg(Server));
+            var cfg = new Dictionary<string, object>
+            {
+                ["get_TradeApiIP"] = "127.0.0.1:" + Server.TradePort, ["get_MarketApiLoginIP"] = "127.0.0.1:" + Server.MarketPort,
+                ["get_MarketHistoryApiIP"] = "127.0.0.1:" + Server.HistoryPort,
+            };
+            AppHost.SetServerIPCfg(Fake<IServerIPCfgService>.Create(name => cfg.TryGetValue(name, out var v) ? v : null));
         }
 
         public void Dispose()

@@ -48,8 +48,8 @@ namespace Screens.Tests
                 ["get_TradeApiIP"] = "127.0.0.1:" + server.TradePort, ["get_MarketApiLoginIP"] = "127.0.0.1:" + server.MarketPort,
                 ["get_MarketHistoryApiIP"] = "127.0.0.1:" + server.HistoryPort, ["get_AuthCode"] = "SIM-AUTH",
             };
-            AppHost.SetServerIPCfg(new Answer<IServerIPCfgService>(name => cfg.TryGetValue(name, out var v) ? v : null).Proxy);
-            AppHost.SetAppBranch(EnumAppBranch.Master, new Answer<IBranchResource>(name => name == "get_ConfigPath" ? Environment.CurrentDirectory + "/" : null).Proxy, null);
+            AppHost.SetServerIPCfg(Fake<IServerIPCfgService>.Create(name => cfg.TryGetValue(name, out var v) ? v : null));
+            AppHost.SetAppBranch(EnumAppBranch.Master, Fake<IBranchResource>.Create(name => name == "get_ConfigPath" ? Environment.CurrentDirectory + "/" : null), null);
             AppHost.Container.Build(b =>
             {
                 b.RegisterInstance(Commands.Proxy).As<IUICommandService>();
@@ -64,20 +64,6 @@ namespace Screens.Tests
         }
 
         public void Dispose() => server.Dispose();
-    }
-
-    class Answer<T> : RealProxy
-    {
-        readonly Func<string, object> answer;
-        public readonly T Proxy;
-        public Answer(Func<string, object> answer) : base(typeof(T)) { this.answer = answer; Proxy = (T)GetTransparentProxy(); }
-        public override IMessage Invoke(IMessage msg)
-        {
-            var call = (IMethodCallMessage)msg;
-            var type = ((MethodInfo)call.MethodBase).ReturnType;
-            var value = answer(call.MethodName) ?? (type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null);
-            return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
-        }
     }
 
     public class ScreensTests : IClassFixture<LoggedInFixture>

@@ -24,22 +24,6 @@ using Xunit;
 namespace UI.Tests
 {
     /// <summary>An interface whose members answer from a function (default values otherwise).</summary>
-    class Fake<T> : RealProxy
-    {
-        readonly Func<string, object> answer;
-        Fake(Func<string, object> answer) : base(typeof(T)) { this.answer = answer; }
-        public static T Create(Func<string, object> answer) => (T)new Fake<T>(answer).GetTransparentProxy();
-
-        public override IMessage Invoke(IMessage msg)
-        {
-            var call = (IMethodCallMessage)msg;
-            var type = ((MethodInfo)call.MethodBase).ReturnType;
-            var value = answer(call.MethodName);
-            if (value == null && type.IsValueType && type != typeof(void)) value = Activator.CreateInstance(type);
-            return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
-        }
-    }
-
     /// <summary>The stand-in server, the server setting pointing at it, and a scratch working folder.</summary>
     public sealed class StandInFixture : IDisposable
     {
