@@ -72,7 +72,12 @@ namespace FENDEVEX.Formula.Functions.Implements
 
         public double? BarType(FunctionContext<IKLineDataFunctions> context)
         {
-            var arg = context.DataStorage.CmdArgForCandle;
+            return BarTypeOf(context.DataStorage.CmdArgForCandle);
+        }
+
+        /// <summary>BARTYPE (and PERIOD) of a candle period; none set gives null.</summary>
+        internal static double? BarTypeOf(FENDEVEX.Hosting.CmdArgForCandle arg)
+        {
             if (arg == null)
                 return null;
             // 0 day, 1 minute, 2 hour, 3 volume, 4 week, 5 month, 6 quarter, 7 year, 8 second.

@@ -92,21 +92,7 @@ namespace FENDEVEX.Formula.Functions.Implements
         public double? Period(FunctionContext<ITimeFunctions> context)
         {
             // Period as in BARTYPE: 0 day, 1 minute, 2 hour, 3 volume, 4 week, 5 month, 6 quarter, 7 year, 8 second.
-            var arg = context.DataStorage.CmdArgForCandle;
-            if (arg == null)
-                return null;
-            switch (arg.ValueUnit.ToString())
-            {
-                case "日": return 0;
-                case "分钟": return 1;
-                case "小时": return 2;
-                case "手": return 3;
-                case "周": return 4;
-                case "月": return 5;
-                case "季": return 6;
-                case "年": return 7;
-                default: return 8;
-            }
+            return KLineDataFunctions.BarTypeOf(context.DataStorage.CmdArgForCandle);
         }
 
         public double? Quarter(FunctionContext<ITimeFunctions> context)
