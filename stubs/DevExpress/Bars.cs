@@ -103,6 +103,14 @@ namespace DevExpress.XtraBars
 
         internal virtual ToolStripItem CreatePart(bool inMenu) => inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
 
+        static readonly Image Placeholder = MakePlaceholder();
+        static Image MakePlaceholder()
+        {
+            var b = new Bitmap(16, 16);
+            using (var g = Graphics.FromImage(b)) { g.Clear(Color.Gainsboro); g.DrawRectangle(Pens.Gray, 0, 0, 15, 15); }
+            return b;
+        }
+
         internal void Sync() { foreach (var p in parts) SyncPart(p); }
 
         internal virtual void SyncPart(ToolStripItem p)
@@ -111,7 +119,9 @@ namespace DevExpress.XtraBars
             p.Text = caption;
             p.Visible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing && link.Visible;
             p.Enabled = enabled;
-            p.Image = ImageOptions.Image;
+            // An item whose caption and image are both missing gets a blank placeholder image, so
+            // that it can still be seen and clicked.
+            p.Image = ImageOptions.Image ?? (string.IsNullOrEmpty(caption) && !(this is BarStaticItem) ? Placeholder : null);
             if (!ItemAppearance.Normal.ForeColor.IsEmpty) p.ForeColor = ItemAppearance.Normal.ForeColor;
             p.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             bool inMenu = p is ToolStripMenuItem && p.Owner is ToolStripDropDown || p.Owner is MenuStrip;

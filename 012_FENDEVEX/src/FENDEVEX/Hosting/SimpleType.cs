@@ -444,6 +444,7 @@ namespace FENDEVEX.Hosting
         CustomKVolumeK = K线量能周期,
         Notice = 系统消息,
         Setting = 交易配置,
+        Trade = 行情交易一体化,
         C102000 = K线_从自定义跳出,
         
         // 其他界面命令（值小于 UICommandHandler.cst_基础ID_特殊命令_从自定义跳出）
@@ -489,7 +490,6 @@ namespace FENDEVEX.Hosting
         ShowHideContractDetail = 20040,
         ShowStrategy = 20041,
         StrategySignalAnalysisCompColl1 = 20042,
-        Trade = 20043,
         UpdateAllQuoteToolValid = 20044,
         UserService_Login_Command = 20045,
         _主图窗口状态_ReInit = 20046,

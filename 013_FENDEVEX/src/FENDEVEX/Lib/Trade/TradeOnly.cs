@@ -18,5 +18,19 @@ namespace FENDEVEX.Lib.Trade
             StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(tradeFrame);
         }
+
+        /// <summary>
+        /// Closing the window leaves trade-only mode and brings back the main window that F8 hid.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            var windows = FENDEVEX.Hosting.AppHost.Default.UIWindowService;
+            if (windows == null || !windows.TradeOnly)
+                return;
+            windows.SetTradeOnly(false);
+            windows.MainWindow.Visible = true;
+            windows.MainWindow.WindowState = FormWindowState.Normal;
+        }
     }
 }
