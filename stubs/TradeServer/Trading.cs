@@ -275,6 +275,9 @@ namespace TradeServer
                 CurrencyNo = user.Currency, UserName = user.Name, UserAccountNo = user.AccountNo, Token = Guid.NewGuid().ToString("N"),
                 RiskRatio = funds.RiskRatio,
             }, r.RequestID));
+            // An unconfirmed settlement bill follows the login as a push (not flagged last).
+            var book = BookOf(user);
+            if (!book.BillConfirmed) s.Send(Base(Bill(book), 0, false));
         }
 
         // ---- orders ----

@@ -98,6 +98,9 @@ namespace Biz.Tests
             Assert.Equal("sim001pwd", user.Password);
             Assert.True(GobalVariables.IsLogin);
             Assert.Equal("sim001pwd", GobalVariables.TradeUser.LoginHistory["sim001"]);
+            // The unconfirmed settlement bill the server pushes after the login is kept for the main window.
+            Assert.True(SpinWait.SpinUntil(() => user.rspBalanceBillField != null, Timeout), "no pending bill");
+            Assert.Equal("SIM001", user.rspBalanceBillField.BalanceBillNo.Split('-')[0]);
 
             GobalVariables.TradeUser.Logout();
             Assert.False(GobalVariables.IsLogin);

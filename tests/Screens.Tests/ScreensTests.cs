@@ -124,6 +124,20 @@ namespace Screens.Tests
         }
 
         [Fact]
+        public void BalanceReport_PrintsTheBillsValues()
+        {
+            var bill = new RspBalanceBillField { TradingDay = "20240102", CreateTime = "2024-01-02 15:30:00" };
+            bill.UserAccounts.Add(new RspTradingAccountField { PreDeposit = 123456, CurrencyNo = "CNY" });
+            bill.Trades.Add(new RspTradeField { TradeID = "T-77", InstrumentID = "rb2405", Price = 3512, Volume = 3 });
+            using (var report = new BanalceReport())
+            {
+                report.setData(bill);
+                var texts = report.LayoutTexts(747).ConvertAll(t => t.Value);
+                Assert.Subset(new HashSet<string>(texts), new HashSet<string> { "20240102", "2024-01-02 15:30:00", "123456", "CNY", "T-77", "rb2405", "3512" });
+            }
+        }
+
+        [Fact]
         public void CustomKPeriod_OpensTheKLineChartAtThePeriodEntered()
         {
             using (var form = new CustomKPeriodForm())

@@ -57,6 +57,17 @@ namespace FENDEVEX.Biz.Services
             Api.OnLinkQualityChanged += Api_OnLinkQualityChanged;
             Api.OnFrontConnectedHandler += Api_OnFrontConnected;
             Api.OnFrontDisconnectedHandler += Api_OnFrontDisconnected;
+            Api.OnRspBalanceBill += Api_OnRspBalanceBill;
+        }
+
+        /// <summary>
+        /// 账单: the pending bill the server pushes after the login is kept for the main window,
+        /// which shows it once it is up.
+        /// </summary>
+        private void Api_OnRspBalanceBill(RspBalanceBillField e)
+        {
+            if (!e.blsLast && CurrentUser != null)
+                CurrentUser.rspBalanceBillField = e;
         }
 
         /// <summary>

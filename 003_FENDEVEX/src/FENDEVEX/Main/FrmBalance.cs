@@ -15,7 +15,7 @@ namespace FENDEVEX.Main
     /// login or on the settlement message (OK confirms it, Cancel leaves it unconfirmed), or from
     /// the menu and F7 with an empty bill: the form then asks the server for the current bill, and
     /// the query bar (panelControl1) asks for the bill of another trading day. The bill can be
-    /// exported as text (ExportUserBalanceBill).
+    /// exported as text (ExportUserBalanceBill) and printed (BanalceReport).
     /// </summary>
     public class FrmBalance : XtraForm
     {
@@ -24,6 +24,7 @@ namespace FENDEVEX.Main
         public readonly SimpleButton btnCancel = new SimpleButton { Text = "取消", DialogResult = DialogResult.Cancel };
         public readonly SimpleButton btnClose = new SimpleButton { Text = "关闭", Enabled = false };
         public readonly SimpleButton btnExport = new SimpleButton { Text = "导出" };
+        public readonly SimpleButton btnPrint = new SimpleButton { Text = "打印" };
         readonly DateTimePicker dtTradingDay = new DateTimePicker { Format = DateTimePickerFormat.Short, Location = new Point(8, 7), Width = 120 };
         readonly SimpleButton btnQuery = new SimpleButton { Text = "查询", Location = new Point(136, 6) };
         readonly LabelControl lblTitle = new LabelControl { Dock = DockStyle.Top, Height = 24, AutoSize = false };
@@ -51,7 +52,7 @@ namespace FENDEVEX.Main
             AddPage("持仓汇总", gridPositionStatis);
             panelControl1.Controls.AddRange(new Control[] { dtTradingDay, btnQuery });
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
-            buttons.Controls.AddRange(new Control[] { btnClose, btnCancel, btnOK, btnExport, lblMessage });
+            buttons.Controls.AddRange(new Control[] { btnClose, btnCancel, btnOK, btnExport, btnPrint, lblMessage });
             Controls.AddRange(new Control[] { tabBill, buttons, lblTitle, panelControl1 });
             CancelButton = btnCancel;
 
@@ -59,6 +60,7 @@ namespace FENDEVEX.Main
             btnClose.Click += (s, e) => Close();
             btnQuery.Click += (s, e) => GobalVariables.TradeApi.ReqQryBalanceBillHistory(new ReqBalanceBillConfirmField { time = dtTradingDay.Value.ToString("yyyyMMdd") }, 0);
             btnExport.Click += btnExport_Click;
+            btnPrint.Click += btnPrint_Click;
             GobalVariables.TradeApi.OnRspBalanceBill += OnRspBalanceBill;
             GobalVariables.TradeApi.OnRspBalanceBillConfirm += OnRspBalanceBillConfirm;
             FormClosed += (s, e) =>
@@ -87,7 +89,7 @@ namespace FENDEVEX.Main
             gridCloseTrades.DataSource = bill.CloseTrades;
             gridPositionDetails.DataSource = bill.PositionDetails;
             gridPositionStatis.DataSource = bill.PositionStatis;
-            btnExport.Enabled = bill.UserAccounts.Count > 0;
+            btnExport.Enabled = btnPrint.Enabled = bill.UserAccounts.Count > 0;
         }
 
         /// <summary>Answers arrive on the network thread.</summary>
@@ -121,6 +123,15 @@ namespace FENDEVEX.Main
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     ExportBill(dialog.FileName);
+            }
+        }
+
+        void btnPrint_Click(object sender, EventArgs e)
+        {
+            using (var report = new BanalceReport())
+            {
+                report.setData(bill);
+                report.ShowPreviewDialog();
             }
         }
 

@@ -30,7 +30,13 @@ namespace FuturesTrade.Client
                 Send(EnumMessageType.ReceiveUpdateNoticesResult, r);
                 Send(EnumMessageType.RtnReadNoticeList, r);
             };
-            trade.OnRspBalanceBill += r => Send(EnumMessageType.RspQryInvestorSettlement, r);
+            // The bill that comes with the login, before the main window is up, is kept by the
+            // trade user and shown by the first-login duties instead.
+            trade.OnRspBalanceBill += r =>
+            {
+                if (AppHost.Default.UIWindowService?.MainWindow?.IsHandleCreated == true)
+                    Send(EnumMessageType.RspQryInvestorSettlement, r);
+            };
             market.OnRtnMarketCacheVersion += r => Send(EnumMessageType.QryContractVersion, r);
             market.OnRtnTradingDayChangedHandler += r => Send(EnumMessageType.TradingDayChangedMsg, r);
             market.OnFrontLoginConnected += () => Send(EnumMessageType.LoginMarketSucess, null);

@@ -407,6 +407,10 @@ namespace FuturesTrade.Client
         {
             MainWindowEvent?.OnShownBegin(this.mainForm);
             MainWindowEvent?.OnShownEnd(this.mainForm);
+            // The login window logged in before the main window existed: its first-login duties
+            // run once the main window is up.
+            if (GobalVariables.IsLogin)
+                HandleLoginSuccess();
         }
 
         /// <summary>
