@@ -53,6 +53,12 @@ namespace Formula.Tests
             var storage = Bars.Storage(1, 3, 5);
             new FormulaRunnableBase(manager.Compiler(executable), storage).Start();
             Assert.Equal(new double?[] { null, 2, 4 }, Bars.Line(storage, "MA2"));
+
+            // The studio's save writes the edited code back into the model's category folder.
+            var edited = manager.Get("趋势/AVG2");
+            edited.Code = "MA3:MA(C,3);";
+            manager.UpdateModel(edited, "pwd");
+            Assert.Equal("MA3:MA(C,3);", manager.Get("趋势/AVG2").Code);
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace Lib.Tests
             ProductID = "CL", CurrencyNo = "USD", MarketDot = 2, PriceTick = 0.01, VolumeMultiple = 1000,
         };
 
-        static void Send(IMessageReceiver store, EnumMessageType type, IXROREL.IFutureTrade.Models.RspErrBase row)
+        internal static void Send(IMessageReceiver store, EnumMessageType type, IXROREL.IFutureTrade.Models.RspErrBase row)
         {
             store.Receive(type, row, null);
             var last = (IXROREL.IFutureTrade.Models.RspErrBase)System.Activator.CreateInstance(row.GetType());

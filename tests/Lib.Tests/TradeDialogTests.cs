@@ -44,6 +44,38 @@ namespace Lib.Tests
         }
 
         [Fact]
+        public void StopSettingOfATotalsRowSendsItsContractSideAndVolume()
+        {
+            TestEnvironment.Init();
+            TradeSingleResource.Default.AddOrUpdate(HeatingOil);
+            var api = TestEnvironment.RecordTradeApi();
+            var store = FuturesTradeDataStore.Provider;
+            store.ClearCache();
+            TradeDataStoreTests.Send(store, FENDEVEX.Hosting.EnumMessageType.Trade_RspQryInvestorPositionDetail, new RspInvestorPositionDetailField
+            {
+                InstrumentID = "HO2503", ExchangeID = "NYMEX", TradeID = "T5", LocalPositionNo = "P5", Direction = IxvaLorDirectionType.Buy,
+                Volume = 3, OpenPrice = 3000, LastPrice = 3010, InvestorID = "A1", CurrencyNo = "USD", TradingDay = "",
+            });
+            using (var form = new System.Windows.Forms.Form())
+            using (var panel = new TakePositionQueryInternationalFutures())
+            using (var confirm = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                form.Controls.Add(panel);
+                form.Show();
+                panel.DoRefresh();
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(panel, "totalGridView").FocusedRowHandle = 0;
+                // The dialog that 止盈止损设置 opens is confirmed as it stands.
+                confirm.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.OK);
+                confirm.Start();
+                Call(panel, "OnTotalRowActionClick", null, System.EventArgs.Empty);
+            }
+            var stop = (ReqStopSurplusAndLossOrderInsertField)api.Calls.Single(c => c.Key == "ReqStopSurplusAndLossInsert").Value[0];
+            Assert.Equal(new[] { "HO2503", "NYMEX" }, new[] { stop.ContractNo, stop.ExchangeNo });
+            Assert.Equal(MLSideType.ML_SIDE_BUY, stop.PositionDirection);
+            Assert.Equal(3, stop.Volume);
+        }
+
+        [Fact]
         public void ConditionOrderFromTheDialogCarriesItsTriggerAndPrices()
         {
             TestEnvironment.Init();

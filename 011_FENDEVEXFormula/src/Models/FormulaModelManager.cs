@@ -355,6 +355,9 @@ namespace FENDEVEX.Formula.Models
         public void UpdateModel(FormulaModel model, string password = null)
         {
             var path = Path.Combine(FormulaModelDirectory(), model.Name + ModelFile.DefaultExtensionName);
+            // Models live in their category folders.
+            if (!File.Exists(path))
+                path = Directory.GetFiles(FormulaModelDirectory(), model.Name + ModelFile.DefaultExtensionName, SearchOption.AllDirectories).FirstOrDefault() ?? path;
             var modelFile = ModelFile.Load(path);
             var storable = StorableFormulaModel.FromModel(model);
             var content = storable.Serialize();

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using FENDEVEX.Biz;
@@ -108,10 +109,13 @@ namespace FENDEVEX.Lib.Trade
             int dot = instrument?.MarketDot ?? 2;
             stopLoss = AddNumber("止损触发价", 0, dot);
             stopSurplus = AddNumber("止盈触发价", 0, dot);
-            volume = AddNumber("手数", 1, 0);
+            // The whole held volume of the position on this side.
+            decimal held = FuturesTradeDataStore.Provider.PositionTotalList.Where(p => p.ContractCode == instrumentID && p.ExchangeID == exchangeID)
+                .Sum(p => positionType == (int)MLSideType.ML_SIDE_BUY ? p.AllBuy : p.AllSale);
+            volume = AddNumber("手数", Math.Max(1, held), 0);
         }
 
-        /// <summary>Opens the setup; OK sends the stop-loss/take-profit order.</summary>
+        /// <summary>Opens the setup of the position held on side positionType (an MLSideType); OK sends the stop-loss/take-profit order.</summary>
         public static void ShowFrm(string title, string positionNo, int positionType, string instrumentID, string exchangeID)
         {
             using (var form = new FrmCheckFullStopWholeNew(title, positionNo, positionType, instrumentID, exchangeID))
@@ -129,8 +133,7 @@ namespace FENDEVEX.Lib.Trade
             {
                 ActType = MLActType.ML_ACT_INSERT,
                 RelationID = positionNo,
-                ModeType = positionType.ToString(),
-                PositionDirection = Text == (string)InstrumentField.InstructionData.SellInstruction ? MLSideType.ML_SIDE_BUY : MLSideType.ML_SIDE_SELL,
+                PositionDirection = (MLSideType)positionType,
                 PrePointPrice = instrument.PriceTick,
                 ExchangeNo = instrument.ExchangeID,
                 CommodityType = MLCommodityType.ML_COMMODITY_TYPE_FUTURES,

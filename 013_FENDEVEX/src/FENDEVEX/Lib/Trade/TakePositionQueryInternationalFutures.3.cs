@@ -353,9 +353,8 @@ namespace FENDEVEX.Lib.Trade
                 productID = "";
             else
                 productID = view.GetRowCellValue(index, f_colContractCode.FieldName).ToString();
-            // The InvestorType cell must hold an integer string, since it is parsed for the form
-            // below; an empty or null cell throws.
-            ChiCangLeiXing = view.GetRowCellValue(index, "InvestorType").ToString();
+            // 持仓类型 of a total: its long or short side as an MLSideType number, from the held buy volume.
+            ChiCangLeiXing = ((int)(Convert.ToDecimal(view.GetRowCellValue(index, nameof(InvestorPositionTotal.AllBuy))) > 0 ? MLSideType.ML_SIDE_BUY : MLSideType.ML_SIDE_SELL)).ToString();
             FENDEVEX.Model.TradeModule.InvestorPositionTotal t = view.GetRow(index) as FENDEVEX.Model.TradeModule.InvestorPositionTotal;
             // The row must be a position total; other row types stop here with an error message.
             if (t == null)
