@@ -466,7 +466,7 @@ namespace FENDEVEX.Lib.Formulas
 
         private void OnContractTreeListMouseClick(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right) productRightKeysMenu.ShowPopup(Control.MousePosition);
+            if (e.Button == MouseButtons.Right) rightKeyMenu_savePositionOfParams.ShowPopup(Control.MousePosition);
         }
 
         /// <summary>预览: the grammar check of the edited model.</summary>
