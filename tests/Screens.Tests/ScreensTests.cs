@@ -2,6 +2,7 @@ extern alias StandIn;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
@@ -12,6 +13,7 @@ using FENDEVEX.Biz;
 using FENDEVEX.Hosting;
 using FENDEVEX.Lib.KPeriodCustom;
 using FENDEVEX.Main;
+using FENDEVEX.Model.TradeModule;
 using FENDEVEX.UI;
 using IXROREL.IFutureTrade.Models.Trade;
 using Xunit;
@@ -169,6 +171,18 @@ namespace Screens.Tests
                 form.btnOK.PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
+        }
+
+        [Fact]
+        public void LocalConditionOrders_DeleteMarksOnlyTheShownOrdersDeletedInTheStoredList()
+        {
+            var waiting = new ConditionOrder { Localno = "1", State = ConditionState.NeedTrigger.ToString() };
+            var other = new ConditionOrder { Localno = "2", State = ConditionState.NeedTrigger.ToString() };
+            GobalVariables.UserConfigService.SerializeGridData(new List<ConditionOrder> { waiting, other });
+            using (var form = new FrmLocalConditionOp(new List<ConditionOrder> { waiting }))
+                form.DeleteOrders();
+            Assert.Equal(new[] { ConditionState.已删除.ToString(), ConditionState.NeedTrigger.ToString() },
+                GobalVariables.UserConfigService.DeserializeGridData<ConditionOrder>().Select(p => p.State));
         }
     }
 }
