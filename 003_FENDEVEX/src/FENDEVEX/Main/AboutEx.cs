@@ -15,7 +15,41 @@ namespace FENDEVEX.Main
     {
         public AboutEx()
         {
-            this.InitializeComponent();
+            try
+            {
+                this.InitializeComponent();
+            }
+            catch (ArgumentNullException)
+            {
+                // The designer's resource type and names are hidden (see StringLookup): it stops at
+                // its first line, so the controls the dialog fills on load are made here.
+                this.BuildWithoutResources();
+            }
+        }
+
+        /// <summary>The designer's controls top to bottom, without its resources.</summary>
+        private void BuildWithoutResources()
+        {
+            this.pictureEdit1 = new DevExpress.XtraEditors.PictureEdit { Size = new System.Drawing.Size(96, 96) };
+            this.corporationNameLabel = new DevExpress.XtraEditors.LabelControl();
+            this.headerLabel = new DevExpress.XtraEditors.LabelControl();
+            this.versionCaptionLabel = new DevExpress.XtraEditors.LabelControl();
+            this.versionLabel = new DevExpress.XtraEditors.LabelControl();
+            this.memoEdit1 = new DevExpress.XtraEditors.MemoEdit { Size = new System.Drawing.Size(360, 120) };
+            this.memoEdit1.Properties.ReadOnly = true;
+            this.webPageLink = new DevExpress.XtraEditors.HyperlinkLabelControl();
+            this.readmeLink = new DevExpress.XtraEditors.HyperlinkLabelControl();
+            this.closeButton = new DevExpress.XtraEditors.SimpleButton();
+            this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
+            this.webPageLink.HyperlinkClick += new DevExpress.Utils.HyperlinkClickEventHandler(this.webPageLink_HyperlinkClick);
+            this.readmeLink.HyperlinkClick += new DevExpress.Utils.HyperlinkClickEventHandler(this.readmeLink_HyperlinkClick);
+            var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, Padding = new Padding(12) };
+            panel.Controls.AddRange(new Control[] { this.pictureEdit1, this.headerLabel, this.corporationNameLabel, this.versionCaptionLabel, this.versionLabel, this.memoEdit1, this.webPageLink, this.readmeLink, this.closeButton });
+            this.Controls.Add(panel);
+            this.ClientSize = new System.Drawing.Size(400, 420);
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.CancelButton = this.closeButton;
+            this.Load += new System.EventHandler(this.AboutEx_Load);
         }
 
         private void webPageLink_HyperlinkClick(Object b, DevExpress.Utils.HyperlinkClickEventArgs c)
