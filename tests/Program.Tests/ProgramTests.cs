@@ -156,6 +156,26 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Trade_only_command_opens_the_trade_window_and_closing_it_brings_the_main_window_back()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = NewMainWindow())
+                {
+                    ((IWindowInitializer)form).Init();
+                    form.Show();
+                    // What F8 does once logged in: hide the main window, then run the trade-only command.
+                    form.Visible = false;
+                    ((IUIWindowService)form).SetTradeOnly(true);
+                    ((IUICommandService)form).Execute(EnumUICommand.行情交易一体化, null);
+                    Application.OpenForms.OfType<FENDEVEX.Lib.Trade.TradeOnly>().Single().Close();
+                    Assert.True(form.Visible);
+                    Assert.False(((IUIWindowService)form).TradeOnly);
+                }
+            });
+        }
+
+        [Fact]
         public void Tray_show_item_brings_the_hidden_window_back()
         {
             Ui.Run(() =>
