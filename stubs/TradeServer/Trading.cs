@@ -156,7 +156,7 @@ namespace TradeServer
                 .Select((cur, i) => new RspCurrency { CurrencyNo = cur, CurrencyName = cur, TradeRate = 1, IsBasicCurrency = i == 0 })));
             On<ReqQryUserMarginAndFee>(Channel.Trade, (s, r) => Rows(s, r.RequestID, Commodities().Select(c => new RspUserCommodityMarginAndFee
             { ExchangeNo = c.ExchangeNo, CommodityType = MLCommodityType.ML_COMMODITY_TYPE_FUTURES, CommodityNo = c.No, UserBasicMargin = c.Margin, PerFee = c.Fee })));
-            On<ReqQryLanguage>(Channel.Trade, (s, r) => Rows(s, r.RequestID, new[]
+            On<ReqQryLanguage>(Channel.Trade, (s, r) => BookRows(s, r.RequestID, new[]
             {
                 new RspLanguage { Name = "zh-CN", NativeName = "中文(简体)", DisplayName = "中文(简体)", EnglishName = "Chinese (Simplified)" },
                 new RspLanguage { Name = "en-US", NativeName = "English", DisplayName = "English", EnglishName = "English" },

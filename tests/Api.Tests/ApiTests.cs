@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Threading;
 using FENDEVEX.TradeApi.Future.IxvaLor;
 using IXROREL.Domain.History.DomainModel;
+using IXROREL.IFutureTrade;
 using IXROREL.IFutureTrade.Models;
 using IXROREL.IFutureTrade.Models.Enums;
 using IXROREL.IFutureTrade.Models.Market;
@@ -146,6 +147,19 @@ namespace Api.Tests
             Assert.Equal(7, ok.RequestId);
             Assert.Equal("SIM001", ok.UserAccountNo);
             Assert.Equal(ok.TradingDay, f.Trade.GetTradingDay());
+        }
+
+        [Fact]
+        public void ALanguageQueryThroughAnInvokeContextGathersTheServersLanguages()
+        {
+            Assert.Equal(0, Login("sim001pwd").ErrInfo.ErrorID);
+            var done = new BlockingCollection<List<RspLanguageField>>();
+            var context = new InvokeContext<ReqQryLanguageField, RspLanguageField, List<RspLanguageField>>();
+            // As the main window gathers them: rows until the closing message.
+            context.InvokeCompleted += r => { if (r.Rsp.blsLast) done.Add(r.UserState); else r.UserState.Add(r.Rsp); };
+            context.InvokeAsync(new ReqQryLanguageField { UserID = "sim001" }, f.Trade.ReqQryLanguage, new List<RspLanguageField>());
+            Assert.True(done.TryTake(out var languages, Timeout), "the languages did not arrive");
+            Assert.Equal(new[] { "zh-CN", "en-US" }, languages.Select(l => l.Name));
         }
 
         [Fact]

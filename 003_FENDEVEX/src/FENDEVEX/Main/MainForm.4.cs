@@ -679,6 +679,13 @@ namespace FENDEVEX.Main
             }
             this.resetButton.Visibility = FormulaManager.Enabled ? BarItemVisibility.Always : BarItemVisibility.Never;
             sessionHandle.HandleFormLoad();
+            // The languages the trade server offers, for the language dialog.
+            if (GobalVariables.IsLogin)
+            {
+                var languages = new InvokeContext<IXROREL.IFutureTrade.Models.Trade.ReqQryLanguageField, IXROREL.IFutureTrade.Models.Trade.RspLanguageField, List<IXROREL.IFutureTrade.Models.Trade.RspLanguageField>>();
+                languages.InvokeCompleted += HandleLanguageResponse;
+                languages.InvokeAsync(new IXROREL.IFutureTrade.Models.Trade.ReqQryLanguageField { UserID = GobalVariables.TradeUser.CurrentUser.UserId }, GobalVariables.TradeApi.ReqQryLanguage, new List<IXROREL.IFutureTrade.Models.Trade.RspLanguageField>());
+            }
         }
         /// <summary>
         /// Turns off every bar plot. The keys are copied to a list first because the dictionary

@@ -1326,7 +1326,10 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         {
             if (IsDestroy)
                 return;
-            OnRspLanguageHandler?.Invoke(MLFieldConverter.ToRsp<RspLanguageField>(@event, @event.BaseInfo));
+            var field = MLFieldConverter.ToRsp<RspLanguageField>(@event, @event.BaseInfo);
+            // A query made through an InvokeContext gets its rows there.
+            ApiHost.ApiRspService.TrySend(field, out _);
+            OnRspLanguageHandler?.Invoke(field);
         }
 
         #endregion 暂没需求
