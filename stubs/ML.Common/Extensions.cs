@@ -45,11 +45,15 @@ public static partial class MLCommonExtensions
     public static DateTime ToLocalTime(this long unixTimeStamp)
         => new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(unixTimeStamp).ToLocalTime();
 
-    /// <summary>The member's [Description] text, else its name.</summary>
+    /// <summary>The member's display text (an attribute with a DisplayText, as the models' enums carry), else its
+    /// [Description] text, else its name.</summary>
     public static string ToShowText(this Enum value)
     {
         var field = value.GetType().GetField(value.ToString());
-        var attr = field == null ? null : (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));
+        if (field == null) return value.ToString();
+        foreach (var a in field.GetCustomAttributes(false))
+            if (a.GetType().GetProperty("DisplayText")?.GetValue(a) is string text) return text;
+        var attr = (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));
         return attr?.Description ?? value.ToString();
     }
 
