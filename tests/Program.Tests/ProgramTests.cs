@@ -128,7 +128,10 @@ namespace Program.Tests
                     Assert.IsType<DefaultLayoutSheet3>(sheet);
                     Assert.IsType<FENDEVEX.Lib.FuturesQuotationGridSheet>(Assert.Single(sheet.PublicMarketPage.Controls.Cast<Control>()));
                     Assert.IsType<FENDEVEX.Lib.Trade.TradeFrame>(Assert.Single(sheet.TradePanelContainer.Controls.Cast<Control>()));
-                    Assert.IsType<FENDEVEX.Lib.FuturesQuotationFill>(Assert.Single(sheet.ContractDetailPanelContainer.Controls.Cast<Control>()));
+                    var fill = Assert.IsType<FENDEVEX.Lib.FuturesQuotationFill>(Assert.Single(sheet.ContractDetailPanelContainer.Controls.Cast<Control>()));
+                    // The grid's and the charts' order command hands its contract to the order panel.
+                    ((IUICommandService)form).Execute(EnumUICommand.盘口区内容, new FENDEVEX.Lib.InstrumentKey { InstrumentID = "rb2601", ExchangeID = "SHFE" });
+                    Assert.Equal("rb2601", fill.RealInstrumentID);
                 }
             });
         }

@@ -25,8 +25,14 @@ namespace FENDEVEX.Lib
     /// 盘口/填单: five-level depth, time and sales and trading hours of one contract; a click on a depth level picks
     /// the order, 下单 sends it, 撤销委托 cancels the contract's open orders, 撤销持仓 closes its positions.
     /// </summary>
-    public partial class FuturesQuotationFill
+    public partial class FuturesQuotationFill : FENDEVEX.Hosting.ICmdArgsExecutor
     {
+        /// <summary>The order command (下单 in the grid's menu, the charts' order link) hands on its contract.</summary>
+        public void ExecuteCmdArg(object arg)
+        {
+            if (arg is InstrumentKey key) SetContract(key.InstrumentID, key.ExchangeID);
+        }
+
         private PanelControl panelControl2;
         private PanelControl panelControl1;
         private PanelControl pnlIntro;
