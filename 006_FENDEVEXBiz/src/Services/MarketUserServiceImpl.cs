@@ -18,8 +18,8 @@ namespace FENDEVEX.Biz.Services
             {
                 this.AutoReLogin = true;
             }
-            // Logged changes only through the server's user-info and log-out callbacks, so calls
-            // before a reply may send the request again.
+            // Logged changes through the server's user-info and log-out callbacks and a lost
+            // connection, so calls before a reply may send the request again.
             if (this.Logged == false)
                 this.Api.UserLogin(new ReqUserInfo { UserID = id, Password = password }, 0);
         }
@@ -77,6 +77,8 @@ namespace FENDEVEX.Biz.Services
             this.Api.OnLinkQualityChanged += this.Api_OnLinkQualityChanged;
             this.Api.OnFrontConnected += this.Api_OnFrontConnected;
             this.Api.OnFrontDisconnected += this.Api_OnFrontDisconnected;
+            // A lost connection ends the market session, so the next login is sent.
+            this.Api.OnFrontDisconnected += i => this.Logged = false;
         }
         #region Api实现
         public IMarketApi Api { get; set; }

@@ -231,6 +231,9 @@ namespace FuturesTrade.Client
                 // The 500 ms pause blocks the calling thread, giving the market auth request a
                 // head start before the history auth is sent.
                 System.Threading.Thread.Sleep(500);
+                // A new market connection (reconnect, trading-day change) logs in again.
+                // It waits with the history auth: the connection's own first requests go out first.
+                GobalVariables.MarketUser.Login(userCode, passWord);
 
                 //登录历史数据Role->Http
                 ReqHistoryAuthCode req = new ReqHistoryAuthCode();
