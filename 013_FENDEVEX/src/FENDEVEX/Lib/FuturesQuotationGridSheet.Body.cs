@@ -214,6 +214,8 @@ namespace FENDEVEX.Lib
                 {
                     mainForm.MainDataSourceInstance.CurrentDepthMarketDataLately = depths;
                     NotifyChanged();
+                    // The rows' change notices reach no list the grid watches, so it repaints itself.
+                    quotationGridControl.Invalidate();
                 });
             }
             else if (type == DataSourceChangeType.ExchangeLoadOver || type == DataSourceChangeType.InstrumentsLoadOver)
