@@ -152,6 +152,36 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
             return node;
         }
 
+        /// <summary>IF(COND) ... ELSE ...: the condition comes from the translator's GetIfConditionCode.</summary>
+        protected FormulaExpression TranslateIfElse(FormulaIfElseExpression node)
+        {
+            Context.BeginIf();
+            Context.CurrentScope.Set(FormulaConst.Generator.IfVariable, node);
+            Context.Append("if (", GetIfConditionCode(Context.CurrentScope), ") { ");
+            Visit(node.IfTrue);
+            Context.Append("; }");
+            if (node.IfFalse != null)
+            {
+                Context.Append(" else { ");
+                Visit(node.IfFalse);
+                Context.Append("; }");
+            }
+            Context.EndScope();
+            return node;
+        }
+
+        /// <summary>The condition of the IF in the scope, as code that tests it for the bar.</summary>
+        protected string TranslateIfCondition(FormulaTranslateScope scope)
+        {
+            var node = scope.Get<FormulaIfElseExpression>(FormulaConst.Generator.IfVariable);
+            Context.BeginCodeLine();
+            Visit(node.TestExpression);
+            var code = Context.GetCurrentCodeLine().Code;
+            Context.GetCurrentUnitInfo()?.CodeLineInfos.Remove(Context.GetCurrentCodeLine());
+            Context.EndScope();
+            return "FormulaOperator.IsTrue(" + code + ")";
+        }
+
         /// <summary>Passes an expression where a function takes a bar series.</summary>
         protected abstract void SeriesArgument(FormulaExpression argument);
 

@@ -52,20 +52,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
 
         protected internal override FormulaExpression VisitIfElse(FormulaIfElseExpression node)
         {
-            // IF(COND) ... : the branch runs when the condition holds.
-            Context.BeginIf();
-            Context.CurrentScope.Set(FormulaConst.Generator.IfVariable, node);
-            Context.Append("if (", GetIfConditionCode(Context.CurrentScope), ") { ");
-            Visit(node.IfTrue);
-            Context.Append("; }");
-            if (node.IfFalse != null)
-            {
-                Context.Append(" else { ");
-                Visit(node.IfFalse);
-                Context.Append("; }");
-            }
-            Context.EndScope();
-            return node;
+            return TranslateIfElse(node);
         }
 
         /// <summary>
@@ -74,13 +61,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Generators.Translators
         /// </summary>
         protected override string GetIfConditionCode(FormulaTranslateScope scope)
         {
-            var node = scope.Get<FormulaIfElseExpression>(FormulaConst.Generator.IfVariable);
-            Context.BeginCodeLine();
-            Visit(node.TestExpression);
-            var code = Context.GetCurrentCodeLine().Code;
-            Context.GetCurrentUnitInfo()?.CodeLineInfos.Remove(Context.GetCurrentCodeLine());
-            Context.EndScope();
-            return "FormulaOperator.IsTrue(" + code + ")";
+            return TranslateIfCondition(scope);
         }
 
         protected override string GenerateBlockContextProperty()
