@@ -92,7 +92,7 @@ namespace TradeServer
         }
 
         /// <summary>
-        /// The account's own rows (orders, trades, positions, funds, condition and stop orders): each row, then a closing
+        /// The account's own rows (orders, trades, positions, funds, condition and stop orders) and the languages: each row, then a closing
         /// message carrying only BaseInfo with blsLast, as the client's trade store reads no data from the last message.
         /// </summary>
         static void BookRows<T>(Session s, int requestId, IEnumerable<T> rows) where T : new()
@@ -268,7 +268,8 @@ namespace TradeServer
                 return;
             }
             s.User = user;
-            var funds = Recalc(BookOf(user));
+            var book = BookOf(user);
+            var funds = Recalc(book);
             s.Send(Base(new RspLogin
             {
                 TradingDay = TradingDay, LoginTime = Now(), UserID = user.UserId, SystemName = InsName, AccountID = user.AccountNo,
@@ -276,7 +277,6 @@ namespace TradeServer
                 RiskRatio = funds.RiskRatio,
             }, r.RequestID));
             // An unconfirmed settlement bill follows the login as a push (not flagged last).
-            var book = BookOf(user);
             if (!book.BillConfirmed) s.Send(Base(Bill(book), 0, false));
         }
 

@@ -3,6 +3,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using ML.Common.Config;
 using IXROREL.IFutureTrade;
+using IXROREL.IFutureTrade.Models.Trade;
 using IXROREL.TcpClient;
 using FENDEVEX.Biz;
 using FENDEVEX.Biz.Services;
@@ -682,9 +683,9 @@ namespace FENDEVEX.Main
             // The languages the trade server offers, for the language dialog.
             if (GobalVariables.IsLogin)
             {
-                var languages = new InvokeContext<IXROREL.IFutureTrade.Models.Trade.ReqQryLanguageField, IXROREL.IFutureTrade.Models.Trade.RspLanguageField, List<IXROREL.IFutureTrade.Models.Trade.RspLanguageField>>();
+                var languages = new InvokeContext<ReqQryLanguageField, RspLanguageField, List<RspLanguageField>>();
                 languages.InvokeCompleted += HandleLanguageResponse;
-                languages.InvokeAsync(new IXROREL.IFutureTrade.Models.Trade.ReqQryLanguageField { UserID = GobalVariables.TradeUser.CurrentUser.UserId }, GobalVariables.TradeApi.ReqQryLanguage, new List<IXROREL.IFutureTrade.Models.Trade.RspLanguageField>());
+                languages.InvokeAsync(new ReqQryLanguageField { UserID = GobalVariables.TradeUser.CurrentUser.UserId }, GobalVariables.TradeApi.ReqQryLanguage, new List<RspLanguageField>());
             }
         }
         /// <summary>
