@@ -56,10 +56,12 @@ namespace FENDEVEX.Lib.PlotMgr
                 case "上箭头":
                 case "下箭头":
                     float d = Kind == "上箭头" ? 1 : -1;
-                    g.FillPolygon(new SolidBrush(pen.Color), new[] { p0, new PointF(p0.X - 5, p0.Y + 10 * d), new PointF(p0.X + 5, p0.Y + 10 * d) });
+                    using (var brush = new SolidBrush(pen.Color))
+                        g.FillPolygon(brush, new[] { p0, new PointF(p0.X - 5, p0.Y + 10 * d), new PointF(p0.X + 5, p0.Y + 10 * d) });
                     break;
                 case "标签":
-                    g.DrawString(Points[0].Value.ToString("0.##"), SystemFonts.DefaultFont, new SolidBrush(pen.Color), p0);
+                    using (var brush = new SolidBrush(pen.Color))
+                        g.DrawString(Points[0].Value.ToString("0.##"), SystemFonts.DefaultFont, brush, p0);
                     break;
                 case "矩形":
                 case "甘氏Box":
