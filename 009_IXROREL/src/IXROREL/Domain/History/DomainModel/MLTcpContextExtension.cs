@@ -1,3 +1,4 @@
+using System;
 using FENDEVEX.TradeApi.Future.IxvaLor;
 
 namespace IXROREL.Domain.History.DomainModel
@@ -39,17 +40,23 @@ namespace IXROREL.Domain.History.DomainModel
             var idProperty = typeof(Req).GetProperty("RequestID");
             idProperty?.SetValue(request, idProperty.PropertyType == typeof(int) ? (object)id : id.ToString());
             ((IMLTcpContext)context).UserState = userState;
-            MLMarketHistoryApi.ReqDic[id.ToString()] = context;
 
+            // A request that waits for its connection goes out, and is pending, only once the connection is up:
+            // at once when it already is, else when the client connects (the caller's thread is not held).
+            int sent = 0;
+            Action send = null;
+            send = () =>
+            {
+                if (System.Threading.Interlocked.Exchange(ref sent, 1) == 1) return;
+                client.OnConnect -= send;
+                MLMarketHistoryApi.ReqDic[id.ToString()] = context;
+                client.Request(((IMLTcpRequest)request).Uri, request);
+            };
             if (context.WaitTcpReady)
-                MLMarketHistoryApi.HistoryApi.WaitToConnected(cst_WaitTcpReadyTimeout);
-            client.Request(((IMLTcpRequest)request).Uri, request);
+                client.OnConnect += send;
+            if (!context.WaitTcpReady || client.IsConnect)
+                send();
         }
-
-        /// <summary>
-        /// 等待连接就绪的最长时间（毫秒）
-        /// </summary>
-        const int cst_WaitTcpReadyTimeout = 10000;
 
         /// <summary>
         /// 产生RequestID
