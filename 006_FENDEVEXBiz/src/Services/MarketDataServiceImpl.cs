@@ -205,12 +205,21 @@ namespace FENDEVEX.Biz.Services
             MarketApi.OnRspShFilledData += _marketApi_OnRspShFilledData;
             TradeApi.OnRspQryExchangeHandler += _tradeapi_OnRspQryExchangeHandler;
             TradeApi.OnRspQryInstrumentHandler += _tradeapi_OnRspQryInstrumentHandler;
+            TradeApi.OnRspCommodityHandler += Api_OnRspCommodityHandler;
+            TradeApi.OnRspCurrencyHandler += p => { if (!string.IsNullOrEmpty(p.CurrencyNo)) GobalVariables.listCurrency.ReplaceFirstOrAdd(c => c.CurrencyNo == p.CurrencyNo, p); };
             TradeApi.OnRspErrorHandler += TradeApi_OnRspErrorHandler;
         }
 
+        /// <summary>
+        /// Contracts take their decimals, tick, multiplier and currency from their commodity, so they are asked for
+        /// once this service's commodity query has answered in full.
+        /// </summary>
         private void Api_OnRspCommodityHandler(RspCommodityField obj)
         {
+            if (obj.blsLast && obj.RequestId == cst_CommodityRequestID)
+                TradeApi.ReqQryInstrument(new ReqQryInstrumentField(), 0);
         }
+        private const int cst_CommodityRequestID = 1;
         private void TradeApi_OnRspErrorHandler(RspErrBase obj)
         {
             Error($"{obj?.ErrInfo?.ErrorID} {obj?.ErrInfo?.ErrorMsg}");
@@ -223,7 +232,7 @@ namespace FENDEVEX.Biz.Services
 
         /// <summary>
         /// Exchanges are added as they come; the last reply announces the list and asks for the
-        /// instruments.
+        /// commodities.
         /// </summary>
         private void _tradeapi_OnRspQryExchangeHandler(RspExchangeField obj)
         {
@@ -238,7 +247,7 @@ namespace FENDEVEX.Biz.Services
             if (obj.blsLast)
             {
                 Cache.BroadChange(DataSourceChangeType.ExchangeLoadOver);
-                TradeApi.ReqQryInstrument(new ReqQryInstrumentField(), 0);
+                TradeApi.ReqQryCommodity(new ReqQryCommodityField(), cst_CommodityRequestID);
             }
         }
 
@@ -262,6 +271,7 @@ namespace FENDEVEX.Biz.Services
 
         public void GetExchangeAndInstuments()
         {
+            TradeApi.ReqQryCurrency(0);
             TradeApi.ReqQryExchange(new ReqQryExchangeField(), 0);
         }
 
