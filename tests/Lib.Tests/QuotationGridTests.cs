@@ -38,5 +38,20 @@ namespace Lib.Tests
                 Assert.Equal(EnumMarketDirection.Up, row.DirectionOf(nameof(row.MatchPrice)));
             }
         }
+
+        [Fact]
+        public void KeyboardWizardFindsARowByItsLowerCaseCodeAndShowsItsName()
+        {
+            TestEnvironment.Init();
+            TradeSingleResource.Default.AddOrUpdate(new RspInstrumentField { InstrumentID = "qm2504", ExchangeID = "NYMEX", InstrumentName = "Mini crude", MarketDot = 2 });
+            using (var sheet = new FuturesQuotationGridSheet())
+            {
+                List<FENDEVEX.Hosting.ISearchItem> found = null;
+                sheet.OnSearchAsync("qm", items => found = items.ToList());
+                var item = Assert.Single(found);
+                Assert.Equal("qm2504", item.Code);
+                Assert.Equal("Mini crude", item.Name);
+            }
+        }
     }
 }

@@ -111,9 +111,10 @@ namespace IXROREL.IFutureTrade.Models.Trade
 
 		/// <summary>
 		/// Lazily builds and caches the search key from the pinyin initials, the instrument ID, the
-		/// full pinyin and the name, joined by underscores. For example, a name with initials "ab"
-		/// and ID "X1" gives "ab_X1_&lt;full&gt;_&lt;name&gt;". The cache is never rebuilt, so
-		/// later changes to InstrumentName or InstrumentID are not reflected.
+		/// full pinyin and the name, joined by underscores. For example, a name with initials "AB"
+		/// and ID "x1" gives "AB_X1_&lt;full&gt;_&lt;name&gt;": pinyin and ID in upper case, as the
+		/// search texts that look in it. The cache is never rebuilt, so later changes to
+		/// InstrumentName or InstrumentID are not reflected.
 		/// </summary>
 		[JsonIgnore]
 		public string SearchKeyword
@@ -123,7 +124,7 @@ namespace IXROREL.IFutureTrade.Models.Trade
 				if (searchKeyword == "")
 				{
 					StringExtension.ToPinYin(InstrumentName, out var fullPY, out var shortPY);
-					searchKeyword = shortPY + "_" + InstrumentID + "_" + fullPY + "_" + InstrumentName;
+					searchKeyword = shortPY + "_" + InstrumentID?.ToUpper() + "_" + fullPY + "_" + InstrumentName;
 				}
 				return searchKeyword;
 			}
@@ -166,6 +167,11 @@ namespace IXROREL.IFutureTrade.Models.Trade
 			}
 			return RealInstrumentID ?? string.Empty;
 		}
+
+		/// <summary>
+		/// The name, as lists of contracts (the grid's search results) show it.
+		/// </summary>
+		public override string ToString() => InstrumentName;
 
 		/// <summary>
 		/// Same choice as GetRealContractCode, applied to names.

@@ -299,7 +299,11 @@ namespace FENDEVEX.Lib
         public void OnSelected(ISearchItem selectedItem, Action notifyCompleted)
         {
             int index = _dataSource2.FindIndex(p => p.InstrumentID == selectedItem?.Code);
-            if (index >= 0) gridFutureQuotaView.FocusedRowHandle = index;
+            if (index >= 0)
+            {
+                gridFutureQuotaView.FocusedRowHandle = index;
+                OpenForFocused(EnumUICommand.K线);
+            }
             notifyCompleted?.Invoke();
         }
         #endregion
