@@ -142,6 +142,34 @@ namespace Biz.Tests
         }
 
         [Fact]
+        public void ContractsComeWithTheirCommoditysTickMultiplierAndCurrency()
+        {
+            Login();
+            var contracts = new ConcurrentDictionary<string, RspInstrumentField>();
+            Action<RspInstrumentField> handler = p => { if (p.InstrumentID != null) contracts[p.InstrumentID] = p; };
+            var observer = new Observer();
+            GobalVariables.TradeApi.OnRspQryInstrumentHandler += handler;
+            GobalVariables.FutureDataCache.RegisterObserver(observer);
+            try
+            {
+                GobalVariables.FutureDataCache.Execute();
+                while (true)
+                {
+                    Assert.True(observer.Changes.TryTake(out var change, Timeout), "no contract list");
+                    if (change.Item1 == DataSourceChangeType.InstrumentsLoadOver) break;
+                }
+                var au = contracts["au2512"];
+                Assert.Equal((0.02, 1000.0, "CNY"), (au.PriceTick, au.VolumeMultiple, au.CurrencyNo));
+                Assert.NotNull(GobalVariables.listCurrency.FirstOrDefault(p => p.CurrencyNo == "CNY"));
+            }
+            finally
+            {
+                GobalVariables.TradeApi.OnRspQryInstrumentHandler -= handler;
+                GobalVariables.FutureDataCache.UnRegisterObserver(observer);
+            }
+        }
+
+        [Fact]
         public void ReqOrderInsertYieldsOrderAndTradeReturns()
         {
             Login();
