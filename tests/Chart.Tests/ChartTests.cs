@@ -142,6 +142,17 @@ namespace Chart.Tests
         }
 
         [Fact]
+        public void IndicatorLineDrawsWithTheFirstBarInView()
+        {
+            var sheet = Sheet(new TestProvider { History = MakeBars(5) });
+            sheet.AddIndicator(FormulaModelManager.Instance.Compiler(new FormulaModel { Name = "MA3", Id = Guid.NewGuid(), Code = "M:MA(C,3);", ParamModelSet = new ParamModelSet() }));
+            Assert.Equal(0, sheet.Chart.FirstVisibleRecord);
+
+            using (var bitmap = new Bitmap(sheet.Chart.Width, sheet.Chart.Height))
+                sheet.Chart.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
+        }
+
+        [Fact]
         public void CallInAChartFormulaRunsOnTheNamedContractsHistoryBars()
         {
             foreach (var no in new[] { "rb2510", "rb2601" })
