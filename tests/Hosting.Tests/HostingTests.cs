@@ -238,7 +238,8 @@ namespace Hosting.Tests
 
             Assert.Equal(EnumUICommand.自选行情, history.ToPrevious().Cmd);
             Assert.True(history.InStartForCurrent());
-            Assert.Null(history.ToPrevious());
+            // Used up, the history answers with the command it stays on, as the back and forward items expect.
+            Assert.Equal(EnumUICommand.自选行情, history.ToPrevious().Cmd);
             history.Add(EnumUICommandType.国内期货, EnumUICommand.行情报价);
             Assert.True(history.InEndForCurrent());
             Assert.Equal(2, history.Count());

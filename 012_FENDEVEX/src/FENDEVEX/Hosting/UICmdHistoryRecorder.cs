@@ -55,7 +55,7 @@ namespace FENDEVEX.Hosting
       public UICmdWrapper ToNext() {
          int index = FindNavigable( m_CurrentIndex + 1, 1 );
          if ( index < 0 )
-            return null;
+            return GetCurrent();
          m_CurrentIndex = index;
          return m_CmdList[index];
       }
@@ -64,7 +64,7 @@ namespace FENDEVEX.Hosting
       public UICmdWrapper ToPrevious() {
          int index = FindNavigable( m_CurrentIndex - 1, -1 );
          if ( index < 0 )
-            return null;
+            return GetCurrent();
          m_CurrentIndex = index;
          return m_CmdList[index];
       }
