@@ -29,13 +29,15 @@ namespace Lib.Tests
                 IDataSourceChangedObserver observer = sheet;
                 observer.Raise(DataSourceChangeType.DepthMarketChange, new Dictionary<string, RspDepthData>
                 {
-                    ["NYMEXNG2502"] = new RspDepthData { InstrumentID = "NG2502", ExchangeID = "NYMEX", LastPrice = 2000.04, PreSettlementPrice = 1990, BidPrice1 = 2000, AskPrice1 = 2000.1, BidVolume1 = 5, AskVolume1 = 7 },
+                    ["NYMEXNG2502"] = new RspDepthData { InstrumentID = "NG2502", ExchangeID = "NYMEX", LastPrice = 2000.04, PreSettlementPrice = 1990, BidPrice1 = 2000, AskPrice1 = 2000.1, BidVolume1 = 5, AskVolume1 = 7,
+                        Turnover = 4000080, OpenInterest = 120, PreOpenInterest = 100 },
                 });
                 Assert.Equal(2000.0m, row.MatchPrice);
                 Assert.Equal(10.0m, row.Change);
                 Assert.Equal(5, row.BuyVol1);
                 Assert.Equal(2000.1m, row.SellPrice1);
                 Assert.Equal(EnumMarketDirection.Up, row.DirectionOf(nameof(row.MatchPrice)));
+                Assert.Equal<(decimal?, decimal?)>((4000080m, 20m), (row.Turnover, row.Position_dif));
             }
         }
 

@@ -403,6 +403,7 @@ namespace FENDEVEX.Lib
                         }
                         // The row is notified once, after all of its fields are written, so the
                         // grid repaints one complete quote per record instead of once per field.
+                        c.Depth = item;
                         c.FireValueChangedForRow();
                     });
                 });

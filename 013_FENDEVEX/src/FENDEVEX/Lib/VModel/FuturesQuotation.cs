@@ -41,6 +41,8 @@ namespace FENDEVEX.Lib.VModel
         }
 
         public RspInstrumentField Instrument { get; }
+        /// <summary>The last depth quote of the contract, for the columns read from it as it comes.</summary>
+        public RspDepthData Depth { get; set; }
         public string InstrumentID => Instrument.InstrumentID;
         public string ExchangeID => Instrument.ExchangeID;
 

@@ -54,13 +54,13 @@ namespace FENDEVEX.Model.Models
         public decimal? Lowerlimitprice => V(Quotation.FloorPrice);
         public int? Volume => V(Quotation.StrikeVolume);
         public int? LayerOpen => V(Quotation.LatestVolume);
-        public decimal? Turnover => null;
+        public decimal? Turnover => (decimal?)Quotation.Depth?.Turnover;
         public decimal? BuyPrice1 => V(Quotation.BidPrice1);
         public int? BuyVol1 => V(Quotation.BidVolume1);
         public decimal? SellPrice1 => V(Quotation.AskPrice1);
         public int? SellVol1 => V(Quotation.AskVolume1);
         public decimal? Position => V(Quotation.KeepPosition);
-        public decimal? Position_dif => null;
+        public decimal? Position_dif => (decimal?)(Quotation.Depth?.OpenInterest - Quotation.Depth?.PreOpenInterest);
         public decimal? Premium => null;
         public decimal? PremiumRate => null;
 
