@@ -679,7 +679,7 @@ namespace LobsterNet
                     // The search goes back to one record before the first visible one, so the line
                     // enters the view from its left edge. It stops at the first record that has a
                     // value.
-                    for (int j = n - 1; j >= firstVisibleRecord - 1; j--)
+                    for (int j = n - 1; j >= Math.Max(0, firstVisibleRecord - 1); j--)
                     {
                         var row1 = dataSource.Rows[j];
                         var strDt = row1[XScaleField].ToString();
@@ -810,7 +810,7 @@ namespace LobsterNet
                 {
                     MyDataRow nerbyRow = null;
                     double val = 0;
-                    for (int j = n - 1; j >= firstVisibleRecord - 1; j--)
+                    for (int j = n - 1; j >= Math.Max(0, firstVisibleRecord - 1); j--)
                     {
                         var row1 = dataSource.Rows[j];
                         var vShapeId = row1[shape.ShapeID];

@@ -151,16 +151,85 @@ namespace FENDEVEX.Lib
             }
             catch (Exception)
             {
-                // The designer's resource type and resources are hidden (see StringResources): the menus stay
-                // unbuilt and the chart is drawn without them.
+                // The designer's resource type and resources are hidden (see StringResources): without them it
+                // stops before the menus are built, so they are built below.
             }
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
             BackColor = Color.Black;
             m_RedrawTimer = new RedrawTimer(this, Invalidate);
             if (!built)
+            {
                 MouseUp += FQTimeChartSheet_MouseUp;
+                BuildMenus();
+            }
             foreach (var msg in Messages)
                 AppHost.Default.MessageService?.RegisterMsg(msg, this, false);
+        }
+
+        /// <summary>The designer's bar items, sub-menus and popup menus with its handlers, less its hidden resources.</summary>
+        private void BuildMenus()
+        {
+            components = new System.ComponentModel.Container();
+            barBiOrder = new BarButtonItem().Clicked(barBiOrder_ItemClick);
+            barButtonItem1 = new BarButtonItem().Clicked(barButtonItem1_ItemClick);
+            barButtonItem2 = new BarButtonItem().Clicked(barButtonItem2_ItemClick);
+            barButtonItem3 = new BarButtonItem().Clicked(barButtonItem3_ItemClick);
+            barButtonItem4 = new BarButtonItem().Clicked(barButtonItem4_ItemClick);
+            barButtonItem5 = new BarButtonItem().Clicked(barButtonItem5_ItemClick);
+            barButtonItem6 = new BarButtonItem().Clicked(barButtonItem6_ItemClick);
+            barButtonItem7 = new BarButtonItem().Clicked(barButtonItem7_ItemClick);
+            barSubItem1 = new BarSubItem();
+            barSubItem1.LinksPersistInfo.AddRange(new[] { new LinkPersistInfo(barButtonItem2), new LinkPersistInfo(barButtonItem3), new LinkPersistInfo(barButtonItem4), new LinkPersistInfo(barButtonItem5), new LinkPersistInfo(barButtonItem6), new LinkPersistInfo(barButtonItem7) });
+            barButtonItem8 = new BarButtonItem().Clicked(barButtonItem8_ItemClick);
+            barButtonItem9 = new BarButtonItem().Clicked(barButtonItem9_ItemClick);
+            barSubItem2 = new BarSubItem();
+            barSubItem2.LinksPersistInfo.AddRange(new[] { new LinkPersistInfo(barButtonItem8), new LinkPersistInfo(barButtonItem9) });
+            barButtonItem10 = new BarButtonItem().Clicked(barButtonItem10_ItemClick);
+            barButtonItem11 = new BarButtonItem().Clicked(barButtonItem11_ItemClick);
+            barButtonItem12 = new BarButtonItem().Clicked(barButtonItem12_ItemClick);
+            barButtonItem13 = new BarButtonItem().Clicked(barButtonItem13_ItemClick);
+            barButtonItem14 = new BarButtonItem().Clicked(barButtonItem14_ItemClick);
+            barSubItem3 = new BarSubItem();
+            barSubItem3.LinksPersistInfo.AddRange(new[] { new LinkPersistInfo(barButtonItem11), new LinkPersistInfo(barButtonItem12), new LinkPersistInfo(barButtonItem13), new LinkPersistInfo(barButtonItem14) });
+            barButtonItem15 = new BarButtonItem().Clicked(barButtonItem15_ItemClick);
+            barButtonItem16 = new BarButtonItem().Clicked(barButtonItem16_ItemClick);
+            bbiOrderLineTool = new BarButtonItem().Clicked(bbiOrderLineTool_ItemClick);
+            bbiOrderByLine = new BarButtonItem().Clicked(bbiOrderByLine_ItemClick);
+            barButtonItem17 = new BarButtonItem().Clicked(barButtonItem17_ItemClick);
+            barSubItemMultiContracts = new BarSubItem();
+            barButtonItem18 = new BarButtonItem().Clicked(barButtonItem18_ItemClick);
+            barButtonItem19 = new BarButtonItem().Clicked(barButtonItem19_ItemClick);
+            barButtonItem20 = new BarButtonItem().Clicked(barButtonItem20_ItemClick);
+            barSubItem4 = new BarSubItem();
+            barSubItem4.LinksPersistInfo.AddRange(new[] { new LinkPersistInfo(barButtonItem18), new LinkPersistInfo(barButtonItem19), new LinkPersistInfo(barButtonItem20) });
+            popupMenuMain = new PopupMenu(components);
+            popupMenuMain.LinksPersistInfo.AddRange(new[]
+            {
+                new LinkPersistInfo(barBiOrder), new LinkPersistInfo(barButtonItem1), new LinkPersistInfo(barSubItem1), new LinkPersistInfo(barSubItem2), new LinkPersistInfo(barButtonItem10),
+                new LinkPersistInfo(barSubItem3), new LinkPersistInfo(barButtonItem15), new LinkPersistInfo(barButtonItem16), new LinkPersistInfo(bbiOrderLineTool),
+                new LinkPersistInfo(BarLinkUserDefines.None, false, bbiOrderLineTool, false), new LinkPersistInfo(bbiOrderByLine), new LinkPersistInfo(barButtonItem17),
+                new LinkPersistInfo(barSubItemMultiContracts, true), new LinkPersistInfo(barSubItem4)
+            });
+            popupMenuMain.BeforePopup += popupMenuMain_BeforePopup;
+            barButtonItem21 = new BarButtonItem().Clicked(barButtonItem21_ItemClick);
+            barButtonItem22 = new BarButtonItem();
+            barButtonItem23 = new BarButtonItem().Clicked(barButtonItem23_ItemClick);
+            barButtonItem24 = new BarButtonItem();
+            barButtonItem25 = new BarButtonItem().Clicked(barButtonItem12_ItemClick);
+            barButtonItem26 = new BarButtonItem().Clicked(barButtonItem13_ItemClick);
+            barButtonItem27 = new BarButtonItem().Clicked(barButtonItem14_ItemClick);
+            barButtonItem28 = new BarButtonItem().Clicked(barButtonItem28_ItemClick);
+            barButtonItem29 = new BarButtonItem().Clicked(barButtonItem29_ItemClick);
+            barButtonItem30 = new BarButtonItem().Clicked(barButtonItem30_ItemClick);
+            popupMenu1 = new PopupMenu(components);
+            popupMenu1.LinksPersistInfo.Add(new LinkPersistInfo(barButtonItem21));
+            popupMenu2 = new PopupMenu(components);
+            popupMenu3 = new PopupMenu(components);
+            popupMenu3.LinksPersistInfo.AddRange(new[] { new LinkPersistInfo(barButtonItem25), new LinkPersistInfo(barButtonItem26), new LinkPersistInfo(barButtonItem27) });
+            popupMenu4 = new PopupMenu(components);
+            popupMenu4.LinksPersistInfo.Add(new LinkPersistInfo(barButtonItem23));
+            popupMenu5 = new PopupMenu(components);
+            popupMenu5.LinksPersistInfo.AddRange(new[] { new LinkPersistInfo(barButtonItem28), new LinkPersistInfo(barButtonItem29), new LinkPersistInfo(barButtonItem30) });
         }
 
         private static readonly EnumMessageType[] Messages = { EnumMessageType.指标箱加载指标, EnumMessageType.ShowContractDetail, EnumMessageType.LoginMarketSucess, EnumMessageType.MARKET_UPDATE_COMPLETED };

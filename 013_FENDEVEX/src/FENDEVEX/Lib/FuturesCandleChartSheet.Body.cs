@@ -115,13 +115,14 @@ namespace FENDEVEX.Lib
             catch (Exception)
             {
                 // The designer's resource type and resources are hidden (see StringResources): without them it
-                // stops before the chart is built, so the chart is built below.
+                // stops before the chart is built, so the chart and its menus are built below.
             }
             if (!built)
             {
                 lobster = new Lobster { DataSource = new MyDataTable(), CandleTBMargin = 12, InitRightEmptyWidth = 40, LeftYScaleWidth = 55 };
                 lobster.MouseUp += lobster_MouseUp;
                 Controls.Add(lobster);
+                BuildMenus();
             }
             lobster.Dock = DockStyle.Fill;
             chartEngine = new ChartEngine(lobster);
@@ -130,6 +131,68 @@ namespace FENDEVEX.Lib
             isRunning = true;
             foreach (var msg in new[] { EnumMessageType.指标箱加载指标, EnumMessageType.DrawLineUpdate, EnumMessageType.Reflesh_Alarm, EnumMessageType.Trade_RspCondtionOrder, EnumMessageType.Trade_RspCondtionOrderChange })
                 AppHost.Default.MessageService?.RegisterMsg(msg, this, false);
+        }
+
+        /// <summary>The designer's bar items, sub-menus and popup menus with its handlers, less its hidden resources.</summary>
+        private void BuildMenus()
+        {
+            components = new System.ComponentModel.Container();
+            barButtonItem0 = new BarButtonItem().Clicked(barButtonItem0_ItemClick);
+            barButtonItem1 = new BarButtonItem().Clicked(barButtonItem1_ItemClick);
+            barButtonItemDrawLine = new BarButtonItem().Clicked(barButtonItemDrawLine_ItemClick);
+            barSubItem3 = new BarSubItem();
+            barButtonItem15 = new BarButtonItem().Clicked(barButtonItem15_ItemClick);
+            barCheckItem16 = new BarCheckItem();
+            barCheckItem16.CheckedChanged += barCheckItem16_CheckedChanged;
+            barButtonItem18 = new BarButtonItem().Clicked(barButtonItem18_ItemClick);
+            barButtonItem19 = new BarButtonItem().Clicked(barButtonItem19_ItemClick);
+            barButtonItem20 = new BarButtonItem().Clicked(barButtonItem20_ItemClick);
+            barButtonItem21 = new BarButtonItem { ItemShortcut = new BarShortcut(Keys.Alt | Keys.S) }.Clicked(barButtonItem21_ItemClick);
+            barButtonItem22 = new BarButtonItem().Clicked(barButtonItem22_ItemClick);
+            barButtonItem23 = new BarButtonItem().Clicked(barButtonItem23_ItemClick);
+            barButtonItem24 = new BarButtonItem().Clicked(barButtonItem24_ItemClick);
+            barButtonItemReLoadControl = new BarButtonItem().Clicked(barButtonItemReLoadControl_ItemClick);
+            barButtonItemOrderByLine = new BarButtonItem().Clicked(barButtonItemOrderByLine_ItemClick);
+            barButtonItemAlarm = new BarButtonItem().Clicked(barButtonItemAlarm_ItemClick);
+            barButtonItem28 = new BarButtonItem().Clicked(barButtonItem28_ItemClick);
+            barButtonItem29 = new BarButtonItem().Clicked(barButtonItem29_ItemClick);
+            barButtonItem30 = new BarButtonItem().Clicked(barButtonItem30_ItemClick);
+            barButtonItem31 = new BarButtonItem().Clicked(barButtonItem31_ItemClick);
+            barSubItemMultiContracts = new BarSubItem();
+            barSubItemMultiPeriods = new BarSubItem();
+            bbiPlaceOrder = new BarButtonItem().Clicked(bbiPlaceOrder_ItemClick);
+            barButtonItem35 = new BarButtonItem().Clicked(barButtonItem35_ItemClick);
+            barButtonItem36 = new BarButtonItem().Clicked(barButtonItem36_ItemClick);
+            barButtonItem37 = new BarButtonItem().Clicked(barButtonItem37_ItemClick);
+            barButtonItem38 = new BarButtonItem().Clicked(barButtonItem38_ItemClick);
+            barButtonItem39 = new BarButtonItem().Clicked(barButtonItem39_ItemClick);
+            barSubItem34 = new BarSubItem();
+            barSubItem34.LinksPersistInfo.AddRange(new[] { new LinkPersistInfo(barButtonItem35), new LinkPersistInfo(barButtonItem36), new LinkPersistInfo(barButtonItem37), new LinkPersistInfo(barButtonItem38), new LinkPersistInfo(barButtonItem39) });
+            barSubItem41 = new BarSubItem();
+            barButtonItem40 = new BarButtonItem().Clicked(barButtonItem40_ItemClick);
+            popupMenuMain = new PopupMenu(components);
+            popupMenuMain.LinksPersistInfo.AddRange(new[]
+            {
+                new LinkPersistInfo(bbiPlaceOrder), new LinkPersistInfo(barButtonItem18), new LinkPersistInfo(barSubItem41), new LinkPersistInfo(barSubItem3, true),
+                new LinkPersistInfo(barButtonItem19), new LinkPersistInfo(barButtonItem30), new LinkPersistInfo(barButtonItem40), new LinkPersistInfo(barButtonItem31, true),
+                new LinkPersistInfo(barButtonItem0, true), new LinkPersistInfo(barButtonItem1), new LinkPersistInfo(barButtonItem20), new LinkPersistInfo(barButtonItemDrawLine, true),
+                new LinkPersistInfo(barButtonItemOrderByLine), new LinkPersistInfo(barButtonItemAlarm), new LinkPersistInfo(barButtonItem21, true), new LinkPersistInfo(barButtonItemReLoadControl, true),
+                new LinkPersistInfo(barSubItemMultiContracts, true), new LinkPersistInfo(barSubItemMultiPeriods), new LinkPersistInfo(barSubItem34)
+            });
+            popupMenuMain.BeforePopup += popupMenuMain_BeforePopup;
+            popupMenu1 = new PopupMenu(components);
+            popupMenu1.LinksPersistInfo.AddRange(new[] { new LinkPersistInfo(barButtonItem15), new LinkPersistInfo(barCheckItem16) });
+            popupMenu1.BeforePopup += popupMenu1_BeforePopup;
+            popupMenu2 = new PopupMenu(components);
+            popupMenu2.LinksPersistInfo.AddRange(new[] { new LinkPersistInfo(barButtonItem24), new LinkPersistInfo(barButtonItem22), new LinkPersistInfo(barButtonItem23) });
+            popupMenu3 = new PopupMenu(components);
+            popupMenu3.LinksPersistInfo.Add(new LinkPersistInfo(barButtonItem28));
+            popupMenu4 = new PopupMenu(components);
+            popupMenu5 = new PopupMenu(components);
+            popupMenu6 = new PopupMenu(components);
+            popupMenu6.LinksPersistInfo.Add(new LinkPersistInfo(barButtonItem29));
+            popupMenu7 = new PopupMenu(components);
+            popupMenu7.BeforePopup += popupMenu7_BeforePopup;
         }
 
         /// <summary>The chart control (rows, visible range, divs).</summary>
@@ -409,8 +472,9 @@ namespace FENDEVEX.Lib
 
         private void lobster_MouseUp(object sender, MouseEventArgs e)
         {
+            // A lower pane (volume, open interest, indicators) has its own menu.
             if (e.Button == MouseButtons.Right && lobster.SelectedPlot == null)
-                popupMenuMain?.ShowPopup(Control.MousePosition);
+                (lobster.Divs.FirstOrDefault(d => d.DisplayRectangle.Contains(e.Location))?.IsMain2 == false ? popupMenu1 : popupMenuMain)?.ShowPopup(Control.MousePosition);
         }
 
         private void popupMenuMain_BeforePopup(object sender, System.ComponentModel.CancelEventArgs e) => e.Cancel = instrument == null;
@@ -495,8 +559,19 @@ namespace FENDEVEX.Lib
         #endregion
     }
 
+    internal static class BarItemExtensions
+    {
+        /// <summary>The item with its click handler attached, as the designers attach it.</summary>
+        public static T Clicked<T>(this T item, ItemClickEventHandler click) where T : BarItem
+        {
+            item.ItemClick += click;
+            return item;
+        }
+    }
+
     internal static class DataFieldValueListExtensions
     {
+
         public static FENDEVEX.Formula.DataFieldValueList WithKey(this FENDEVEX.Formula.DataFieldValueList list, string key)
         {
             list.Key = key;
