@@ -142,6 +142,18 @@ namespace Chart.Tests
         }
 
         [Fact]
+        public void StudioModelInACategoryFolderIsDrawnOnTheChartByName()
+        {
+            var sheet = Sheet(new TestProvider { History = MakeBars(5) });
+            FormulaModelManager.Instance.CreateCategory("MYGRP");
+            FormulaModelManager.Instance.AddModel("MYGRP", new FormulaModel { Name = "MYMA", Id = Guid.NewGuid(), Code = "MA3:MA(CLOSE,3);", ParamModelSet = new ParamModelSet() });
+
+            Assert.NotNull(sheet.AddIndicator("MYMA"));
+
+            Assert.Equal(new object[] { DBNull.Value, DBNull.Value, 102.0, 103.0, 104.0 }, sheet.Chart.DataSource.Rows.Select(r => r["MA3"]).ToList());
+        }
+
+        [Fact]
         public void CallInAChartFormulaRunsOnTheNamedContractsHistoryBars()
         {
             foreach (var no in new[] { "rb2510", "rb2601" })

@@ -268,9 +268,15 @@ namespace FENDEVEX.Formula.Models
             return StorableFormulaModel.Deserialize(modelFile.Content);
         }
 
+        /// <summary>
+        /// A model by its bare name (as a chart or #CALL[CONTRACT,MODEL] names it): at the library root or in the
+        /// category folder the studio saved it in.
+        /// </summary>
         public bool TryGet(string name, out FormulaModel model)
         {
             var path = Path.Combine(FormulaModelDirectory(), name + ModelFile.DefaultExtensionName);
+            if (!File.Exists(path) && Directory.Exists(FormulaModelDirectory()))
+                path = Directory.EnumerateFiles(FormulaModelDirectory(), name + ModelFile.DefaultExtensionName, SearchOption.AllDirectories).FirstOrDefault() ?? path;
 
             if (!File.Exists(path))
             {
@@ -281,19 +287,6 @@ namespace FENDEVEX.Formula.Models
             var modelFile = ModelFile.Load(path);
             model = StorableFormulaModel.Deserialize(modelFile.Content);
             return true;
-        }
-
-        /// <summary>
-        /// A model by its bare name, as #CALL[CONTRACT,MODEL] names it: at the library root or in any category.
-        /// </summary>
-        public bool TryFind(string name, out FormulaModel model)
-        {
-            var directory = FormulaModelDirectory();
-            var path = Directory.Exists(directory)
-                ? Directory.EnumerateFiles(directory, name + ModelFile.DefaultExtensionName, SearchOption.AllDirectories).FirstOrDefault()
-                : null;
-            model = path == null ? null : StorableFormulaModel.Deserialize(ModelFile.Load(path).Content);
-            return model != null;
         }
 
         /// <summary>

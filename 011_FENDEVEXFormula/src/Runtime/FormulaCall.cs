@@ -15,7 +15,7 @@ namespace FENDEVEX.Formula.Runtime
         public FormulaCall(IFormulaRunnable caller, string contract, string modelName)
         {
             var storage = FormulaRunContext.ContractBarDataStorage?.Invoke(contract, caller.DataStorage);
-            if (storage == null || !FormulaModelManager.Instance.TryFind(modelName, out var model))
+            if (storage == null || !FormulaModelManager.Instance.TryGet(modelName, out var model))
                 return;
             _called = new FormulaRunnableBase(FormulaModelManager.Instance.Compiler(model), storage);
             caller.OnRemoving += (s, e) => _called.Dispose();

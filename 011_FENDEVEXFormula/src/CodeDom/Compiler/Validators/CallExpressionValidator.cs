@@ -22,7 +22,7 @@ namespace FENDEVEX.Formula.CodeDom.Compiler.Validators
         protected internal override FormulaExpression VisitVariableDeclare(FormulaVariableDeclareExpression node)
         {
             var model = ((FormulaMethodCallExpression)node.Value).Arguments[1];
-            if (!FormulaModelManager.Instance.TryFind(model.LambdaParameterValue, out var found))
+            if (!FormulaModelManager.Instance.TryGet(model.LambdaParameterValue, out var found))
                 Messages.AddError($"模型 '{model.LambdaParameterValue}' 不存在", model.Location);
             else
                 try
