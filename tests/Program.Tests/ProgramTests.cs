@@ -159,6 +159,24 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Toolbar_period_and_cross_hair_commands_act_on_the_K_line_chart()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = NewMainWindow())
+                {
+                    ((IWindowInitializer)form).Init();
+                    var commands = (IUICommandService)form;
+                    var chart = (FENDEVEX.Lib.FuturesCandleChartSheet)commands.Execute(EnumUICommand.K线, new FENDEVEX.Lib.InstrumentKey { InstrumentID = "rb2601", ExchangeID = "SHFE" });
+                    commands.Execute(EnumUICommand._主图窗口状态_ReInit, CmdArgForCandle.K分5);
+                    Assert.Equal("rb2601 " + CmdArgForCandle.K分5.GetPeriodCaption(), chart.Chart.MainDiv.Title);
+                    commands.Execute(EnumUICommand.工具_十字光标_显示, null);
+                    Assert.True(chart.Chart.ShowCrossHair);
+                }
+            });
+        }
+
+        [Fact]
         public void Trade_only_command_opens_the_trade_window_and_closing_it_brings_the_main_window_back()
         {
             Ui.Run(() =>

@@ -127,6 +127,29 @@ namespace LobsterNet
         /// <summary>Raised when the clicks have completed the selected drawing.</summary>
         public event EventHandler<ChartPlot> PlotAdded;
 
+        /// <summary>Raised when the indicator-select button of a div is clicked.</summary>
+        public event EventHandler<ChartDiv> IndSelectBtnClick;
+
+        /// <summary>Raised when one of a drawing's points has been dragged (while CanMoveShape is set).</summary>
+        public event EventHandler<ChartPlot> PlotMoved;
+
+        private ChartPlot movingPlot;
+        private PlotPoint movingPoint;
+
+        /// <summary>Takes the drawing point within a few pixels of the location, if any, for dragging.</summary>
+        private void PickPlotPoint(Point location)
+        {
+            foreach (var plot in Plots)
+            {
+                var div = Divs.FirstOrDefault(d => d.DivID == plot.DivID);
+                movingPoint = div == null ? null : plot.Points.FirstOrDefault(p => FindRecord(p.Key) >= 0
+                    && Math.Abs(GetX(FindRecord(p.Key)) - location.X) < 6 && Math.Abs(GetY(div.DivID, p.Value, null, div) - location.Y) < 6);
+                movingPlot = movingPoint == null ? null : plot;
+                if (movingPlot != null)
+                    return;
+            }
+        }
+
         /// <summary>Adds the point (record n, price value) to the selected drawing; the last one completes it.</summary>
         public void AddPlotPoint(int divId, int n, double value)
         {
@@ -469,6 +492,18 @@ namespace LobsterNet
             DrawTitle(g, div);
             if (div.XScale.Height > 0)
                 DrawXScale(g, div);
+            if (!HideIndSelectBtn)
+            {
+                var button = IndSelectBtnBounds(div);
+                g.DrawRectangle(GetPen(ForeColor, 1, DashStyle.Solid), button);
+                g.FillPolygon(GetBrush(ForeColor), new[] { new Point(button.Left + 3, button.Top + 4), new Point(button.Right - 2, button.Top + 4), new Point(button.Left + button.Width / 2, button.Bottom - 3) });
+            }
+        }
+
+        /// <summary>The indicator-select button at the right end of the div's title row.</summary>
+        private Rectangle IndSelectBtnBounds(ChartDiv div)
+        {
+            return new Rectangle(Width - RightYScaleWidth - 16, div.DisplayRectangle.Y + 2, 12, 12);
         }
 
         private void DrawYScale(Graphics g, ChartDiv div)
@@ -583,14 +618,36 @@ namespace LobsterNet
             mousePoint = e.Location;
             if (!StopEvent_MouseMove)
                 base.OnMouseMove(e);
-            if (ShowCrossHair || SelectedPlot != null || DisplaySuperTitle)
+            if (movingPoint != null && dataSource.Rows.Count > 0)
+            {
+                movingPoint.Key = Convert.ToString(dataSource.Rows[Math.Max(0, Math.Min(dataSource.Rows.Count - 1, GetRecordAt(e.X)))][XScaleField]);
+                movingPoint.Value = GetValueAt(Divs.First(d => d.DivID == movingPlot.DivID), e.Y);
+            }
+            if (ShowCrossHair || SelectedPlot != null || DisplaySuperTitle || movingPoint != null)
                 Invalidate();
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            if (movingPlot != null)
+                PlotMoved?.Invoke(this, movingPlot);
+            movingPlot = null;
+            movingPoint = null;
+            base.OnMouseUp(e);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
             Focus();
             base.OnMouseDown(e);
+            var buttonDiv = HideIndSelectBtn ? null : Divs.FirstOrDefault(d => IndSelectBtnBounds(d).Contains(e.Location));
+            if (e.Button == MouseButtons.Left && buttonDiv != null)
+            {
+                IndSelectBtnClick?.Invoke(this, buttonDiv);
+                return;
+            }
+            if (e.Button == MouseButtons.Left && SelectedPlot == null && CanMoveShape)
+                PickPlotPoint(e.Location);
             if (e.Button != MouseButtons.Left || SelectedPlot == null)
                 return;
             var div = Divs.FirstOrDefault(d => d.DisplayRectangle.Contains(e.Location));

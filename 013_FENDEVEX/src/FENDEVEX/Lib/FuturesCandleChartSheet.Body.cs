@@ -126,7 +126,9 @@ namespace FENDEVEX.Lib
             }
             lobster.Dock = DockStyle.Fill;
             chartEngine = new ChartEngine(lobster);
-            lobster.PlotAdded += OnPlotAdded;
+            lobster.PlotAdded += SavePlot;
+            lobster.PlotMoved += SavePlot;
+            lobster.IndSelectBtnClick += lobster_IndSelectBtnClick;
             redrawTimer = new RedrawTimer(this, () => lobster.RefreshGraph());
             isRunning = true;
             foreach (var msg in new[] { EnumMessageType.指标箱加载指标, EnumMessageType.DrawLineUpdate, EnumMessageType.Reflesh_Alarm, EnumMessageType.Trade_RspCondtionOrder, EnumMessageType.Trade_RspCondtionOrderChange })
@@ -292,11 +294,13 @@ namespace FENDEVEX.Lib
             lobster.Focus();
         }
 
-        private void OnPlotAdded(object sender, LobsterNet.PlotBase.ChartPlot plot)
+        /// <summary>Saves a drawing placed or moved on the chart, in place of its earlier form.</summary>
+        private void SavePlot(object sender, LobsterNet.PlotBase.ChartPlot plot)
         {
             if (instrument == null || !(plot is ExPlotBase exPlot))
                 return;
             var list = GobalVariables.UserConfigService.DeserializeLocalPlotList();
+            list.RemoveAll(new LocalPlotIdMatcher { id = plot.ID }.MatchesLocalPlotId);
             list.Add(exPlot.ToLocalPlot(instrument.InstrumentID, instrument.ExchangeID));
             GobalVariables.UserConfigService.SerializeLocalPlotList(list);
         }
@@ -357,6 +361,21 @@ namespace FENDEVEX.Lib
                     break;
                 case InstrumentKey key:
                     ShowContract(key);
+                    break;
+                case EnumUICommand.工具_画线状态:
+                    lobster.CanMoveShape = false;
+                    barButtonItemDrawLine_ItemClick(this, null);
+                    break;
+                case EnumUICommand.工具_移动画线状态:
+                    lobster.CanMoveShape = true;
+                    break;
+                case EnumUICommand.工具_删除画线:
+                    RemovePlots();
+                    break;
+                case EnumUICommand.工具_十字光标_显示:
+                case EnumUICommand.工具_十字光标_隐藏:
+                    lobster.ShowCrossHair = EnumUICommand.工具_十字光标_显示.Equals(arg);
+                    lobster.Invalidate();
                     break;
                 default:
                     if (instrument == null)
@@ -481,7 +500,24 @@ namespace FENDEVEX.Lib
 
         private void popupMenu1_BeforePopup(object sender, System.ComponentModel.CancelEventArgs e) => e.Cancel = instrument == null;
 
-        private void popupMenu7_BeforePopup(object sender, System.ComponentModel.CancelEventArgs e) => e.Cancel = instrument == null;
+        /// <summary>The pane whose indicator-select button opened the indicator menu: the main pane takes the lines.</summary>
+        private bool indicatorInMainDiv;
+
+        private void lobster_IndSelectBtnClick(object sender, ChartDiv div)
+        {
+            indicatorInMainDiv = div.IsMain2;
+            popupMenu7?.ShowPopup(Control.MousePosition);
+        }
+
+        /// <summary>The indicator menu lists the formula library's models; one chosen is drawn on the chart.</summary>
+        private void popupMenu7_BeforePopup(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            e.Cancel = instrument == null || !Directory.Exists(FormulaModelManager.FormulaModelDirectory());
+            popupMenu7.LinksPersistInfo.Clear();
+            if (!e.Cancel)
+                popupMenu7.LinksPersistInfo.AddRange(FormulaModelManager.Instance.GetAllCategories().SelectMany(c => c.Items)
+                    .Select(m => new LinkPersistInfo(new BarButtonItem { Caption = m.Name }.Clicked((s, a) => AddIndicator(a.Item.Caption, indicatorInMainDiv)))).ToArray());
+        }
 
         private void barButtonItem0_ItemClick(object sender, ItemClickEventArgs e) => ZoomIn();
 

@@ -35,6 +35,7 @@ namespace FENDEVEX.Main.ServiceImp
             { EnumUICommand.Analyse_Show, EnumUICommand.CmdTimeLine },
             { EnumUICommand.Custom, EnumUICommand.CmdCustomPage },
             { EnumUICommand.ShowHideContractDetail, EnumUICommand.CmdToolCheck },
+            { EnumUICommand._主图窗口状态_ReInit, EnumUICommand.CmdKLine },
         };
 
         /// <summary>
@@ -123,6 +124,16 @@ namespace FENDEVEX.Main.ServiceImp
                         realCmd = this.LastPredefinedMarketListType;
                         realCmdArg = cmdArg;
                     }
+                    break;
+
+                case EnumUICommand.工具_画线状态:
+                case EnumUICommand.工具_移动画线状态:
+                case EnumUICommand.工具_删除画线:
+                case EnumUICommand.工具_十字光标_显示:
+                case EnumUICommand.工具_十字光标_隐藏:
+                    // The toolbar's chart tools act on the K-line chart, which takes the tool as its argument.
+                    realCmd = EnumUICommand.CmdKLine;
+                    realCmdArg = cmd;
                     break;
 
                 default:
