@@ -232,7 +232,7 @@ namespace FENDEVEX.Lib
             popupMenu5.LinksPersistInfo.AddRange(new[] { new LinkPersistInfo(barButtonItem28), new LinkPersistInfo(barButtonItem29), new LinkPersistInfo(barButtonItem30) });
         }
 
-        private static readonly EnumMessageType[] Messages = { EnumMessageType.指标箱加载指标, EnumMessageType.ShowContractDetail, EnumMessageType.LoginMarketSucess, EnumMessageType.MARKET_UPDATE_COMPLETED };
+        private static readonly EnumMessageType[] Messages = { EnumMessageType.指标箱加载指标, EnumMessageType.ShowContractDetail, EnumMessageType.LoginMarketSucess, EnumMessageType.LoginSuccess };
 
         /// <summary>The minute bars of all shown days, in time order.</summary>
         public List<TimeChartBar> Bars => listBar.ToList();
@@ -558,7 +558,7 @@ namespace FENDEVEX.Lib
                         OnInstrumentMessage(msgType, msg, sender);
                     break;
                 case EnumMessageType.LoginMarketSucess:
-                case EnumMessageType.MARKET_UPDATE_COMPLETED:
+                case EnumMessageType.LoginSuccess:
                     SubscribeMarketData(msgType, msg, sender);
                     break;
             }

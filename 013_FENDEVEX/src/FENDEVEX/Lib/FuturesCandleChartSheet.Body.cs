@@ -551,7 +551,7 @@ namespace FENDEVEX.Lib
 
         private void barButtonItemOrderByLine_ItemClick(object sender, ItemClickEventArgs e) => BeginPlot(new PlotMgr.ExPlotTimeChart.ExTimeChartPlotHorizontal());
 
-        private void barButtonItemAlarm_ItemClick(object sender, ItemClickEventArgs e) => AppHost.Default.MessageService?.SendMsg(EnumMessageType.OPEN_ALARM_FORM, instrument, this);
+        private void barButtonItemAlarm_ItemClick(object sender, ItemClickEventArgs e) => AppHost.Default.MessageService?.SendMsg(EnumMessageType.QryAlram, instrument, this);
 
         private void barButtonItem28_ItemClick(object sender, ItemClickEventArgs e) => RemovePlots();
 
