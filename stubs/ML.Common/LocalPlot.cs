@@ -1,5 +1,6 @@
 // Stand-in for the maker's ML.Common library (ML.Common.LocalPlot): a plot (drawn line / alarm) saved
-// locally, one line per plot with its 57 fields separated by (char)2 in the order 006 reads them back.
+// locally, one line per plot with its 57 fields, then its plot name and period, separated by (char)2 in the order 006
+// reads them back.
 namespace ML.Common
 {
     public partial class LocalPlot
@@ -130,7 +131,9 @@ namespace ML.Common
                 HaltAlarmHasShown,
                 HaltAlarmHShownTime,
                 HaltAlarmLHasShown,
-                HaltAlarmLShownTime
+                HaltAlarmLShownTime,
+                PlotName,
+                Cycle
             });
         }
     }

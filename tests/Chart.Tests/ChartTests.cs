@@ -195,6 +195,9 @@ namespace Chart.Tests
                 var plot = Assert.IsType<ExTimeChartPlotTrend>(Assert.Single(reopened.Chart.Plots));
                 Assert.Equal(new[] { ("20260105090300", 104.5), ("20260105091000", 110.25) }, plot.Points.Select(p => (p.Key, p.Value)));
                 Assert.Equal(sheet.Chart.Plots[0].ID, plot.ID);
+                // The drawing-line manager lists the saved line's name and period.
+                var saved = Assert.Single(FENDEVEX.Biz.GobalVariables.UserConfigService.DeserializeLocalPlotList());
+                Assert.Equal((plot.PlotText, "1分钟"), (saved.PlotName, saved.Cycle));
             }
         }
 

@@ -400,7 +400,8 @@ namespace FENDEVEX.Biz.Services
         }
         /// <summary>
         /// Lines starting with "#" are comments. A line without a separator splits into one field
-        /// and is dropped, while any other line needs all 57 fields in this fixed order.
+        /// and is dropped, while any other line needs all 57 fields in this fixed order, which the
+        /// plot name and period may follow.
         /// </summary>
         public List<LocalPlot> DeserializeLocalPlotList(string fileName)
         {
@@ -481,7 +482,9 @@ namespace FENDEVEX.Biz.Services
                               HaltAlarmHasShown = int.Parse(y[53]),
                               HaltAlarmHShownTime = int.Parse(y[54]),
                               HaltAlarmLHasShown = int.Parse(y[55]),
-                              HaltAlarmLShownTime = int.Parse(y[56])
+                              HaltAlarmLShownTime = int.Parse(y[56]),
+                              PlotName = y.Length > 57 ? y[57] : null,
+                              Cycle = y.Length > 58 ? y[58] : null
                           }).ToList<LocalPlot>();
             }
             return result;

@@ -520,7 +520,7 @@ namespace FENDEVEX.Lib
             {
                 plots.Add(selectedPlot);
                 var list = GobalVariables.UserConfigService.DeserializeLocalPlotList();
-                list.Add(selectedPlot.ToLocalPlot(currentFutureQuotation.ContractCode.Value, currentFutureQuotation.Exchange.Value));
+                list.Add(selectedPlot.ToLocalPlot(currentFutureQuotation.ContractCode.Value, currentFutureQuotation.Exchange.Value, CmdArgForCandle.K分1));
                 GobalVariables.UserConfigService.SerializeLocalPlotList(list);
                 selectedPlot = null;
             }

@@ -301,7 +301,7 @@ namespace FENDEVEX.Lib
                 return;
             var list = GobalVariables.UserConfigService.DeserializeLocalPlotList();
             list.RemoveAll(new LocalPlotIdMatcher { id = plot.ID }.MatchesLocalPlotId);
-            list.Add(exPlot.ToLocalPlot(instrument.InstrumentID, instrument.ExchangeID));
+            list.Add(exPlot.ToLocalPlot(instrument.InstrumentID, instrument.ExchangeID, cmdArg));
             GobalVariables.UserConfigService.SerializeLocalPlotList(list);
         }
 

@@ -95,10 +95,10 @@ namespace FENDEVEX.Lib.PlotMgr
     public abstract partial class ExPlotBase
     {
         /// <summary>
-        /// The drawing as a saved plot of the contract: its id, type (Collected_type), pane (Usertag), the bar keys of
-        /// its points (Collected_datetime) and their prices (Open, Close and High price).
+        /// The drawing as a saved plot of the contract at the chart's period: its id, type (Collected_type), pane
+        /// (Usertag), the bar keys of its points (Collected_datetime) and their prices (Open, Close and High price).
         /// </summary>
-        public LocalPlot ToLocalPlot(string contractCode, string exchangeId)
+        public LocalPlot ToLocalPlot(string contractCode, string exchangeId, FENDEVEX.Hosting.CmdArgForCandle period)
         {
             double Price(int i) => i < Points.Count ? Points[i].Value : 0;
             return new LocalPlot
@@ -107,6 +107,7 @@ namespace FENDEVEX.Lib.PlotMgr
                 ContractCode = contractCode,
                 ExchangeID = exchangeId,
                 PlotName = PlotText,
+                Cycle = period.GetPeriodCaption(),
                 Usertag = DivID,
                 Collected_type = (int)PlotType,
                 Collected_datetime = string.Join(",", Points.Select(p => p.Key)),
