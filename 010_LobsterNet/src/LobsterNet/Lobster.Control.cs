@@ -500,10 +500,10 @@ namespace LobsterNet
             }
         }
 
-        /// <summary>The indicator-select button at the right end of the div's title row.</summary>
+        /// <summary>The indicator-select button in the empty margin right of the bars, on the div's title row.</summary>
         private Rectangle IndSelectBtnBounds(ChartDiv div)
         {
-            return new Rectangle(Width - RightYScaleWidth - 16, div.DisplayRectangle.Y + 2, 12, 12);
+            return new Rectangle(Width - RightYScaleWidth - InitRightEmptyWidth, div.DisplayRectangle.Y + 2, 12, 12);
         }
 
         private void DrawYScale(Graphics g, ChartDiv div)
