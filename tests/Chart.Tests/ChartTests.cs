@@ -142,12 +142,16 @@ namespace Chart.Tests
         }
 
         [Fact]
-        public void IndicatorLineDrawsWithTheFirstBarInView()
+        public void StudioModelInACategoryFolderIsDrawnOnTheChartByNameWithTheFirstBarInView()
         {
             var sheet = Sheet(new TestProvider { History = MakeBars(5) });
-            sheet.AddIndicator(FormulaModelManager.Instance.Compiler(new FormulaModel { Name = "MA3", Id = Guid.NewGuid(), Code = "M:MA(C,3);", ParamModelSet = new ParamModelSet() }));
-            Assert.Equal(0, sheet.Chart.FirstVisibleRecord);
+            FormulaModelManager.Instance.CreateCategory("MYGRP");
+            FormulaModelManager.Instance.AddModel("MYGRP", new FormulaModel { Name = "MYMA", Id = Guid.NewGuid(), Code = "MA3:MA(CLOSE,3);", ParamModelSet = new ParamModelSet() });
 
+            Assert.NotNull(sheet.AddIndicator("MYMA"));
+
+            Assert.Equal(new object[] { DBNull.Value, DBNull.Value, 102.0, 103.0, 104.0 }, sheet.Chart.DataSource.Rows.Select(r => r["MA3"]).ToList());
+            Assert.Equal(0, sheet.Chart.FirstVisibleRecord);
             using (var bitmap = new Bitmap(sheet.Chart.Width, sheet.Chart.Height))
                 sheet.Chart.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
         }
@@ -194,6 +198,9 @@ namespace Chart.Tests
                 var plot = Assert.IsType<ExTimeChartPlotTrend>(Assert.Single(reopened.Chart.Plots));
                 Assert.Equal(new[] { ("20260105090300", 104.5), ("20260105091000", 110.25) }, plot.Points.Select(p => (p.Key, p.Value)));
                 Assert.Equal(sheet.Chart.Plots[0].ID, plot.ID);
+                // The drawing-line manager lists the saved line's name and period.
+                var saved = Assert.Single(FENDEVEX.Biz.GobalVariables.UserConfigService.DeserializeLocalPlotList());
+                Assert.Equal((plot.PlotText, "1分钟"), (saved.PlotName, saved.Cycle));
             }
         }
 

@@ -115,21 +115,86 @@ namespace FENDEVEX.Lib
             catch (Exception)
             {
                 // The designer's resource type and resources are hidden (see StringResources): without them it
-                // stops before the chart is built, so the chart is built below.
+                // stops before the chart is built, so the chart and its menus are built below.
             }
             if (!built)
             {
                 lobster = new Lobster { DataSource = new MyDataTable(), CandleTBMargin = 12, InitRightEmptyWidth = 40, LeftYScaleWidth = 55 };
                 lobster.MouseUp += lobster_MouseUp;
                 Controls.Add(lobster);
+                BuildMenus();
             }
             lobster.Dock = DockStyle.Fill;
             chartEngine = new ChartEngine(lobster);
-            lobster.PlotAdded += OnPlotAdded;
+            lobster.PlotAdded += SavePlot;
+            lobster.PlotMoved += SavePlot;
+            lobster.IndSelectBtnClick += lobster_IndSelectBtnClick;
             redrawTimer = new RedrawTimer(this, () => lobster.RefreshGraph());
             isRunning = true;
             foreach (var msg in new[] { EnumMessageType.指标箱加载指标, EnumMessageType.DrawLineUpdate, EnumMessageType.Reflesh_Alarm, EnumMessageType.Trade_RspCondtionOrder, EnumMessageType.Trade_RspCondtionOrderChange })
                 AppHost.Default.MessageService?.RegisterMsg(msg, this, false);
+        }
+
+        /// <summary>The designer's bar items, sub-menus and popup menus with its handlers, less its hidden resources.</summary>
+        private void BuildMenus()
+        {
+            components = new System.ComponentModel.Container();
+            barButtonItem0 = new BarButtonItem().Clicked(barButtonItem0_ItemClick);
+            barButtonItem1 = new BarButtonItem().Clicked(barButtonItem1_ItemClick);
+            barButtonItemDrawLine = new BarButtonItem().Clicked(barButtonItemDrawLine_ItemClick);
+            barSubItem3 = new BarSubItem();
+            barButtonItem15 = new BarButtonItem().Clicked(barButtonItem15_ItemClick);
+            barCheckItem16 = new BarCheckItem();
+            barCheckItem16.CheckedChanged += barCheckItem16_CheckedChanged;
+            barButtonItem18 = new BarButtonItem().Clicked(barButtonItem18_ItemClick);
+            barButtonItem19 = new BarButtonItem().Clicked(barButtonItem19_ItemClick);
+            barButtonItem20 = new BarButtonItem().Clicked(barButtonItem20_ItemClick);
+            barButtonItem21 = new BarButtonItem { ItemShortcut = new BarShortcut(Keys.Alt | Keys.S) }.Clicked(barButtonItem21_ItemClick);
+            barButtonItem22 = new BarButtonItem().Clicked(barButtonItem22_ItemClick);
+            barButtonItem23 = new BarButtonItem().Clicked(barButtonItem23_ItemClick);
+            barButtonItem24 = new BarButtonItem().Clicked(barButtonItem24_ItemClick);
+            barButtonItemReLoadControl = new BarButtonItem().Clicked(barButtonItemReLoadControl_ItemClick);
+            barButtonItemOrderByLine = new BarButtonItem().Clicked(barButtonItemOrderByLine_ItemClick);
+            barButtonItemAlarm = new BarButtonItem().Clicked(barButtonItemAlarm_ItemClick);
+            barButtonItem28 = new BarButtonItem().Clicked(barButtonItem28_ItemClick);
+            barButtonItem29 = new BarButtonItem().Clicked(barButtonItem29_ItemClick);
+            barButtonItem30 = new BarButtonItem().Clicked(barButtonItem30_ItemClick);
+            barButtonItem31 = new BarButtonItem().Clicked(barButtonItem31_ItemClick);
+            barSubItemMultiContracts = new BarSubItem();
+            barSubItemMultiPeriods = new BarSubItem();
+            bbiPlaceOrder = new BarButtonItem().Clicked(bbiPlaceOrder_ItemClick);
+            barButtonItem35 = new BarButtonItem().Clicked(barButtonItem35_ItemClick);
+            barButtonItem36 = new BarButtonItem().Clicked(barButtonItem36_ItemClick);
+            barButtonItem37 = new BarButtonItem().Clicked(barButtonItem37_ItemClick);
+            barButtonItem38 = new BarButtonItem().Clicked(barButtonItem38_ItemClick);
+            barButtonItem39 = new BarButtonItem().Clicked(barButtonItem39_ItemClick);
+            barSubItem34 = new BarSubItem();
+            barSubItem34.LinksPersistInfo.AddRange(new[] { new LinkPersistInfo(barButtonItem35), new LinkPersistInfo(barButtonItem36), new LinkPersistInfo(barButtonItem37), new LinkPersistInfo(barButtonItem38), new LinkPersistInfo(barButtonItem39) });
+            barSubItem41 = new BarSubItem();
+            barButtonItem40 = new BarButtonItem().Clicked(barButtonItem40_ItemClick);
+            popupMenuMain = new PopupMenu(components);
+            popupMenuMain.LinksPersistInfo.AddRange(new[]
+            {
+                new LinkPersistInfo(bbiPlaceOrder), new LinkPersistInfo(barButtonItem18), new LinkPersistInfo(barSubItem41), new LinkPersistInfo(barSubItem3, true),
+                new LinkPersistInfo(barButtonItem19), new LinkPersistInfo(barButtonItem30), new LinkPersistInfo(barButtonItem40), new LinkPersistInfo(barButtonItem31, true),
+                new LinkPersistInfo(barButtonItem0, true), new LinkPersistInfo(barButtonItem1), new LinkPersistInfo(barButtonItem20), new LinkPersistInfo(barButtonItemDrawLine, true),
+                new LinkPersistInfo(barButtonItemOrderByLine), new LinkPersistInfo(barButtonItemAlarm), new LinkPersistInfo(barButtonItem21, true), new LinkPersistInfo(barButtonItemReLoadControl, true),
+                new LinkPersistInfo(barSubItemMultiContracts, true), new LinkPersistInfo(barSubItemMultiPeriods), new LinkPersistInfo(barSubItem34)
+            });
+            popupMenuMain.BeforePopup += popupMenuMain_BeforePopup;
+            popupMenu1 = new PopupMenu(components);
+            popupMenu1.LinksPersistInfo.AddRange(new[] { new LinkPersistInfo(barButtonItem15), new LinkPersistInfo(barCheckItem16) });
+            popupMenu1.BeforePopup += popupMenu1_BeforePopup;
+            popupMenu2 = new PopupMenu(components);
+            popupMenu2.LinksPersistInfo.AddRange(new[] { new LinkPersistInfo(barButtonItem24), new LinkPersistInfo(barButtonItem22), new LinkPersistInfo(barButtonItem23) });
+            popupMenu3 = new PopupMenu(components);
+            popupMenu3.LinksPersistInfo.Add(new LinkPersistInfo(barButtonItem28));
+            popupMenu4 = new PopupMenu(components);
+            popupMenu5 = new PopupMenu(components);
+            popupMenu6 = new PopupMenu(components);
+            popupMenu6.LinksPersistInfo.Add(new LinkPersistInfo(barButtonItem29));
+            popupMenu7 = new PopupMenu(components);
+            popupMenu7.BeforePopup += popupMenu7_BeforePopup;
         }
 
         /// <summary>The chart control (rows, visible range, divs).</summary>
@@ -229,12 +294,14 @@ namespace FENDEVEX.Lib
             lobster.Focus();
         }
 
-        private void OnPlotAdded(object sender, LobsterNet.PlotBase.ChartPlot plot)
+        /// <summary>Saves a drawing placed or moved on the chart, in place of its earlier form.</summary>
+        private void SavePlot(object sender, LobsterNet.PlotBase.ChartPlot plot)
         {
             if (instrument == null || !(plot is ExPlotBase exPlot))
                 return;
             var list = GobalVariables.UserConfigService.DeserializeLocalPlotList();
-            list.Add(exPlot.ToLocalPlot(instrument.InstrumentID, instrument.ExchangeID));
+            list.RemoveAll(new LocalPlotIdMatcher { id = plot.ID }.MatchesLocalPlotId);
+            list.Add(exPlot.ToLocalPlot(instrument.InstrumentID, instrument.ExchangeID, cmdArg));
             GobalVariables.UserConfigService.SerializeLocalPlotList(list);
         }
 
@@ -294,6 +361,21 @@ namespace FENDEVEX.Lib
                     break;
                 case InstrumentKey key:
                     ShowContract(key);
+                    break;
+                case EnumUICommand.工具_画线状态:
+                    lobster.CanMoveShape = false;
+                    barButtonItemDrawLine_ItemClick(this, null);
+                    break;
+                case EnumUICommand.工具_移动画线状态:
+                    lobster.CanMoveShape = true;
+                    break;
+                case EnumUICommand.工具_删除画线:
+                    RemovePlots();
+                    break;
+                case EnumUICommand.工具_十字光标_显示:
+                case EnumUICommand.工具_十字光标_隐藏:
+                    lobster.ShowCrossHair = EnumUICommand.工具_十字光标_显示.Equals(arg);
+                    lobster.Invalidate();
                     break;
                 default:
                     if (instrument == null)
@@ -409,15 +491,33 @@ namespace FENDEVEX.Lib
 
         private void lobster_MouseUp(object sender, MouseEventArgs e)
         {
+            // A lower pane (volume, open interest, indicators) has its own menu.
             if (e.Button == MouseButtons.Right && lobster.SelectedPlot == null)
-                popupMenuMain?.ShowPopup(Control.MousePosition);
+                (lobster.Divs.FirstOrDefault(d => d.DisplayRectangle.Contains(e.Location))?.IsMain2 == false ? popupMenu1 : popupMenuMain)?.ShowPopup(Control.MousePosition);
         }
 
         private void popupMenuMain_BeforePopup(object sender, System.ComponentModel.CancelEventArgs e) => e.Cancel = instrument == null;
 
         private void popupMenu1_BeforePopup(object sender, System.ComponentModel.CancelEventArgs e) => e.Cancel = instrument == null;
 
-        private void popupMenu7_BeforePopup(object sender, System.ComponentModel.CancelEventArgs e) => e.Cancel = instrument == null;
+        /// <summary>The pane whose indicator-select button opened the indicator menu: the main pane takes the lines.</summary>
+        private bool indicatorInMainDiv;
+
+        private void lobster_IndSelectBtnClick(object sender, ChartDiv div)
+        {
+            indicatorInMainDiv = div.IsMain2;
+            popupMenu7?.ShowPopup(Control.MousePosition);
+        }
+
+        /// <summary>The indicator menu lists the formula library's models; one chosen is drawn on the chart.</summary>
+        private void popupMenu7_BeforePopup(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            e.Cancel = instrument == null || !Directory.Exists(FormulaModelManager.FormulaModelDirectory());
+            popupMenu7.LinksPersistInfo.Clear();
+            if (!e.Cancel)
+                popupMenu7.LinksPersistInfo.AddRange(FormulaModelManager.Instance.GetAllCategories().SelectMany(c => c.Items)
+                    .Select(m => new LinkPersistInfo(new BarButtonItem { Caption = m.Name }.Clicked((s, a) => AddIndicator(a.Item.Caption, indicatorInMainDiv)))).ToArray());
+        }
 
         private void barButtonItem0_ItemClick(object sender, ItemClickEventArgs e) => ZoomIn();
 
@@ -451,7 +551,7 @@ namespace FENDEVEX.Lib
 
         private void barButtonItemOrderByLine_ItemClick(object sender, ItemClickEventArgs e) => BeginPlot(new PlotMgr.ExPlotTimeChart.ExTimeChartPlotHorizontal());
 
-        private void barButtonItemAlarm_ItemClick(object sender, ItemClickEventArgs e) => AppHost.Default.MessageService?.SendMsg(EnumMessageType.OPEN_ALARM_FORM, instrument, this);
+        private void barButtonItemAlarm_ItemClick(object sender, ItemClickEventArgs e) => AppHost.Default.MessageService?.SendMsg(EnumMessageType.QryAlram, instrument, this);
 
         private void barButtonItem28_ItemClick(object sender, ItemClickEventArgs e) => RemovePlots();
 
@@ -495,8 +595,19 @@ namespace FENDEVEX.Lib
         #endregion
     }
 
+    internal static class BarItemExtensions
+    {
+        /// <summary>The item with its click handler attached, as the designers attach it.</summary>
+        public static T Clicked<T>(this T item, ItemClickEventHandler click) where T : BarItem
+        {
+            item.ItemClick += click;
+            return item;
+        }
+    }
+
     internal static class DataFieldValueListExtensions
     {
+
         public static FENDEVEX.Formula.DataFieldValueList WithKey(this FENDEVEX.Formula.DataFieldValueList list, string key)
         {
             list.Key = key;
