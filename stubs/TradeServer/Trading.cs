@@ -490,8 +490,8 @@ namespace TradeServer
             return new RspCurrencyAccount
             {
                 AccountNo = b.A.AccountNo, CurrencyNo = b.A.Currency, CurrencyName = b.A.Currency, UserId = b.A.UserId, TradingDay = TradingDay,
-                PreBalance = b.A.PreBalance, PreUse = b.A.PreBalance, CurrBalance = balance, CurrMargin = margin, KeepMargin = margin,
-                FrozenMargin = frozenMargin, FrozenCommission = frozenFee, FrozenMoney = frozenMargin + frozenFee,
+                PreBalance = b.A.PreBalance, PreDeposit = b.A.PreBalance, PreUse = b.A.PreBalance, CurrBalance = balance, CurrMargin = margin, KeepMargin = margin,
+                CurrDeposit = balance - floating, FrozenMargin = frozenMargin, FrozenCommission = frozenFee,
                 CurrUse = balance - margin - frozenMargin - frozenFee, Commission = b.Commission, TotalCommission = b.Commission,
                 CloseProfit = b.CloseProfit, TotalCloseProfit = b.CloseProfit, FloatingProfit = floating, UnCloseProfit = floating,
                 NetProfit = b.CloseProfit + floating - b.Commission, RiskRatio = balance > 0 ? margin / balance : 0,

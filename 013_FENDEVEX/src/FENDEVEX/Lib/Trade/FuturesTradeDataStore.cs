@@ -557,7 +557,7 @@ namespace FENDEVEX.Lib.Trade
                 pTradeDetail.DealDate = pTrade.TradeDate;
                 pTradeDetail.DealTime = pTrade.TradeTime;
                 pTradeDetail.DealQty = pTrade.Volume.ToString();
-                pTradeDetail.PositionEffect = pTrade._PositionEffect;
+                pTradeDetail.PositionEffect = (string)localizer[pTrade.PositionEffect.ToShowText()];
                 pTradeDetail.ExchangeID = pTrade.ExchangeID;
                 pTradeDetail.ProcedureFee = ((double)(pTrade.PriceFree * fTradeRate)).ToString();
                 // A converted close profit whose text equals the zero placeholder is shown as a

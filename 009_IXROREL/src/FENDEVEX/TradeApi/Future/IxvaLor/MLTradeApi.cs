@@ -896,6 +896,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             trade.TradeID = @event.LocalMatchNo;
             trade.OrderSysID = @event.ServiceMatchNo;
             trade.CloseCount = (@event as RspTrade)?.CloseVolume ?? 0;
+            trade.PriceFree = @event.Commission;
             var effect = (MLPositionEffectType)@event.PositionEffect;
             trade.OffsetFlag = effect == MLPositionEffectType.ML_PositionEffect_OPEN ? E.CTPOffsetFlagType.Open
                 : effect == MLPositionEffectType.ML_PositionEffect_COVER_TODAY ? E.CTPOffsetFlagType.CloseToday : E.CTPOffsetFlagType.Close;
