@@ -13,8 +13,10 @@ using FENDEVEX.Biz;
 using FENDEVEX.Hosting;
 using FENDEVEX.Lib.KPeriodCustom;
 using FENDEVEX.Main;
+using FENDEVEX.Main.SystemForm;
 using FENDEVEX.Model.TradeModule;
 using FENDEVEX.UI;
+using IXROREL.IFutureTrade.Models.Enums;
 using IXROREL.IFutureTrade.Models.Trade;
 using Xunit;
 
@@ -137,6 +139,23 @@ namespace Screens.Tests
                 var texts = report.LayoutTexts(747).ConvertAll(t => t.Value);
                 Assert.Subset(new HashSet<string>(texts), new HashSet<string> { "20240102", "2024-01-02 15:30:00", "123456", "CNY", "T-77", "rb2405", "3512" });
             }
+        }
+
+        [Fact]
+        public void ExportBill_WritesEachRowsContractSideDateAndPriceEffectAndFee()
+        {
+            var bill = new RspBalanceBillField { CreateTime = "2024-01-02 15:30:00" };
+            bill.UserAccounts.Add(new RspTradingAccountField());
+            bill.PositionDetails.Add(new RspInvestorPositionDetailField { InstrumentID = "rb2405", Direction = IxvaLorDirectionType.Sell, OpenDate = "2024-01-02 10:00:00", OpenPrice = 3512, Volume = 2 });
+            bill.Trades.Add(new RspTradeField { InstrumentID = "rb2405", Direction = IxvaLorDirectionType.Buy, PositionEffect = MLPositionEffectType.ML_PositionEffect_OPEN, TradeTime = "10:00:00", Volume = 1, PriceFree = 3 });
+            bill.Trades.Add(new RspTradeField { InstrumentID = "rb2405", Direction = IxvaLorDirectionType.Sell, PositionEffect = MLPositionEffectType.ML_PositionEffect_COVER, TradeTime = "11:00:00", Volume = 1, PriceFree = 3, Price = 3100, CloseProfit = -120, CloseCount = 1 });
+            var file = Path.GetTempFileName();
+            new ExportUserBalanceBill().GenerateFile(bill, file);
+            var rows = File.ReadAllLines(file).Where(l => l.Contains("rb2405")).Select(l => l.Split('|').Select(c => c.Trim()).ToList()).ToList();
+            Assert.Equal(new[] { "rb2405", "卖", "24-01-02 10:00", "卖", "2", "3512" }, rows[0].GetRange(1, 6));
+            Assert.Equal(new[] { "买", "0", "1", "开仓", "3" }, rows[1].GetRange(5, 5));
+            Assert.Equal(new[] { "卖", "-120", "1", "平仓", "3" }, rows[2].GetRange(5, 5));
+            Assert.Equal(new[] { "卖", "3100", "-120", "1", "平仓", "3" }, rows[3].GetRange(4, 6));
         }
 
         [Fact]

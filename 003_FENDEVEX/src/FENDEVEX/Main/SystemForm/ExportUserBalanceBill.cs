@@ -81,12 +81,12 @@ namespace FENDEVEX.Main.SystemForm
 
                     List<ExportColumn> positionDetailTitles = new List<ExportColumn>();
 
-                    positionDetailTitles.Add(new ExportColumn() { FormatCode = "合约", Order = 0, Indent = 8, Width = 12, PropertyName = "InstrumentId" });
-                    positionDetailTitles.Add(new ExportColumn() { FormatCode = "多空", Order = 1, Indent = 6, Width = 10, PropertyName = "OffsetFlag" });
-                    positionDetailTitles.Add(new ExportColumn() { FormatCode = "开仓价格", Order = 2, Indent = 8, Width = 12, PropertyName = "OpenTime" });
+                    positionDetailTitles.Add(new ExportColumn() { FormatCode = "合约", Order = 0, Indent = 8, Width = 12, PropertyName = "InstrumentID" });
+                    positionDetailTitles.Add(new ExportColumn() { FormatCode = "多空", Order = 1, Indent = 6, Width = 10, PropertyName = "Direction" });
+                    positionDetailTitles.Add(new ExportColumn() { FormatCode = "开仓价格", Order = 2, Indent = 8, Width = 12, PropertyName = "OpenDate" });
                     positionDetailTitles.Add(new ExportColumn() { FormatCode = "买卖", Order = 3, Indent = 5, Width = 9, PropertyName = "Direction" });
                     positionDetailTitles.Add(new ExportColumn() { FormatCode = "手数", Order = 4, Indent = 4, Width = 8, PropertyName = "Volume" });
-                    positionDetailTitles.Add(new ExportColumn() { FormatCode = "成交价", Order = 5, Indent = 6, Width = 14, PropertyName = "Price" });
+                    positionDetailTitles.Add(new ExportColumn() { FormatCode = "成交价", Order = 5, Indent = 6, Width = 14, PropertyName = "OpenPrice" });
                     positionDetailTitles.Add(new ExportColumn() { FormatCode = "开仓净值", Order = 6, Indent = 6, Width = 14, PropertyName = "OpenDateNetValue" });
                     positionDetailTitles.Add(new ExportColumn() { FormatCode = "持仓盈亏", Order = 7, Indent = 8, Width = 14, PropertyName = "PositionProfit" });
                     positionDetailTitles.Add(new ExportColumn() { FormatCode = "保证金", Order = 8, Indent = 6, Width = 13, PropertyName = "Margin" });
@@ -146,18 +146,19 @@ namespace FENDEVEX.Main.SystemForm
                                     value = DateTime.Parse(value.ToString()).ToString("yy-MM-dd HH:mm");
                                     text.Append(GetFixedLength(value, 8, item1.Width));
                                     break;
+                                case "多空":
                                 case "买卖":
                                     // Unboxing to int succeeds only if the property holds an int
                                     // or an enum whose underlying type is int. Anything else
-                                    // throws InvalidCastException. Values other than 0 and 1 print
+                                    // throws InvalidCastException. Values other than 1 and 2 print
                                     // as blank.
                                     switch ((int)value)
                                     {
-                                        case 0:
+                                        case 1:
                                             value = "买";
                                             break;
 
-                                        case 1:
+                                        case 2:
                                             value = "卖";
                                             break;
 
@@ -227,7 +228,7 @@ namespace FENDEVEX.Main.SystemForm
 
                     List<ExportColumn> positionStatisTitles = new List<ExportColumn>();
 
-                    positionStatisTitles.Add(new ExportColumn() { FormatCode = "合约", Order = 0, Indent = 8, Width = 12, PropertyName = "InstrumentId" });
+                    positionStatisTitles.Add(new ExportColumn() { FormatCode = "合约", Order = 0, Indent = 8, Width = 12, PropertyName = "ContractNo" });
                     // An empty PropertyName never matches a property, so these columns are blank
                     // in every data row. They are filled only in the total line, from
                     // HoldBuyVolume and HoldSaleVolume.
@@ -329,7 +330,7 @@ namespace FENDEVEX.Main.SystemForm
 
                     List<ExportColumn> trades = new List<ExportColumn>();
 
-                    trades.Add(new ExportColumn() { FormatCode = "合约", Order = 0, Indent = 8, Width = 12, PropertyName = "InstrumentId" });
+                    trades.Add(new ExportColumn() { FormatCode = "合约", Order = 0, Indent = 8, Width = 12, PropertyName = "InstrumentID" });
                     trades.Add(new ExportColumn() { FormatCode = "多空", Order = 1, Indent = 6, Width = 10, PropertyName = "OffsetFlag" });
                     trades.Add(new ExportColumn() { FormatCode = "成交时间", Order = 2, Indent = 8, Width = 10, PropertyName = "TradeTime" });
                     trades.Add(new ExportColumn() { FormatCode = "账单时间", Order = 3, Indent = 8, Width = 10, PropertyName = "CreateTime" });
@@ -392,11 +393,11 @@ namespace FENDEVEX.Main.SystemForm
                                 case "买卖":
                                     switch ((int)value)
                                     {
-                                        case 0:
+                                        case 1:
                                             value = "买";
                                             break;
 
-                                        case 1:
+                                        case 2:
                                             value = "卖";
                                             break;
 
@@ -408,17 +409,17 @@ namespace FENDEVEX.Main.SystemForm
                                     text.Append(GetCenterCharacter(value, item1.Indent, item1.Width));
                                     break;
                                 case "类别":
-                                    // The same int-unboxing rule applies here. Codes 0 to 3 map to
+                                    // The same int-unboxing rule applies here. Codes 1 to 4 map to
                                     // the four labels, and anything else prints as blank.
                                     switch ((int)value)
                                     {
-                                        case 0:
+                                        case 1:
                                             value = "开仓";
                                             break;
-                                        case 1:
+                                        case 2:
                                             value = "平仓";
                                             break;
-                                        case 2:
+                                        case 4:
                                             value = "平今";
                                             break;
                                         case 3:
@@ -492,7 +493,7 @@ namespace FENDEVEX.Main.SystemForm
 
                     List<ExportColumn> closeTrades = new List<ExportColumn>();
 
-                    closeTrades.Add(new ExportColumn() { FormatCode = "合约", Order = 0, Indent = 8, Width = 12, PropertyName = "InstrumentId" });
+                    closeTrades.Add(new ExportColumn() { FormatCode = "合约", Order = 0, Indent = 8, Width = 12, PropertyName = "InstrumentID" });
                     closeTrades.Add(new ExportColumn() { FormatCode = "成交时间", Order = 1, Indent = 8, Width = 10, PropertyName = "TradeTime" });
                     closeTrades.Add(new ExportColumn() { FormatCode = "账单时间", Order = 2, Indent = 8, Width = 10, PropertyName = "CreateTime" });
                     closeTrades.Add(new ExportColumn() { FormatCode = "买卖", Order = 3, Indent = 5, Width = 7, PropertyName = "Direction" });
@@ -554,11 +555,11 @@ namespace FENDEVEX.Main.SystemForm
                                 case "买卖":
                                     switch ((int)value)
                                     {
-                                        case 0:
+                                        case 1:
                                             value = "买";
                                             break;
 
-                                        case 1:
+                                        case 2:
                                             value = "卖";
                                             break;
 
@@ -572,13 +573,13 @@ namespace FENDEVEX.Main.SystemForm
                                 case "类别":
                                     switch ((int)value)
                                     {
-                                        case 0:
+                                        case 1:
                                             value = "开仓";
                                             break;
-                                        case 1:
+                                        case 2:
                                             value = "平仓";
                                             break;
-                                        case 2:
+                                        case 4:
                                             value = "平今";
                                             break;
                                         case 3:
@@ -621,7 +622,7 @@ namespace FENDEVEX.Main.SystemForm
                             text.Append(GetCenterCharacter(closeTrade.Sum(c => c.CloseCount), item1.Width));
                             text.Append("|");
                         }
-                        else if (item1.FormatCode == closeTrades[8].FormatCode)//平仓盈亏
+                        else if (item1.FormatCode == closeTrades[5].FormatCode)//平仓盈亏
                         {
                             text.Append(GetCenterCharacter(closeTrade.Sum(c => c.CloseProfit), item1.Width));
                             text.Append("|");
