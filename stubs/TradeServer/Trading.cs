@@ -166,7 +166,15 @@ namespace TradeServer
             On<ReqOrderAction>(Channel.Trade, OrderAction);
             On<ReqQryOrder>(Channel.Trade, (s, r) => { var b = Need<RspOrder>(s, r.RequestID); if (b != null) BookRows(s, r.RequestID, b.Orders.Select(Copy<RspOrder>)); });
             On<ReqQryTrade>(Channel.Trade, (s, r) => { var b = Need<RspTrade>(s, r.RequestID); if (b != null) BookRows(s, r.RequestID, b.Trades.Select(Copy<RspTrade>)); });
-            On<ReqQryTradeHistory>(Channel.Trade, (s, r) => { if (Need<RspTradeHistory>(s, r.RequestID) != null) s.Send(Base(new RspTradeHistory(), r.RequestID)); });
+            On<ReqQryTradeHistory>(Channel.Trade, (s, r) =>
+            {
+                var b = Need<RspTradeHistory>(s, r.RequestID);
+                if (b == null) return;
+                DateTime begin = ParseTime(r.BeginDateTime) ?? DateTime.MinValue, end = ParseTime(r.EndDateTime) ?? DateTime.MaxValue;
+                var rsp = new RspTradeHistory();
+                rsp.Trades.AddRange(b.Trades.Where(t => ParseTime(t.TradeDateTime) >= begin && ParseTime(t.TradeDateTime) <= end).Select(Copy<RspTrade>));
+                s.Send(Base(rsp, r.RequestID));
+            });
             On<ReqQryPositionDetail>(Channel.Trade, (s, r) =>
             {
                 var b = Need<RspPositionDetail>(s, r.RequestID);

@@ -12,6 +12,7 @@ using Autofac;
 using FENDEVEX.Biz;
 using FENDEVEX.Hosting;
 using FENDEVEX.Lib.KPeriodCustom;
+using FENDEVEX.Biz.Services.OrdersDataServiceReq;
 using FENDEVEX.Main;
 using FENDEVEX.Main.SystemForm;
 using FENDEVEX.Model.TradeModule;
@@ -156,6 +157,24 @@ namespace Screens.Tests
             Assert.Equal(new[] { "买", "0", "1", "开仓", "3" }, rows[1].GetRange(5, 5));
             Assert.Equal(new[] { "卖", "-120", "1", "平仓", "3" }, rows[2].GetRange(5, 5));
             Assert.Equal(new[] { "卖", "3100", "-120", "1", "平仓", "3" }, rows[3].GetRange(4, 6));
+        }
+
+        [Fact]
+        public void TradeLog_ListsTheServersTradesOfTheDaysAsked()
+        {
+            var user = GobalVariables.TradeUser.CurrentUser;
+            new TradeRequest().ReqOrderInsert(new ReqInputOrderField
+            {
+                ExchangeID = "SHFE", ProductID = "rb", InstrumentID = "rb2510", UserID = user.UserId, InvestorID = user.AccountID, Direction = IxvaLorDirectionType.Buy,
+                VolumeTotalOriginal = 1, OrderPriceType = CTPEntrustPriceType.AnyPrice, PositionEffectType = MLPositionEffectType.ML_PositionEffect_OPEN,
+            });
+            using (var form = new FrmUserTradeLog())
+            {
+                form.Show();
+                PumpUntil(() => (form.gridTrades.DataSource as List<RspTradeField>)?.Count > 0);
+                var trade = Assert.Single((List<RspTradeField>)form.gridTrades.DataSource);
+                Assert.Equal(new object[] { "rb2510", IxvaLorDirectionType.Buy, 1, 3.0 }, new object[] { trade.InstrumentID, trade.Direction, trade.Volume, trade.PriceFree });
+            }
         }
 
         [Fact]

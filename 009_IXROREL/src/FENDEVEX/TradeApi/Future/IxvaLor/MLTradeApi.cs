@@ -1274,7 +1274,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             if (IsDestroy)
                 return;
             var msg = MLFieldConverter.ToRsp<RspTradeHistoryField>(@event, @event.BaseInfo);
-            msg.Trades = msg.Trades ?? new List<RspTradeField>();
+            msg.Trades = @event.Trades.Select(t => Convert2TradeField(t, t.BaseInfo)).ToList();
             OnRspTradeHistoryHandler?.Invoke(msg);
         }
 
