@@ -275,6 +275,8 @@ namespace DevExpress.XtraEditors
         /// <summary>Shows the value as it is (no fixed decimals), a whole number unless IsFloatValue.</summary>
         protected override void UpdateEditText()
         {
+            // Text typed and not yet taken (Mono's focus loss comes here first) is taken, as NumericUpDown's own UpdateEditText does.
+            if (UserEdit && decimal.TryParse(base.Text, out var v) && v != last && Allow(v)) { UserEdit = false; Value = Math.Max(Minimum, Math.Min(Maximum, v)); }
             UserEdit = false;
             base.Text = Value.ToString(Properties.IsFloatValue ? "0.##########" : "0");
         }

@@ -35,9 +35,9 @@ namespace IXROREL.Models.Trade
 
 		private double _StopPrice;
 
-		private MLOrderType _OrderType;
+		private MLOrderType _OrderType = MLOrderType.ML_ORDER_TYPE_LIMIT;
 
-		private MLSideType _Direction;
+		private MLSideType _Direction = MLSideType.ML_SIDE_BUY;
 
 		private double _LimitPrice;
 
@@ -55,7 +55,7 @@ namespace IXROREL.Models.Trade
 
 		private MLTriggerPriceType _TriggerPriceType;
 
-		private MLOrderType _StopSurplusAndLossOrderType;
+		private MLOrderType _StopSurplusAndLossOrderType = MLOrderType.ML_ORDER_TYPE_LIMIT;
 
 		private int _StopSurplusAndLossVolume;
 

@@ -29,8 +29,8 @@ namespace IXROREL.Models.Trade
         private string _ContractName;
         private MLTriggerConditionType _TriggerCondition;
         private double _StopPrice;
-        private MLOrderType _OrderType;
-        private MLSideType _Direction;
+        private MLOrderType _OrderType = MLOrderType.ML_ORDER_TYPE_LIMIT;
+        private MLSideType _Direction = MLSideType.ML_SIDE_BUY;
         private double _LimitPrice;
         private int _Volume;
         private MLTimeInForceType _TimeCondition;
@@ -41,7 +41,7 @@ namespace IXROREL.Models.Trade
         private MLConditionStateType _StopSurplusAndLossStatus;
         private string _RelationID;
         private MLTriggerPriceType _TriggerPriceType;
-        private MLOrderType _StopSurplusAndLossOrderType;
+        private MLOrderType _StopSurplusAndLossOrderType = MLOrderType.ML_ORDER_TYPE_LIMIT;
         private int _StopSurplusAndLossVolume;
         private double _StopLossTriggerPrice;
         private double _StopSurplusTriggerPrice;

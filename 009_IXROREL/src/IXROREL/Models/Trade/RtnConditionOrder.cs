@@ -147,7 +147,7 @@ namespace IXROREL.Models.Trade
             get { return _StopPrice; }
             set { _StopPrice = value; }
         }
-        private MLOrderType _OrderType;
+        private MLOrderType _OrderType = MLOrderType.ML_ORDER_TYPE_LIMIT;
         [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name = @"OrderType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(MLOrderType.ML_ORDER_TYPE_LIMIT)]
         public MLOrderType OrderType
@@ -155,7 +155,7 @@ namespace IXROREL.Models.Trade
             get { return _OrderType; }
             set { _OrderType = value; }
         }
-        private MLSideType _Direction;
+        private MLSideType _Direction = MLSideType.ML_SIDE_BUY;
         [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name = @"Direction", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(MLSideType.ML_SIDE_BUY)]
         public MLSideType Direction
@@ -262,7 +262,7 @@ namespace IXROREL.Models.Trade
             get { return _TriggerPriceType; }
             set { _TriggerPriceType = value; }
         }
-        private MLOrderType _StopSurplusAndLossOrderType;
+        private MLOrderType _StopSurplusAndLossOrderType = MLOrderType.ML_ORDER_TYPE_LIMIT;
         [global::ProtoBuf.ProtoMember(27, IsRequired = false, Name = @"StopSurplusAndLossOrderType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(MLOrderType.ML_ORDER_TYPE_LIMIT)]
         public MLOrderType StopSurplusAndLossOrderType

@@ -15,10 +15,10 @@ namespace IXROREL.Models.Trade
         /// Holds fields read from the wire whose numbers match no ProtoMember here, so they are
         /// written back out when the message is serialised again. Member numbers 1 to 36 are the
         /// wire contract: renumbering or reusing one breaks existing clients, and a new member
-        /// needs an unused number. A value equal to its DefaultValue is not written. Since the
-        /// properties have no initialisers, such a value reads back as the type's zero value. An
-        /// empty string therefore arrives as null, and a defaulted CommodityType, OrderType,
-        /// TimeCondition or PositionDirection arrives as whichever member of its enum is zero.
+        /// needs an unused number. A value equal to its DefaultValue is not written. A property
+        /// without an initialiser reads such a value back as the type's zero value: an empty
+        /// string arrives as null, a defaulted CommodityType or TimeCondition as the member of its
+        /// enum that is zero; OrderType and PositionDirection start at their defaults.
         /// </summary>
         private IExtension extensionObject;
 
@@ -117,7 +117,7 @@ namespace IXROREL.Models.Trade
         /// </summary>
         [ProtoMember(16)]
         [DefaultValue(MLOrderType.ML_ORDER_TYPE_LIMIT)]
-        public MLOrderType OrderType { get; set; }
+        public MLOrderType OrderType { get; set; } = MLOrderType.ML_ORDER_TYPE_LIMIT;
         /// <summary>
         /// 数量
         /// </summary>
@@ -177,7 +177,7 @@ namespace IXROREL.Models.Trade
         /// </summary>
         [ProtoMember(26)]
         [DefaultValue(MLSideType.ML_SIDE_BUY)]
-        public MLSideType PositionDirection { get; set; }
+        public MLSideType PositionDirection { get; set; } = MLSideType.ML_SIDE_BUY;
         /// <summary>
         /// 指定超价价格
         /// </summary>

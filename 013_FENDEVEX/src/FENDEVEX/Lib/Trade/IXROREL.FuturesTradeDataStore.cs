@@ -221,6 +221,7 @@ namespace FENDEVEX.Lib.Trade
 
 
             conditionOrder.SysNo = a.ParkedOrderID;//长线三方编号
+            conditionOrder.Account = a.InvestorID;
 
 
             // This overwrites the TriggerCondition set in the first switch with the full text,
@@ -392,13 +393,13 @@ namespace FENDEVEX.Lib.Trade
             }
 
             // Replaces the first cached entry of type "1" whose ConditionOrderNo equals this
-            // response's StopSurplusAndLossID and whose account maps to the same investor. It must
+            // response's ParkedOrderID and whose account maps to the same investor. It must
             // also either be the parent of this parked order (RelationID 0 on the response) or
             // share trigger type, entrust price, direction and volume. If nothing matches, the
             // record is appended, so a response that differs in any of these fields adds a new row
             // instead of updating the old one.
             conditionOrders.ReplaceFirstOrAdd(new Predicate<ConditionOrder>(b =>
-                b.ConditionType == "1" && a.StopSurplusAndLossID == b.ConditionOrderNo &&
+                b.ConditionType == "1" && a.ParkedOrderID == b.ConditionOrderNo &&
                 ((a.ParkedOrderID == b.RelationID && a.RelationID == "0") || ((b.TriggerType == conditionOrder.TriggerType && b.EntrustPrice == conditionOrder.EntrustPrice) && (b.DirectionTrade == conditionOrder.DirectionTrade) && b.EntrustVolume == conditionOrder.EntrustVolume)) &&
             a.InvestorID == NetUserSessionMemoryData.Default.GetMlUserByAccountNo(b.Account)), conditionOrder);//触发价格，委托价格，委托方向，委托手数
 

@@ -1,5 +1,3 @@
-using FENDEVEX.Biz;
-
 namespace FENDEVEX.Lib.Trade
 {
     /// <summary>登录会话: the accounts of the logged-in trade user.</summary>
@@ -7,13 +5,8 @@ namespace FENDEVEX.Lib.Trade
     {
         public static NetUserSessionMemoryData Default { get; } = new NetUserSessionMemoryData();
 
-        /// <summary>The investor an account number trades for: its entry in the user's accounts, else the account itself.</summary>
-        public string GetMlUserByAccountNo(string accountNo)
-        {
-            var user = GobalVariables.TradeUser?.CurrentUser;
-            if (accountNo != null && user?.AccountIds != null && user.AccountIds.TryGetValue(accountNo, out var investor))
-                return investor;
-            return accountNo;
-        }
+        /// <summary>The investor an account number trades for: the trade server's replies name the account itself (the user's
+        /// accounts map each account to its currency, not to an investor).</summary>
+        public string GetMlUserByAccountNo(string accountNo) => accountNo;
     }
 }

@@ -1072,6 +1072,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             field.ParkedOrderID = @event.ConditionOrderID;
             field.Status = (E.CTPParkedOrderStatusType)(int)@event.ConditionStatus;
             field.OrderPriceType = ToLocal((MLOrderType)@event.OrderType);
+            field.ContingentCondition = (E.CTPContingentConditionType)Enum.Parse(typeof(E.CTPContingentConditionType), ((MLTriggerConditionType)@event.TriggerCondition).ToString());
             field.TimeCondition = ToLocal((MLTimeInForceType)@event.TimeCondition);
             field.VolumeTotalOriginal = @event.Volume;
             field.ErrorID = field.ErrInfo.ErrorID;
