@@ -70,6 +70,35 @@ namespace Lib.Tests
         }
     
         [Fact]
+        public void FiredConditionReplacesItsRowAndFiredStopLeavesTheList()
+        {
+            TestEnvironment.Init();
+            TradeSingleResource.Default.AddOrUpdate(Crude);
+            var store = FuturesTradeDataStore.Provider;
+            store.ClearCache();
+            var parked = new RspParkedOrderField
+            {
+                InstrumentID = "CL2501", ExchangeID = "NYMEX", ParkedOrderID = "9", InvestorID = "A1", Direction = IxvaLorDirectionType.Buy, LimitPrice = 70,
+                VolumeTotalOriginal = 1, StopPrice = 69, Status = CTPParkedOrderStatusType.ML_CONDITIONSTATE_SEND, InsertDateTime = "2026-12-14 10:00:00",
+            };
+            Send(store, EnumMessageType.Trade_RspParkedOrderQry, parked);
+            parked.Status = CTPParkedOrderStatusType.ML_CONDITIONSTATE_ORDER_SUCCESS;
+            Send(store, EnumMessageType.Trade_RspParkedOrderQry, parked);
+            Assert.Equal("3已发送", Assert.Single(store.ConditionOrderList).State);
+
+            var stop = new RspQryStopSurplusAndLossField
+            {
+                ContractNo = "CL2501", ExchangeNo = "NYMEX", StopSurplusAndLossID = "13", PositionDirection = MLSideType.ML_SIDE_BUY, Volume = 1,
+                StopLossTriggerPrice = 68, StopSurplusTriggerPrice = 72, StopSurplusAndLossStatus = MLConditionStateType.ML_CONDITIONSTATE_SEND, InsertDateTime = "2026-12-14 10:00:00",
+            };
+            Send(store, EnumMessageType.Trade_CheckedStopSurplusAndLoss, stop);
+            Assert.Equal(2, store.ConditionOrderDetailList.Count);
+            stop.StopSurplusAndLossStatus = MLConditionStateType.ML_CONDITIONSTATE_ORDER_SUCCESS;
+            Send(store, EnumMessageType.Trade_CheckedStopSurplusAndLoss, stop);
+            Assert.Empty(store.ConditionOrderDetailList);
+        }
+
+        [Fact]
         public void ClosedPositionLeavesDetailsAndTotals()
         {
             TestEnvironment.Init();

@@ -179,6 +179,9 @@ namespace FENDEVEX.Lib.Trade
             // Rows are keyed by the stop ID, so a repeated push for the same ID replaces the
             // existing row instead of adding a duplicate.
             stopCheckSurpluses.ReplaceFirstOrAdd(a => a.LocalNo == pOrder.StopSurplusAndLossID.ToString(), model);
+            // A stop deleted, expired, fired or failed no longer guards the position: its legs leave the list.
+            if (pOrder.StopSurplusAndLossStatus >= MLConditionStateType.ML_CONDITIONSTATE_DELETE && pOrder.StopSurplusAndLossStatus <= MLConditionStateType.ML_CONDITIONSTATE_ORDER_FAIL)
+                stopCheckSurpluses.Remove(model);
         }
         private string CalculateFloatProfit(InvestorPositionTotal p, RspInstrumentField rspContract)
         {
