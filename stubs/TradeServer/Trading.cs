@@ -166,7 +166,15 @@ namespace TradeServer
             On<ReqOrderAction>(Channel.Trade, OrderAction);
             On<ReqQryOrder>(Channel.Trade, (s, r) => { var b = Need<RspOrder>(s, r.RequestID); if (b != null) BookRows(s, r.RequestID, b.Orders.Select(Copy<RspOrder>)); });
             On<ReqQryTrade>(Channel.Trade, (s, r) => { var b = Need<RspTrade>(s, r.RequestID); if (b != null) BookRows(s, r.RequestID, b.Trades.Select(Copy<RspTrade>)); });
-            On<ReqQryTradeHistory>(Channel.Trade, (s, r) => { if (Need<RspTradeHistory>(s, r.RequestID) != null) s.Send(Base(new RspTradeHistory(), r.RequestID)); });
+            On<ReqQryTradeHistory>(Channel.Trade, (s, r) =>
+            {
+                var b = Need<RspTradeHistory>(s, r.RequestID);
+                if (b == null) return;
+                DateTime begin = ParseTime(r.BeginDateTime) ?? DateTime.MinValue, end = ParseTime(r.EndDateTime) ?? DateTime.MaxValue;
+                var rsp = new RspTradeHistory();
+                rsp.Trades.AddRange(b.Trades.Where(t => ParseTime(t.TradeDateTime) >= begin && ParseTime(t.TradeDateTime) <= end).Select(Copy<RspTrade>));
+                s.Send(Base(rsp, r.RequestID));
+            });
             On<ReqQryPositionDetail>(Channel.Trade, (s, r) =>
             {
                 var b = Need<RspPositionDetail>(s, r.RequestID);
@@ -490,8 +498,8 @@ namespace TradeServer
             return new RspCurrencyAccount
             {
                 AccountNo = b.A.AccountNo, CurrencyNo = b.A.Currency, CurrencyName = b.A.Currency, UserId = b.A.UserId, TradingDay = TradingDay,
-                PreBalance = b.A.PreBalance, PreUse = b.A.PreBalance, CurrBalance = balance, CurrMargin = margin, KeepMargin = margin,
-                FrozenMargin = frozenMargin, FrozenCommission = frozenFee, FrozenMoney = frozenMargin + frozenFee,
+                PreBalance = b.A.PreBalance, PreDeposit = b.A.PreBalance, PreUse = b.A.PreBalance, CurrBalance = balance, CurrMargin = margin, KeepMargin = margin,
+                CurrDeposit = balance - floating, FrozenMargin = frozenMargin, FrozenCommission = frozenFee,
                 CurrUse = balance - margin - frozenMargin - frozenFee, Commission = b.Commission, TotalCommission = b.Commission,
                 CloseProfit = b.CloseProfit, TotalCloseProfit = b.CloseProfit, FloatingProfit = floating, UnCloseProfit = floating,
                 NetProfit = b.CloseProfit + floating - b.Commission, RiskRatio = balance > 0 ? margin / balance : 0,

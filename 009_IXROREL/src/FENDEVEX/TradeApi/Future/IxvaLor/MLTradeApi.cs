@@ -896,6 +896,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             trade.TradeID = @event.LocalMatchNo;
             trade.OrderSysID = @event.ServiceMatchNo;
             trade.CloseCount = (@event as RspTrade)?.CloseVolume ?? 0;
+            trade.PriceFree = @event.Commission;
             var effect = (MLPositionEffectType)@event.PositionEffect;
             trade.OffsetFlag = effect == MLPositionEffectType.ML_PositionEffect_OPEN ? E.CTPOffsetFlagType.Open
                 : effect == MLPositionEffectType.ML_PositionEffect_COVER_TODAY ? E.CTPOffsetFlagType.CloseToday : E.CTPOffsetFlagType.Close;
@@ -1071,6 +1072,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             field.ParkedOrderID = @event.ConditionOrderID;
             field.Status = (E.CTPParkedOrderStatusType)(int)@event.ConditionStatus;
             field.OrderPriceType = ToLocal((MLOrderType)@event.OrderType);
+            field.ContingentCondition = (E.CTPContingentConditionType)Enum.Parse(typeof(E.CTPContingentConditionType), ((MLTriggerConditionType)@event.TriggerCondition).ToString());
             field.TimeCondition = ToLocal((MLTimeInForceType)@event.TimeCondition);
             field.VolumeTotalOriginal = @event.Volume;
             field.ErrorID = field.ErrInfo.ErrorID;
@@ -1273,7 +1275,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
             if (IsDestroy)
                 return;
             var msg = MLFieldConverter.ToRsp<RspTradeHistoryField>(@event, @event.BaseInfo);
-            msg.Trades = msg.Trades ?? new List<RspTradeField>();
+            msg.Trades = @event.Trades.Select(t => Convert2TradeField(t, t.BaseInfo)).ToList();
             OnRspTradeHistoryHandler?.Invoke(msg);
         }
 
