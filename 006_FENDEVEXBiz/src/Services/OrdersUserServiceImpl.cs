@@ -12,7 +12,7 @@ namespace FENDEVEX.Biz.Services
     {
         public ITradeApi Api { get; set; }
 
-        public override void Login(string id, string password, bool record = true)
+        public override void Login(string id, string password, bool recore = true)
         {
             Api.ToastOn = false;                    //关闭日志类型的toast提示。系统广播类型的提示依然生成
             Api.OnRspLanguageHandler += Api_OnRspLanguageHandler;
@@ -38,7 +38,7 @@ namespace FENDEVEX.Biz.Services
         {
             CommandService.Instance.SendCommand(FENDEVEX.Hosting.EnumMessageType.ResponseLanguage, null);
 
-            this.IsLogin = false;
+            this._isLogin = false;
             try
             {
                 if (Api == null)
@@ -61,6 +61,7 @@ namespace FENDEVEX.Biz.Services
             {
                 throw;
             }
+            base.Logout();
         }
 
         void Api_OnRspLanguageHandler(IXROREL.IFutureTrade.Models.Trade.RspLanguageField obj)
@@ -76,7 +77,7 @@ namespace FENDEVEX.Biz.Services
         {
             if (!e.Error.Status)
             {
-                this.IsLogin = true;
+                this._isLogin = true;
 
                 HttpHelper.ManualLogin(ApplicationContext.Instance.Config.UserID, ApplicationContext.Instance.Config.Password);
                 GobalVariables.FutureDataCache.AccountInfo = e;
@@ -88,7 +89,7 @@ namespace FENDEVEX.Biz.Services
                 string rootPath = $@"{ApplicationContext.Instance.Config.PersonalDataPath}/{ApplicationContext.Instance.Config.UserID}-{pwd}";
                 ApplicationContext.Instance.Config.RootPath = rootPath;
                 ApplicationContext.Instance.Save();                           // 记录RootPath
-                CommandService.Instance.SendCommand(FENDEVEX.Hosting.EnumMessageType.OrderLoginStatu, this.IsLogin);
+                CommandService.Instance.SendCommand(FENDEVEX.Hosting.EnumMessageType.OrderLoginStatu, this._isLogin);
                 CommandService.Instance.SendCommand(FENDEVEX.Hosting.EnumMessageType.ReqUserLogin, e);
             }
             else

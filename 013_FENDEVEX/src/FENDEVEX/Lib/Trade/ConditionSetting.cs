@@ -199,7 +199,7 @@ namespace FENDEVEX.Lib.Trade
                     if (SubmitModeGroup.SelectedIndex == 0)
                     {
                         ///发送远程条件触发
-                        if (option == FrmOpenMode.修改)
+                        if (option == FrmOpenMode.Edit)
                         {
                             // BuildInternationalParkedOrder can return null when the instrument
                             // lookup fails. That null is passed straight into
@@ -207,7 +207,7 @@ namespace FENDEVEX.Lib.Trade
                             ReqParkedOrderField field = BuildInternationalParkedOrder();
                             GobalVariables.TradeApi.ReqParkedOrderInsert(field, 0);
                         }
-                        else if (option == FrmOpenMode.新增) 
+                        else if (option == FrmOpenMode.Add) 
                         {
                             ReqParkedOrderField field = GetInsertReqParkedOrderField();
                             GobalVariables.TradeApi.ReqParkedOrderInsert(field, 0);
@@ -216,11 +216,11 @@ namespace FENDEVEX.Lib.Trade
                     else
                     {
                         ///本地条件触发
-                        if (option == FrmOpenMode.修改)
+                        if (option == FrmOpenMode.Edit)
                         {
                             UpdateLocalCondition();
                         }
-                        else if (option == FrmOpenMode.新增)
+                        else if (option == FrmOpenMode.Add)
                         {
                             AddLocalCondition();
                         }
