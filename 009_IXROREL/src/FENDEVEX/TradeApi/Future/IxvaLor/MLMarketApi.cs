@@ -322,7 +322,7 @@ namespace FENDEVEX.TradeApi.Future.IxvaLor
         #endregion
         protected override bool LogEnalbed()
         {
-            return false;
+            return true;
         }
 
         private void initMarketHandler()
