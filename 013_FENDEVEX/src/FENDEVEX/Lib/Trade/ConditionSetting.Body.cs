@@ -12,6 +12,7 @@ using FENDEVEX.Lib.Interaction;
 using FENDEVEX.Lib.VModel;
 using FENDEVEX.Model.TradeModule;
 using IXROREL.IFutureTrade.Models.Trade;
+using StringResources;
 
 namespace FENDEVEX.Lib.Trade
 {
@@ -110,36 +111,37 @@ namespace FENDEVEX.Lib.Trade
             }
         }
 
-        /// <summary>The designer's editors in their groups, each with a label, without its resources.</summary>
+        /// <summary>The designer's editors in their groups; captions go through the designer's hidden keys, so they stay blank.</summary>
         private void BuildWithoutResources()
         {
             foreach (var f in typeof(ConditionSetting).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
                 if (typeof(Control).IsAssignableFrom(f.FieldType) && f.GetValue(this) == null) f.SetValue(this, Activator.CreateInstance(f.FieldType));
-            Action<GroupControl, string, object[]> group = (box, caption, pairs) =>
+            var resources = new System.ComponentModel.ComponentResourceManager(typeof(ConditionSetting));
+            Action<GroupControl, int, Control[]> group = (box, key, editors) =>
             {
                 var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 4, AutoSize = true };
-                for (int i = 0; i < pairs.Length; i += 2)
+                foreach (var editor in editors)
                 {
-                    table.Controls.Add(new LabelControl { Text = L((string)pairs[i]), Anchor = AnchorStyles.Left });
-                    table.Controls.Add((Control)pairs[i + 1]);
-                    ((Control)pairs[i + 1]).Width = 150;
+                    table.Controls.Add(editor);
+                    editor.Width = 150;
                 }
-                box.Text = L(caption);
+                resources.ApplyResources(box, StringLookup.GetString(key));
                 box.Dock = DockStyle.Top;
                 box.AutoSize = true;
                 box.Controls.Add(table);
             };
-            group(TriggerGroup, "触发条件", new object[] { "合约", TriggerInfoTextBox1, "名称", TriggerInfoTextBox2, "交易所", TriggerInfoTextBox3, "最小变动价位", TriggerInfoTextBox4,
-                "币种", TriggerInfoTextBox5, "交易时间", TriggerInfoTextBox6, "基准价", BasePriceTextBox, "触发价格", TriggerConditionBox, "触发条件", TriggerOperatorBox, "触发价", StopPriceSpin, "备注", RemarkTextBox });
-            group(OrderGroup, "委托", new object[] { "方向", DirectionBox, "价格类型", OrderTypeBox, "委托价", LimitPriceSpin, "手数", VolumeSpin, "有效期", TimeConditionBox });
-            group(StopGroup, "止盈止损", new object[] { "止损价", StopLossPriceSpin, "止盈价", StopSurplusPriceSpin, "止损超价点数", StopLossOverPointsSpin, "止盈超价点数", StopSurplusOverPointsSpin,
-                "手数", StopVolumeSpin, "价格类型", StopOrderTypeBox, "有效期", StopTimeConditionBox, "触发方式", TriggerControlBox, "触发价类型", TriggerPriceTypeBox });
-            SubmitModeGroup.Properties.Items.AddRange(new[] { new RadioGroupItem(0, L("服务器条件单")), new RadioGroupItem(1, L("本地条件单")) });
+            group(TriggerGroup, 143406, new Control[] { TriggerInfoTextBox1, TriggerInfoTextBox2, TriggerInfoTextBox3, TriggerInfoTextBox4,
+                TriggerInfoTextBox5, TriggerInfoTextBox6, BasePriceTextBox, TriggerConditionBox, TriggerOperatorBox, StopPriceSpin, RemarkTextBox });
+            group(OrderGroup, 131776, new Control[] { DirectionBox, OrderTypeBox, LimitPriceSpin, VolumeSpin, TimeConditionBox });
+            group(StopGroup, 107298, new Control[] { StopLossPriceSpin, StopSurplusPriceSpin, StopLossOverPointsSpin, StopSurplusOverPointsSpin,
+                StopVolumeSpin, StopOrderTypeBox, StopTimeConditionBox, TriggerControlBox, TriggerPriceTypeBox });
+            SubmitModeGroup.Properties.Items.AddRange(new[] { new RadioGroupItem(0, resources.GetString(StringLookup.GetString(106144))),
+                new RadioGroupItem(1, resources.GetString(StringLookup.GetString(106288))) });
             SubmitModeGroup.SelectedIndex = 0;
             SubmitModeGroup.Width = 240;
-            ActionButton.Text = L("最新价");
-            ConfirmButton.Text = L("确定");
-            CloseFormButton.Text = L("取消");
+            resources.ApplyResources(ActionButton, StringLookup.GetString(106962));
+            resources.ApplyResources(ConfirmButton, StringLookup.GetString(19310));
+            resources.ApplyResources(CloseFormButton, StringLookup.GetString(19290));
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40 };
             buttons.Controls.AddRange(new Control[] { SubmitModeGroup, ActionButton, ConfirmButton, CloseFormButton });
             Controls.AddRange(new Control[] { StopGroup, OrderGroup, TriggerGroup, buttons });
@@ -151,7 +153,7 @@ namespace FENDEVEX.Lib.Trade
             OrderTypeBox.SelectedIndexChanged += OnOrderTypeChanged;
             VolumeSpin.EditValueChanged += OnVolumeChanged;
             Load += OnFormLoad;
-            Text = L("条件单");
+            resources.ApplyResources(this, StringLookup.GetString(1568));
             ClientSize = new System.Drawing.Size(860, 640);
             StartPosition = FormStartPosition.CenterParent;
         }
