@@ -103,14 +103,15 @@ namespace FENDEVEX.Lib.Trade
             var pages = new[] { totalTabPage, detailTabPage, tabPage2 };
             var grids = new[] { totalGridControl, detailGridControl, gridControl2 };
             var views = new[] { totalGridView, detailGridView, gridView2 };
-            var titles = new[] { localizer["持仓合计"], localizer["持仓明细"], localizer["止盈止损"] };
+            var resources = new System.ComponentModel.ComponentResourceManager(typeof(TakePositionQueryInternationalFutures));
+            var pageKeys = new[] { 196660, 198868, 201126 };
             for (int i = 0; i < pages.Length; i++)
             {
                 grids[i].MainView = views[i];
                 grids[i].Dock = DockStyle.Fill;
                 views[i].OptionsBehavior.Editable = false;
                 views[i].OptionsView.ShowGroupPanel = false;
-                pages[i].Text = titles[i];
+                resources.ApplyResources(pages[i], ResourceKey(pageKeys[i]));
                 pages[i].Controls.Add(grids[i]);
             }
             tabControl.TabPages.AddRange(pages);
@@ -127,20 +128,20 @@ namespace FENDEVEX.Lib.Trade
             detailGridView.DoubleClick += OnDetailGridViewDoubleClick;
             var items = new[]
             {
-                Tuple.Create(barButtonItem0, "一键平仓", (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem0Click),
-                Tuple.Create(barButtonItem1, "快速平仓", (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem1Click),
-                Tuple.Create(barButtonItem2, "一键反手", (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem2Click),
-                Tuple.Create(barButtonItem3, "平今仓", (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem3Click),
-                Tuple.Create(barButtonItem10, "人工强平", (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem10Click),
-                Tuple.Create(takeAllPositionsItem, "全部平仓", (DevExpress.XtraBars.ItemClickEventHandler)OnTakeAllPositionsClick),
-                Tuple.Create(totalRowActionItem, "止盈止损设置", (DevExpress.XtraBars.ItemClickEventHandler)OnTotalRowActionClick),
-                Tuple.Create(stopLossRowActionItem, "删除止盈止损", (DevExpress.XtraBars.ItemClickEventHandler)OnStopLossRowActionClick),
-                Tuple.Create(barButtonItem8, "平仓", (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem8Click),
-                Tuple.Create(fitColumnsItem, "自适应列宽", (DevExpress.XtraBars.ItemClickEventHandler)FitGridColumns),
+                Tuple.Create(barButtonItem0, 77114, (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem0Click),
+                Tuple.Create(barButtonItem1, 203910, (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem1Click),
+                Tuple.Create(barButtonItem2, 203928, (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem2Click),
+                Tuple.Create(barButtonItem3, 203946, (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem3Click),
+                Tuple.Create(barButtonItem10, 203964, (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem10Click),
+                Tuple.Create(takeAllPositionsItem, 203994, (DevExpress.XtraBars.ItemClickEventHandler)OnTakeAllPositionsClick),
+                Tuple.Create(totalRowActionItem, 204032, (DevExpress.XtraBars.ItemClickEventHandler)OnTotalRowActionClick),
+                Tuple.Create(stopLossRowActionItem, 204154, (DevExpress.XtraBars.ItemClickEventHandler)OnStopLossRowActionClick),
+                Tuple.Create(barButtonItem8, 204218, (DevExpress.XtraBars.ItemClickEventHandler)OnBarButtonItem8Click),
+                Tuple.Create(fitColumnsItem, 192216, (DevExpress.XtraBars.ItemClickEventHandler)FitGridColumns),
             };
             foreach (var item in items)
             {
-                item.Item1.Caption = localizer[item.Item2];
+                resources.ApplyResources(item.Item1, ResourceKey(item.Item2));
                 item.Item1.ItemClick += item.Item3;
                 popupMenu.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(item.Item1));
             }
