@@ -168,42 +168,42 @@ namespace FENDEVEX.Lib
             string V(int v) => d == null ? "--" : v.ToString();
             gridControl3.DataSource = new List<DepthRow>
             {
-                new DepthRow("卖五", d?.AskPrice5 ?? 0, P(d?.AskPrice5 ?? 0), V(d?.AskVolume5 ?? 0), IxvaLorDirectionType.Buy),
-                new DepthRow("卖四", d?.AskPrice4 ?? 0, P(d?.AskPrice4 ?? 0), V(d?.AskVolume4 ?? 0), IxvaLorDirectionType.Buy),
-                new DepthRow("卖三", d?.AskPrice3 ?? 0, P(d?.AskPrice3 ?? 0), V(d?.AskVolume3 ?? 0), IxvaLorDirectionType.Buy),
-                new DepthRow("卖二", d?.AskPrice2 ?? 0, P(d?.AskPrice2 ?? 0), V(d?.AskVolume2 ?? 0), IxvaLorDirectionType.Buy),
-                new DepthRow("卖一", d?.AskPrice1 ?? 0, P(d?.AskPrice1 ?? 0), V(d?.AskVolume1 ?? 0), IxvaLorDirectionType.Buy),
+                new DepthRow(d?.AskPrice5 ?? 0, P(d?.AskPrice5 ?? 0), V(d?.AskVolume5 ?? 0), IxvaLorDirectionType.Buy),
+                new DepthRow(d?.AskPrice4 ?? 0, P(d?.AskPrice4 ?? 0), V(d?.AskVolume4 ?? 0), IxvaLorDirectionType.Buy),
+                new DepthRow(d?.AskPrice3 ?? 0, P(d?.AskPrice3 ?? 0), V(d?.AskVolume3 ?? 0), IxvaLorDirectionType.Buy),
+                new DepthRow(d?.AskPrice2 ?? 0, P(d?.AskPrice2 ?? 0), V(d?.AskVolume2 ?? 0), IxvaLorDirectionType.Buy),
+                new DepthRow(d?.AskPrice1 ?? 0, P(d?.AskPrice1 ?? 0), V(d?.AskVolume1 ?? 0), IxvaLorDirectionType.Buy),
             };
             gridControl2.DataSource = new List<DepthRow>
             {
-                new DepthRow("买一", d?.BidPrice1 ?? 0, P(d?.BidPrice1 ?? 0), V(d?.BidVolume1 ?? 0), IxvaLorDirectionType.Sell),
-                new DepthRow("买二", d?.BidPrice2 ?? 0, P(d?.BidPrice2 ?? 0), V(d?.BidVolume2 ?? 0), IxvaLorDirectionType.Sell),
-                new DepthRow("买三", d?.BidPrice3 ?? 0, P(d?.BidPrice3 ?? 0), V(d?.BidVolume3 ?? 0), IxvaLorDirectionType.Sell),
-                new DepthRow("买四", d?.BidPrice4 ?? 0, P(d?.BidPrice4 ?? 0), V(d?.BidVolume4 ?? 0), IxvaLorDirectionType.Sell),
-                new DepthRow("买五", d?.BidPrice5 ?? 0, P(d?.BidPrice5 ?? 0), V(d?.BidVolume5 ?? 0), IxvaLorDirectionType.Sell),
+                new DepthRow(d?.BidPrice1 ?? 0, P(d?.BidPrice1 ?? 0), V(d?.BidVolume1 ?? 0), IxvaLorDirectionType.Sell),
+                new DepthRow(d?.BidPrice2 ?? 0, P(d?.BidPrice2 ?? 0), V(d?.BidVolume2 ?? 0), IxvaLorDirectionType.Sell),
+                new DepthRow(d?.BidPrice3 ?? 0, P(d?.BidPrice3 ?? 0), V(d?.BidVolume3 ?? 0), IxvaLorDirectionType.Sell),
+                new DepthRow(d?.BidPrice4 ?? 0, P(d?.BidPrice4 ?? 0), V(d?.BidVolume4 ?? 0), IxvaLorDirectionType.Sell),
+                new DepthRow(d?.BidPrice5 ?? 0, P(d?.BidPrice5 ?? 0), V(d?.BidVolume5 ?? 0), IxvaLorDirectionType.Sell),
             };
             var rows = d == null ? new List<MarketQuotes.QuoteRow>() : new List<MarketQuotes.QuoteRow>
             {
-                new MarketQuotes.QuoteRow { Name = "最新", Price = P(d.LastPrice), Volume = d.Volume.ToString(), TotalVolume = d.TotalVolume.ToString() },
-                new MarketQuotes.QuoteRow { Name = "开盘", Price = P(d.OpenPrice) },
-                new MarketQuotes.QuoteRow { Name = "最高", Price = P(d.HighestPrice) },
-                new MarketQuotes.QuoteRow { Name = "最低", Price = P(d.LowestPrice) },
-                new MarketQuotes.QuoteRow { Name = "昨结", Price = P(d.PreSettlementPrice) },
-                new MarketQuotes.QuoteRow { Name = "持仓", Volume = d.OpenInterest.ToString() },
+                new MarketQuotes.QuoteRow { Price = P(d.LastPrice), Volume = d.Volume.ToString(), TotalVolume = d.TotalVolume.ToString() },
+                new MarketQuotes.QuoteRow { Price = P(d.OpenPrice) },
+                new MarketQuotes.QuoteRow { Price = P(d.HighestPrice) },
+                new MarketQuotes.QuoteRow { Price = P(d.LowestPrice) },
+                new MarketQuotes.QuoteRow { Price = P(d.PreSettlementPrice) },
+                new MarketQuotes.QuoteRow { Volume = d.OpenInterest.ToString() },
             };
             listBoxGood.Items.Clear();
-            listBoxGood.Items.AddRange(rows.Select(r => (object)string.Join("  ", r.Name, r.Price, r.Volume)).ToArray());
+            listBoxGood.Items.AddRange(rows.Select(r => (object)string.Join("  ", r.Price, r.Volume)).ToArray());
             pnlIntro.Invalidate();
         }
 
         /// <summary>One depth level; a click on it picks the opposite side at its price.</summary>
         private sealed class DepthRow
         {
-            public DepthRow(string name, double price, string priceText, string volume, IxvaLorDirectionType side)
+            public DepthRow(double price, string priceText, string volume, IxvaLorDirectionType side)
             {
-                colorFieldName = name; Price = price; tradingItem = priceText; DownIcon = volume; Side = side;
+                Price = price; tradingItem = priceText; DownIcon = volume; Side = side;
             }
-            public string colorFieldName { get; }
+            public string colorFieldName => string.Empty;
             public string tradingItem { get; }
             public string DownIcon { get; }
             public string UpIcon => string.Empty;
