@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using System.Windows.Forms;
 
 namespace FENDEVEX.Lib.CustomPages
 {
@@ -9,9 +8,5 @@ namespace FENDEVEX.Lib.CustomPages
     /// </summary>
     public class CustomPageSheet : XtraUserControl
     {
-        public CustomPageSheet()
-        {
-            Controls.Add(new LabelControl { Text = "自定义页面", Dock = DockStyle.Fill, AutoSize = false, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
-        }
     }
 }
