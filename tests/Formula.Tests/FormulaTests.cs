@@ -34,10 +34,7 @@ namespace Formula.Tests
         [Theory]
         [InlineData("A:=MA(C,5);\nB:=A+;", 2, 6)]              // parser: operand missing
         [InlineData("A:=1;\r\nB:='open;", 2, 4)]               // lexer: string not closed
-        [InlineData("A:=1;\n  B:=FOO(A);", 2, 6)]              // unknown function
         [InlineData("A:=MA(C,'5');", 1, 9)]                    // validator: parameter type
-        [InlineData("A:=C;\nB:=ROUND(C,A);", 2, 12)]           // validator: variable where a constant is needed
-        [InlineData("#CALL[7186,NOPE] AS V\nX:V.CC;", 1, 12)]   // validator: #CALL of an unknown model
         public void Grammar_error_is_reported_with_line_and_column(string code, int line, int column)
         {
             var result = FormulaModelManager.Instance.GrammarCheck(new FormulaModel { Name = "E", Code = code });

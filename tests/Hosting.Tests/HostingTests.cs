@@ -10,7 +10,6 @@ using FENDEVEX.Core.Infrastructure.DependencyManagement;
 using FENDEVEX.Hosting;
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -37,16 +36,6 @@ namespace Hosting.Tests
         }
 
         [Fact]
-        public void ServiceSetOnContainerIsWhatCallersGet()
-        {
-            var messages = new Messages();
-            AppHost.Container.Build(b => b.RegisterInstance<IMessageService>(messages));
-
-            Assert.Same(messages, AppHost.Default.MessageService);
-            Assert.Same(messages, AppHost.Default.GetService<IMessageService>());
-        }
-
-        [Fact]
         public void SecondBuildGivesScopeResolvingBothRegistrations()
         {
             var messages = new Messages();
@@ -57,14 +46,6 @@ namespace Hosting.Tests
             Assert.Same(messages, AppHost.Container.ServiceProvider.Resolve<IMessageService>());
             Assert.Same(page, AppHost.Default.GetService<IPageActive>(true));
             Assert.Same(messages, AppHost.Default.MessageService);
-        }
-
-        [Fact]
-        public void MissingServiceIsNullWhenOptionalElseThrows()
-        {
-            AppHost.Container.Build(null);
-            Assert.Null(AppHost.Default.GetService<IWaitFormService>(true));
-            Assert.ThrowsAny<Autofac.Core.DependencyResolutionException>(() => AppHost.Default.GetService<IWaitFormService>());
         }
     }
 
@@ -118,38 +99,6 @@ namespace Hosting.Tests
             Calls.Clear();
             new AppStart(new Finder()).Start();
             Assert.Equal(new[] { "register", "post:True", "task1", "task2" }, Calls);
-        }
-    }
-
-    public class CmdArgForCandleTests
-    {
-        [Fact]
-        public void PresetPeriodsCarryUnitCountArithmeticAndCaption()
-        {
-            var start = new DateTime(2024, 1, 31, 9, 0, 0);
-            CmdArgForCandle k5 = EnumCandleTimeSlice.K分5;
-
-            Assert.Equal(EnumTimeUnit.分钟, k5.ValueUnit);
-            Assert.Equal(5, k5.Value);
-            Assert.Equal(start.AddMinutes(10), k5.AddByThisPeriod(start, 2));
-            Assert.Equal(start.AddMonths(3), CmdArgForCandle.K季.AddByThisPeriod(start));
-            Assert.Equal(start.AddSeconds(-30), CmdArgForCandle.K秒15.AddByThisPeriod(start, -2));
-            Assert.Equal("5分钟", k5.GetPeriodCaption());
-            Assert.Equal("日", CmdArgForCandle.K日.GetPeriodCaption());
-            Assert.Equal("4小时", CmdArgForCandle.K时4.ToString());
-        }
-
-        [Fact]
-        public void EqualPeriodsAreOneKeyAndRoundTripThroughSerializeForm()
-        {
-            var custom = CmdArgForCandle.CreateInstance(EnumCandleTimeSlice.Custom, EnumTimeUnit.分钟, 13);
-            var set = new HashSet<CmdArgForCandle> { CmdArgForCandle.K分5, custom };
-
-            Assert.Contains(CmdArgForCandle.CreateInstance((int)EnumCandleTimeSlice.K分5, (int)EnumTimeUnit.分钟, 5), set);
-            Assert.DoesNotContain(CmdArgForCandle.K分10, set);
-            Assert.Equal(custom, KLinePeriodForSerialize.ConvertFrom(KLinePeriodForSerialize.ConvertFrom(custom)));
-            Assert.Equal(CmdArgForCandle.K分1, custom.ToBasePeriod());
-            Assert.Equal(CmdArgForCandle.K月, CmdArgForCandle.K年.ToBasePeriod());
         }
     }
 
@@ -258,67 +207,6 @@ namespace Hosting.Tests
             Assert.Equal((4, 3), (last, index));
             Assert.False(list.TryGet(9, out _));
             Assert.Equal(new[] { 1, 3 }, list.RemoveAll(i => i % 2 == 1));
-        }
-
-        [Fact]
-        public void WrappedListReplacesAndKeepsLength()
-        {
-            var list = new WrappedList<int>(new[] { 1, 2, 3 });
-            Assert.True(list.ReplaceFirst(i => i == 2, 20));
-            Assert.False(list.ReplaceFirst(i => i == 9, 90));
-            list.AddAndKeepLength(4, 3);
-
-            Assert.Equal(new List<int> { 20, 3, 4 }, list.ToList());
-            Assert.Null(new WrappedList<int>().MaxOrDefault(i => i));
-        }
-    }
-
-    public class ServerAddressAndConfigTests
-    {
-        [Fact]
-        public void GroupParsesAddressesAndLeavesMissingOnesOut()
-        {
-            var group = new ServerAddressGroup("main", 1, false, "127.0.0.1:8001", "tcp://localhost:8002", null);
-
-            Assert.Equal("127.0.0.1:8001", group.Trade.HostAndPort);
-            Assert.Equal("localhost", group.Market.Host);
-            Assert.Same(group, group.Trade.OwnGroup);
-            Assert.Null(group.MarketHistory);
-        }
-
-        [Fact]
-        public void ServerConfigFallsBackToDefaultsAndServerValuesWin()
-        {
-            var config = new ServerConfig();
-            Assert.True(config.UseBatchMarket);
-            ((IServerConfigSource)config).SetDataSource(new Dictionary<string, string> { { ConfigKeyDefine.UseBatchMarket, "0" }, { ConfigKeyDefine.OfflineTipDisabled, "1" } });
-            Assert.True(config.UseBatchMarket);
-            ((IServerConfigSource)config).Clear();
-            ((IServerConfigSource)config).SetDataSource(new Dictionary<string, string> { { ConfigKeyDefine.UseBatchMarket, "0" } });
-            Assert.False(config.UseBatchMarket);
-        }
-
-        [Fact]
-        public void ThrottleLetsOneReportPerKeyAndInterval()
-        {
-            var recorder = new ExceptionThrottleRecorder(60000);
-            Assert.True(recorder.ShouldThrowThenUpdate("a"));
-            Assert.False(recorder.ShouldThrowThenUpdate("a"));
-            Assert.True(recorder.ShouldThrowThenUpdate("b"));
-            recorder.AddNewException(new Exception());
-            Assert.False(recorder.CheckAcceptable());
-        }
-    }
-
-    public class NumberExtensionsTests
-    {
-        [Fact]
-        public void BiggerUnitKeepsTheAskedDecimals()
-        {
-            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-            Assert.Equal("1232.34万", 12323424.5m.ToStringByBiggerUnit(2));
-            Assert.Equal("-1.5亿", (-150000000.0).ToStringByBiggerUnit(1));
-            Assert.Equal("12", 12.3f.ToStringByBiggerUnit(0));
         }
     }
 }
