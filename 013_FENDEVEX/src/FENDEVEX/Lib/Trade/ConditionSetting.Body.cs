@@ -138,7 +138,7 @@ namespace FENDEVEX.Lib.Trade
             SubmitModeGroup.Properties.Items.AddRange(new[] { new RadioGroupItem(0, resources.GetString(StringLookup.GetString(106144))),
                 new RadioGroupItem(1, resources.GetString(StringLookup.GetString(106288))) });
             SubmitModeGroup.SelectedIndex = 0;
-            SubmitModeGroup.Width = 240;
+            SubmitModeGroup.Size = new System.Drawing.Size(240, 30);
             resources.ApplyResources(ActionButton, StringLookup.GetString(106962));
             resources.ApplyResources(ConfirmButton, StringLookup.GetString(19310));
             resources.ApplyResources(CloseFormButton, StringLookup.GetString(19290));
