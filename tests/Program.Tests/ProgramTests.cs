@@ -159,6 +159,24 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Login_command_while_logged_out_opens_the_in_session_login()
+        {
+            // The user a logout leaves behind.
+            typeof(UserService).GetProperty("CurrentUser").SetValue(GobalVariables.TradeUser, new CurrentUser());
+            var dialogs = Ui.Run(() =>
+            {
+                using (var form = NewMainWindow())
+                {
+                    ((IWindowInitializer)form).Init();
+                    form.Show();
+                    // What the menus run when logged out (修改密码, 结算单, ...); the login is cancelled.
+                    ((IUICommandService)form).TracelessExecute(EnumUICommand.UserService_Login_Command, null);
+                }
+            });
+            Assert.IsType<FENDEVEX.UI.UserLogin>(Assert.Single(dialogs));
+        }
+
+        [Fact]
         public void Trade_only_command_opens_the_trade_window_and_closing_it_brings_the_main_window_back()
         {
             Ui.Run(() =>

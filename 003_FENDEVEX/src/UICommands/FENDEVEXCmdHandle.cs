@@ -78,6 +78,21 @@ namespace MainMenuCommands
             linkList.Add(new UICmdLinkByModeless<CustomKPeriodForm>(EnumUICommand.CustomK, false));
             linkList.Add(new UICmdLinkByModel<CustomKVolumePeriodForm>(EnumUICommand.CustomKVolumeK, false));
             
+            // The login commands show the trade panel, whose showing logs in (hiding it when logged
+            // in, as 注销 and trade-only mean); switching account logs in anew.
+            linkList.Add(new UICmdLinkByCustom<TradeLoginCmd>(EnumUICommand.UserService_Login_Command));
+            linkList.Add(new UICmdLinkByCustom<TradeLoginCmd>(EnumUICommand.登录交易系统));
+            linkList.Add(new UICmdLinkByCustom<SwitchTradeAccountCmd>(EnumUICommand.切换交易账户));
         }
+    }
+
+    internal class TradeLoginCmd : ICustomUICmd
+    {
+        public void DoCommand() => AppHost.Default.UICommandService.TracelessExecute(EnumUICommand.CmdTrade);
+    }
+
+    internal class SwitchTradeAccountCmd : ICustomUICmd
+    {
+        public void DoCommand() => ((MainForm)AppHost.Default.UIWindowService.MainWindow).sessionHandle.SwitchTradeAccount();
     }
 }

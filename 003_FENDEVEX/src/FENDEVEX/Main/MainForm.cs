@@ -35,7 +35,7 @@ namespace FENDEVEX.Main
     {
         private IStringLocalizer<MainForm> localizer;
 
-        private MainFormController sessionHandle;
+        internal MainFormController sessionHandle;
         int loginStep;
 
         public bool IsNeedSkip = false;

@@ -399,6 +399,21 @@ namespace FuturesTrade.Client
             }
         }
 
+        /// <summary>
+        /// 切换交易账户: the account in use logs out as 注销 does, then the trade-panel path's login
+        /// dialog and after-login duties run, done when this returns.
+        /// </summary>
+        internal void SwitchTradeAccount()
+        {
+            if (GobalVariables.IsLogin)
+            {
+                FuturesTradeDataStore.Provider.ClearCache();
+                GobalVariables.TradeUser.Logout();
+                GobalVariables.IsFirstLogin = true;
+            }
+            CurrentLayoutSheet_TradePanelVisibleChanging(this, new TradePanelVisibleChangingEventArgs(false, true));
+        }
+
         private void currUser_OnRspUserInfo(CurrentUser obj)
         {
         }

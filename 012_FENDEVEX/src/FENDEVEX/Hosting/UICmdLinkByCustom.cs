@@ -16,6 +16,11 @@ namespace FENDEVEX.Hosting
          ContentType = typeof( T );
       }
 
+      /// <summary>
+      /// A command object, not a user control: the main window has the link run it (OpenContent).
+      /// </summary>
+      public override bool IsLinkToUserControl => false;
+
       [MethodImpl(MethodImplOptions.NoInlining)]
       public override void OpenContent(IContentOwner owner, object content) {
          ( content as ICustomUICmd )?.DoCommand();
