@@ -58,6 +58,9 @@ namespace FuturesTrade.Client
 
             GobalVariables.TradeApi.OnRspUserLoginHandler += currUser_OnRspUserLoginEvent;
             GobalVariables.TradeApi.OnRspInsAuthHandler += tradeUser_OnRspAuthCode;
+            // A new trade connection (reconnect) asks for the auth code again, whose reply logs the
+            // trade user in again.
+            GobalVariables.TradeApi.OnFrontConnectedHandler += () => GobalVariables.TradeApi.ReqAuthCodeM(0);
             AppHost.Default.CustomPageFloatService.CurrentFloatingPageChanged += MainFormBiz_FloatingPageChanged;
             foreach (var messageType in ReceivedMessages)
                 AppHost.Default.MessageService.RegisterMsg(messageType, this, false);
