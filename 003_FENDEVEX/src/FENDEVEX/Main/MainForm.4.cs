@@ -723,6 +723,9 @@ namespace FENDEVEX.Main
 
 
             AppHost.Default.StatusService.SysRunStatus = EnumSysStatus.ReadyComplete;
+            // The start-up login's success came on form load, before the window was ready.
+            if (GobalVariables.IsLogin)
+                AppHost.Default.StatusService.SysRunStatus = EnumSysStatus.Logined;
 
             GobalVariables.stopwatch = Stopwatch.StartNew();
 

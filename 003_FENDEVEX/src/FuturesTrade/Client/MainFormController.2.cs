@@ -111,6 +111,7 @@ namespace FuturesTrade.Client
             //登录成功
             if (messageType == EnumMessageType.LoginSuccess)
             {
+                AppHost.Default.StatusService.SysRunStatus = EnumSysStatus.Logined;
                 this.mainForm.barButtonItemLogout.Caption = this.m_stringLocalizer["LoginOutMenuText"];
                 GobalVariables.TradeApi.ReqQryParkedOrder(new ReqQryParkedOrderField() { InvestorID = GobalVariables.TradeUser.CurrentUser.AccountID }, 0);
                 new FENDEVEX.Biz.Services.OrdersDataServiceReq.TradeRequest().ReqQryTradingAccount();
