@@ -91,6 +91,7 @@ namespace FENDEVEX.UI
             this.InvokeSafely(new Action(() =>
             {
                 GobalVariables.IsLogin = true;
+                user.InsInfo = new RspAuthCodeInfo { InsCode = GobalVariables.CurIns?.InsCode, InsName = GobalVariables.CurIns?.Name };
                 SystemConfig.SaveSelectedAuthCode(GobalVariables.CurIns?.AuthCode);
                 GobalVariables.MarketUser.Login(AppHost.ServerIPCfg.MarketUserID, AppHost.ServerIPCfg.MarketUserPwd);
                 this.DialogResult = DialogResult.OK;

@@ -95,6 +95,7 @@ namespace UI.Tests
                 PumpUntil(() => !form.Visible);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.True(GobalVariables.IsLogin);
+                Assert.Equal("模拟机构", GobalVariables.TradeUser.CurrentUser.InsInfo.InsName);
             }
         }
 
