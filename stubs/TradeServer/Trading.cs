@@ -197,7 +197,7 @@ namespace TradeServer
                 var rsp = new RspQryNoticesList();
                 rsp.Notices.AddRange(NoticesOf(b));
                 rsp.TotalCount = rsp.Notices.Count;
-                s.Send(Base(rsp, r.RequestID));
+                BookRows(s, r.RequestID, new[] { rsp });
             });
             On<ReqUpdateNotices>(Channel.Trade, (s, r) =>
             {
