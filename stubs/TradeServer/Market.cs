@@ -56,6 +56,7 @@ namespace TradeServer
     {
         internal readonly List<Contract> Contracts = new List<Contract>();
         internal readonly List<Account> Users = new List<Account>();
+        internal readonly List<Account> MarketUsers = new List<Account>();
         internal string InsCode, InsName, AuthCode, GroupName, TradingDay;
         int m_Seed, m_HistoryDays;
         Random m_Walk;
@@ -106,6 +107,9 @@ namespace TradeServer
                     UserId = (string)u.Attribute("Id"), Password = (string)u.Attribute("Password"), Name = (string)u.Attribute("Name"),
                     AccountNo = (string)u.Attribute("Account"), Currency = (string)u.Attribute("Currency"), PreBalance = D(u, "Balance"),
                 });
+            // The market logs in with its own accounts, apart from the trade users.
+            foreach (var u in root.Elements("MarketUser"))
+                MarketUsers.Add(new Account { UserId = (string)u.Attribute("Id"), Password = (string)u.Attribute("Password") });
             TradingDay = DateTime.Today.ToString("yyyyMMdd");
             for (int i = 0; i < Contracts.Count; i++)
                 Generate(Contracts[i], new Random(m_Seed + i));
@@ -322,10 +326,10 @@ namespace TradeServer
 
         static readonly System.Security.Cryptography.MD5 Md5 = System.Security.Cryptography.MD5.Create();
 
-        /// <summary>Market login takes a user of the data file, the password plain or as its MD5 hex.</summary>
+        /// <summary>Market login takes a market user of the data file, the password plain or as its MD5 hex.</summary>
         Account MarketUser(string id, string password)
         {
-            var u = Users.FirstOrDefault(x => string.Equals(x.UserId, id, StringComparison.OrdinalIgnoreCase));
+            var u = MarketUsers.FirstOrDefault(x => string.Equals(x.UserId, id, StringComparison.OrdinalIgnoreCase));
             if (u == null || password == null) return null;
             string md5;
             lock (Md5) md5 = string.Concat(Md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(u.Password)).Select(b => b.ToString("x2")));

@@ -199,7 +199,7 @@ namespace Api.Tests
         public void ASubscriptionYieldsDepthQuotes()
         {
             var login = Await<RspUserInfo>(h => f.Market.OnRspUserInfo += h, h => f.Market.OnRspUserInfo -= h,
-                () => f.Market.UserLogin(new ReqUserInfo { UserID = "sim001", Password = "sim001pwd" }, 1));
+                () => f.Market.UserLogin(new ReqUserInfo { UserID = "mkt001", Password = "mkt001pwd" }, 1));
             Assert.Equal(0, login.ErrInfo.ErrorID);
 
             var quote = Await<RspDepthData>(h => f.Market.OnDepthMarketData += h, h => f.Market.OnDepthMarketData -= h,

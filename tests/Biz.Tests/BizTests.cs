@@ -35,7 +35,7 @@ namespace Biz.Tests
             {
                 ["get_TradeApiIP"] = "127.0.0.1:" + Server.TradePort, ["get_MarketApiLoginIP"] = "127.0.0.1:" + Server.MarketPort,
                 ["get_MarketHistoryApiIP"] = "127.0.0.1:" + Server.HistoryPort, ["get_AuthCode"] = "SIM-AUTH",
-                ["get_MarketUserID"] = "sim002", ["get_MarketUserPwd"] = "sim002pwd",
+                ["get_MarketUserID"] = "mkt001", ["get_MarketUserPwd"] = "mkt001pwd",
             };
             AppHost.SetServerIPCfg(Fake<IServerIPCfgService>.Create(name => cfg.TryGetValue(name, out var v) ? v : null));
             GobalVariables.TradeApi.WaitToConnected(15000);

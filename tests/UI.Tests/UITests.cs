@@ -36,7 +36,7 @@ namespace UI.Tests
             {
                 ["get_TradeApiIP"] = "127.0.0.1:" + server.TradePort, ["get_MarketApiLoginIP"] = "127.0.0.1:" + server.MarketPort,
                 ["get_MarketHistoryApiIP"] = "127.0.0.1:" + server.HistoryPort, ["get_AuthCode"] = "SIM-AUTH",
-                ["get_MarketUserID"] = "sim001", ["get_MarketUserPwd"] = "sim001pwd",
+                ["get_MarketUserID"] = "mkt001", ["get_MarketUserPwd"] = "mkt001pwd",
             };
             AppHost.SetServerIPCfg(Fake<IServerIPCfgService>.Create(name => cfg.TryGetValue(name, out var v) ? v : null));
             AppHost.SetAppBranch(EnumAppBranch.Master, Fake<IBranchResource>.Create(name => name == "get_ConfigPath" ? Environment.CurrentDirectory + "/" : null), null);
