@@ -23,8 +23,9 @@ namespace IXROREL.ProcessHelper {
                         break;
                     }
                     else {
-                        // 通过进程名来判断
-                        if ( processById.ProcessName.ToUpper() == processName.ToUpper() ) {
+                        // 通过进程名来判断; under Mono the program shows the runtime's name, so a
+                        // process that started before this helper (the one that started it) counts too.
+                        if ( processById.ProcessName.ToUpper() == processName.ToUpper() || processById.StartTime <= Process.GetCurrentProcess().StartTime ) {
                             Console.WriteLine("正在等待主程序关闭,请稍后...");
                             Thread.Sleep(1000);
                         }

@@ -20,8 +20,9 @@ namespace ProcessHelper.Tests
 
             using (Process watched = Process.Start("sleep", "2"))
             {
-                // One ';'-joined argument, as SysEnvironmentImp.Restart passes it.
-                string arg = string.Join(";", "restart-test-" + Guid.NewGuid().ToString("N"), program, "3", watched.Id, "sleep");
+                // One ';'-joined argument, as SysEnvironmentImp.Restart passes it; under Mono the
+                // name passed (the program's) is not the one the watched process shows.
+                string arg = string.Join(";", "restart-test-" + Guid.NewGuid().ToString("N"), program, "3", watched.Id, "FENDEVEX");
                 string helper = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RableOutRestart_C.exe");
                 using (Process restart = Process.Start(new ProcessStartInfo("mono", $"\"{helper}\" \"{arg}\"") { UseShellExecute = false, RedirectStandardOutput = true }))
                 {

@@ -563,6 +563,8 @@ namespace FENDEVEX.Main
         protected override void OnClosing(CancelEventArgs e)
         {
             base.OnClosing(e);
+            // A restart (SysEnvironmentImp.Restart) ends the program without asking.
+            if (AppHost.Default.StatusService.SysRunStatus == EnumSysStatus.Exiting) return;
 
             if (GobalVariables.IsLogin)
             {

@@ -62,8 +62,12 @@ namespace FENDEVEX.Main
             restartProcess.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + "RableOutRestart_C.exe";
             restartProcess.Start();
             // Exit is requested after the helper starts, so the helper can see this process still
-            // running by its id.
+            // running by its id. Exiting: the main window closes without its prompt, which Mono's
+            // Application.Exit raises too; run from a dialog, Mono's Exit ends only the dialog's
+            // loop, so the process ends here.
+            FENDEVEX.Hosting.AppHost.Default.StatusService.SysRunStatus = FENDEVEX.Hosting.EnumSysStatus.Exiting;
             Application.Exit();
+            System.Environment.Exit(0);
         }
 
         public string ProcessName { get; private set; }
