@@ -159,18 +159,16 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void Login_command_while_logged_out_opens_the_in_session_login()
+        public void Switch_account_command_while_logged_out_opens_the_in_session_login()
         {
-            // The user a logout leaves behind.
-            typeof(UserService).GetProperty("CurrentUser").SetValue(GobalVariables.TradeUser, new CurrentUser());
             var dialogs = Ui.Run(() =>
             {
                 using (var form = NewMainWindow())
                 {
                     ((IWindowInitializer)form).Init();
                     form.Show();
-                    // What the menus run when logged out (修改密码, 结算单, ...); the login is cancelled.
-                    ((IUICommandService)form).TracelessExecute(EnumUICommand.UserService_Login_Command, null);
+                    // What loginCMItem_ItemClick runs; the login is cancelled.
+                    ((IUICommandService)form).TracelessExecute(EnumUICommand.切换交易账户, null);
                 }
             });
             Assert.IsType<FENDEVEX.UI.UserLogin>(Assert.Single(dialogs));
