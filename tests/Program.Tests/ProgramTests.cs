@@ -177,6 +177,22 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Switch_account_command_while_logged_out_opens_the_in_session_login()
+        {
+            var dialogs = Ui.Run(() =>
+            {
+                using (var form = NewMainWindow())
+                {
+                    ((IWindowInitializer)form).Init();
+                    form.Show();
+                    // What loginCMItem_ItemClick runs; the login is cancelled.
+                    ((IUICommandService)form).TracelessExecute(EnumUICommand.切换交易账户, null);
+                }
+            });
+            Assert.IsType<FENDEVEX.UI.UserLogin>(Assert.Single(dialogs));
+        }
+
+        [Fact]
         public void Trade_only_command_opens_the_trade_window_and_closing_it_brings_the_main_window_back()
         {
             Ui.Run(() =>

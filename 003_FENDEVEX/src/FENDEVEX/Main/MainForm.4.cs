@@ -563,6 +563,8 @@ namespace FENDEVEX.Main
         protected override void OnClosing(CancelEventArgs e)
         {
             base.OnClosing(e);
+            // A restart (SysEnvironmentImp.Restart) ends the program without asking.
+            if (AppHost.Default.StatusService.SysRunStatus == EnumSysStatus.Exiting) return;
 
             if (GobalVariables.IsLogin)
             {
@@ -723,6 +725,9 @@ namespace FENDEVEX.Main
 
 
             AppHost.Default.StatusService.SysRunStatus = EnumSysStatus.ReadyComplete;
+            // The start-up login's success came on form load, before the window was ready.
+            if (GobalVariables.IsLogin)
+                AppHost.Default.StatusService.SysRunStatus = EnumSysStatus.Logined;
 
             GobalVariables.stopwatch = Stopwatch.StartNew();
 

@@ -58,6 +58,9 @@ namespace FuturesTrade.Client
 
             GobalVariables.TradeApi.OnRspUserLoginHandler += currUser_OnRspUserLoginEvent;
             GobalVariables.TradeApi.OnRspInsAuthHandler += tradeUser_OnRspAuthCode;
+            // A new trade connection (reconnect) asks for the auth code again, whose reply logs the
+            // trade user in again.
+            GobalVariables.TradeApi.OnFrontConnectedHandler += () => GobalVariables.TradeApi.ReqAuthCodeM(0);
             AppHost.Default.CustomPageFloatService.CurrentFloatingPageChanged += MainFormBiz_FloatingPageChanged;
             foreach (var messageType in ReceivedMessages)
                 AppHost.Default.MessageService.RegisterMsg(messageType, this, false);
@@ -397,6 +400,21 @@ namespace FuturesTrade.Client
                 }
                 return;
             }
+        }
+
+        /// <summary>
+        /// 切换交易账户: the account in use logs out as 注销 does, then the trade-panel path's login
+        /// dialog and after-login duties run, done when this returns.
+        /// </summary>
+        internal void SwitchTradeAccount()
+        {
+            if (GobalVariables.IsLogin)
+            {
+                FuturesTradeDataStore.Provider.ClearCache();
+                GobalVariables.TradeUser.Logout();
+                GobalVariables.IsFirstLogin = true;
+            }
+            CurrentLayoutSheet_TradePanelVisibleChanging(this, new TradePanelVisibleChangingEventArgs(false, true));
         }
 
         private void currUser_OnRspUserInfo(CurrentUser obj)
