@@ -42,6 +42,12 @@ namespace DevExpress.XtraGrid
             get => base.DataSource;
             set { base.DataSource = value; AutoGenerateColumns = !(mainView is GridView v) || v.Columns.Count == 0; }
         }
+        /// <summary>An enum value its type doesn't name shows as its number, as in DevExpress.</summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.Value is Enum v && !Enum.IsDefined(v.GetType(), v)) { e.Value = v.ToString(); e.FormattingApplied = true; }
+            base.OnCellFormatting(e);
+        }
     }
 
     public partial class ViewRepositoryCollection : Collection<BaseView>

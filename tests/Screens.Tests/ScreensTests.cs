@@ -174,6 +174,8 @@ namespace Screens.Tests
                 PumpUntil(() => (form.gridTrades.DataSource as List<RspTradeField>)?.Count > 0);
                 var trade = Assert.Single((List<RspTradeField>)form.gridTrades.DataSource);
                 Assert.Equal(new object[] { "rb2510", IxvaLorDirectionType.Buy, 1, 3.0 }, new object[] { trade.InstrumentID, trade.Direction, trade.Volume, trade.PriceFree });
+                // The raw row's HedgeFlag is 0, which its enum doesn't name: the grid shows the number.
+                Assert.Equal("0", form.gridTrades.Rows[0].Cells["HedgeFlag"].FormattedValue);
             }
         }
 
