@@ -3,9 +3,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Autofac;
@@ -19,6 +22,7 @@ using FENDEVEX.Model.TradeModule;
 using FENDEVEX.UI;
 using IXROREL.IFutureTrade.Models.Enums;
 using IXROREL.IFutureTrade.Models.Trade;
+using IXROREL.Net.TcpClient;
 using Xunit;
 
 namespace Screens.Tests
@@ -52,6 +56,7 @@ namespace Screens.Tests
             {
                 ["get_TradeApiIP"] = "127.0.0.1:" + server.TradePort, ["get_MarketApiLoginIP"] = "127.0.0.1:" + server.MarketPort,
                 ["get_MarketHistoryApiIP"] = "127.0.0.1:" + server.HistoryPort, ["get_AuthCode"] = "SIM-AUTH",
+                ["get_ServerSelector"] = Fake<IServerSelector>.Create(name => name == "get_LastCache" ? Fake<IServerSelector>.Create(n => null) : null),
             };
             AppHost.SetServerIPCfg(Fake<IServerIPCfgService>.Create(name => cfg.TryGetValue(name, out var v) ? v : null));
             AppHost.SetAppBranch(EnumAppBranch.Master, Fake<IBranchResource>.Create(name => name == "get_ConfigPath" ? Environment.CurrentDirectory + "/" : null), null);
@@ -177,6 +182,30 @@ namespace Screens.Tests
                 // The raw row's HedgeFlag is 0, which its enum doesn't name: the grid shows the number.
                 Assert.Equal("0", form.gridTrades.Rows[0].Cells["HedgeFlag"].FormattedValue);
             }
+        }
+
+        [Fact]
+        public void Ping_TitleShowsThePublicIpAnsweredAtTheSettingsAddress()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            listener.AcceptTcpClientAsync().ContinueWith(t =>
+            {
+                using (var stream = t.Result.GetStream())
+                {
+                    stream.Read(new byte[4096], 0, 4096);
+                    var answer = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\n\r\n10.0.0.7");
+                    stream.Write(answer, 0, answer.Length);
+                }
+            });
+            MLTcpClient.PublicIpUrls = new[] { "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/getip.txt" };
+            using (var form = new FrmPing())
+            {
+                form.Show();
+                Assert.Contains("10.0.0.7", form.Text);
+                form.Close();
+            }
+            listener.Stop();
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using System.Threading;
 using FENDEVEX.Hosting;
 using FENDEVEX.Hosting.Localization;
+using IXROREL.Net.TcpClient;
 
 namespace FENDEVEX.Main.SystemForm
 {
@@ -69,7 +70,7 @@ namespace FENDEVEX.Main.SystemForm
                 System.Net.WebClient wc = new System.Net.WebClient();
                 wc.Encoding = System.Text.Encoding.Default;
                 string result =
-                    wc.DownloadString(@"http://ip.example/getip.txt");
+                    wc.DownloadString(MLTcpClient.PublicIpUrls[0]);
                 string res = "[pubip:" + (string)Lang[@"公网IP"] + "]" + result.Replace("\r\n", "") + "[/pubip]";
                 return res;
             }
