@@ -129,6 +129,30 @@ namespace Chart.Tests
         }
 
         [Fact]
+        public void ChartScrolledBackStaysWhileTicksComeInAndOneShowingTheNewestBarFollowsIt()
+        {
+            ChartMarketDataProvider provider = null;
+            var sheet = new FuturesCandleChartSheet { Size = new Size(600, 400), ProviderFactory = () => provider = new ChartMarketDataProvider { HistoryDays = 0 } };
+            sheet.ExecuteCmdArg(Rb);
+            var start = new DateTime(2026, 1, 5, 9, 0, 0);
+            for (int i = 0; i < 200; i++)
+                provider.Tick(start.AddMinutes(i), 3500, i, 50);
+            var chart = sheet.Chart;
+
+            sheet.MoveToLeftPage();
+            var view = (chart.FirstVisibleRecord, chart.LastVisibleRecord);
+            provider.Tick(start.AddMinutes(199.5), 3501, 200, 50);
+            provider.Tick(start.AddMinutes(200), 3502, 201, 50);
+            Assert.True(view.LastVisibleRecord < 200);
+            Assert.Equal(view, (chart.FirstVisibleRecord, chart.LastVisibleRecord));
+
+            sheet.MoveToRightPage();
+            sheet.MoveToRightPage();
+            provider.Tick(start.AddMinutes(201), 3503, 202, 50);
+            Assert.Equal(202, chart.LastVisibleRecord);
+        }
+
+        [Fact]
         public void IndicatorFormulaGivesItsValuesPerBar()
         {
             var sheet = Sheet(new TestProvider { History = MakeBars(5) });

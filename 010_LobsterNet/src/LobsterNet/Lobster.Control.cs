@@ -210,17 +210,13 @@ namespace LobsterNet
             Invalidate();
         }
 
-        /// <summary>Lays out the divs and shows the newest records that fit.</summary>
+        /// <summary>Lays out the divs and redraws; a view that showed the newest record keeps following it.</summary>
         public void ResetSize()
         {
             if (Divs.Count == 0)
                 InitDefaultDivs();
-            int count = dataSource?.Rows.Count ?? 0;
-            lastVisibleRecord = count;
-            firstVisibleRecord = Math.Max(0, count - GetMaxVisibleRecord());
-            shownCount = count;
             LayoutDivs();
-            Invalidate();
+            RefreshGraph();
         }
 
         /// <summary>Redraws after the data changed; a view that showed the newest record keeps following it.</summary>
