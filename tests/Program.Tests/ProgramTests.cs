@@ -137,6 +137,22 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void The_order_panel_beside_the_chart_follows_the_contract_the_chart_shows()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = NewMainWindow())
+                {
+                    ((IWindowInitializer)form).Init();
+                    var fill = (FENDEVEX.Lib.FuturesQuotationFill)((ILayoutService)form).CurrentLayoutSheet.ContractDetailPanelContainer.Controls[0];
+                    // What a double click on the grid's row runs.
+                    ((IUICommandService)form).Execute(EnumUICommand.K线, new FENDEVEX.Lib.InstrumentKey { InstrumentID = "rb2510", ExchangeID = "SHFE" });
+                    Assert.Equal("rb2510", fill.RealInstrumentID);
+                }
+            });
+        }
+
+        [Fact]
         public void Chart_trade_panel_and_notice_commands_of_the_sheets_and_hotkeys_reach_the_layout()
         {
             var dialogs = Ui.Run(() =>

@@ -239,12 +239,13 @@ namespace FENDEVEX.Lib
 
         #region loading
 
-        /// <summary>Shows the contract over the given number of trading days (before chosenDate when set, yyyy-MM-dd).</summary>
+        /// <summary>Shows the contract over the given number of trading days (before chosenDate when set, yyyy-MM-dd); the order panel beside it is handed the contract.</summary>
         public void ShowContract(string instrumentId, string exchangeId, int days = 1, string chosenDate = null)
         {
             var field = TradeSingleResource.Default.GetInstrumentField(instrumentId, exchangeId);
             if (field == null)
                 return;
+            AppHost.Default.UICommandService?.TracelessExecute(EnumUICommand.盘口区内容, new InstrumentKey { InstrumentID = instrumentId, ExchangeID = exchangeId });
             instrumentField = field;
             currentFutureQuotation = new ChartContract { ContractCode = instrumentId, Exchange = exchangeId };
             tradingDayCount = Math.Max(1, days);

@@ -206,12 +206,13 @@ namespace FENDEVEX.Lib
 
         #region data
 
-        /// <summary>Shows the contract at the period: history is loaded, then ticks follow.</summary>
+        /// <summary>Shows the contract at the period: history is loaded, then ticks follow; the order panel beside it is handed the contract.</summary>
         public void ShowContract(InstrumentKey key, CmdArgForCandle period = null)
         {
             if (key == null || string.IsNullOrEmpty(key.InstrumentID))
                 return;
             instrument = key;
+            AppHost.Default.UICommandService?.TracelessExecute(EnumUICommand.盘口区内容, key);
             cmdArg = period ?? cmdArg;
             ReloadChart();
         }
