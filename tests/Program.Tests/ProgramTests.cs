@@ -245,6 +245,25 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void A_notice_balloon_raised_by_the_notice_timer_is_made_on_the_main_window_thread()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = NewMainWindow())
+                {
+                    form.Show();
+                    // The notice timer raises it from a pool thread; one made there is never painted nor closed.
+                    var timerThread = new Thread(() => ((IUISysNotifyService)form).ShowMsg("newNoticeMessage"));
+                    timerThread.Start();
+                    while (timerThread.IsAlive) Application.DoEvents();
+                    var balloon = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "BalloonWindow");
+                    Assert.False(balloon.InvokeRequired);
+                    balloon.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void Alt_R_opens_the_status_settings()
         {
             Ui.Run(() =>

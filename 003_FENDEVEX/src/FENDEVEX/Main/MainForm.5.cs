@@ -477,6 +477,13 @@ namespace FENDEVEX.Main
 
         public void ShowMsg(string Msg)
         {
+            // The notice timer calls this from a pool thread; a balloon made there is never painted
+            // nor closed, and keeps covering the status bar's user name.
+            if (this.InvokeRequired)
+            {
+                this.InvokeSafely(new Action<string>(ShowMsg), Msg);
+                return;
+            }
             if (AppHost.BranchResource.BranchConfig.UseNotifyIcon)
             {
                 LocalizedString title = localizer[StringLookup.pIrpivGBbY(21710)];
