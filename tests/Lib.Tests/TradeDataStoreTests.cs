@@ -99,6 +99,26 @@ namespace Lib.Tests
         }
 
         [Fact]
+        public void TotalFloatOfTwoFillsFollowsTheirTrueAverage()
+        {
+            TestEnvironment.Init();
+            TradeSingleResource.Default.AddOrUpdate(Crude);
+            var store = FuturesTradeDataStore.Provider;
+            store.ClearCache();
+            // Fills at 70.00 and 70.01 average 70.005, which the totals row shows as 70.01.
+            RspInvestorPositionDetailField Fill(string id, double price) => new RspInvestorPositionDetailField
+            {
+                InstrumentID = "CL2501", ExchangeID = "NYMEX", TradeID = "T" + id, LocalPositionNo = "P" + id, Direction = IxvaLorDirectionType.Buy,
+                Volume = 1, OpenPrice = price, LastPrice = 71.5, InvestorID = "A1", CurrencyNo = "USD", TradingDay = "",
+            };
+            ((IMessageReceiver)store).Receive(EnumMessageType.Trade_RspQryInvestorPositionDetail, Fill("1", 70), null);
+            Send(store, EnumMessageType.Trade_RspQryInvestorPositionDetail, Fill("2", 70.01));
+            var total = store.PositionTotalList.Single();
+            Assert.Equal("70.01", total.OpenAveragePrice);
+            Assert.Equal("2990.00", total.FloatingProfitAndLoss);
+        }
+
+        [Fact]
         public void ClosedPositionLeavesDetailsAndTotals()
         {
             TestEnvironment.Init();

@@ -189,12 +189,14 @@ namespace FENDEVEX.Lib.Trade
                 Margin = rows.Sum(p => p.Margin),
                 AllBuy = isBuy ? qty : 0,
                 AllSale = isBuy ? 0 : qty,
-                OpenAveragePrice = Math.Round(avg, dot, MidpointRounding.AwayFromZero).ToString(),
+                OpenAveragePrice = avg.ToString(),
                 CurrentPrice = head.CurrentPrice,
             };
+            // The float follows from the true average; the row then shows it rounded to the contract's decimals.
+            total.FloatingProfitAndLoss = CalculateFloatProfit(total, TradeSingleResource.Default.GetInstrumentField(head.ContractCode, head.ExchangeID));
+            total.OpenAveragePrice = Math.Round(avg, dot, MidpointRounding.AwayFromZero).ToString();
             if (isBuy) total.BuyAveragePrice = total.OpenAveragePrice; else total.SaleAveragePrice = total.OpenAveragePrice;
             total.PriceDif = (isBuy ? decimal_Parse(total.CurrentPrice) - avg : avg - decimal_Parse(total.CurrentPrice)).ToString();
-            total.FloatingProfitAndLoss = CalculateFloatProfit(total, TradeSingleResource.Default.GetInstrumentField(head.ContractCode, head.ExchangeID));
             return total;
         }
 
