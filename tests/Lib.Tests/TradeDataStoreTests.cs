@@ -93,6 +93,8 @@ namespace Lib.Tests
             };
             Send(store, EnumMessageType.Trade_CheckedStopSurplusAndLoss, stop);
             Assert.Equal(2, store.ConditionOrderDetailList.Count);
+            // A waiting stop carries the state that the stop list lets be deleted.
+            Assert.All(store.ConditionOrderDetailList, d => Assert.Equal(FENDEVEX.Model.TradeModule.ConditionState.待触发.ToString(), d.State));
             stop.StopSurplusAndLossStatus = MLConditionStateType.ML_CONDITIONSTATE_ORDER_SUCCESS;
             Send(store, EnumMessageType.Trade_CheckedStopSurplusAndLoss, stop);
             Assert.Empty(store.ConditionOrderDetailList);

@@ -1,9 +1,11 @@
 using FENDEVEX.Hosting.Localization;
+using FENDEVEX.Model.TradeModule;
 
 namespace FENDEVEX.Lib.Trade
 {
     /// <summary>
-    /// 交易界面文字: the trade texts by resource name, read through the localizer (a name with no text reads as itself).
+    /// 交易界面文字: the trade texts by resource name, read through the localizer (a name with no text reads as itself);
+    /// the two condition states are the ConditionState names that the stop list compares with.
     /// </summary>
     internal static class CommonResource
     {
@@ -12,8 +14,8 @@ namespace FENDEVEX.Lib.Trade
         private static string Get(string name) => (string)localizer[name];
 
         public static string AppHost_QryDayPosition => Get(nameof(AppHost_QryDayPosition));
-        public static string ConditionState_Trigger => Get(nameof(ConditionState_Trigger));
-        public static string ConditionState_UnTrigger => Get(nameof(ConditionState_UnTrigger));
+        public static string ConditionState_Trigger => ConditionState.已触发.ToString();
+        public static string ConditionState_UnTrigger => ConditionState.待触发.ToString();
         public static string ConditionView_Active => Get(nameof(ConditionView_Active));
         public static string ConditionView_HavePostActivity_Taboo => Get(nameof(ConditionView_HavePostActivity_Taboo));
         public static string ConditionView_OperationFailed => Get(nameof(ConditionView_OperationFailed));

@@ -96,7 +96,7 @@ namespace FENDEVEX.Lib.Trade
             model.SettingTypeName = "";//设置方式
             switch (pOrder.StopSurplusAndLossStatus)
             {
-                case MLConditionStateType.ML_CONDITIONSTATE_SEND:
+                case MLConditionStateType.ML_CONDITIONSTATE_NONE:
                     model.State = CommonResource.ConditionState_Trigger;
                     break;
                 case MLConditionStateType.ML_CONDITIONSTATE_ORDER_SUCCESS:
@@ -114,7 +114,7 @@ namespace FENDEVEX.Lib.Trade
                 case MLConditionStateType.ML_CONDITIONSTATE_DELETE:
                     model.State = CommonResource.ConditionView_HavePostActivity_Taboo;
                     break;
-                case MLConditionStateType.ML_CONDITIONSTATE_NONE:
+                case MLConditionStateType.ML_CONDITIONSTATE_SEND:
                     model.State = CommonResource.ConditionState_UnTrigger;
                     break;
                 case MLConditionStateType.ML_CONDITIONSTATE_MATCH:
