@@ -76,6 +76,42 @@ namespace Lib.Tests
         }
 
         [Fact]
+        public void WaitingBuyConditionIsRemovedByDeleteAndEditedAsABuy()
+        {
+            TestEnvironment.Init();
+            TradeSingleResource.Default.AddOrUpdate(HeatingOil);
+            var api = TestEnvironment.RecordTradeApi();
+            InteractionNotice.InstrumentKey = new InstrumentKey { InstrumentID = "HO2503", ExchangeID = "NYMEX" };
+            var store = FuturesTradeDataStore.Provider;
+            store.ClearCache();
+            TradeDataStoreTests.Send(store, FENDEVEX.Hosting.EnumMessageType.Trade_RspParkedOrderQry, new RspParkedOrderField
+            {
+                InstrumentID = "HO2503", ExchangeID = "NYMEX", ParkedOrderID = "9", InvestorID = "A1", Direction = IxvaLorDirectionType.Buy, LimitPrice = 3000,
+                VolumeTotalOriginal = 1, StopPrice = 3010, Status = CTPParkedOrderStatusType.ML_CONDITIONSTATE_SEND, InsertDateTime = "2026-12-14 10:00:00",
+            });
+            using (var form = new System.Windows.Forms.Form())
+            using (var frame = new TradeFrame { Dock = System.Windows.Forms.DockStyle.Fill })
+            {
+                form.Controls.Add(frame);
+                var page = frame.tabTrade.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Text == "条件单");
+                frame.tabTrade.SelectedTabPage = page;
+                form.Show();
+                var grid = (System.Windows.Forms.DataGridView)page.Controls[0];
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Delete) });
+            }
+            var remove = (ReqRemoveParkedOrderField)api.Calls.Single(c => c.Key == "ReqRemoveParkedOrder").Value[0];
+            Assert.Equal(new[] { "9", "A1" }, new[] { remove.ParkedOrderID, remove.InvestorID });
+
+            // The list shows the buy as 卖; 修改 opens with its own side, so a save sends a buy again.
+            using (var dialog = new ConditionSetting(FrmOpenMode.修改, store.ConditionOrderList.Single()))
+            {
+                Call(dialog, "OnFormLoad", dialog, System.EventArgs.Empty);
+                Assert.Equal(MLSideType.ML_SIDE_BUY, ((ReqParkedOrderField)Call(dialog, "GetInsertReqParkedOrderField")).Direction);
+            }
+        }
+
+        [Fact]
         public void ConditionOrderFromTheDialogCarriesItsTriggerAndPrices()
         {
             TestEnvironment.Init();

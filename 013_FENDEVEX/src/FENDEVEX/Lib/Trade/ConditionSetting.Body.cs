@@ -198,7 +198,7 @@ namespace FENDEVEX.Lib.Trade
                 LimitPriceSpin.Value = c.EntrustPrice;
                 VolumeSpin.Value = c.EntrustVolume;
                 StopVolumeSpin.Value = c.EntrustVolumeZhi;
-                DirectionBox.Text = c.DirectionTrade;
+                DirectionBox.Text = c.DirectionTrade == "卖" ? L("买") : L("卖"); // the list shows a parked order's side inverted
                 RemarkTextBox.Text = c.TriggerCondition;
                 if (decimal.TryParse(c.ZhisunPrice, out var loss)) StopLossPriceSpin.Value = loss;
                 if (decimal.TryParse(c.ZhiyingPrice, out var surplus)) StopSurplusPriceSpin.Value = surplus;

@@ -40,6 +40,12 @@ namespace FENDEVEX.Lib.Trade
                 using (var dialog = new ConditionSetting(row == null ? FENDEVEX.Model.TradeModule.FrmOpenMode.新增 : FENDEVEX.Model.TradeModule.FrmOpenMode.修改, row))
                     dialog.ShowDialog(this);
             };
+            // Delete asks the server to remove the selected condition order; only a waiting one goes.
+            conditionGrid.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Delete && conditionGrid.CurrentRow?.DataBoundItem is FENDEVEX.Model.TradeModule.ConditionOrder row)
+                    FENDEVEX.Biz.GobalVariables.TradeApi.ReqRemoveParkedOrder(new IXROREL.IFutureTrade.Models.Trade.ReqRemoveParkedOrderField { InvestorID = row.Account, ParkedOrderID = row.ConditionOrderNo }, 0);
+            };
             AddPage("资金", () => store.FundList);
             Controls.Add(tabTrade);
             Action<object, bool> changed = (s, b) => { if (IsHandleCreated && !IsDisposed) BeginInvoke(new Action(Reload)); };
