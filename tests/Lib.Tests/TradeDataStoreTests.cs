@@ -93,9 +93,31 @@ namespace Lib.Tests
             };
             Send(store, EnumMessageType.Trade_CheckedStopSurplusAndLoss, stop);
             Assert.Equal(2, store.ConditionOrderDetailList.Count);
+            // A waiting stop carries the state that the stop list lets be deleted.
+            Assert.All(store.ConditionOrderDetailList, d => Assert.Equal(FENDEVEX.Model.TradeModule.ConditionState.待触发.ToString(), d.State));
             stop.StopSurplusAndLossStatus = MLConditionStateType.ML_CONDITIONSTATE_ORDER_SUCCESS;
             Send(store, EnumMessageType.Trade_CheckedStopSurplusAndLoss, stop);
             Assert.Empty(store.ConditionOrderDetailList);
+        }
+
+        [Fact]
+        public void TotalFloatOfTwoFillsFollowsTheirTrueAverage()
+        {
+            TestEnvironment.Init();
+            TradeSingleResource.Default.AddOrUpdate(Crude);
+            var store = FuturesTradeDataStore.Provider;
+            store.ClearCache();
+            // Fills at 70.00 and 70.01 average 70.005, which the totals row shows as 70.01.
+            RspInvestorPositionDetailField Fill(string id, double price) => new RspInvestorPositionDetailField
+            {
+                InstrumentID = "CL2501", ExchangeID = "NYMEX", TradeID = "T" + id, LocalPositionNo = "P" + id, Direction = IxvaLorDirectionType.Buy,
+                Volume = 1, OpenPrice = price, LastPrice = 71.5, InvestorID = "A1", CurrencyNo = "USD", TradingDay = "",
+            };
+            ((IMessageReceiver)store).Receive(EnumMessageType.Trade_RspQryInvestorPositionDetail, Fill("1", 70), null);
+            Send(store, EnumMessageType.Trade_RspQryInvestorPositionDetail, Fill("2", 70.01));
+            var total = store.PositionTotalList.Single();
+            Assert.Equal("70.01", total.OpenAveragePrice);
+            Assert.Equal("2990.00", total.FloatingProfitAndLoss);
         }
 
         [Fact]
