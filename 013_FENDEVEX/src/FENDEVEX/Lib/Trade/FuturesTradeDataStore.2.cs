@@ -96,10 +96,10 @@ namespace FENDEVEX.Lib.Trade
             model.SettingTypeName = "";//设置方式
             switch (pOrder.StopSurplusAndLossStatus)
             {
-                case MLConditionStateType.ML_CONDITIONSTATE_NONE:
+                case MLConditionStateType.ML_CONDITIONSTATE_ORDER_SUCCESS:
                     model.State = CommonResource.ConditionState_Trigger;
                     break;
-                case MLConditionStateType.ML_CONDITIONSTATE_ORDER_SUCCESS:
+                case MLConditionStateType.ML_CONDITIONSTATE_NONE:
                     model.State = CommonResource.ConditionView_Active;
                     break;
                 case MLConditionStateType.ML_CONDITIONSTATE_SLEEP:

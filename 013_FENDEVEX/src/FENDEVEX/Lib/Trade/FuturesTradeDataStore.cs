@@ -278,7 +278,7 @@ namespace FENDEVEX.Lib.Trade
                     UpdateStopSurplusCheck(pQryStopSurplusAndLossField);
 
                     //处理条件单触发提示音
-                    if(pQryStopSurplusAndLossField.StopSurplusAndLossStatus == MLConditionStateType.ML_CONDITIONSTATE_SEND)
+                    if(pQryStopSurplusAndLossField.StopSurplusAndLossStatus == MLConditionStateType.ML_CONDITIONSTATE_ORDER_SUCCESS)
                     {
                         AppHost.Default.SoundService.PlaySound(SoundType.Alarm);
                     }
