@@ -13,9 +13,9 @@ namespace Lib.Tests
         public void LiveMinutesAverageIsTheDaysVolumeWeightedPriceUpToIt()
         {
             TestEnvironment.Init();
-            TradeSingleResource.Default.AddOrUpdate(new RspInstrumentField { InstrumentID = "rb2510", ExchangeID = "SHFE", ProductID = "rb", AllowTradeTime = "09:00-10:15" });
+            TradeSingleResource.Default.AddOrUpdate(new RspInstrumentField { InstrumentID = "rb2510", ExchangeID = "NYMEX", InstrumentName = "Rebar", ProductID = "rb", AllowTradeTime = "09:00-10:15" });
             var sheet = new FQTimeChartSheet { Size = new Size(800, 500) };
-            sheet.ShowContract("rb2510", "SHFE");
+            sheet.ShowContract("rb2510", "NYMEX");
             var minutes = sheet.Bars.Select(b => b.MarketDate).ToList();
 
             sheet.ApplyQuote(minutes[0], 100, 0, 1);
