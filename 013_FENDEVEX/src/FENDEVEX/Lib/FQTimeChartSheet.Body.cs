@@ -377,8 +377,9 @@ namespace FENDEVEX.Lib
                 var dayBars = listBar.Where(b => b.TradingDay == slot.TradingDay && b.Volume > 0 && b != slot).ToList();
                 // An earlier bar's average is the day's average up to it, so the last one times the volume before
                 // this minute is the day's turnover so far.
-                double dayPrice = (dayBars.LastOrDefault()?.AvgPrice ?? 0) * dayBars.Sum(b => b.Volume) + lastPrice * bar.Volume;
-                long dayVolume = dayBars.Sum(b => b.Volume) + bar.Volume;
+                long volumeBefore = dayBars.Sum(b => b.Volume);
+                double dayPrice = (dayBars.LastOrDefault()?.AvgPrice ?? 0) * volumeBefore + lastPrice * bar.Volume;
+                long dayVolume = volumeBefore + bar.Volume;
                 bar.AvgPrice = dayVolume > 0 ? dayPrice / dayVolume : lastPrice;
                 UpdateBar(bar);
             }
