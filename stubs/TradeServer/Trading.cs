@@ -565,7 +565,8 @@ namespace TradeServer
             if (ct == null) { Error(s, r.RequestID, ErrContract, "合约不存在", echo); return; }
             if (r.Volume <= 0 || r.StopPrice <= 0) { Error(s, r.RequestID, ErrOrder, "条件单价格或数量错误", echo); return; }
             RspQryConditionOrder c;
-            if (r.ActType == MLActType.ML_ACT_MODIFY)
+            // An insert that carries an order's number (the client's 修改) changes that order.
+            if (r.ActType == MLActType.ML_ACT_MODIFY || !string.IsNullOrEmpty(r.ConditionOrderID))
             {
                 c = b.Conditions.FirstOrDefault(x => x.ConditionOrderID == r.ConditionOrderID && x.ConditionStatus == MLConditionStateType.ML_CONDITIONSTATE_SEND);
                 if (c == null) { Error(s, r.RequestID, ErrNotFound, "条件单不存在或已不能修改", echo); return; }
