@@ -20,6 +20,7 @@ namespace TradeServer
         public double Tick, Multiplier, Margin, Fee;
         public int Decimals;
         public List<TimeSpan[]> Sessions = new List<TimeSpan[]>();
+        public bool InSession(DateTime t) => Sessions.Any(s => t.TimeOfDay >= s[0] && t.TimeOfDay < s[1]);
     }
 
     struct Tick
@@ -437,7 +438,8 @@ namespace TradeServer
         RspMarketHistoryMinuteTickListData Minutes(Contract ct, Func<Tick, bool> filter, string requestId)
         {
             var rsp = new RspMarketHistoryMinuteTickListData { RequestID = requestId };
-            var bars = Aggregate(Select(ct, filter), 1);
+            // The walk goes on outside the trading hours; a minute chart, like an exchange's, holds the sessions' minutes only.
+            var bars = Aggregate(Select(ct, filter).Where(t => ct.C.InSession(t.Time)), 1);
             string day = null;
             double pre = 0, sum = 0;
             long volume = 0;

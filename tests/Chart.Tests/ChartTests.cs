@@ -233,6 +233,8 @@ namespace Chart.Tests
         {
             {
                 TradeSingleResource.Default.AddOrUpdate(new RspInstrumentField { InstrumentID = "rb2510", ExchangeID = "SHFE", ProductID = "rb", AllowTradeTime = "09:00-10:15,10:30-11:30,13:30-15:00" });
+                // Minutes before this one are complete before the sheet asks; the live one may still change.
+                var minute = DateTime.Now.AddTicks(-(DateTime.Now.Ticks % TimeSpan.TicksPerMinute));
                 var sheet = new FQTimeChartSheet { Size = new Size(800, 500) };
                 sheet.ShowContract("rb2510", "SHFE");
 
@@ -247,9 +249,9 @@ namespace Chart.Tests
                 req.InvokeCompleted += (r, q, s) => rsp = r;
                 req.InvokeAsync(null);
                 Wait(() => rsp);
-                var ticks = rsp.RspMarketHistoryMinuteTickData;
-                Assert.NotEmpty(ticks);
-                var filled = Wait(() => sheet.Bars.Where(b => b.ClosePrice > 0).ToList() is var f && f.Count == ticks.Count ? f : null);
+                Assert.NotEmpty(rsp.RspMarketHistoryMinuteTickData);
+                var ticks = rsp.RspMarketHistoryMinuteTickData.Where(t => DateTime.Parse(t.Time) < minute).ToList();
+                var filled = Wait(() => sheet.Bars.Where(b => b.ClosePrice > 0).ToList() is var f && f.Count >= ticks.Count ? f : null);
                 foreach (var tick in ticks)
                 {
                     var slot = filled.Single(b => b.MarketDate == DateTime.Parse(tick.Time).AddSeconds(-DateTime.Parse(tick.Time).Second));
