@@ -23,13 +23,26 @@ namespace Lib.Tests
             store.Receive(type, last, null);
         }
 
-        [Fact]
-        public void ReturnsBecomePositionsTotalsTradesAndFunds()
+        /// <summary>The store, emptied, with the crude contract known.</summary>
+        static FuturesTradeDataStore CrudeStore()
         {
             TestEnvironment.Init();
             TradeSingleResource.Default.AddOrUpdate(Crude);
             var store = FuturesTradeDataStore.Provider;
             store.ClearCache();
+            return store;
+        }
+
+        static RspInvestorPositionDetailField Held(string id, IxvaLorDirectionType side, int volume, double openPrice, double lastPrice) => new RspInvestorPositionDetailField
+        {
+            InstrumentID = "CL2501", ExchangeID = "NYMEX", TradeID = "T" + id, LocalPositionNo = "P" + id, Direction = side,
+            Volume = volume, OpenPrice = openPrice, LastPrice = lastPrice, InvestorID = "A1", CurrencyNo = "USD", TradingDay = "",
+        };
+
+        [Fact]
+        public void ReturnsBecomePositionsTotalsTradesAndFunds()
+        {
+            var store = CrudeStore();
 
             Send(store, EnumMessageType.Trade_RspOrderQry, new RspOrderField
             {
@@ -41,11 +54,7 @@ namespace Lib.Tests
                 InstrumentID = "CL2501", ExchangeID = "NYMEX", TradeID = "T1", Direction = IxvaLorDirectionType.Buy,
                 Price = 70, Volume = 2, TradeDate = "2026-12-14", TradeTime = "10:00:00", InvestorID = "A1",
             });
-            Send(store, EnumMessageType.Trade_RspQryInvestorPositionDetail, new RspInvestorPositionDetailField
-            {
-                InstrumentID = "CL2501", ExchangeID = "NYMEX", TradeID = "T1", LocalPositionNo = "P1", Direction = IxvaLorDirectionType.Buy,
-                Volume = 2, OpenPrice = 70, LastPrice = 71.5, InvestorID = "A1", CurrencyNo = "USD", TradingDay = "",
-            });
+            Send(store, EnumMessageType.Trade_RspQryInvestorPositionDetail, Held("1", IxvaLorDirectionType.Buy, 2, 70, 71.5));
             Send(store, EnumMessageType.Trade_InvestorPositionDetail, new RspTradingAccountField
             {
                 AccountID = "A1", CurrencyNo = "USD", CurrDeposit = 10000, CurrMargin = 3000, FrozenMargin = 500, FrozenCommission = 20,
@@ -72,10 +81,7 @@ namespace Lib.Tests
         [Fact]
         public void FiredConditionReplacesItsRowAndFiredStopLeavesTheList()
         {
-            TestEnvironment.Init();
-            TradeSingleResource.Default.AddOrUpdate(Crude);
-            var store = FuturesTradeDataStore.Provider;
-            store.ClearCache();
+            var store = CrudeStore();
             var parked = new RspParkedOrderField
             {
                 InstrumentID = "CL2501", ExchangeID = "NYMEX", ParkedOrderID = "9", InvestorID = "A1", Direction = IxvaLorDirectionType.Buy, LimitPrice = 70,
@@ -103,18 +109,10 @@ namespace Lib.Tests
         [Fact]
         public void TotalFloatOfTwoFillsFollowsTheirTrueAverage()
         {
-            TestEnvironment.Init();
-            TradeSingleResource.Default.AddOrUpdate(Crude);
-            var store = FuturesTradeDataStore.Provider;
-            store.ClearCache();
+            var store = CrudeStore();
             // Fills at 70.00 and 70.01 average 70.005, which the totals row shows as 70.01.
-            RspInvestorPositionDetailField Fill(string id, double price) => new RspInvestorPositionDetailField
-            {
-                InstrumentID = "CL2501", ExchangeID = "NYMEX", TradeID = "T" + id, LocalPositionNo = "P" + id, Direction = IxvaLorDirectionType.Buy,
-                Volume = 1, OpenPrice = price, LastPrice = 71.5, InvestorID = "A1", CurrencyNo = "USD", TradingDay = "",
-            };
-            ((IMessageReceiver)store).Receive(EnumMessageType.Trade_RspQryInvestorPositionDetail, Fill("1", 70), null);
-            Send(store, EnumMessageType.Trade_RspQryInvestorPositionDetail, Fill("2", 70.01));
+            ((IMessageReceiver)store).Receive(EnumMessageType.Trade_RspQryInvestorPositionDetail, Held("1", IxvaLorDirectionType.Buy, 1, 70, 71.5), null);
+            Send(store, EnumMessageType.Trade_RspQryInvestorPositionDetail, Held("2", IxvaLorDirectionType.Buy, 1, 70.01, 71.5));
             var total = store.PositionTotalList.Single();
             Assert.Equal("70.01", total.OpenAveragePrice);
             Assert.Equal("2990.00", total.FloatingProfitAndLoss);
@@ -123,15 +121,8 @@ namespace Lib.Tests
         [Fact]
         public void ClosedPositionLeavesDetailsAndTotals()
         {
-            TestEnvironment.Init();
-            TradeSingleResource.Default.AddOrUpdate(Crude);
-            var store = FuturesTradeDataStore.Provider;
-            store.ClearCache();
-            var held = new RspInvestorPositionDetailField
-            {
-                InstrumentID = "CL2501", ExchangeID = "NYMEX", TradeID = "T9", LocalPositionNo = "P9", Direction = IxvaLorDirectionType.Sell,
-                Volume = 3, OpenPrice = 70, LastPrice = 69, InvestorID = "A1", CurrencyNo = "USD", TradingDay = "",
-            };
+            var store = CrudeStore();
+            var held = Held("9", IxvaLorDirectionType.Sell, 3, 70, 69);
             Send(store, EnumMessageType.Trade_RspQryInvestorPositionDetail, held);
             Assert.Equal(3m, store.PositionTotalList.Single().AllSale);
 
