@@ -54,6 +54,7 @@ namespace IXROREL.ProcessHelper {
                     break;
                 }
                 else {
+                    Mutexexists.Dispose();
                     Console.WriteLine($"mutexName:{mutexName}\r\ncreatedNew:{createdNew}\r\nargs[1]:{args[1]}\r\nargs[2]:{args[2]}\r\n\r\n");
                     Thread.Sleep(1000);
                 }
