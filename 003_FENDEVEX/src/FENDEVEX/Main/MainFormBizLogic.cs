@@ -165,7 +165,7 @@ namespace FENDEVEX.Main
                 // With a request, the text is "<UnifiedRequestID> : <content>", for example "12 :
                 // 资金不足". With no response, "请求失败" stands in for the content.
                 var content = obj.Request == null ? (obj.Response == null ? "请求失败" : obj.Response.Content) : obj.Request.UnifiedRequestID + " : " + (obj.Response == null ? "请求失败" : obj.Response.Content);
-                if (obj.Response.Style == 1)
+                if (obj.Response == null || obj.Response.Style == 1)
                 {
                     Action ac = delegate ()
                          {
@@ -207,7 +207,7 @@ namespace FENDEVEX.Main
         {
             TryLogRspError(obj);
                 var content = obj.Request == null ? (obj.Response == null? "请求失败":obj.Response.Content) : obj.Request.UnifiedRequestID+" : " + (obj.Response == null ? "请求失败" : obj.Response.Content);
-                if (obj.Response.Style == 1)
+                if (obj.Response == null || obj.Response.Style == 1)
                 {
                     Action ac = delegate ()
                         {
@@ -299,6 +299,12 @@ namespace FENDEVEX.Main
             string msg;
             // For example, Style 2 with ErrorCode 5 is logged as an error. Style 3 with ErrorCode
             // 5 is logged as info.
+            if (obj.Response == null)
+            {
+                msg = string.Format("{0}{1}请求失败", obj.Request.ToLogString(), obj.ToLogString());
+                this.m_Sender.TryLogErr(msg);
+                return;
+            }
             if (obj.Response.Style != 3 && obj.Response.Style!=4 && obj.Response.ErrorCode != 0)
             {
                 if (string.IsNullOrWhiteSpace(obj.Response.Content))
