@@ -98,12 +98,11 @@ namespace FENDEVEX.Main
                     if (cnt > 0)
                     {
                         // For a url ending in ?random the result is ?random&random=<time>;
-                        // otherwise the timestamp is appended directly after the url, so a
-                        // non-final random part joins straight onto the text.
+                        // otherwise the timestamp is appended after the url as a new query part.
                         if (url.EndsWith("?" + cst_AttributeName_random))
                             url = string.Format("{0}&" + cst_AttributeName_random + "={1}", url, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                         else
-                            url = string.Format("{0}" + cst_AttributeName_random + "={1}", url, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
+                            url = string.Format("{0}&" + cst_AttributeName_random + "={1}", url, DateTime.Now.ToString("yyyyMMddHHmmssfff"));
 
                         // Only urls that asked for a random part also bypass the local HTTP cache.
                         isPreventCache = true;
@@ -414,6 +413,8 @@ namespace FENDEVEX.Main
             {
                 foreach (XmlNode childNode in p1node.ChildNodes)
                 {
+                    if (childNode.NodeType != XmlNodeType.Element) continue;
+
                     var childGroupName = childNode.Attributes[cst_AttributeName_groupName]?.Value;
                     if (String.IsNullOrEmpty(childGroupName)) childGroupName = defaultGroupName;
 
