@@ -105,7 +105,7 @@ namespace FENDEVEX.Main.ServiceImp
 
 			var successList = m_BatchTest.SuccessList;
 			if (successList.Count > 0)
-				return GetEleByRandom(successList).Address;
+				return (GetEleByRandom(successList) ?? successList[0]).Address;
 
 			// When nothing answered, fall back to the first listed address, which is the lowest
 			// Order after sorting.
@@ -229,6 +229,7 @@ namespace FENDEVEX.Main.ServiceImp
 		}
 
 		private int m_PendingTestCount;
+		private int m_RoundRunning;
 
 		/// <summary>
 		/// The pending counter reaches zero only once per round, so AllTestCompleted fires exactly
@@ -252,7 +253,7 @@ namespace FENDEVEX.Main.ServiceImp
 					FirstTestSuccessed(this, new EventArgs());
 			}
 
-			if (Interlocked.Decrement(ref m_PendingTestCount) == 0 && null != AllTestCompleted)
+			if (Interlocked.Decrement(ref m_PendingTestCount) == 0 && Interlocked.Exchange(ref m_RoundRunning, 0) == 1 && null != AllTestCompleted)
 				AllTestCompleted(this, new EventArgs());
 		}
 
@@ -274,7 +275,7 @@ namespace FENDEVEX.Main.ServiceImp
 					FirstTestSuccessed(this, new EventArgs());
 			}
 
-			if (QueueTestAsync() == false && null != AllTestCompleted)
+			if (QueueTestAsync() == false && Interlocked.Exchange(ref m_RoundRunning, 0) == 1 && null != AllTestCompleted)
 				AllTestCompleted(this, new EventArgs());
 		}
 
@@ -288,11 +289,15 @@ namespace FENDEVEX.Main.ServiceImp
 
 		private IEnumerator<ServerAddressItemTest> m_QueueTestEnumerator;
 		/// <summary>
-		/// Clears earlier successes and starts a round. In parallel mode the pending count is set
+		/// Clears earlier successes and starts a round; if a round is already running it returns
+		/// true and lets that round finish. In parallel mode the pending count is set
 		/// before any test starts so an early completion cannot hit zero too soon.
 		/// </summary>
 		public bool TestAsync()
 		{
+			if (Interlocked.CompareExchange(ref m_RoundRunning, 1, 0) == 1)
+				return true;
+
 			lock (m_SuccessList)
 				m_SuccessList.Clear();
 
@@ -305,11 +310,16 @@ namespace FENDEVEX.Main.ServiceImp
 
 					ele.TestAsync();
 				}
+				if (m_TestList.Count == 0)
+					Interlocked.Exchange(ref m_RoundRunning, 0);
 				return m_TestList.Count > 0;
 			}
 
 			m_QueueTestEnumerator = m_TestList.GetEnumerator();
-			return QueueTestAsync();
+			bool started = QueueTestAsync();
+			if (started == false)
+				Interlocked.Exchange(ref m_RoundRunning, 0);
+			return started;
 		}
 
 		private bool QueueTestAsync()
