@@ -69,7 +69,7 @@ namespace FENDEVEX.Main.ServiceImp
 			m_MarketServerSelector.AllTestCompleted += ServerSelector_AllTestCompleted;
 			m_TradeServerSelector.AllTestCompleted += ServerSelector_AllTestCompleted;
 
-			TrySendTestAsync();
+			TrySendTestAsync(0);
 		}
 
 		private void TimerCallBack(object obj)
