@@ -45,6 +45,10 @@ namespace FENDEVEX.Main.SystemForm
 
             if (oldLanguageName != languangeName)
             {
+                CultureInfo previousCulture = CultureInfo.CurrentCulture;
+                CultureInfo previousUICulture = CultureInfo.CurrentUICulture;
+                CultureInfo previousDefaultCulture = CultureInfo.DefaultThreadCurrentCulture;
+                CultureInfo previousDefaultUICulture = CultureInfo.DefaultThreadCurrentUICulture;
                 if (!string.IsNullOrEmpty(languangeName))
                 {
                     // The new culture is applied before the confirmation box so that its text
@@ -58,11 +62,18 @@ namespace FENDEVEX.Main.SystemForm
                 if (XtraMessageBox.Show(hintMessage, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
                 {
                     // On cancel the saved culture is put back; an empty saved name means the
-                    // default was active and nothing is reapplied.
+                    // default was active and the cultures in use before are restored.
                     if (!string.IsNullOrEmpty(oldLanguageName))
                     {
                         CultureInfo info = new CultureInfo(oldLanguageName);
                         info.AsDefaultThreadCultureAndUICulture();
+                    }
+                    else
+                    {
+                        CultureInfo.DefaultThreadCurrentCulture = previousDefaultCulture;
+                        CultureInfo.DefaultThreadCurrentUICulture = previousDefaultUICulture;
+                        CultureInfo.CurrentCulture = previousCulture;
+                        CultureInfo.CurrentUICulture = previousUICulture;
                     }
 
                     return;
