@@ -33,9 +33,16 @@ namespace FENDEVEX.Main.SystemForm
             {
                 if (XtraMessageBox.Show(this.localizer["Confirm to clear cache"], this.localizer["Tips"], MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    // File.Delete exceptions raised at the top level of ClearCache(string) are not
-                    // caught on this path.
-                    this.ClearCache(SystemConfig.CachePath);
+                    // File.Delete exceptions raised at the top level of ClearCache(string) are
+                    // ignored on this path, so the restart still happens.
+                    try
+                    {
+                        this.ClearCache(SystemConfig.CachePath);
+                    }
+                    catch (Exception)
+                    {
+                        //可能文件正在被占用
+                    }
                     FENDEVEX.Hosting.AppHost.SysEnvironment.Restart(false);
                 }
             }
