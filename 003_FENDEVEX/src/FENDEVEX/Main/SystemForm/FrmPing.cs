@@ -117,7 +117,17 @@ namespace FENDEVEX.Main.SystemForm
             var p = new Ping();
             // Runs on the UI thread, so a timeout freezes the window for up to 1500 ms. Statuses
             // other than Success and TimedOut are not logged.
-            var r = p.Send(this.TradeIP, 1500);
+            if (string.IsNullOrEmpty(this.TradeIP))
+                return;
+            PingReply r;
+            try
+            {
+                r = p.Send(this.TradeIP, 1500);
+            }
+            catch (PingException)
+            {
+                return;
+            }
             if (r.Status == IPStatus.Success)
             {
                 // New lines go to the top, so the log reads newest first and keeps growing without
@@ -148,7 +158,17 @@ namespace FENDEVEX.Main.SystemForm
         private void TestM()
         {
             var p = new Ping();
-            var r = p.Send(this.MarketIP, 1500);
+            if (string.IsNullOrEmpty(this.MarketIP))
+                return;
+            PingReply r;
+            try
+            {
+                r = p.Send(this.MarketIP, 1500);
+            }
+            catch (PingException)
+            {
+                return;
+            }
             if (r.Status == IPStatus.Success)
             {
                 this.txtLog.Text = DateTime.Now.ToString() + "\t" +  (string)Lang[@"推送服务器"] + " → " + r.RoundtripTime.ToString() + (string)Lang[@"毫秒"] + "\r\n" + this.txtLog.Text;
@@ -176,7 +196,17 @@ namespace FENDEVEX.Main.SystemForm
         private void TestHis()
         {
             var p = new Ping();
-            var r = p.Send(this.MarketHistoryIP, 1500);
+            if (string.IsNullOrEmpty(this.MarketHistoryIP))
+                return;
+            PingReply r;
+            try
+            {
+                r = p.Send(this.MarketHistoryIP, 1500);
+            }
+            catch (PingException)
+            {
+                return;
+            }
             if (r.Status == IPStatus.Success)
             {
                 this.txtLog.Text = DateTime.Now.ToString() + "\t" +  (string)Lang[@"历史推送服务器"] + " → " + r.RoundtripTime.ToString() + (string)Lang[@"毫秒"] + "\r\n" + this.txtLog.Text;
