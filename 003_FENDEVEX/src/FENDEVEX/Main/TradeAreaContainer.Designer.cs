@@ -53,10 +53,10 @@ namespace FENDEVEX.Main
         #region prop
 
         [DefaultValue(null)]
-        public string Caption { get { return str_标题; } set { str_标题 = value; this.pnlTop.Invalidate(); } }
+        public string Caption { get { return str_标题; } set { str_标题 = value; this.panelControl3.Invalidate(); } }
 
         [DefaultValue(null)]
-        public string Caption2 { get { return str_副标题; } set { if (str_副标题 == value) return; str_副标题 = value; this.pnlTop.Invalidate(); } }
+        public string Caption2 { get { return str_副标题; } set { if (str_副标题 == value) return; str_副标题 = value; this.panelControl3.Invalidate(); } }
 
         #endregion
         #region 主题
