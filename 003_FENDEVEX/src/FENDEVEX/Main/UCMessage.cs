@@ -509,8 +509,8 @@ namespace FENDEVEX.Main
         }
 
         /// <summary>
-        /// Stores what to do on the next notice response; it does not set needSelectMsg, so it has
-        /// effect only once that flag is true.
+        /// Stores what to do on the next notice response and sets needSelectMsg so that it takes
+        /// effect.
         /// </summary>
         public void DoAction(MsgOpType opType = MsgOpType.NoRead, string msgCaption = "")
         {
