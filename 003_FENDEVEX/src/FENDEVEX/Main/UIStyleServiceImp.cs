@@ -185,7 +185,7 @@ namespace FENDEVEX.Main
                 var pluginSkin = AppHost.CurrentPluginSkin;
                 UpdateStyle(pluginSkin?.SkinName, updateSpecial: false, pluginSkin?.SkinNameSpecial);
             }
-            else if (AppHost.BranchResource.BranchConfig.IsMasterBranch)
+            else if (AppHost.BranchResource?.BranchConfig.IsMasterBranch ?? true)
                 UpdateStyle("Office 2019 Dark Gray");
             else
                 UpdateStyle("McSkin New", false);
