@@ -156,6 +156,7 @@ namespace KkUFebnU0ogxHCxKW5
             if (this._allItems == null) return false;
             if (this.IsNotifyAll())
             {
+                lock (_availableItems) { _availableItems.Clear(); }
                 bool hasItem = false;//本方法是否至少启动了一项检测服务器状态的请求
                 foreach (var item in this._allItems)
                 {
