@@ -91,6 +91,7 @@ namespace ServerSelection
             item = null;
             // Blocks the calling thread until checking finishes; with an empty pool nothing is
             // started and the method returns false at once.
+            _wait.Reset();
             if (this._items.NotifyItems())
             {
                 _wait.WaitOne();
