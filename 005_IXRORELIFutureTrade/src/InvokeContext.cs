@@ -224,8 +224,14 @@ namespace IXROREL.IFutureTrade
 
             //消息转换
             if (!(rsp is RspT result))
-                throw new ArgumentException(string.Format("响应类型不匹配：期望的类型{0},实际类型{1},RequestId是{2}",
-                                                           typeof(RspT), rsp.GetType(), rsp.RequestID));
+            {
+                if (ThrowException)
+                    throw new ArgumentException(string.Format("响应类型不匹配：期望的类型{0},实际类型{1},RequestId是{2}",
+                                                               typeof(RspT), rsp.GetType(), rsp.RequestID));
+                //类型不匹配时以原响应激发完成事件
+                InvokeCompleted?.Invoke(new InvokeCompletedResult<ReqT, RspT, StateT>(this, Request, rsp, UserState));
+                return;
+            }
             // Only the latest reply is kept; earlier replies of a multi-part answer are visible
             // only through the events already raised.
             Response = result;
