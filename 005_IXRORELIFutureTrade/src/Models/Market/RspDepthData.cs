@@ -118,7 +118,7 @@ namespace IXROREL.IFutureTrade.Models.Market
                     if (ms < 0)
                         sms = "0";
                     else
-                        sms = ms.ToString();
+                        sms = ms.ToString("D3");
                     // The date and UpdateTime are joined with no separator, so the exact text the
                     // parse accepts depends on UpdateTime's format. A bad format throws
                     // FormatException.
