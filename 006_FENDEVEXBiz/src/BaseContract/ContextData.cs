@@ -60,8 +60,8 @@ namespace FENDEVEX.Biz.BaseContract
         }
 
         /// <summary>
-        /// A new dictionary is built on every read: one empty list per distinct ProductID and
-        /// nothing else. Instruments are not copied in, and writes to it are lost.
+        /// A new dictionary is built on every read: one list per distinct ProductID holding
+        /// that product's instruments. Writes to it are lost.
         /// </summary>
         public Dictionary<string, List<RspInstrumentField>> Rsp_InstrumentDic
         {
@@ -78,6 +78,8 @@ namespace FENDEVEX.Biz.BaseContract
                         {
                             value.Add(cM.ProductID, new List<RspInstrumentField>());
                         }
+                        if (cM.RspInstrumentList != null)
+                            value[cM.ProductID].AddRange(cM.RspInstrumentList);
                     }
                 }
                 return value;
@@ -138,14 +140,16 @@ namespace FENDEVEX.Biz.BaseContract
         /// <returns></returns>
         List<RspExchangeField> IContractData.GetExchangeList_All()
         {
-            // Built only from the cached split lists, so this returns an empty list until
-            // GetExchangeList_Stock or GetExchangeList_Future has run at least once.
+            // Uses the cached split lists when present; otherwise splits the exchange list
+            // directly without caching.
             List<RspExchangeField> exList = new List<RspExchangeField>();
-            if (m_ExchangeList_Stock != null && m_ExchangeList_Stock.Count > 0)
-                exList.AddRange(m_ExchangeList_Stock);
+            List<RspExchangeField> stockList = m_ExchangeList_Stock ?? this.m_ExchangeList.FindAll(p => p.ExchangeID == "SSE" || p.ExchangeID == "SZSE");
+            List<RspExchangeField> futureList = m_ExchangeList_Future ?? this.m_ExchangeList.FindAll(p => p.ExchangeID != "SSE" && p.ExchangeID != "SZSE");
+            if (stockList != null && stockList.Count > 0)
+                exList.AddRange(stockList);
 
-            if (m_ExchangeList_Future != null && m_ExchangeList_Future.Count > 0)
-                exList.AddRange(m_ExchangeList_Future);
+            if (futureList != null && futureList.Count > 0)
+                exList.AddRange(futureList);
 
             return exList;
         }
@@ -297,7 +301,7 @@ namespace FENDEVEX.Biz.BaseContract
                 if (item.Value == null || item.Value.Count <= 0) continue;
                 
                 //期货以外盘期货交易为准；排除内盘交易所
-                if (item.Key != "DCE" && item.Key != "CFFEX" && item.Key != "SHFE" && item.Key != "CZCE" && item.Key != "GFEX" && item.Key != "INE")
+                if (item.Key != "DCE" && item.Key != "CFFEX" && item.Key != "SHFE" && item.Key != "CZCE" && item.Key != "GFEX" && item.Key != "INE" && item.Key != "SSE" && item.Key != "SZSE")
                 {
                     foreach (var citem in item.Value)
                     {
@@ -349,7 +353,7 @@ namespace FENDEVEX.Biz.BaseContract
 
                 // A null or empty key goes to the inside list, mirroring how the inside exchange
                 // list works.
-                if (string.IsNullOrEmpty(item.Key) || !item.Key.Contains("_"))
+                if ((string.IsNullOrEmpty(item.Key) || !item.Key.Contains("_")) && item.Key != "SSE" && item.Key != "SZSE")
                 {
                     foreach (var citem in item.Value)
                     {
