@@ -229,8 +229,8 @@ namespace FENDEVEX.Biz
         {
             this.OnLoadDataProgress($"查询交易所信息");
 
-            // The handler is added on every load and never removed, so after n loads each
-            // completion runs the handler n times.
+            // The handler is removed before it is added, so each completion runs it once.
+            Ai.QryExchange.InvokeCompleted -= this.Ai_QryExchange_InvokeCompleted;
             Ai.QryExchange.InvokeCompleted += this.Ai_QryExchange_InvokeCompleted;
             Ai.QryExchange.InvokeAsync(context);
         }
@@ -267,6 +267,7 @@ namespace FENDEVEX.Biz
         {
             this.OnLoadDataProgress($"查询品种信息");
 
+            Ai.QryCommodity.InvokeCompleted -= this.Ai_QryCommodity_InvokeCompleted;
             Ai.QryCommodity.InvokeCompleted += this.Ai_QryCommodity_InvokeCompleted;
             Ai.QryCommodity.InvokeAsync(context);
         }
@@ -295,6 +296,7 @@ namespace FENDEVEX.Biz
         {
             this.OnLoadDataProgress($"查询合约信息");
 
+            Ai.QryInstrument.InvokeCompleted -= this.Ai_GetInstrument_InvokeCompleted;
             Ai.QryInstrument.InvokeCompleted += this.Ai_GetInstrument_InvokeCompleted;
             Ai.QryInstrument.InvokeAsync(context);
         }
@@ -313,13 +315,12 @@ namespace FENDEVEX.Biz
 
             //查询、加载、处理、排序
             r.Context.Instruments.AddRange(r.ResultData ?? new List<RspInstrumentField>());
-            // With the ALLType default, ProductId must start with the text "ALLType" to survive
-            // the filter below.
+            // With the ALLType default, the product-type filter below keeps every ProductId.
             string mlCommodityType = this.GetCommodityTypeByAppCfg().ToString();
             // Removes contracts of other product types, contracts not trading, and contracts whose
             // EndDelivDate is "0" or blank.
             r.Context.Instruments.RemoveAll(p =>
-                p.ProductId.StartsWith(mlCommodityType) == false/*依配置，筛除不需要的期权合约*/
+                (mlCommodityType != MLCommodityType.ALLType.ToString() && p.ProductId.StartsWith(mlCommodityType) == false)/*依配置，筛除不需要的期权合约*/
                 || p.IsTrading == false /*筛除非流动合约*/
                 || p.EndDelivDate == "0" || string.IsNullOrWhiteSpace(p.EndDelivDate)/*筛除已下封合约*/
                 );
@@ -421,9 +422,16 @@ namespace FENDEVEX.Biz
                 }
             }
 
-            // The cache is written before completion, so an IO error here skips
-            // OnLoadDataCompleted and leaves DataLoading true.
-            this.WriteDataToCache(r.Context);
+            // The cache is written before completion; a write error is logged and loading
+            // still completes.
+            try
+            {
+                this.WriteDataToCache(r.Context);
+            }
+            catch (Exception err)
+            {
+                Log.e(err);
+            }
             this.OnLoadDataCompleted(r.Context);
         }
 
