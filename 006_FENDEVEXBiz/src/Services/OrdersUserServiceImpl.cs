@@ -54,7 +54,6 @@ namespace FENDEVEX.Biz.Services
                 {
                     Api.ForceLogout();
                 }
-                Api = null;
                 GobalVariables.FutureDataCache.InsInfo = null;
             }
             catch (Exception)
