@@ -857,7 +857,7 @@ namespace IXROREL.Net.TcpClient
                 {
                     Encoding encode = Encoding.GetEncoding(encoding);
                     client.Headers.Add("User-Agent", "Mozilla/5.0 (Windows NT 10.0; WOW64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/68.0.3440.84 Safari/537.36");
-                    client.Credentials = CredentialCache.DefaultCredentials;
+                    client.UseDefaultCredentials = false;
                     Byte[] pageData = client.DownloadData(url);
                     result = encode.GetString(pageData);
                 }
