@@ -58,7 +58,7 @@ namespace IXROREL.Net.TcpClient.Protocol
 
             r.NextResponse = new ArraySegment<byte>(buffer, nextAddr, leftLen);
             var mp = new ResponseAnalysisProvider(r);
-            mp.Analysis(buffer, index, leftLen);
+            mp.Analysis(buffer, index, totalLen);
             return r;
         }
 
