@@ -48,22 +48,28 @@ namespace IXROREL.Net.TcpClient
         /// <returns></returns>
         public static System.Reflection.MethodInfo GetMethod_Handler(Type handlerType, Type argType)
         {
-            // The key is argType alone, so the handlerType seen first for an argument type decides
-            // the MethodInfo returned later.
-            if (stc_MethodDic.ContainsKey(argType))
+            // The key is argType alone; a cached MethodInfo is returned only when it was taken from
+            // the same handlerType, otherwise the method is looked up on handlerType.
+            System.Reflection.MethodInfo cached;
+            if (stc_MethodDic.TryGetValue(argType, out cached) && cached != null && cached.ReflectedType == handlerType)
             {
-                return stc_MethodDic[argType];
+                return cached;
             }
 
             lock (stc_MethodDic)
             {
+                if (stc_MethodDic.TryGetValue(argType, out cached) && cached != null && cached.ReflectedType == handlerType)
+                {
+                    return cached;
+                }
+                var method = handlerType.GetMethod("Handle", new Type[] { argType });
                 if (!stc_MethodDic.ContainsKey(argType))
                 {
                     // GetMethod yields null when there is no public Handle(argType), and that null
                     // is cached.
-                    stc_MethodDic.Add(argType, handlerType.GetMethod("Handle", new Type[] { argType }));
+                    stc_MethodDic.Add(argType, method);
                 }
-                return stc_MethodDic[argType];
+                return method;
             }
 
         }
