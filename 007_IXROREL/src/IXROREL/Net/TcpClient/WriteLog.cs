@@ -95,7 +95,7 @@ namespace IXROREL.Net.TcpClient
                             string filePath = Path.Combine(logpath, shortfileName);
                             // FileShare.Read lets other processes read the log while it is being
                             // written.
-                            fs = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.Read, 1024, FileOptions.Asynchronous);
+                            fs = new FileStream(filePath, FileMode.Append, FileAccess.Write, FileShare.Read, 1024, FileOptions.Asynchronous);
 
                             m_CurrentShortFileName = shortfileName ;
                         }
