@@ -70,7 +70,7 @@ namespace IXROREL.Net.TcpClient
                 using (GZipStream st = new GZipStream(ms, CompressionMode.Compress, true))
                 {
                     st.Write(input, 0, input.Length);
-                    st.Flush();
+                    st.Close();
                     ms.Position = 0;
                     var cc = ms.ToArray();
 
