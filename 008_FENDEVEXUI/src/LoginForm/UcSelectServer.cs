@@ -28,7 +28,7 @@ namespace FENDEVEX.UI.LoginForm
         public void Load()
         {
             ItemHeight = 26;
-            var globals = name.Split(',');
+            var globals = name.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             var cc = new string[globals.Length];
             for (int i = 0; i < globals.Length; i++)
             {
@@ -45,8 +45,8 @@ namespace FENDEVEX.UI.LoginForm
                 // letter, so groups are added in alphabetical order and the rows are laid out in
                 // that order.
                 string v = new ChineseToPinyin().GetInitialPinyin(c);
-                // A name whose initials come back empty makes Substring throw
-                // ArgumentOutOfRangeException.
+                // Empty names were dropped by the split, so every initials string has a first
+                // letter.
                 string s = v.Substring(0, 1);
                 if (!de.ContainsKey(s))
                 {
