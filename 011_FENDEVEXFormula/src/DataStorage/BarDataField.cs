@@ -118,9 +118,9 @@ namespace FENDEVEX.Formula.DataStorage
             // most Count, n is zero or negative and nothing is added.
             var n = num - _items.Count;
             var list = new List<T>();
-            // Despite the name, the defaults go at the end of the list, not the front.
+            // The defaults go at the front of the list, before the existing items.
             for (var i = 0; i < n; i++) list.Add(default);
-            AddRange(list);
+            AppendBefore(list);
         }
 
         /// <summary>
