@@ -499,7 +499,7 @@ C<=BKPRICE-5,SP;
 AUTOFILTER;")]
         double? NewHBars(FunctionContext<IFinancialStatisticsFunctions> context, BarDataField<double?> x,[NonVariable] double? n);
 
-        [Keyword("NEWHBARS", "NEWLBARS(X,N) 计算低于当前X的第N个X到现在K线的距离")]
+        [Keyword("NEWLBARS", "NEWLBARS(X,N) 计算低于当前X的第N个X到现在K线的距离")]
         [FunctionDescriptor("NEWLBARS","创新低跨度",@"NEWLBARS(X,N) 计算低于当前X的第N个X到现在K线的距离。
 
 注：
