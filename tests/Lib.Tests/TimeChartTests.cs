@@ -26,5 +26,20 @@ namespace Lib.Tests
             // 10 at 100, 30 at 110, 10 at 90.
             Assert.Equal(new[] { 100, 107.5, 104 }, sheet.Bars.Take(3).Select(b => b.AvgPrice));
         }
+
+        [Fact]
+        public void ADayWhoseCacheRunsPastItsDateStillLoads()
+        {
+            TestEnvironment.Init();
+            FENDEVEX.Lib.Utils.TimeChartDataCache.Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N"));
+            TradeSingleResource.Default.AddOrUpdate(new RspInstrumentField { InstrumentID = "rb2510", ExchangeID = "NYMEX", InstrumentName = "Rebar", ProductID = "rb", AllowTradeTime = "09:00-10:15" });
+            // The cached minutes of Tuesday 2024-01-02 end past midnight, on the next day.
+            var next = new System.DateTime(2024, 1, 3);
+            FENDEVEX.Lib.Utils.TimeChartDataCache.WriteTimeChartDataCache("NYMEX", "rb2510", "2024-01-02", Enumerable.Range(0, 12)
+                .Select(i => new TimeChartBar { TradingDay = "2024-01-02", MarketDate = next.AddMinutes(i), MarketTime = next.AddMinutes(i).ToString("HH:mm:ss"), ClosePrice = 100 }).ToList());
+            var sheet = new FQTimeChartSheet { Size = new Size(800, 500) };
+            sheet.ShowContract("rb2510", "NYMEX", 1, "2024-01-02");
+            Assert.NotEmpty(sheet.Bars);
+        }
     }
 }

@@ -123,12 +123,13 @@ namespace FENDEVEX.Lib
 					string begin = cacheBars[cacheBars.Count - 5].MarketDate.ToString("yyyy-MM-dd");
 					string end = lastMarketDate;
 					// If the end sorts before the begin, the end is rebuilt from begin's
-					// 10-character date plus the 9 characters of end that follow its own date. The
-					// range therefore never runs backwards.
+					// 10-character date plus the 9 characters of end that follow its own date, if
+					// end has them (lastMarketDate is a date alone). The range therefore never runs
+					// backwards.
 					if (DateTime.Parse(end) < DateTime.Parse(begin))
 					{
 						string datePart = begin.Substring(0, 10);
-						string timePart = end.Substring(10, 9);
+						string timePart = end.Length >= 19 ? end.Substring(10, 9) : "";
 						end = datePart + timePart;
 					}
 					RequestHistoryTickDataByTimeRangeFromMLMarketHistory(venue, varietyCode, symbol, begin, end, tradingDay);
@@ -192,6 +193,7 @@ namespace FENDEVEX.Lib
 						}
 
 						BuildTradingDays(emptyTradingDays);//递归获取合约时间
+						return;
 					}
 				}
 				else
