@@ -95,13 +95,13 @@ namespace FENDEVEX.Lib.Formulas
                 }
                 tpath = old;
             }
+            var content = FormulaModelManager.ReadFile(path);
             //覆盖或者导入文件
             if (File.Exists(tpath))
             {
                 File.Delete(tpath);
             }
             //cp
-            var content = FormulaModelManager.ReadFile(path);
             FormulaModelManager.Instance.FileManager.ClearSystem(ref content);
             FormulaModelManager.SaveContent(tpath, content);
             ReLoadGs();
@@ -208,8 +208,10 @@ namespace FENDEVEX.Lib.Formulas
                 foreach (var zipPath in zipPaths)
                 {
                     List<ModelFileImportInfo> tempInfo = new List<ModelFileImportInfo>();
-                    ZipHelper.DeCompress(zipPath, context.tempZipRootDirectory);
-                    var tempGroups = Directory.GetDirectories(context.tempZipRootDirectory);
+                    var zipDir = Path.Combine(context.tempZipRootDirectory, zipPaths.IndexOf(zipPath).ToString());
+                    Directory.CreateDirectory(zipDir);
+                    ZipHelper.DeCompress(zipPath, zipDir);
+                    var tempGroups = Directory.GetDirectories(zipDir);
                     foreach (var tempGroup in tempGroups)
                     {
                         var tempGroupName = Path.GetFileName(tempGroup);
