@@ -191,13 +191,13 @@ namespace FENDEVEX.Lib.Search
 				NumberOfPeriods = 2,
 				IsHistoryModel = false
 			}, null));
-			// The quarter entry uses 4 months and the half-year entry uses 9 months, as written
+			// The quarter entry uses 3 months and the half-year entry uses 6 months, as written
 			// here.
 			list.Add(FunctionSearchList.CreatePeriodItem("FENDEVEX_SRCC_232510", "走季线", new CmdArgForCandle
 			{
 				InstrumentKey = instrumentKey,
 				Period = Period.Month,
-				NumberOfPeriods = 4,
+				NumberOfPeriods = 3,
 				IsHistoryModel = false
 			}, null));
 			list.Add(FunctionSearchList.CreatePeriodItem("FENDEVEX_SRCC_232513", "走6月线", new CmdArgForCandle
@@ -211,7 +211,7 @@ namespace FENDEVEX.Lib.Search
 			{
 				InstrumentKey = instrumentKey,
 				Period = Period.Month,
-				NumberOfPeriods = 9,
+				NumberOfPeriods = 6,
 				IsHistoryModel = false
 			}, null));
 			list.Add(FunctionSearchList.CreatePeriodItem("FENDEVEX_SRCC_232514", "走年线", new CmdArgForCandle
