@@ -58,7 +58,13 @@ namespace FENDEVEX.Lib.Trade
                 }
              
                 //验证止损止赢的偏移是否大于止赢的触发价格
-                if (StopPriceSpin.Value > decimal.Parse(BasePriceTextBox.Text) * 100)
+                decimal enteredBasePrice;
+                if (!decimal.TryParse(BasePriceTextBox.Text, out enteredBasePrice))
+                {
+                    XtraMessageBox.Show((string)Localizer["请输入正确的基准价格"], (string)Localizer["提示"], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                if (StopPriceSpin.Value > enteredBasePrice * 100)
                 {
                     XtraMessageBox.Show((string)Localizer["止损止赢的偏移不能大于止赢的触发价格"], (string)Localizer["提示"], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     StopPriceSpin.Focus();
@@ -180,7 +186,7 @@ namespace FENDEVEX.Lib.Trade
                     strZH += "\r\n止损止赢时间条件：" + StopTimeConditionBox.Text;
                 }
                 decimal basePrice;
-                // Any text that decimal.Parse above accepted also passes here.
+                // Any text that decimal.TryParse above accepted also passes here.
                 if (!decimal.TryParse(BasePriceTextBox.Text, out basePrice))
                 {
                     XtraMessageBox.Show((string)Localizer["请输入正确的基准价格"], (string)Localizer["提示"], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
