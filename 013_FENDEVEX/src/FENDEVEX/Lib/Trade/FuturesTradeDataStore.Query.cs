@@ -69,7 +69,7 @@ namespace FENDEVEX.Lib.Trade
             var instrumentField = TradeSingleResource.Default.GetInstrumentField(pOrder.InstrumentID, pOrder.ExchangeID);
             if (GobalVariables.ClientIsBaseCurrencyDisplay)
             {
-                if (GobalVariables.listCurrency.Count != 0)
+                if (GobalVariables.listCurrency.Count != 0 && instrumentField != null)
                 {
                     try
                     {
@@ -80,8 +80,7 @@ namespace FENDEVEX.Lib.Trade
                     catch (Exception)
                     {
                         haveMutilTradeMark = 1;
-                        // A failed currency lookup, for instance when the instrument is unknown
-                        // and instrumentField is null, is rethrown as a silent exception, so the
+                        // A failed currency lookup is rethrown as a silent exception, so the
                         // order list is not updated for this order.
                         throw new MlSilentException("参考行情汇率设置排除此合约！");
                     }
