@@ -488,9 +488,9 @@ namespace FENDEVEX.Lib.Trade
             if (t.TradeFlag == localizer[$""])
             {
                 inputOrder.Direction = IxvaLorDirectionType.Sell;
-                // Volume is taken from UnitQty again, not from the dialog's Vol, so a quantity
-                // changed in the dialog has no effect on a detail close.
-                inputOrder.VolumeTotalOriginal = int.Parse($"{t.UnitQty}");
+                // Volume is taken from the dialog's Vol, so the user may close less than the
+                // full line.
+                inputOrder.VolumeTotalOriginal = Convert.ToInt32(frmKspc.Vol);
                 if (frmKspc.PriceType == 0)
                 {
                     inputOrder.LimitPrice = 0;
@@ -513,7 +513,7 @@ namespace FENDEVEX.Lib.Trade
             if (t.TradeFlag == localizer[$""])
             {
                 inputOrder.Direction = IxvaLorDirectionType.Buy;
-                inputOrder.VolumeTotalOriginal = int.Parse($"{t.UnitQty}");
+                inputOrder.VolumeTotalOriginal = Convert.ToInt32(frmKspc.Vol);
                 if (frmKspc.PriceType == 0)
                 {
                     inputOrder.LimitPrice = 0;
