@@ -127,6 +127,8 @@ namespace FENDEVEX.Lib.Trade
                         // once.
                         IxvaLorInputOrderFieldModel.LimitPrice = outValue.DepthData.BidPrice1;
                     }
+                    else
+                        return;
                 }
                 else
                 {
@@ -154,6 +156,8 @@ namespace FENDEVEX.Lib.Trade
                         // once.
                         IxvaLorInputOrderFieldModel.LimitPrice = outValue.DepthData.AskPrice1;
                     }
+                    else
+                        return;
                 }
                 else
                 {
@@ -259,6 +263,8 @@ namespace FENDEVEX.Lib.Trade
                         // once.
                         IxvaLorInputOrderFieldModel.LimitPrice = outValue.DepthData.BidPrice1;
                     }
+                    else
+                        return;
                 }
                 else
                 {
@@ -288,6 +294,8 @@ namespace FENDEVEX.Lib.Trade
                         // once.
                         IxvaLorInputOrderFieldModel.LimitPrice = outValue.DepthData.AskPrice1;
                     }
+                    else
+                        return;
                 }
                 else
                 {
