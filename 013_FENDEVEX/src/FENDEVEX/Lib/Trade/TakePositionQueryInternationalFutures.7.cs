@@ -126,8 +126,8 @@ namespace FENDEVEX.Lib.Trade
                     // Round-tripping through a string requires UnitQty to format as a plain
                     // integer. Otherwise int.Parse throws.
                     IxvaLorInputOrderFieldModel.VolumeTotalOriginal = int.Parse(p.UnitQty.ToString());
-                    // If no quote is cached, LimitPrice is never set and the order is still
-                    // submitted with whatever value the field holds by default.
+                    // If no quote is cached, LimitPrice is never set, so the order is not
+                    // submitted.
                     _MarketData = FutureDataCache.GetLastMarketData(IxvaLorInputOrderFieldModel.ExchangeID, p.ContractCode);
                     if (_MarketData != null)
                     {
@@ -151,6 +151,10 @@ namespace FENDEVEX.Lib.Trade
                             // Any other cjdjzj value falls back to the same quote as "price_a1".
                             IxvaLorInputOrderFieldModel.LimitPrice = Math.Round(_MarketData.DepthData.AskPrice1 + HSInstrumentModel.PriceTick * OverSell, int.Parse(p.MarketDot), MidpointRounding.AwayFromZero);
                         }
+                    }
+                    else
+                    {
+                        return;
                     }
                 }
                 // A TradeFlag that matches neither localized label sets no Direction, volume or
@@ -196,6 +200,10 @@ namespace FENDEVEX.Lib.Trade
                             IxvaLorInputOrderFieldModel.LimitPrice = Math.Round(_MarketData.DepthData.BidPrice1 + HSInstrumentModel.PriceTick * OverBuy, int.Parse(p.MarketDot), MidpointRounding.AwayFromZero);
                         }
 
+                    }
+                    else
+                    {
+                        return;
                     }
                 }
 
