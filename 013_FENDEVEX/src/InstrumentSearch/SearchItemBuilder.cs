@@ -36,11 +36,10 @@ namespace InstrumentSearch
             kLstDft.Add(CreateSearchItem("分钟15", "15分钟K线", CmdArgForCandle.K分15, kInstrument));
             kLstDft.Add(CreateSearchItem("分钟30", "30分钟K线", CmdArgForCandle.K分30, kInstrument));
             kLstDft.Add(CreateSearchItem("小时1", "1小时K线", CmdArgForCandle.K时1, kInstrument));
-            // The 2-hour entry reuses the code "小时1" and the 4-hour entry reuses "小时3", so these
-            // codes alone do not tell the two entries apart.
-            kLstDft.Add(CreateSearchItem("小时1", "2小时K线", CmdArgForCandle.K时2, kInstrument));
+            // Each hour entry carries its own code, so the code alone tells the entries apart.
+            kLstDft.Add(CreateSearchItem("小时2", "2小时K线", CmdArgForCandle.K时2, kInstrument));
             kLstDft.Add(CreateSearchItem("小时3", "3小时K线", CmdArgForCandle.K时3, kInstrument));
-            kLstDft.Add(CreateSearchItem("小时3", "4小时K线", CmdArgForCandle.K时4, kInstrument));
+            kLstDft.Add(CreateSearchItem("小时4", "4小时K线", CmdArgForCandle.K时4, kInstrument));
             kLstDft.Add(CreateSearchItem("日线", "日K线", CmdArgForCandle.K日, kInstrument));
             kLstDft.Add(CreateSearchItem("周线", "周K线", CmdArgForCandle.K周, kInstrument));
             kLstDft.Add(CreateSearchItem("月线", "月K线", CmdArgForCandle.K月, kInstrument));
