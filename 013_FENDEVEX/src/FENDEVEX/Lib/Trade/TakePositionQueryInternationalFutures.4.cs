@@ -368,9 +368,11 @@ namespace FENDEVEX.Lib.Trade
                     if (marketData != null)
                     {
                         // Closing a long at the best bid crosses the spread for an immediate fill.
-                        // Without market data the limit stays at its default.
+                        // Without market data no order is sent.
                         inputOrder.LimitPrice = marketData.DepthData.BidPrice1;
                     }
+                    else
+                        return;
                 }
                 else
                 {
@@ -394,6 +396,8 @@ namespace FENDEVEX.Lib.Trade
                         // Closing a short takes the best ask for the same reason.
                         inputOrder.LimitPrice = marketData.DepthData.AskPrice1;
                     }
+                    else
+                        return;
                 }
                 else
                 {
@@ -500,10 +504,12 @@ namespace FENDEVEX.Lib.Trade
                     marketData = futureData.GetLastMarketData(inputOrder.ExchangeID, t.ContractCode);
                     if (marketData != null)
                     {
-                        // Sells the long line at the best bid; if there is no market data the
-                        // limit is left at its default.
+                        // Sells the long line at the best bid; if there is no market data no
+                        // order is sent.
                         inputOrder.LimitPrice = marketData.DepthData.BidPrice1;
                     }
+                    else
+                        return;
                 }
                 else
                 {
@@ -526,6 +532,8 @@ namespace FENDEVEX.Lib.Trade
                         // Buys back the short line at the best ask.
                         inputOrder.LimitPrice = marketData.DepthData.AskPrice1;
                     }
+                    else
+                        return;
                 }
                 else
                 {
