@@ -44,6 +44,26 @@ namespace Lib.Tests
         }
 
         [Fact]
+        public void CloseTodayOfALineSendsTheVolumeChosenInTheDialog()
+        {
+            TestEnvironment.Init();
+            TradeSingleResource.Default.AddOrUpdate(HeatingOil);
+            var api = TestEnvironment.RecordTradeApi();
+            using (var panel = new TakePositionQueryInternationalFutures())
+            using (var confirm = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                // 平今仓 on a 3-lot long line, lowered to 1 lot at market in its dialog.
+                confirm.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.OfType<FrmKspc>().ToList()
+                    .ForEach(f => { f.Vol = 1; f.PriceType = 0; f.DialogResult = System.Windows.Forms.DialogResult.OK; });
+                confirm.Start();
+                Call(panel, "TakeDetailPosition", new InvestorPositionDetail { ContractCode = "HO2503", ExchangeID = "NYMEX", MarketDot = "0", UnitQty = "3", TradeFlag = "买", LocalPositionNo = "P1" });
+            }
+            var order = (ReqInputOrderField)api.Calls.Single(c => c.Key == "ReqOrderInsert").Value[0];
+            Assert.Equal(IxvaLorDirectionType.Sell, order.Direction);
+            Assert.Equal(1, order.VolumeTotalOriginal);
+        }
+
+        [Fact]
         public void StopSettingOfATotalsRowSendsItsContractSideAndVolume()
         {
             TestEnvironment.Init();

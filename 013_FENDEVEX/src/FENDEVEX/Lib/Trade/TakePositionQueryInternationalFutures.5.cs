@@ -250,8 +250,9 @@ namespace FENDEVEX.Lib.Trade
                 #region ValueAssign
 
                 IxvaLorInputOrderFieldModel.Direction = IxvaLorDirectionType.Sell;
-                // The volume sent is the whole lot quantity, not the volume in the dialog.
-                IxvaLorInputOrderFieldModel.VolumeTotalOriginal = int.Parse(model.UnitQty.ToString());
+                // The volume sent is the volume in the dialog, so the user may close less than
+                // the whole lot quantity.
+                IxvaLorInputOrderFieldModel.VolumeTotalOriginal = int.Parse(FENDEVEXPjc.Vol.ToString());
                 if (FENDEVEXPjc.PriceType == 0)
                     IxvaLorInputOrderFieldModel.LimitPrice = 0;
                 else if (FENDEVEXPjc.PriceType == 1)
@@ -281,7 +282,7 @@ namespace FENDEVEX.Lib.Trade
                 #region ValueAssign
 
                 IxvaLorInputOrderFieldModel.Direction = IxvaLorDirectionType.Buy;
-                IxvaLorInputOrderFieldModel.VolumeTotalOriginal = int.Parse(model.UnitQty.ToString());
+                IxvaLorInputOrderFieldModel.VolumeTotalOriginal = int.Parse(FENDEVEXPjc.Vol.ToString());
 
                 if (FENDEVEXPjc.PriceType == 0)
                     IxvaLorInputOrderFieldModel.LimitPrice = 0;
