@@ -216,25 +216,29 @@ namespace FENDEVEX.Lib.Trade
             {
                 inputOrderField.Direction = IxvaLorDirectionType.Sell; //买卖方向
                 inputOrderField.VolumeTotalOriginal = int.Parse(item.AllBuy.ToString());//数量
-                // Closing a long total position sells at the best bid; if no quote is cached the
-                // limit price stays at its default.
+                // Closing a long total position sells at the best bid; if no quote is cached no
+                // order is sent.
                 LastMarketData = futureDataCache.GetLastMarketData(inputOrderField.ExchangeID, item.ContractCode);
                 if (LastMarketData != null)
                 {
                     inputOrderField.LimitPrice = LastMarketData.DepthData.BidPrice1;
                 }
+                else
+                    return;
             }
             if (item.AllSale > 0)
             {
                 inputOrderField.Direction = IxvaLorDirectionType.Buy; //买卖方向
                 inputOrderField.VolumeTotalOriginal = int.Parse(item.AllSale.ToString());//数量
-                // Closing a short total position buys at the best ask; with no cached quote the
-                // limit price is left unset.
+                // Closing a short total position buys at the best ask; with no cached quote no
+                // order is sent.
                 LastMarketData = futureDataCache.GetLastMarketData(inputOrderField.ExchangeID, item.ContractCode);
                 if (LastMarketData != null)
                 {
                     inputOrderField.LimitPrice = LastMarketData.DepthData.AskPrice1;
                 }
+                else
+                    return;
             }
 
             inputOrderField.LockPositionType = MLLockPositionType.ML_LOCK_NO; //锁仓类型
@@ -306,6 +310,8 @@ namespace FENDEVEX.Lib.Trade
                     // total-position limit close.
                     inputOrderField.LimitPrice = LastMarketData.DepthData.AskPrice1;
                 }
+                else
+                    return;
             }
             if (item.TradeFlag == localizer["卖"])
             {
@@ -316,6 +322,8 @@ namespace FENDEVEX.Lib.Trade
                 {
                     inputOrderField.LimitPrice = LastMarketData.DepthData.BidPrice1;
                 }
+                else
+                    return;
             }
 
             inputOrderField.LockPositionType = MLLockPositionType.ML_LOCK_NO; //锁仓类型
