@@ -97,8 +97,7 @@ namespace FENDEVEX.Lib.Trade
                 // first and opens with the rest.
                 inputOrderData.IxvaLorInputOrderFieldModel.VolumeTotalOriginal = inputOrderData.IxvaLorInputOrderFieldModel.VolumeTotalOriginal * 2;
                 marketData = futureData.GetLastMarketData(inputOrderData.IxvaLorInputOrderFieldModel.ExchangeID, t.ContractCode);
-                // Without market data LimitPrice is left unset, yet the order is still submitted
-                // below.
+                // Without market data a limit order is not submitted.
                 if (marketData != null)
                 {
                     if (SystemConfig.Default.cjdjzj == "轮流买卖")
@@ -121,6 +120,8 @@ namespace FENDEVEX.Lib.Trade
                         inputOrderData.IxvaLorInputOrderFieldModel.LimitPrice = marketData.DepthData.AskPrice1 + instrumentField.PriceTick * sellAddIndex;
                     }
                 }
+                else if (inputOrderData.IxvaLorInputOrderFieldModel.OrderPriceType == CTPEntrustPriceType.LimitPrice)
+                    return;
             }
             if (t.AllSale > 0)
             {
@@ -166,6 +167,8 @@ namespace FENDEVEX.Lib.Trade
                         inputOrderData.IxvaLorInputOrderFieldModel.LimitPrice = marketData.DepthData.BidPrice1 + instrumentField.PriceTick * buyAddIndex;
                     }
                 }
+                else if (inputOrderData.IxvaLorInputOrderFieldModel.OrderPriceType == CTPEntrustPriceType.LimitPrice)
+                    return;
             }
             inputOrderData.IxvaLorInputOrderFieldModel.LockPositionType = MLLockPositionType.ML_LOCK_NO; ;
             // OpenCoverToday lets one order both cover the existing side and open the new one.

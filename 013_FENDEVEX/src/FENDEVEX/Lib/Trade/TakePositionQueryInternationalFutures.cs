@@ -139,8 +139,7 @@ namespace FENDEVEX.Lib.Trade
                                 overSell = int.Parse(overPrice[0].OverSell);
                             }
                         }
-                        // When no quote is cached, LimitPrice keeps whatever value it already
-                        // holds and the order is still sent.
+                        // When no quote is cached, the position is skipped and no order is sent.
                         tick = dataCache.GetLastMarketData(reqParam.ExchangeID, investorPosition.ContractCode);
                         if (tick != null)
                         {
@@ -171,6 +170,8 @@ namespace FENDEVEX.Lib.Trade
                             }
 
                         }
+                        else
+                            continue;
                     }
                     // A long position is closed by selling it.
                     reqParam.Direction = IxvaLorDirectionType.Sell;
@@ -225,6 +226,8 @@ namespace FENDEVEX.Lib.Trade
                             }
 
                         }
+                        else
+                            continue;
                     }
                     reqParam.Direction = IxvaLorDirectionType.Buy;
                     // Unlike the buy branch, the volume is taken by parsing its text form, so a
@@ -337,6 +340,8 @@ namespace FENDEVEX.Lib.Trade
                     }
 
                 }
+                else if (reqParam.OrderPriceType == CTPEntrustPriceType.LimitPrice)
+                    return;
             }
             // As in the batch close, a row with both sides above zero ends as a single buy order.
             if (investorPosition.AllSale > 0)
@@ -363,6 +368,8 @@ namespace FENDEVEX.Lib.Trade
                     }
 
                 }
+                else if (reqParam.OrderPriceType == CTPEntrustPriceType.LimitPrice)
+                    return;
             }
             reqParam.LockPositionType = MLLockPositionType.ML_LOCK_NO;
             // Here PositionEffectType is 平仓, while the batch close sends 普通.
@@ -447,6 +454,8 @@ namespace FENDEVEX.Lib.Trade
                     }
 
                 }
+                else if (reqParam.OrderPriceType == CTPEntrustPriceType.LimitPrice)
+                    return;
             }
             if (InvestorPositionDetail.TradeFlag == (string)localizer["SellClosed"])
             {
@@ -472,6 +481,8 @@ namespace FENDEVEX.Lib.Trade
                     }
 
                 }
+                else if (reqParam.OrderPriceType == CTPEntrustPriceType.LimitPrice)
+                    return;
             }
             reqParam.LockPositionType = MLLockPositionType.ML_LOCK_NO;
             reqParam.PositionEffectType = MLPositionEffectType.ML_PositionEffect_COVER;
