@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using FENDEVEX.Hosting;
 using FENDEVEX.Main.ServiceImp;
 
-namespace onfTrqjUWBpIueOh2w
+namespace ServerSelection
 {
     /// <summary>
     /// One candidate server address and the result of its last connection test: online or not
@@ -25,19 +25,19 @@ namespace onfTrqjUWBpIueOh2w
         }
 
         /// <summary>Raised when a test has finished.</summary>
-        public event EventHandler eu5tV9aZ72;
+        public event EventHandler CheckCompleted;
 
         /// <summary>The address.</summary>
-        public ServerAddressItem npllMSKflN() => _item;
+        public ServerAddressItem GetAddressItem() => _item;
 
         /// <summary>Online after the last test; null before any test finished.</summary>
-        public bool? XDylJC40D3() => _online;
+        public bool? IsOnline() => _online;
 
         /// <summary>Speed of the last successful test.</summary>
-        public EnumRspSpeedLevel ykylkG0oto() => _speed;
+        public EnumRspSpeedLevel GetSpeed() => _speed;
 
         /// <summary>Starts a TCP connection test in the background.</summary>
-        public void wBGlYyxjFA()
+        public void StartCheck()
         {
             Task.Factory.StartNew(() =>
             {
@@ -59,7 +59,7 @@ namespace onfTrqjUWBpIueOh2w
                 _speed = ms < 100 ? EnumRspSpeedLevel.快 : ms < 500 ? EnumRspSpeedLevel.一般 : EnumRspSpeedLevel.慢;
                 _online = online;
                 if (!online) _item.Disabled = true;
-                eu5tV9aZ72?.Invoke(this, EventArgs.Empty);
+                CheckCompleted?.Invoke(this, EventArgs.Empty);
             });
         }
     }

@@ -18,18 +18,18 @@ namespace ServerSelection
         /// <summary>
         /// 初始化时传入的地址列表
         /// </summary>
-        private KkUFebnU0ogxHCxKW5.ServerStatusChecker _items;
+        private ServerStatusChecker _items;
         /// <summary>
         /// 最终选定的服务器地址
         /// </summary>
-        private onfTrqjUWBpIueOh2w.ServerNode _singleAvailableItem;
+        private ServerNode _singleAvailableItem;
         /// <summary>
         /// 以下为并行查询控制代码
         /// </summary>
         private AutoResetEvent _wait = new AutoResetEvent(false);
         public ServerSelector2(System.Collections.Generic.IList<ServerAddressItem> allItems, bool parallel, int timeOut = 2000)
         {
-            this._items = new KkUFebnU0ogxHCxKW5.ServerStatusChecker(allItems, parallel, timeOut);
+            this._items = new ServerStatusChecker(allItems, parallel, timeOut);
             this._items.FirstAvailable += OnAnyCompleted;
             this._items.AllChecked += OnAllCompleted;
         }
@@ -45,7 +45,7 @@ namespace ServerSelection
             // ignored here.
             if (!this._items.IsNotifyAll())
             {
-                this._singleAvailableItem = (onfTrqjUWBpIueOh2w.ServerNode)sender;
+                this._singleAvailableItem = (ServerNode)sender;
                 this._wait.Set();
             }
         }
@@ -99,7 +99,7 @@ namespace ServerSelection
                 {
                     return false;
                 }
-                item = this._singleAvailableItem.npllMSKflN();
+                item = this._singleAvailableItem.GetAddressItem();
                 return true;
             }
             else return false;
@@ -119,39 +119,39 @@ namespace ServerSelection
         public ServerAddressItem PickPreferredServer()
         {
             // Groups are ordered by descending Priority, so a higher number is tried first.
-            var groups = this._items.GetAllItems().GroupBy(p => p.npllMSKflN().OwnGroup.Priority).Select(p => new { Priority = p.Key, VList = p.ToList() }).OrderByDescending(p => p.Priority).ToList();
-            List<onfTrqjUWBpIueOh2w.ServerNode> list;
-            onfTrqjUWBpIueOh2w.ServerNode item;
+            var groups = this._items.GetAllItems().GroupBy(p => p.GetAddressItem().OwnGroup.Priority).Select(p => new { Priority = p.Key, VList = p.ToList() }).OrderByDescending(p => p.Priority).ToList();
+            List<ServerNode> list;
+            ServerNode item;
             foreach (var p in groups)
             {
                 #region 同级别内再尝试按连接速度选
                 // Within a group, speed levels are tried from fastest to slowest, and the first
                 // level with any enabled online server wins.
-                list = p.VList.Where(u => !u.npllMSKflN().Disabled && u?.XDylJC40D3() == true && u.ykylkG0oto() == EnumRspSpeedLevel.快).ToList();
+                list = p.VList.Where(u => !u.GetAddressItem().Disabled && u?.IsOnline() == true && u.GetSpeed() == EnumRspSpeedLevel.快).ToList();
                 item = GetAvailableBySpeed(list);
                 if (item != null)
                 {
-                    return item.npllMSKflN();
+                    return item.GetAddressItem();
                 }
-                list = p.VList.Where(u => !u.npllMSKflN().Disabled && u?.XDylJC40D3() == true && u.ykylkG0oto() == EnumRspSpeedLevel.一般).ToList();
+                list = p.VList.Where(u => !u.GetAddressItem().Disabled && u?.IsOnline() == true && u.GetSpeed() == EnumRspSpeedLevel.一般).ToList();
                 item = GetAvailableBySpeed(list);
                 if (item != null)
                 {
-                    return item.npllMSKflN();
+                    return item.GetAddressItem();
                 }
-                list = p.VList.Where(u => !u.npllMSKflN().Disabled && u?.XDylJC40D3() == true && u.ykylkG0oto() == EnumRspSpeedLevel.慢).ToList();
+                list = p.VList.Where(u => !u.GetAddressItem().Disabled && u?.IsOnline() == true && u.GetSpeed() == EnumRspSpeedLevel.慢).ToList();
                 item = GetAvailableBySpeed(list);
                 if (item != null)
                 {
-                    return item.npllMSKflN();
+                    return item.GetAddressItem();
                 }
                 #endregion
             }
             // Fallback when no group has a usable server: a random member of the top-priority
             // group, ignoring Disabled and online state; null only when there are no servers.
-            return GetAvailableBySpeed(groups.Count > 0 ? groups[0].VList : null)?.npllMSKflN();
+            return GetAvailableBySpeed(groups.Count > 0 ? groups[0].VList : null)?.GetAddressItem();
         }
-        private onfTrqjUWBpIueOh2w.ServerNode GetAvailableBySpeed(IList<onfTrqjUWBpIueOh2w.ServerNode> list)
+        private ServerNode GetAvailableBySpeed(IList<ServerNode> list)
         {
             if (list == null || list.Count == 0) return null;
             // A new Random per call is seeded from the clock, so calls in quick succession can
@@ -171,7 +171,7 @@ namespace ServerSelection
             {
                 foreach (var p in this._items.GetAllItems())
                 {
-                    p.npllMSKflN().Disabled = false;
+                    p.GetAddressItem().Disabled = false;
                 }
                 return;
             }
@@ -179,13 +179,13 @@ namespace ServerSelection
             {
                 foreach (var p in this._items.GetAllItems())
                 {
-                    if (p.npllMSKflN().Disabled)
+                    if (p.GetAddressItem().Disabled)
                     {
                         // Math.Abs also frees a server whose disable time lies in the future, for
                         // example after the system clock moves back.
-                        if (Math.Abs((DateTime.Now - p.npllMSKflN().LastDisabledTime).TotalSeconds) > 60)
+                        if (Math.Abs((DateTime.Now - p.GetAddressItem().LastDisabledTime).TotalSeconds) > 60)
                         {
-                            p.npllMSKflN().Disabled = false;
+                            p.GetAddressItem().Disabled = false;
                         }
                     }
                 }

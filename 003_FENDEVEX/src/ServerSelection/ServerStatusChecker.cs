@@ -4,7 +4,7 @@ using System.Linq;
 using System.Net.Sockets;
 using FENDEVEX.Hosting;
 
-namespace KkUFebnU0ogxHCxKW5
+namespace ServerSelection
 {
     /// <summary>
     /// Probes a fixed list of servers either all at once or one after another, stopping at the
@@ -14,7 +14,7 @@ namespace KkUFebnU0ogxHCxKW5
     {
         #region 属性
 
-        private System.Collections.Generic.List<onfTrqjUWBpIueOh2w.ServerNode> _availableItems = new System.Collections.Generic.List<onfTrqjUWBpIueOh2w.ServerNode>();
+        private System.Collections.Generic.List<ServerNode> _availableItems = new System.Collections.Generic.List<ServerNode>();
 
         /// <summary>
         /// 查询指定IP地址和端口时，使用的超时毫秒数
@@ -24,7 +24,7 @@ namespace KkUFebnU0ogxHCxKW5
         /// 是否并行查询
         /// </summary>
         private readonly bool _parallel;
-        private System.Collections.Generic.IList<onfTrqjUWBpIueOh2w.ServerNode> _allItems;
+        private System.Collections.Generic.IList<ServerNode> _allItems;
 
         public int GetTimeout() { return this._timeout; }
 
@@ -45,30 +45,30 @@ namespace KkUFebnU0ogxHCxKW5
         /// <summary>
         /// 返回初始化时传入的地址列表
         /// </summary>
-        public System.Collections.Generic.IList<onfTrqjUWBpIueOh2w.ServerNode> GetAllItems() { return this._allItems; }
+        public System.Collections.Generic.IList<ServerNode> GetAllItems() { return this._allItems; }
         private void Init(System.Collections.Generic.IList<FENDEVEX.Hosting.ServerAddressItem> allItems)
         {
             if (StringLookup.StringLookup.fGgpcsd9dE(640))
             {
                 if (allItems == null) return;
-                var list = new System.Collections.Generic.List<onfTrqjUWBpIueOh2w.ServerNode>(allItems.Count);
+                var list = new System.Collections.Generic.List<ServerNode>(allItems.Count);
                 foreach (var p in allItems)
                 {
-                    var item = new onfTrqjUWBpIueOh2w.ServerNode(p, GetTimeout());
+                    var item = new ServerNode(p, GetTimeout());
                     if (this.IsNotifyAll())
-                        item.eu5tV9aZ72 += this.OnParallelItemCompleted;
+                        item.CheckCompleted += this.OnParallelItemCompleted;
                     else
-                        item.eu5tV9aZ72 += this.OnSequentialItemCompleted;
+                        item.CheckCompleted += this.OnSequentialItemCompleted;
                     list.Add(item);
                 }
                 // The list is frozen after Init, so later enumeration needs no locking.
-                this._allItems = new System.Collections.ObjectModel.ReadOnlyCollection<onfTrqjUWBpIueOh2w.ServerNode>(list);
+                this._allItems = new System.Collections.ObjectModel.ReadOnlyCollection<ServerNode>(list);
             }
         }
         /// <summary>
         /// 返回可用（OnLine为True）的列表
         /// </summary>
-        public System.Collections.Generic.IList<onfTrqjUWBpIueOh2w.ServerNode> GetAvailableServers()
+        public System.Collections.Generic.IList<ServerNode> GetAvailableServers()
         {
             lock (_availableItems) { return _availableItems.ToList(); }
         }
@@ -76,7 +76,7 @@ namespace KkUFebnU0ogxHCxKW5
         {
             if (StringLookup.StringLookup.fGgpcsd9dE(644))
             {
-                var item = (onfTrqjUWBpIueOh2w.ServerNode)s;
+                var item = (ServerNode)s;
                 this.ItemChanged?.Invoke(s, e);
                 int count;
                 lock (_availableItems)
@@ -84,14 +84,14 @@ namespace KkUFebnU0ogxHCxKW5
                     // Reading the count before adding and firing inside the lock means
                     // FirstAvailable is raised at most once per list, even when completions race.
                     count = _availableItems.Count;
-                    if (item.XDylJC40D3() == true) _availableItems.Add(item);
+                    if (item.IsOnline() == true) _availableItems.Add(item);
                     if (count == 0 && _availableItems.Count == 1) this.FirstAvailable?.Invoke(s, e);
                 }
                 // AllChecked fires only after no server is left with a null (unchecked) state;
                 // several late completions can each pass this test and raise it more than once.
                 foreach (var p in this._allItems)
                 {
-                    if (p.XDylJC40D3() == null)
+                    if (p.IsOnline() == null)
                         return;
                 }
                 this.AllChecked?.Invoke(this, e);
@@ -102,11 +102,11 @@ namespace KkUFebnU0ogxHCxKW5
         {
             if (StringLookup.StringLookup.fGgpcsd9dE(648))
             {
-                var item = (onfTrqjUWBpIueOh2w.ServerNode)s;
+                var item = (ServerNode)s;
                 this.ItemChanged?.Invoke(s, e);
                 // Sequential mode stops at the first online server and reports both events;
                 // otherwise it starts the next server, so only one probe runs at a time.
-                if (item.XDylJC40D3() == true)
+                if (item.IsOnline() == true)
                 {
                     this.FirstAvailable?.Invoke(s, e);
                     this.AllChecked?.Invoke(this, e);
@@ -115,7 +115,7 @@ namespace KkUFebnU0ogxHCxKW5
                 {
                     if (this._enumerator.MoveNext())
                     {
-                        this._enumerator.Current.wBGlYyxjFA();
+                        this._enumerator.Current.StartCheck();
                     }
                     else
                     {
@@ -160,7 +160,7 @@ namespace KkUFebnU0ogxHCxKW5
                 bool hasItem = false;//本方法是否至少启动了一项检测服务器状态的请求
                 foreach (var item in this._allItems)
                 {
-                    item.wBGlYyxjFA();
+                    item.StartCheck();
                     hasItem = true;
                 }
                 return hasItem;
@@ -170,7 +170,7 @@ namespace KkUFebnU0ogxHCxKW5
                 return this.StartSequential();
             }
         }
-        System.Collections.Generic.IEnumerator<onfTrqjUWBpIueOh2w.ServerNode> _enumerator;
+        System.Collections.Generic.IEnumerator<ServerNode> _enumerator;
         private bool StartSequential()
         {
             // Restarting replaces the enumerator, so a RefreshPool during an active sequential run
@@ -178,7 +178,7 @@ namespace KkUFebnU0ogxHCxKW5
             this._enumerator = this._allItems.GetEnumerator();
             if (this._enumerator.MoveNext())
             {
-                this._enumerator.Current.wBGlYyxjFA();
+                this._enumerator.Current.StartCheck();
                 return true;
             }
             return false;
