@@ -89,10 +89,8 @@ namespace FENDEVEX.Lib
         private BarButtonItem barMenuItemDelete;
         private PopupMenu popupMenu2;
 
-        /// <summary>时间段标签 (trading hours), shown in the hint label.</summary>
-        private LabelControl YWFMOmNM07 => lbl提示;
         /// <summary>The contract shown.</summary>
-        private RspInstrumentField S8W4k5oBqe;
+        private RspInstrumentField shownInstrument;
         private readonly Color borderColor = Color.FromArgb(60, 60, 60);
         private readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
         private readonly WrappedDictionary<string, WrappedList<RspShFilledData>> filledDic = new WrappedDictionary<string, WrappedList<RspShFilledData>>();
@@ -128,7 +126,7 @@ namespace FENDEVEX.Lib
             RealInstrumentID = instrument?.GetRealContractCode() ?? instrumentID;
             if (instrument != null)
                 new InstrumentLookup { Owner = this, listInstrument = TradeSingleResource.Default.GetAll(), _futuresQuotation = new FuturesQuotation(instrument) }.ShowAllowTradeTime();
-            S8W4k5oBqe = S8W4k5oBqe ?? instrument;
+            shownInstrument = shownInstrument ?? instrument;
             lbl下单.Text = instrument?.InstrumentName ?? instrumentID;
             var market = instrument == null ? null : GobalVariables.FutureDataCache?.GetLastMarketData(instrument.ExchangeID, instrument.InstrumentID);
             lastDepth = market?.DepthData;
@@ -163,7 +161,7 @@ namespace FENDEVEX.Lib
         private void ShowDepth()
         {
             var d = lastDepth;
-            int dot = S8W4k5oBqe?.MarketDot ?? 2;
+            int dot = shownInstrument?.MarketDot ?? 2;
             string P(double v) => d == null ? "--" : v.ToString("F" + dot);
             string V(int v) => d == null ? "--" : v.ToString();
             gridControl3.DataSource = new List<DepthRow>
@@ -222,8 +220,8 @@ namespace FENDEVEX.Lib
 
         private void PlaceOrder()
         {
-            if (S8W4k5oBqe == null || orderPrice == 0 || GobalVariables.TradeUser?.CurrentUser == null) return;
-            tradeRequest.ReqOrderInsert(NewOrder(S8W4k5oBqe, orderDirection, orderVolume, orderPrice, MLPositionEffectType.ML_PositionEffect_OPEN));
+            if (shownInstrument == null || orderPrice == 0 || GobalVariables.TradeUser?.CurrentUser == null) return;
+            tradeRequest.ReqOrderInsert(NewOrder(shownInstrument, orderDirection, orderVolume, orderPrice, MLPositionEffectType.ML_PositionEffect_OPEN));
         }
 
         /// <summary>Cancels every open order of the contract.</summary>
@@ -246,13 +244,13 @@ namespace FENDEVEX.Lib
         /// <summary>Closes every position in the contract: the opposite side, the held volume, at the opposite best price.</summary>
         private void ClosePositions()
         {
-            if (S8W4k5oBqe == null || GobalVariables.TradeUser?.CurrentUser == null) return;
+            if (shownInstrument == null || GobalVariables.TradeUser?.CurrentUser == null) return;
             foreach (var p in FuturesTradeDataStore.Provider.PositionTotalList.Where(p => p.ContractCode == RealInstrumentID))
             {
                 if (p.AllBuy > 0)
-                    tradeRequest.ReqOrderInsert(NewOrder(S8W4k5oBqe, IxvaLorDirectionType.Sell, (int)p.AllBuy, lastDepth?.BidPrice1 ?? 0, MLPositionEffectType.ML_PositionEffect_COVER));
+                    tradeRequest.ReqOrderInsert(NewOrder(shownInstrument, IxvaLorDirectionType.Sell, (int)p.AllBuy, lastDepth?.BidPrice1 ?? 0, MLPositionEffectType.ML_PositionEffect_COVER));
                 if (p.AllSale > 0)
-                    tradeRequest.ReqOrderInsert(NewOrder(S8W4k5oBqe, IxvaLorDirectionType.Buy, (int)p.AllSale, lastDepth?.AskPrice1 ?? 0, MLPositionEffectType.ML_PositionEffect_COVER));
+                    tradeRequest.ReqOrderInsert(NewOrder(shownInstrument, IxvaLorDirectionType.Buy, (int)p.AllSale, lastDepth?.AskPrice1 ?? 0, MLPositionEffectType.ML_PositionEffect_COVER));
             }
         }
 
@@ -293,10 +291,10 @@ namespace FENDEVEX.Lib
         }
 
         /// <summary>The contract's name and last price, coloured against the previous settlement.</summary>
-        private void lwHIYrypBL(Graphics graphics)
+        private void DrawTitle(Graphics graphics)
         {
             var d = lastDepth;
-            string text = (S8W4k5oBqe?.InstrumentName ?? RealInstrumentID) + (d == null ? "" : "  " + d.LastPrice.ToString("F" + (S8W4k5oBqe?.MarketDot ?? 2)));
+            string text = (shownInstrument?.InstrumentName ?? RealInstrumentID) + (d == null ? "" : "  " + d.LastPrice.ToString("F" + (shownInstrument?.MarketDot ?? 2)));
             var color = d == null || d.LastPrice == d.PreSettlementPrice ? Color.White : d.LastPrice > d.PreSettlementPrice ? Color.Red : Color.Lime;
             graphics.DrawString(text ?? string.Empty, Font, GetBrush(color), 4, 4);
         }
@@ -332,7 +330,7 @@ namespace FENDEVEX.Lib
             int y = 0;
             foreach (var f in rows.Skip(fillsScroll).Take(lines))
             {
-                e.Graphics.DrawString(string.Join("  ", f.UpdateTime, f.LastPrice.ToString("F" + (S8W4k5oBqe?.MarketDot ?? 2)), f.FilledVolume), Font, GetBrush(f.PriceUpDown < 0 ? Color.Lime : Color.Red), 2, y);
+                e.Graphics.DrawString(string.Join("  ", f.UpdateTime, f.LastPrice.ToString("F" + (shownInstrument?.MarketDot ?? 2)), f.FilledVolume), Font, GetBrush(f.PriceUpDown < 0 ? Color.Lime : Color.Red), 2, y);
                 y += lineHeight;
             }
         }
@@ -346,19 +344,19 @@ namespace FENDEVEX.Lib
         /// <summary>左/右: the previous or next contract of the same exchange.</summary>
         private void pic左右_Click(object sender, EventArgs e)
         {
-            if (S8W4k5oBqe == null) return;
-            var list = TradeSingleResource.Default.GetAll().Where(p => p.ExchangeID == S8W4k5oBqe.ExchangeID).ToList();
-            int i = list.FindIndex(p => p.InstrumentID == S8W4k5oBqe.InstrumentID);
+            if (shownInstrument == null) return;
+            var list = TradeSingleResource.Default.GetAll().Where(p => p.ExchangeID == shownInstrument.ExchangeID).ToList();
+            int i = list.FindIndex(p => p.InstrumentID == shownInstrument.InstrumentID);
             if (list.Count == 0 || i < 0) return;
             i = (i + ((sender as Control)?.Tag as string == "0" ? 1 : list.Count - 1)) % list.Count;
-            S8W4k5oBqe = list[i];
+            shownInstrument = list[i];
             SetContract(list[i].InstrumentID, list[i].ExchangeID);
         }
 
         /// <summary>选择: the contract the user last picked.</summary>
         private void pictureBox2_Click(object sender, EventArgs e)
         {
-            S8W4k5oBqe = null;
+            shownInstrument = null;
             SetContract(InteractionNotice.InstrumentKey?.InstrumentID, InteractionNotice.InstrumentKey?.ExchangeID);
         }
 

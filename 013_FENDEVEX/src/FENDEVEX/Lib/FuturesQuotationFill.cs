@@ -31,7 +31,7 @@ namespace FENDEVEX.Lib
             // previous paint shows through.
             graphics.FillRectangle(GetBrush(Color.Black), panel.DisplayRectangle);
             DrawBorder1101(graphics, panel.ClientRectangle, 1, borderColor);
-            lwHIYrypBL(graphics);
+            DrawTitle(graphics);
         }
 
         private sealed class InstrumentLookup
@@ -58,16 +58,16 @@ namespace FENDEVEX.Lib
                 {
                     // The matcher is created on first use and cached, so later calls reuse the
                     // same delegate instead of allocating a new one.
-                    Owner.S8W4k5oBqe = listInstrument.FirstOrDefault(instrumentMatcher ?? (instrumentMatcher = MatchesRealContract));
-                    if (Owner.S8W4k5oBqe == null)
+                    Owner.shownInstrument = listInstrument.FirstOrDefault(instrumentMatcher ?? (instrumentMatcher = MatchesRealContract));
+                    if (Owner.shownInstrument == null)
                     {
                         return;
                     }
-                    Owner.YWFMOmNM07.Text = Owner.S8W4k5oBqe.AllowTradeTime;
+                    Owner.lbl提示.Text = Owner.shownInstrument.AllowTradeTime;
                 }
                 else
                 {
-                    Owner.YWFMOmNM07.Text = StringResources.StringLookup.X1qpsM39SSe(1872);
+                    Owner.lbl提示.Text = StringResources.StringLookup.X1qpsM39SSe(1872);
                 }
             }
 

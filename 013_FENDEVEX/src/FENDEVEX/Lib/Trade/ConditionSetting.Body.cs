@@ -88,9 +88,6 @@ namespace FENDEVEX.Lib.Trade
         /// <summary>The condition edited; a new, empty one when adding.</summary>
         private readonly ConditionOrder internationalFuturesCondition;
 
-        /// <summary>止盈超价点数 (the designer's StopSurplusOverPointsSpin).</summary>
-        private SpinEdit DAchjK2SxV => StopSurplusOverPointsSpin;
-
         public ConditionSetting() : this(FrmOpenMode.新增, null)
         {
         }

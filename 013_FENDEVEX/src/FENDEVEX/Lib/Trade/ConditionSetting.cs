@@ -174,9 +174,9 @@ namespace FENDEVEX.Lib.Trade
                         {
                             strZH += (string)Localizer["买"] + StopVolumeSpin.Text + "手，" + TriggerControlBox.Text;
                         }
-                        if (DAchjK2SxV.Value != 0 && StopSurplusPriceSpin.Value != 0)
+                        if (StopSurplusOverPointsSpin.Value != 0 && StopSurplusPriceSpin.Value != 0)
                         {
-                            strZH += "，下单偏移" + DAchjK2SxV.Value.ToString() + "点";
+                            strZH += "，下单偏移" + StopSurplusOverPointsSpin.Value.ToString() + "点";
                         }
                     }
                     else
@@ -298,7 +298,7 @@ namespace FENDEVEX.Lib.Trade
             field.StopSurplusAndLossTimeCondition = StopTimeConditionBox.Text == (string)Localizer["当日有效"] ? MLTimeInForceType.ML_ORDER_TIMEINFORCE_GTC : MLTimeInForceType.ML_ORDER_TIMEINFORCE_FAK;
             field.StopSurplusAndLossVolume = int.Parse(StopVolumeSpin.Text);
             field.StopSurplusTriggerPrice = double.Parse(StopSurplusPriceSpin.Text);
-            field.LevelOverPricePoints = (int)DAchjK2SxV.Value;
+            field.LevelOverPricePoints = (int)StopSurplusOverPointsSpin.Value;
             // These six checks pair the condition box with the operator box, whose texts "突破" and
             // "跌破" are compared without the localizer. If no pair matches, TriggerCondition keeps
             // its default value.

@@ -34,9 +34,9 @@ namespace FENDEVEX.Lib.Trade
         private readonly WrappedList<ConditionOrder> conditionOrders = new WrappedList<ConditionOrder>();
         private readonly WrappedList<Fund> funds = new WrappedList<Fund>();
         /// <summary>价格预警</summary>
-        private readonly WrappedList<AlarmInfo> Lywe2k4Au4 = new WrappedList<AlarmInfo>();
+        private readonly WrappedList<AlarmInfo> alarms = new WrappedList<AlarmInfo>();
         /// <summary>成交汇总</summary>
-        private readonly WrappedList<TradeTotal> Ahme7VENyK = new WrappedList<TradeTotal>();
+        private readonly WrappedList<TradeTotal> tradeTotalRows = new WrappedList<TradeTotal>();
 
         public WrappedList<TradeDetail> TradeDetails { get; } = new WrappedList<TradeDetail>();
 
@@ -56,9 +56,9 @@ namespace FENDEVEX.Lib.Trade
 
         public List<Fund> FundList => funds.ToList();
 
-        public List<TradeTotal> TradeTotalList => Ahme7VENyK.ToList();
+        public List<TradeTotal> TradeTotalList => tradeTotalRows.ToList();
 
-        public List<AlarmInfo> AlarmList => Lywe2k4Au4.ToList();
+        public List<AlarmInfo> AlarmList => alarms.ToList();
 
         /// <summary>The positions list is up to date; the flag is true when the change comes from a quote.</summary>
         public event Action<object, bool> OnPositionDetial = delegate { };
@@ -100,7 +100,7 @@ namespace FENDEVEX.Lib.Trade
             funds.Clear();
             TradeDetails.Clear();
             EntrustOrders.Clear();
-            Ahme7VENyK.Clear();
+            tradeTotalRows.Clear();
         }
 
         private void HookTradeApi(ITradeApi api)

@@ -51,7 +51,7 @@ namespace FENDEVEX.Lib.Trade
                 .ToList();
             // The summary list is rebuilt as a whole from all current fills, not merged with the
             // previous rows.
-            Ahme7VENyK.ResetList(tradeTotals);
+            tradeTotalRows.ResetList(tradeTotals);
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace FENDEVEX.Lib.Trade
             {
 
                 var alarmInfos = GobalVariables.UserConfigService.DeserializeList();
-                Lywe2k4Au4.ResetList(alarmInfos);
+                alarms.ResetList(alarmInfos);
 
             }
             #region 收到登出
