@@ -59,7 +59,7 @@ namespace DevExpress.UserSkins
         }
         public string[] SkinInfo10
         {
-            // This prefix starts with "mloffice" rather than "ixvalor", so code that groups these
+            // This prefix starts with "mloffice" rather than "mlin", so code that groups these
             // entries by prefix would need to handle it separately.
             get { return new string[] { "MLOffice2016Dark", "mloffice2016dark." }; }
         }
