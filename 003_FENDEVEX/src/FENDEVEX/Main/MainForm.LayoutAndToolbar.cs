@@ -266,8 +266,8 @@ namespace FENDEVEX.Main
             if (t == FENDEVEX.Hosting.EnumUICommandType.Normal)
             {
                 defaultLayoutSheet = new DefaultLayoutSheet3();
-                (defaultLayoutSheet as DefaultLayoutSheet3).SetTradeText("仿真版交易区");
-                return defaultLayoutSheet as DefaultLayoutSheet3;
+                defaultLayoutSheet.SetTradeText("仿真版交易区");
+                return defaultLayoutSheet;
             }
             else if (t == FENDEVEX.Hosting.EnumUICommandType.Extended)
             {
@@ -278,8 +278,8 @@ namespace FENDEVEX.Main
             // Only the Extended path reaches this point.
             var text = (FENDEVEX.Hosting.AppHost.BranchResource.BranchConfig.TradeAreaText);
             if (string.IsNullOrEmpty(text)) text = FENDEVEX.Hosting.AppHost.BranchResource.SystemName;
-            (defaultLayoutSheet as DefaultLayoutSheet3).SetTradeText(text);
-            return defaultLayoutSheet as DefaultLayoutSheet3;
+            defaultLayoutSheet.SetTradeText(text);
+            return defaultLayoutSheet;
         }
         /// <summary>
         /// 设置 布局页面

@@ -245,7 +245,7 @@ namespace FENDEVEX.Main
 
         private void HandleLanguageResponse(InvokeCompletedResult<ReqQryLanguageField, RspLanguageField, List<RspLanguageField>> e)
         {
-            var rsp = e.Rsp as RspLanguageField;
+            var rsp = e.Rsp;
             // Language rows arrive one at a time and are gathered in the UserState list; only the
             // row flagged as last publishes that list. The last row itself is not added, so it is
             // expected to carry no data.
@@ -420,7 +420,7 @@ namespace FENDEVEX.Main
                 // controls bottom-to-top with double buffering, which stops the flicker when
                 // non-client areas are redrawn. Removing it brings back the flashing that appeared
                 // with Ctrl+Shift+F.
-                cp.ExStyle |= (int)0x02000000;
+                cp.ExStyle |= 0x02000000;
                 return cp;
             }
         }
