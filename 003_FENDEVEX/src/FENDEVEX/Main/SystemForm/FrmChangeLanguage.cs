@@ -24,7 +24,7 @@ namespace FENDEVEX.Main.SystemForm
         #endregion
 
         #region 对象
-        IStringLocalizer<FrmChangeLanguage> KCTxtStringLocalizer = (IStringLocalizer<FrmChangeLanguage>)StringLocalizer.Create<FrmChangeLanguage>();
+        IStringLocalizer<FrmChangeLanguage> KCTxtStringLocalizer = StringLocalizer.Create<FrmChangeLanguage>();
         #endregion
 
         #region 构造方法

@@ -163,7 +163,7 @@ namespace FENDEVEX.Main.SystemForm
                         // deleted while logged in. Otherwise this group does nothing.
                         if (GobalVariables.IsLogin)
                         {
-                            File.Delete(SystemConfig.CachePath + @"Users\" + ((IUserService)GobalVariables.TradeUser).CurrentUser.UserId + @"\FutSpotCacheData.xml");
+                            File.Delete(SystemConfig.CachePath + @"Users\" + GobalVariables.TradeUser.CurrentUser.UserId + @"\FutSpotCacheData.xml");
                         }
                     }
                     if (item == "系统参数")
@@ -178,9 +178,9 @@ namespace FENDEVEX.Main.SystemForm
                         // nobody is logged in. Only the shared layout files are removed.
                         if (GobalVariables.IsLogin)
                         {
-                            File.Delete(SystemConfig.CachePath + @"Users\" + ((IUserService)GobalVariables.TradeUser).CurrentUser.UserId + @"\DataGird.xml");
-                            this.ClearCache(SystemConfig.CachePath + @"Users\" + ((IUserService)GobalVariables.TradeUser).CurrentUser.UserId + @"\OrderSetting\");
-                            File.Delete(SystemConfig.CachePath + @"Users\" + ((IUserService)GobalVariables.TradeUser).CurrentUser.UserId + @"\Favorites.xml");
+                            File.Delete(SystemConfig.CachePath + @"Users\" + GobalVariables.TradeUser.CurrentUser.UserId + @"\DataGird.xml");
+                            this.ClearCache(SystemConfig.CachePath + @"Users\" + GobalVariables.TradeUser.CurrentUser.UserId + @"\OrderSetting\");
+                            File.Delete(SystemConfig.CachePath + @"Users\" + GobalVariables.TradeUser.CurrentUser.UserId + @"\Favorites.xml");
                         }
                     }
                     if (item == "地区缓存")
