@@ -28,7 +28,7 @@ namespace FENDEVEX.Lib.Trade
             {
                 // The localizer indexer result is cast to string, so a non-string entry throws
                 // InvalidCastException.
-                return (string)((FENDEVEX.Hosting.Localization.IStringLocalizer)Owner.localizer)[key];
+                return (string)Owner.localizer[key];
             }
 
             /// <summary>
