@@ -50,7 +50,7 @@ namespace FENDEVEX.Main
                 styleTmp = (FENDEVEX.Hosting.EnumUIStyle)style;
                 // 99999 selects the plugin skin, so it is never checked against the branch's
                 // offered styles.
-                if ((int)styleTmp != 99999)
+                if (styleTmp != EnumUIStyle.RuntimePlugin)
                 {
                     var contain = AppHost.BranchResource?.UIStyleOptions?.Contains(styleTmp);
                     // A missing branch resource or option list counts as allowed. Only a list that
@@ -180,7 +180,7 @@ namespace FENDEVEX.Main
             {
                 UpdateStyle("Office 2010 Blue(1)");
             }
-            else if ((int)style == 99999)
+            else if (style == EnumUIStyle.RuntimePlugin)
             {
                 var pluginSkin = AppHost.CurrentPluginSkin;
                 UpdateStyle(pluginSkin?.SkinName, updateSpecial: false, pluginSkin?.SkinNameSpecial);
