@@ -197,8 +197,7 @@ namespace FENDEVEX.UI.Config
             var value = timeValue;
 
             // The time slice is always Economic; only unit and value come from the saved line.
-            var cmdArg = new CmdArgForCandle(EnumCandleTimeSlice.Economic, unit, value);
-            return cmdArg;
+            return new CmdArgForCandle(EnumCandleTimeSlice.Economic, unit, value);
         }
 
         protected override void Dispose(bool disposing)

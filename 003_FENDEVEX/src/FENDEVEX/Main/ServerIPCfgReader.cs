@@ -361,8 +361,7 @@ namespace FENDEVEX.Main
             string uuid = GetValue(cst_NodeShortName_UUID, "");
             string encodingType = GetAttributeValue(cst_NodeShortName_ServerProtect, cst_AttributeName_type, "");
 
-            var model = new FENDEVEX.Hosting.ServerProtect(encodingType, accessToken, uuid);
-            return model;
+            return new FENDEVEX.Hosting.ServerProtect(encodingType, accessToken, uuid);
 
         }
 
@@ -438,8 +437,7 @@ namespace FENDEVEX.Main
 
             }
 
-            var settings = new FENDEVEX.Hosting.ServerAddressSettings(list, isRandomAddress);
-            return settings;
+            return new FENDEVEX.Hosting.ServerAddressSettings(list, isRandomAddress);
         }
 
     }

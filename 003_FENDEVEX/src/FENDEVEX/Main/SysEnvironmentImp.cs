@@ -84,8 +84,7 @@ namespace FENDEVEX.Main
             {
                 // Reads the entry assembly, while ClientInternalVersion reads the executing
                 // assembly; these can differ.
-                var clientVersion = System.Reflection.Assembly.GetEntryAssembly().GetName().Version;
-                return clientVersion;
+                return System.Reflection.Assembly.GetEntryAssembly().GetName().Version;
             }
         }
 
