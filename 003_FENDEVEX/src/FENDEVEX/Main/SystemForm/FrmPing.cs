@@ -114,20 +114,11 @@ namespace FENDEVEX.Main.SystemForm
 
         private void Test()
         {
-            var p = new Ping();
             // Runs on the UI thread, so a timeout freezes the window for up to 1500 ms. Statuses
             // other than Success and TimedOut are not logged.
-            if (string.IsNullOrEmpty(this.TradeIP))
+            var r = TryPing(this.TradeIP);
+            if (r == null)
                 return;
-            PingReply r;
-            try
-            {
-                r = p.Send(this.TradeIP, 1500);
-            }
-            catch (PingException)
-            {
-                return;
-            }
             if (r.Status == IPStatus.Success)
             {
                 // New lines go to the top, so the log reads newest first and keeps growing without
@@ -157,18 +148,9 @@ namespace FENDEVEX.Main.SystemForm
 
         private void TestM()
         {
-            var p = new Ping();
-            if (string.IsNullOrEmpty(this.MarketIP))
+            var r = TryPing(this.MarketIP);
+            if (r == null)
                 return;
-            PingReply r;
-            try
-            {
-                r = p.Send(this.MarketIP, 1500);
-            }
-            catch (PingException)
-            {
-                return;
-            }
             if (r.Status == IPStatus.Success)
             {
                 this.txtLog.Text = DateTime.Now.ToString() + "\t" +  (string)Lang[@"推送服务器"] + " → " + r.RoundtripTime.ToString() + (string)Lang[@"毫秒"] + "\r\n" + this.txtLog.Text;
@@ -193,20 +175,26 @@ namespace FENDEVEX.Main.SystemForm
             }
         }
 
-        private void TestHis()
+        /// <summary>One ping of the host, or null when there is no host or its name cannot be resolved.</summary>
+        private static PingReply TryPing(string host)
         {
-            var p = new Ping();
-            if (string.IsNullOrEmpty(this.MarketHistoryIP))
-                return;
-            PingReply r;
+            if (string.IsNullOrEmpty(host))
+                return null;
             try
             {
-                r = p.Send(this.MarketHistoryIP, 1500);
+                return new Ping().Send(host, 1500);
             }
             catch (PingException)
             {
-                return;
+                return null;
             }
+        }
+
+        private void TestHis()
+        {
+            var r = TryPing(this.MarketHistoryIP);
+            if (r == null)
+                return;
             if (r.Status == IPStatus.Success)
             {
                 this.txtLog.Text = DateTime.Now.ToString() + "\t" +  (string)Lang[@"历史推送服务器"] + " → " + r.RoundtripTime.ToString() + (string)Lang[@"毫秒"] + "\r\n" + this.txtLog.Text;
