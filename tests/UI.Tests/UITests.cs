@@ -116,6 +116,8 @@ namespace UI.Tests
         public void Alarm_AddedInFrmAlarm_IsInTheListFrmAlarmMgrReads()
         {
             TradeSingleResource.Default.AddOrUpdate(new RspInstrumentField { InstrumentID = "rb2510", ExchangeID = "SHFE", InstrumentName = "螺纹钢2510" });
+            // A quote cached before the dialog opens, and no tick while it is open: 3520 lies below it.
+            GobalVariables.Internalcache.MarketDatas["SHFErb"] = new FENDEVEX.Biz.Services.MarketData { DepthData = new IXROREL.IFutureTrade.Models.Market.RspDepthData { LastPrice = 3600 } };
             using (var frm = new FrmAlarm(0, ""))
             {
                 frm.Show();
@@ -127,7 +129,7 @@ namespace UI.Tests
             using (var mgr = new FrmAlarmMgr())
             {
                 var rows = (List<AlarmInfo>)Find<GridControl>(mgr, "gridControlAlarm").DataSource;
-                Assert.Contains(rows, a => a.ContractCode == "rb2510" && a.TriggerPrice == 3520m);
+                Assert.Contains(rows, a => a.ContractCode == "rb2510" && a.TriggerPrice == 3520m && a.ConditionFlag == "<=");
             }
         }
     }

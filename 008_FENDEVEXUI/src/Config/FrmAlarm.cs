@@ -51,6 +51,9 @@ namespace FENDEVEX.UI.Config
                 popupContainerEdit1.ClosePopup();
                 //字段显示信息赋值
                 curIns = TradeSingleResource.Default.GetInstrumentField(ins.InstrumentID, ins.ExchangeID);
+                // The alert's direction is judged against the last price, so it starts from the
+                // cached quote rather than waiting for the next tick.
+                LastPrice = GobalVariables.FutureDataCache.GetLastMarketData(curIns.ExchangeID, curIns.InstrumentID)?.DepthData?.LastPrice ?? 0;
                 // 设置小数点
                 txtPrice.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
                 // MarketDot gives the number of decimals. For example, 2 gives "f2", so prices
@@ -143,8 +146,8 @@ namespace FENDEVEX.UI.Config
                 List<AlarmInfo> ss = GobalVariables.UserConfigService.DeserializeList();
                 AlarmInfo a = new AlarmInfo();
                 // The direction is fixed against the last tick price at save time. For example,
-                // with a last price of 3500, a trigger of 3520 gives ">=" and 3480 gives "<=". If
-                // no tick has arrived yet, LastPrice is still 0, so any positive trigger gives
+                // with a last price of 3500, a trigger of 3520 gives ">=" and 3480 gives "<=". With
+                // neither a cached quote nor a tick, LastPrice is 0, so any positive trigger gives
                 // ">=". An empty price box is treated as 0 here.
                 a.ConditionFlag = double.Parse(txtPrice.Text == "" ? "0" : txtPrice.Text) > LastPrice ? ">=" : "<=";
                 a.ContractCode = curIns.InstrumentID;
@@ -211,8 +214,8 @@ namespace FENDEVEX.UI.Config
 
         public void Raise(DataSourceChangeType type, object data)
         {
-            // Ticks are ignored until a contract is chosen, so LastPrice stays at its last value
-            // (initially 0) until then.
+            // Ticks are ignored until a contract is chosen, which sets LastPrice from the cached
+            // quote.
             if (curIns == null)
             {
                 return;
@@ -244,6 +247,7 @@ namespace FENDEVEX.UI.Config
                 {
                     AlarmInfo a = sendMessage[0];
                     curIns = TradeSingleResource.Default.GetInstrumentField(a.ContractCode, a.ExchangeID);
+                    LastPrice = GobalVariables.FutureDataCache.GetLastMarketData(curIns.ExchangeID, curIns.InstrumentID)?.DepthData?.LastPrice ?? 0;
                     popupContainerEdit1.Text = curIns.ExchangeID + '-' + curIns.InstrumentID + '-' + curIns.InstrumentName;
                     txtXianshou.Text = a.LatestVolume.ToString();
                     txtChicangliang.Text = a.KeepPosition.ToString();
