@@ -165,7 +165,7 @@ namespace FENDEVEX.UI.Config
                 {
                     // The data provider type must be set before the key is sent with RefreshTips
                     // below, since the key carries it.
-                    key.DataProviderType = EnumMarketListType.Align;
+                    key.DataProviderType = EnumMarketListType.Stock;
                     AppHost.Default.UICommandService.TracelessExecute(EnumUICommand.ShowStrategy);
                 }
                 //期货

@@ -201,8 +201,7 @@ namespace FENDEVEX.Hosting
         Default = 主要行情列表_期货,
         Future = 主要行情列表_期货,
         Self = 自选行情列表,
-        Stock = 主要行情列表_股票,
-        Align = 4
+        Stock = 主要行情列表_股票
     }
 
     public enum EnumNewMsgStatus
