@@ -119,6 +119,25 @@ namespace Lib.Tests
         }
 
         [Fact]
+        public void WithTradingDaysShownTodaysDetailIsADayPositionAndAnEarlierOneOvernight()
+        {
+            var store = CrudeStore();
+            FENDEVEX.Biz.GobalVariables.IsHaveTradingDay = true;
+            try
+            {
+                var today = Held("7", IxvaLorDirectionType.Buy, 1, 70, 70);
+                today.TradingDay = AppHost.TradingDay;
+                var earlier = Held("8", IxvaLorDirectionType.Buy, 1, 70, 70);
+                earlier.TradingDay = "2000-01-03";
+                Send(store, EnumMessageType.Trade_RspQryInvestorPositionDetail, today);
+                Send(store, EnumMessageType.Trade_RspQryInvestorPositionDetail, earlier);
+                Assert.Equal("AppHost_QryDayPosition", store.PositionDetailList.Single(p => p.TradeID == "T7").PositionType);
+                Assert.Equal("ManualCloseOrderWdiget_OverOrder", store.PositionDetailList.Single(p => p.TradeID == "T8").PositionType);
+            }
+            finally { FENDEVEX.Biz.GobalVariables.IsHaveTradingDay = false; }
+        }
+
+        [Fact]
         public void ClosedPositionLeavesDetailsAndTotals()
         {
             var store = CrudeStore();

@@ -392,16 +392,16 @@ namespace FENDEVEX.Lib.Trade
                 {
                     if (GobalVariables.IsHaveTradingDay)//设置界面是否显示隔夜单表示，true不显示
                     {
-                        // A position from the current trading day gets the overnight label, and
-                        // any other day gets the day-position label. This is only when
+                        // A position from the current trading day gets the day-position label, and
+                        // any other day gets the overnight label. This is only when
                         // IsHaveTradingDay is set.
                         if (AppHost.TradingDay == pTrade.TradingDay)
                         {
-                            pd.PositionType = CommonResource.ManualCloseOrderWdiget_OverOrder;
+                            pd.PositionType = CommonResource.AppHost_QryDayPosition;
                         }
                         else
                         {
-                            pd.PositionType = CommonResource.AppHost_QryDayPosition;
+                            pd.PositionType = CommonResource.ManualCloseOrderWdiget_OverOrder;
                         }
                     }
                     else
