@@ -44,6 +44,28 @@ namespace Lib.Tests
         }
 
         [Fact]
+        public void LimitCloseOfALineSellsALongAtTheBidAndBuysAShortAtTheAsk()
+        {
+            TestEnvironment.Init();
+            TradeSingleResource.Default.AddOrUpdate(HeatingOil);
+            var cache = FENDEVEX.Biz.GobalVariables.Internalcache.MarketDatas;
+            cache["NYMEXHO"] = new FENDEVEX.Biz.Services.MarketData { DepthData = new IXROREL.IFutureTrade.Models.Market.RspDepthData { BidPrice1 = 250, AskPrice1 = 251 } };
+            var api = TestEnvironment.RecordTradeApi();
+            try
+            {
+                using (var panel = new TakePositionQueryInternationalFutures())
+                {
+                    Call(panel, "SubmitDetailLimitOrder", new InvestorPositionDetail { ContractCode = "HO2503", ExchangeID = "NYMEX", MarketDot = "0", UnitQty = "2", TradeFlag = "买", LocalPositionNo = "P1" });
+                    Call(panel, "SubmitDetailLimitOrder", new InvestorPositionDetail { ContractCode = "HO2503", ExchangeID = "NYMEX", MarketDot = "0", UnitQty = "2", TradeFlag = "卖", LocalPositionNo = "P2" });
+                }
+            }
+            finally { cache.Remove("NYMEXHO"); }
+            var orders = api.Calls.Where(c => c.Key == "ReqOrderInsert").Select(c => (ReqInputOrderField)c.Value[0]).ToList();
+            Assert.Equal(new[] { IxvaLorDirectionType.Sell, IxvaLorDirectionType.Buy }, orders.Select(o => o.Direction).ToArray());
+            Assert.Equal(new[] { 250.0, 251.0 }, orders.Select(o => (double)o.LimitPrice).ToArray());
+        }
+
+        [Fact]
         public void CloseTodayOfALineSendsTheVolumeChosenInTheDialog()
         {
             TestEnvironment.Init();

@@ -305,10 +305,9 @@ namespace FENDEVEX.Lib.Trade
                 LastMarketData = futureDataCache.GetLastMarketData(inputOrderField.ExchangeID, item.ContractCode);
                 if (LastMarketData != null)
                 {
-                    // A long detail position is closed with a sell priced at the best ask, and a
-                    // short one with a buy at the best bid, which is the opposite side from the
-                    // total-position limit close.
-                    inputOrderField.LimitPrice = LastMarketData.DepthData.AskPrice1;
+                    // A long detail position is closed with a sell at the best bid, and a short
+                    // one with a buy at the best ask, as in the total-position limit close.
+                    inputOrderField.LimitPrice = LastMarketData.DepthData.BidPrice1;
                 }
                 else
                     return;
@@ -320,7 +319,7 @@ namespace FENDEVEX.Lib.Trade
                 LastMarketData = futureDataCache.GetLastMarketData(inputOrderField.ExchangeID, item.ContractCode);
                 if (LastMarketData != null)
                 {
-                    inputOrderField.LimitPrice = LastMarketData.DepthData.BidPrice1;
+                    inputOrderField.LimitPrice = LastMarketData.DepthData.AskPrice1;
                 }
                 else
                     return;
