@@ -596,6 +596,7 @@ namespace FENDEVEX.Main
         {
             IsMouseDown = true;
             MPoint = Control.MousePosition;
+            F_pan_OldHeight = this.F_pan.Height;
         }
 
         private void splitter1_MouseUp(object sender, MouseEventArgs e)
@@ -605,8 +606,8 @@ namespace FENDEVEX.Main
             // grows downward. For example, an old height of 200 with a press at Y=500 and a
             // release at Y=450 gives 250. Only the mouse-up point counts; MouseMove never resizes.
             this.F_pan.Height = F_pan_OldHeight + (MPoint.Y - Control.MousePosition.Y);
-            // This height is kept as the base for the next drag. It starts at 0 until the first
-            // mouse-up, so the first drag uses 0 rather than the panel's designer height.
+            // The base is taken again at the next mouse-down, so a height set elsewhere in
+            // between is kept.
             F_pan_OldHeight = this.F_pan.Height;
         }
 
