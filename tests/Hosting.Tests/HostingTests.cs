@@ -195,6 +195,15 @@ namespace Hosting.Tests
         }
 
         [Fact]
+        public void AnEmptyServerValueGivesTheKeysDefault()
+        {
+            var reader = new ServerConfigReader();
+            ((IServerConfigSource)reader).SetDataSource(new Dictionary<string, string> { ["Empty"] = "", ["Off"] = "0" });
+            Assert.True(reader.GetValueOrDefault("Empty", true));
+            Assert.False(reader.GetValueOrDefault("Off", true));
+        }
+
+        [Fact]
         public void ConcurrentListReleasesItsLockAfterEnumerationAndKeepsIndexInLimit()
         {
             IMyConcurrentList<int> list = new MyConcurrentList<int>();

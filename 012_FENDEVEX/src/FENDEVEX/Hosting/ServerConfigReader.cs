@@ -73,15 +73,17 @@ namespace FENDEVEX.Hosting
                 if( this.m_ResultCacheDic.TryGetValue( key, out ValueWrapper value ) )
                     return value.Value.To<T>();
 
-                var obtainValue = GetValueFromSource<T>( key, out T result, out string source );
+                // The value is read as text first, so an empty one is seen before conversion
+                // turns it into the type's zero.
+                var obtainValue = GetValueFromSource<string>( key, out string result, out string source );
                 // A value found but empty as a string falls back to the default, e.g. server ""
                 // for a bool key gives the default true.
-                var isEmptyStringValue = obtainValue && string.IsNullOrEmpty( result.ToStringEx() );
+                var isEmptyStringValue = obtainValue && string.IsNullOrEmpty( result );
 
                 // Misses are cached as well, so a default stays fixed until the cache is cleared.
                 this.m_ResultCacheDic.Add( key, new ValueWrapper()
                 {
-                    Value = obtainValue && !isEmptyStringValue ? result : defaultValue,
+                    Value = obtainValue && !isEmptyStringValue ? result.To<T>() : defaultValue,
                     Source = obtainValue ? source : "default"
                 } );
                 return this.m_ResultCacheDic[ key ].Value.To<T>();
