@@ -142,6 +142,25 @@ namespace Biz.Tests
         }
 
         [Fact]
+        public void TheMarketCacheKeepsItsFilledRecordsThroughSaveAndLoad()
+        {
+            var cache = new ItlFutureDataCacheServiceImpl();
+            var data = new MarketData { DepthData = new RspDepthData { InstrumentID = "au2512" } };
+            data.Add(new RspShFilledData { InstrumentID = "au2512", LastPrice = 776.5, Volume = 3 });
+            cache.MarketDatas["SHFEau"] = data;
+            cache.Serialize();
+            try
+            {
+                cache.Deserialize();
+                var loaded = cache.GetLastMarketData("SHFE", "au2512");
+                Assert.Equal(776.5, loaded.FilledDatas[0].LastPrice);
+                loaded.Add(new RspShFilledData { LastPrice = 777 });
+                Assert.Equal(777, loaded.FilledDatas[1].LastPrice);
+            }
+            finally { File.Delete(cache.UserDataPath); }
+        }
+
+        [Fact]
         public void ContractsComeWithTheirCommoditysTickMultiplierAndCurrency()
         {
             Login();

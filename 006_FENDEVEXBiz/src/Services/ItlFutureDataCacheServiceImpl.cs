@@ -20,9 +20,11 @@ namespace FENDEVEX.Biz.Services
     /// </summary>
     public class MarketData
     {
-        private RspShFilledData[] _filledDatas;
-        private int _length;
-        private int _index;
+        // The buffer and its counts are written to the cache file, so a reloaded entry keeps its
+        // filled records.
+        [JsonProperty] private RspShFilledData[] _filledDatas;
+        [JsonProperty] private int _length;
+        [JsonProperty] private int _index;
         public MarketData()
         {
             // Starts at 500 slots so a normal day's filled data fits without resizing.
@@ -35,6 +37,7 @@ namespace FENDEVEX.Biz.Services
         /// Returns the whole buffer, not a trimmed copy: slots at and after the current count are
         /// null.
         /// </summary>
+        [JsonIgnore]
         public RspShFilledData[] FilledDatas
         {
             get { return _filledDatas; }
