@@ -1,6 +1,10 @@
+using System;
 using System.Linq;
+using FENDEVEX.Formula.DataStorage;
+using FENDEVEX.Formula.Functions;
 using FENDEVEX.Formula.Functions.Implements;
 using FENDEVEX.Formula.Functions.Interfaces;
+using FENDEVEX.Formula.Utils;
 using Xunit;
 
 namespace Formula.Tests
@@ -92,6 +96,51 @@ namespace Formula.Tests
 
             var trade = (TradeFunctions)runnable.Formula.OfFunctions<ITradeFunctions>();
             Assert.Equal(new[] { "1BK", "2SP", "3BK", "4SP", "5BK" }, trade.Signals.Select(s => s.Index + s.Instruction));
+        }
+
+        private sealed class Averages : FunctionsBase
+        {
+            public double? Ema(BarDataField<double?> x, int n) => ExponentialMovingAverage(x, x.Position, n);
+
+            public double? QuickEma(BarDataField<double?> x, int n, BarDataField<double?> data, BarDataField<double?> period) =>
+                QuickExponentialMovingAverage(null, x, x.Position, n, data, period);
+        }
+
+        private static BarDataField<double?> Field(int count, params double?[] values)
+        {
+            var field = new BarDataField<double?>("F");
+            field.AddRange(values.Length > 0 ? values : new double?[count]);
+            return field;
+        }
+
+        [Fact]
+        public void Exponential_averages_smooth_by_two_over_n_plus_one()
+        {
+            // n = 3 gives the weight 0.5: 10, then 20 gives 15, then 30 gives 22.5.
+            var x = Field(3, 10, 20, 30);
+            BarDataField<double?> data = Field(3), period = Field(3);
+            var quick = new double?[3];
+            for (var i = 0; i < 3; i++)
+            {
+                x.Position = i;
+                quick[i] = new Averages().QuickEma(x, 3, data, period);
+            }
+            Assert.Equal(new double?[] { 10, 15, 22.5 }, quick);
+            x.Position = 1;
+            Assert.Equal(15, new Averages().Ema(x, 3));
+        }
+
+        [Fact]
+        public void Trading_time_close_segment_keeps_its_own_span_and_a_segment_end_is_found()
+        {
+            // A night session past midnight whose close part (02:15 to 02:30) lies after midnight too.
+            var night = TradingTime.Parse("21:00:00~02:30:00~02:15:00");
+            Assert.False(night.CloseSegments[0].Contains(new TimeSpan(12, 0, 0), out _));
+            Assert.Equal(TimeSpan.FromMinutes(15), night.CloseSegments[0].Duration);
+
+            // A session that ends at midnight: that instant is its segment's close.
+            var wednesday = new DateTime(2026, 12, 16);
+            Assert.True(TradingTime.Parse("21:00:00~00:00:00").InSegmentClose(wednesday, out _));
         }
     }
 }

@@ -158,9 +158,9 @@ namespace FENDEVEX.Formula.Functions
                 return x[0];
             }
 
-            // Delegates with weight 1, so the result is (x + prev * (n - 1)) / n, where prev is
-            // the previous bar's value of x itself.
-            return SimpleMovingAverage(x, index, n, 1);
+            // Delegates with weight 2 over n + 1, the smoothing 2 / (n + 1), so the result is
+            // (2 * x + prev * (n - 1)) / (n + 1), where prev is the previous bar's value of x itself.
+            return SimpleMovingAverage(x, index, n + 1, 2);
         }
 
         protected double? QuickExponentialMovingAverage(IFunctionContext context, BarDataField<double?> x, int index,
@@ -176,7 +176,8 @@ namespace FENDEVEX.Formula.Functions
                 return x[0];
             }
 
-            return QuickSimpleMovingAverage(context, x, index, n, 1, dataBarDataField, periodBarDataField);
+            // Smoothing 2 / (n + 1): weight 2 over n + 1.
+            return QuickSimpleMovingAverage(context, x, index, n + 1, 2, dataBarDataField, periodBarDataField);
         }
 
         /// <summary>
@@ -208,7 +209,8 @@ namespace FENDEVEX.Formula.Functions
                     return null;
                 }
 
-                var c = (double)x[0] * w;
+                // The series starts at x itself; the weight applies from the next bar on.
+                var c = (double)x[0];
                 dbdf.Value = c;
                 pbdf.Value = n;
                 return c;
@@ -231,15 +233,15 @@ namespace FENDEVEX.Formula.Functions
 
             double currDataValue = (double)x[0] * w;
 
-            // With no previous value, the series restarts at x*w.
+            // With no previous value, the series restarts at x.
             if (lastDataBarDataField.Value == null)
             {
-                lastDataBarDataField.Value = currDataValue;
+                lastDataBarDataField.Value = x[0];
                 lastPeriodBarDataField.Value = n;
 
-                dbdf.Value = currDataValue;
+                dbdf.Value = x[0];
                 pbdf.Value = n;
-                return currDataValue;
+                return x[0];
             }
 
             double v = (currDataValue + ((double)lastDataBarDataField.Value * (n - w))) / n;

@@ -53,12 +53,12 @@ namespace FENDEVEX.Formula.Utils
                 int num = dateTime1 < date ? 1 : 0;
                 this.m_Segments.Add(new TradingSegment((date - date.Date), (dateTime1 - dateTime1.Date), num != 0));
                 // A third time builds a no-trade close segment that runs from that time to the
-                // segment's end.
+                // segment's end; it wraps only when that time lies after the end.
                 if (strArray2.Length > 2)
                 {
                     dateTime = DateTime.ParseExact(strArray2[2], "HH:mm:ss", null, DateTimeStyles.None);
                     DateTime date1 = dateTime;
-                    this.m_CloseSegments.Add(new TradingSegment((date1 - date1.Date), (dateTime1 - dateTime1.Date), num != 0, false));
+                    this.m_CloseSegments.Add(new TradingSegment((date1 - date1.Date), (dateTime1 - dateTime1.Date), dateTime1 < date1, false));
                 }
             }
             // Close segments are kept last-to-first.
@@ -132,15 +132,16 @@ namespace FENDEVEX.Formula.Utils
             dateTime = new DateTime(dateTime.Ticks, DateTimeKind.Unspecified);
             int i = -1;
             TimeSpan tradingTimeSpan;
-            if (this.InTradingTime(dateTime, out tradingTimeSpan))
-                i = this.IndexOfSegment(dateTime, out _);
+            // A segment excludes its own end, so the segment is looked up one tick earlier.
+            if (this.InTradingTime(dateTime.AddTicks(-1), out tradingTimeSpan))
+                i = this.IndexOfSegment(dateTime.AddTicks(-1), out _);
             nextSegmentIndex = -1;
             // nextSegmentIndex stays -1 both outside all sessions and on the last segment.
             if (i == -1)
                 return false;
             if (i < this.Segments.Count - 1)
                 nextSegmentIndex = i + 1;
-            // Only the exact end time counts. Contains excludes the end, so this rarely holds.
+            // Only the exact end time counts.
             if (this.Segments[i].EndTime != dateTime.TimeOfDay)
                 return false;
             if (this.Segments[i].NextDay)
