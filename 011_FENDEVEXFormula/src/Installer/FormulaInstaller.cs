@@ -120,7 +120,7 @@ namespace FENDEVEX.Formula.Installer
                         }
                         else if (this.GetEmbeddedModel(fileName, resourceNames, out string c, out string resourceName))
                         {
-                            this.InstallFormula(item.Id, targetPath, item.Name, item.Version, true);
+                            this.InstallFormula(item.Id, fileName, item.Name, item.Version, true);
                         }
                     }
 
@@ -164,8 +164,8 @@ namespace FENDEVEX.Formula.Installer
 
         private void InstallFormula(Guid id, string fileName, string modelName, string version, bool common)
         {
-            // Keyed by the target path when one is given, otherwise by resource name; Add throws
-            // on a duplicate key.
+            // Keyed by the formula's file name (its "N" id, as the config's version keys are) when
+            // one is given, otherwise by model name; Add throws on a duplicate key.
             if (string.IsNullOrEmpty(fileName))
                 this._formulaVersionInfoDictionary.Add(modelName, new FormulaVersionInfo() { Id = id, ModelName = modelName, FileName = fileName, Version = version, Common = common });
             else
