@@ -173,9 +173,7 @@ namespace FENDEVEX.Biz.Services
             }
         }
         /// <summary>
-        /// Not synchronized: two threads that ask for a new path at the same moment can each get a
-        /// different lock object. After the first call for a path, every caller gets the same
-        /// object.
+        /// Taken under the dictionary's own lock, so every caller for a path gets the same object.
         /// </summary>
         private object GetFileLock(string fileName)
         {
