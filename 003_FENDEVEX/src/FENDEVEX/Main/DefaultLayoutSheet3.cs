@@ -606,9 +606,6 @@ namespace FENDEVEX.Main
             // grows downward. For example, an old height of 200 with a press at Y=500 and a
             // release at Y=450 gives 250. Only the mouse-up point counts; MouseMove never resizes.
             this.F_pan.Height = F_pan_OldHeight + (MPoint.Y - Control.MousePosition.Y);
-            // The base is taken again at the next mouse-down, so a height set elsewhere in
-            // between is kept.
-            F_pan_OldHeight = this.F_pan.Height;
         }
 
         private void splitter1_MouseMove(object sender, MouseEventArgs e)
