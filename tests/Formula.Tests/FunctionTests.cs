@@ -106,10 +106,10 @@ namespace Formula.Tests
                 QuickExponentialMovingAverage(null, x, x.Position, n, data, period);
         }
 
-        private static BarDataField<double?> Field(int count, params double?[] values)
+        private static BarDataField<double?> Field(params double?[] values)
         {
             var field = new BarDataField<double?>("F");
-            field.AddRange(values.Length > 0 ? values : new double?[count]);
+            field.AddRange(values);
             return field;
         }
 
@@ -117,8 +117,8 @@ namespace Formula.Tests
         public void Exponential_averages_smooth_by_two_over_n_plus_one()
         {
             // n = 3 gives the weight 0.5: 10, then 20 gives 15, then 30 gives 22.5.
-            var x = Field(3, 10, 20, 30);
-            BarDataField<double?> data = Field(3), period = Field(3);
+            var x = Field(10, 20, 30);
+            BarDataField<double?> data = Field(new double?[3]), period = Field(new double?[3]);
             var quick = new double?[3];
             for (var i = 0; i < 3; i++)
             {

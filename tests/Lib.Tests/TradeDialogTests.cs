@@ -62,7 +62,7 @@ namespace Lib.Tests
             finally { cache.Remove("NYMEXHO"); }
             var orders = api.Calls.Where(c => c.Key == "ReqOrderInsert").Select(c => (ReqInputOrderField)c.Value[0]).ToList();
             Assert.Equal(new[] { IxvaLorDirectionType.Sell, IxvaLorDirectionType.Buy }, orders.Select(o => o.Direction).ToArray());
-            Assert.Equal(new[] { 250.0, 251.0 }, orders.Select(o => (double)o.LimitPrice).ToArray());
+            Assert.Equal(new[] { 250.0, 251.0 }, orders.Select(o => o.LimitPrice).ToArray());
         }
 
         [Fact]
