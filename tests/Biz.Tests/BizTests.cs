@@ -228,6 +228,11 @@ namespace Biz.Tests
             service.SerializeGridData(new List<ConditionOrder> { new ConditionOrder { State = ConditionState.NeedTrigger.ToString(), ContractCode = "rb2510", EntrustPrice = 3120.5m, EntrustFactVolume = 2 } });
             var order = Assert.Single(service.DeserializeGridData<ConditionOrder>());
             Assert.Equal(("NeedTrigger", "rb2510", 3120.5m, 2), (order.State, order.ContractCode, order.EntrustPrice, order.EntrustFactVolume));
+
+            // A trade log file holding JSON null falls back to the logs IO keeps.
+            Directory.CreateDirectory("Instances");
+            File.WriteAllText("Instances/UserTradeLog.json", "null");
+            Assert.Empty(service.JsonDeserializeUserTradeLogList<ML.Common.UserTradeLog>());
         }
     }
 }

@@ -59,6 +59,10 @@ namespace Formula.Tests
             edited.Code = "MA3:MA(C,3);";
             manager.UpdateModel(edited, "pwd");
             Assert.Equal("MA3:MA(C,3);", manager.Get("趋势/AVG2").Code);
+
+            // A copy saved under a new name is listed beside its source.
+            Assert.True(manager.SaveAs("趋势", "AVG2", "趋势", "AVG3"));
+            Assert.Contains("AVG3", manager.GetAllCategories().Single().Items.Select(m => m.Name));
         }
 
         [Fact]

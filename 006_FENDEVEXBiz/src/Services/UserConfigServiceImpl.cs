@@ -537,12 +537,12 @@ namespace FENDEVEX.Biz.Services
             return (List<T>)result;
         }
         /// <summary>
-        /// Falls back to IO.GetTradeLogs when the stored list is empty. T has to be UserTradeLog or
-        /// a base type of it, because the as-cast otherwise yields null elements.
+        /// Falls back to IO.GetTradeLogs when the stored list is empty or JSON null. T has to be
+        /// UserTradeLog or a base type of it, because the as-cast otherwise yields null elements.
         /// </summary>
         public List<T> JsonDeserializeUserTradeLogList<T>() where T : class, new()
         {
-            List<T> list = (from x in this.JsonDeserializeList<UserTradeLog>().Cast<object>()
+            List<T> list = (from x in (this.JsonDeserializeList<UserTradeLog>() ?? new List<UserTradeLog>()).Cast<object>()
                             select x as T).ToList<T>();
             List<T> result;
             if (list.Count > 0)

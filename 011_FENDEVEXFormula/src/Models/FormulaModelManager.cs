@@ -543,8 +543,8 @@ namespace FENDEVEX.Formula.Models
         }
 
         /// <summary>
-        /// Copies a model under a new name and Id; the source file is untouched and no order list
-        /// is updated.
+        /// Copies a model under a new name and Id; the source file is untouched and the copy is
+        /// added to the target category's order list.
         /// </summary>
         public bool SaveAs(string fromCategory, string modelName, string toCategory, string toModelName)
         {
@@ -572,6 +572,9 @@ namespace FENDEVEX.Formula.Models
                     Directory.CreateDirectory(dir);
                 }
                 modelFile.Save(toModelPath);
+                var orderList = GetModelOrder(toCategory);
+                orderList.Files.Add(toModelName + ModelFile.DefaultExtensionName);
+                SaveModelOrder(toCategory, orderList);
                 HandleModelAdded(toCategory, toModelName);
                 return true;
             }

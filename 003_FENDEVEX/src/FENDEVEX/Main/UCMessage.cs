@@ -369,8 +369,8 @@ namespace FENDEVEX.Main
             // API.
             if (GetService(typeof(IDesignerHost)) == null && !(LicenseManager.UsageMode == LicenseUsageMode.Designtime))
             {
-                // curPage and pageSize are not set here, so the first request uses their defaults
-                // of 0 unless the pager has already reported values.
+                // The first request asks for the page and size the constructor set, unless the
+                // pager has already reported other values.
                 curType = IxvaLorNoticeType.All; //默认全部消息
                 QueryMsg(curType);
                 //记录输入焦点
