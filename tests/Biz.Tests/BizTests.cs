@@ -229,8 +229,8 @@ namespace Biz.Tests
             var order = Assert.Single(service.DeserializeGridData<ConditionOrder>());
             Assert.Equal(("NeedTrigger", "rb2510", 3120.5m, 2), (order.State, order.ContractCode, order.EntrustPrice, order.EntrustFactVolume));
 
-            // A trade log file holding JSON null falls back to the logs IO keeps.
-            Directory.CreateDirectory("Instances");
+            // A trade log file holding JSON null falls back to the logs IO keeps. The grid data
+            // saved above has made the Instances folder.
             File.WriteAllText("Instances/UserTradeLog.json", "null");
             Assert.Empty(service.JsonDeserializeUserTradeLogList<ML.Common.UserTradeLog>());
         }
